@@ -118,6 +118,17 @@ namespace DDFDTFrameWork {
 
         #endregion declaration of local variables
 
+        public DDFDTFrameWorkMain() {
+            _htOpenFunctions = new Hashtable();
+            _uLicense = new CyleNor.License();
+            _delJobExecuter = new ZenbeFen.JobManager.delAsyncJobExecute(ExecuteJob);
+            initRegistry();
+            m_Comm = new DDFDTFrameWorkComm();
+            m_Comm.ValidateXML = (_RegValue_ValidateXML != 0);
+            m_BO = new CyleNor.CWDDBusinessObject();
+            SetModules(m_Comm, m_BO);
+        }
+
         #region register functions
 
         /// <summary>

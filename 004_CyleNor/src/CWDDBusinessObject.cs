@@ -545,7 +545,8 @@ namespace CyleNor
                     object objVarValue = xmlParameters.GetParameterValue(deviceDriver.GetTLOName(shTLOId));
                         
                     // import IElement to business object
-                    bChanged |= WriteDDVariable(xmlParameters, deviceDriver.GetTLOName(shTLOId), objVarValue);
+                    if (objVarValue != null)
+                        bChanged |= WriteDDVariable(xmlParameters, deviceDriver.GetTLOName(shTLOId), objVarValue);
                 }
             }
 
@@ -582,7 +583,8 @@ namespace CyleNor
                             object objVarValue = xmlParameters.GetParameterValue(deviceDriver.GetTLOName(shTLOId));
 
                             // import IElement to business object
-                            bChanged |= WriteDDVariable(xmlParameters, deviceDriver.GetTLOName(shTLOId), objVarValue);
+                            if (objVarValue != null)
+                                bChanged |= WriteDDVariable(xmlParameters, deviceDriver.GetTLOName(shTLOId), objVarValue);
                         }
                     }
                 }

@@ -1,0 +1,165 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using DDFDTFrameWork;
+using DeviceDriverAccess;
+using Microsoft.Win32;
+using Types;
+using Xunit;
+using ZenbeFen.BaseDefinitions;
+using ZenbeFen.Communication;
+using ZenbeFen.Communication.FFH1;
+
+namespace DTM.Tests {
+    /// <summary>
+    /// The DTM (003) on the framework (004), driven through its FDT entry points.
+    /// </summary>
+    public class FrameworkTests {
+        private const string DeviceType = "DT_385884_C035_0201";
+
+        /// <summary>
+        /// A driver of a device type without variables; no driver is loaded by the DTM yet.
+        /// </summary>
+        private class EmptyDriver : IDeviceDriver, IDeviceType {
+            public short GetTLOId(string tloName) { return 0; }
+            public int GetTLOAttributeId(short tloId, short attrIndex) { return 0; }
+            public IEnumerator GetTLOEnumerator() { return new short[0].GetEnumerator(); }
+            public eTLOKind GetTLOKind(short tloId) { return eTLOKind.TLO_Unknown; }
+            public string GetTLOName(short tloId) { return null; }
+            public bool ValueMenuItemSetValue(int attrId, eOnOfflineIdx onOffline, object value, tSetValueCallBack callBack) { return false; }
+            public IAttributeValueBase TriggerObserve(int attrId, eOnOfflineIdx onOffline, out tAttributeFlags attrFlags, out tParamFlags paramFlags) {
+                attrFlags = 0;
+                paramFlags = 0;
+                return null;
+            }
+            public void StartObserve(int attrId, eOnOfflineIdx onOffline, tObserverCallBack callBack, out tAttributeFlags attrFlags, out tParamFlags paramFlags) {
+                attrFlags = 0;
+                paramFlags = 0;
+            }
+            public void StopObserve(int attrId, eOnOfflineIdx onOffline, tObserverCallBack callBack) { }
+            public string SubDeviceType { get { return DeviceType; } }
+            public uint ManufacturerId { get { return 0x385884; } }
+            public ushort DeviceTypeId { get { return 0xC035; } }
+        }
+
+        private class DtmWithEmptyDriver : DDFDTFrameWorkMain {
+            protected override IDeviceDriver LoadDeviceDriver(string deviceType) { return new EmptyDriver(); }
+        }
+
+        private class CountingChannel : ICommunicationChannel {
+            public int Transactions;
+            public bool Execute(BaseTransactionInfo transaction) { Transactions++; return false; }
+        }
+
+        [Fact]
+        public void FunctionList_HasAboutAs20002InsteadOfTheBaseFunction() {
+            FunctionInfo functions = new DDFDTFrameWorkMain().GetFunctions();
+
+            List<DDFunctionEntry> about = new List<DDFunctionEntry>(functions.Functions).FindAll(f => f.Id == 20002);
+            Assert.Single(about);
+            Assert.Equal("About", about[0].Name);
+            Assert.Equal("ZenbeFen.AboutBox.DrameTra", about[0].ProgId);
+            Assert.Equal("EnableMenuBar=Disabled", about[0].Options);
+            Assert.NotNull(functions.GetFunctionEntry(7003));
+        }
+
+        [Fact]
+        public void GetDocumentation_ReturnsFalseForAnUndeclaredFunction() {
+            string documentation;
+            Assert.False(new DDFDTFrameWorkMain().GetDocumentation("", 12345, out documentation));
+            Assert.Null(documentation);
+        }
+
+        [Theory]
+        [InlineData(20002, "CWGC7SIMPLE.CWGC7SimpleCtrl.1", "B932E95E-6DD2-40E5-954B-52334E79E75F")]
+        [InlineData(4, "CWGUICONTAINER.INVFFGUIContainer", "B81A8D76-6E7F-4B2D-AC00-32B570A22DBC")]
+        public void ActiveX_ProgIdAndGuidFollowTheFunction(int functionId, string progId, string guid) {
+            DDFDTFrameWorkMain dtm = new DDFDTFrameWorkMain();
+            Assert.Equal(progId, dtm.GetActiveXProgId("", functionId));
+            Assert.Equal(guid, dtm.GetActiveXGuid("", functionId));
+        }
+
+        [Fact]
+        public void OpeningAndClosingAFunctionGui_RecalculatesTheFunctionsOnceEach() {
+            DDFDTFrameWorkMain dtm = new DtmWithEmptyDriver();
+            dtm.InitNew(DeviceType);
+            dtm.Config();
+            int recalculations = 0;
+            dtm.Events.FunctionChanged += () => recalculations++;
+
+            dtm.ActiveXOpened(4, "a");
+            dtm.ActiveXOpened(4, "b");
+            Assert.Equal(1, recalculations);
+            dtm.ActiveXClosed(4, "a");
+            dtm.ActiveXClosed(4, "b");
+            Assert.Equal(2, recalculations);
+            dtm.Release();
+        }
+
+        [Fact]
+        public void Licence_RefusedByTheServer_ConnectIsRefusedAndOfflineWorkGoesOn() {
+            DDFDTFrameWorkMain dtm = new DtmWithEmptyDriver();
+            List<string> errors = new List<string>();
+            dtm.Events.ErrorMessage += errors.Add;
+            CountingChannel channel = new CountingChannel();
+            dtm.InitNew(DeviceType);
+            dtm.Config();
+            dtm.SetCommunication(channel);
+
+            Assert.False(dtm.Connect());
+            Assert.Single(errors);
+            Assert.Contains("licence", errors[0]);
+            Assert.Equal(0, channel.Transactions);
+            Assert.Equal(FDT_STATE.Configured, dtm.CurrentState);
+
+            string documentation;
+            Assert.True(dtm.GetDocumentation("", 4, out documentation));
+            Assert.Contains("fdt:name=\"" + DeviceType + "\"", documentation);
+            dtm.Release();
+        }
+
+        /// <summary>
+        /// The device refuses the FMS initiate of the connection set-up.
+        /// </summary>
+        private class RefusingChannel : ICommunicationChannel {
+            public bool Execute(BaseTransactionInfo transaction) {
+                CWFFH1FmsInitiateTransaction initiate = (CWFFH1FmsInitiateTransaction)transaction;
+                initiate.ErrorClass = 6;
+                initiate.TransactionSuccessful = false;
+                return true;
+            }
+        }
+
+        [Fact]
+        public void ConnectionSetup_RefusedInitiate_FailsTheBlockWithTheErrorMessage() {
+            DDFDTFrameWorkMain dtm = new DtmWithEmptyDriver();
+            List<string> errors = new List<string>();
+            dtm.Events.ErrorMessage += errors.Add;
+            TransactionQueue queue = new TransactionQueue();
+            CWFFH1FmsInitiateTransaction initiate = new CWFFH1FmsInitiateTransaction(FF_CONNECT_OPTION.FFH1_CLE, "TT 101", 0, 0x14, 0, "VFD");
+            queue.Enqueue(initiate);
+            TransactionBlock block = new TransactionBlock(TRANSACTION_TYPE.TRANSACTION_BROWSE, queue);
+
+            Assert.False(block.Run(new RefusingChannel(), dtm.CommModule));
+            Assert.Equal(BLOCK_RESULT.BLOCK_ERROR, block.BlockResult);
+            Assert.Equal(COMMUNICATION_ERROR.COMM_ERR_NO_RESPONSE, initiate.CommError);
+            Assert.Single(errors);
+            Assert.StartsWith("The connection to the device could not be established.", errors[0]);
+        }
+
+        [Fact]
+        public void RegisterAndUnregister_WriteAndRemoveTheDtmCategory() {
+            string classKey = @"Software\Classes\CLSID\{" + DDFDTFrameWorkMain.DTM_CLASSID + "}";
+            string categoryKey = classKey + @"\Implemented Categories\{036D1490-387B-11D4-86E1-00E0987270B9}";
+
+            DDFDTFrameWorkMain.RegisterClass(@"HKEY_CURRENT_USER\" + classKey);
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(categoryKey)) {
+                Assert.NotNull(key);
+            }
+            DDFDTFrameWorkMain.UnregisterClass(@"HKEY_CURRENT_USER\" + classKey);
+            using (RegistryKey key = Registry.CurrentUser.OpenSubKey(categoryKey)) {
+                Assert.Null(key);
+            }
+        }
+    }
+}
