@@ -1,4 +1,5 @@
 using Types;
+using eHandling = DeviceDriver.Types.Handling;
 
 using DeviceDriver.DeviceInteraction;
 

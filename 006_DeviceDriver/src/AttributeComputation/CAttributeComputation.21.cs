@@ -1,5 +1,6 @@
 using DeviceDriver.Types;
 using Types;
+using eHandling = DeviceDriver.Types.Handling;
 
 namespace DeviceDriver.AttributeComputation
 {

@@ -105,6 +105,7 @@ namespace DeviceDriver.DDMethods
         /// Sign-extends, so -1 becomes 4294967295.
         /// </summary>
         private static UInt32 __ddc__item_id(Int16 itemid) => (UInt32)itemid;
+        private static UInt32 __ddc__item_id(UInt16 itemid) => itemid;
         #endregion
 
         #region __ddc__member_id

@@ -588,7 +588,7 @@ namespace DeviceDriver.DDMethods
         {
             
             eBIRC ret = eBIRC.BLTIN_SUCCESS;
-            if (context.m_OnOffl == eOnOfflineIdx.Offline)
+            if (context.m_OnOffl == eOnOfflineIdx.Online)
             {
                 int memberId;
                 eParamIdx paramIdx = mapItemXMember2Param(id, member_id, out memberId);
@@ -648,7 +648,7 @@ namespace DeviceDriver.DDMethods
                 }
                 context.m_AttributeComputation.StopObserve(attr, context.m_OnOffl, observer.ObserverCallback);
                 // Checks run in priority order. Invalid data beats a timeout, and a timeout beats
-                // valid data. Online access skips the block entirely and always returns success.
+                // valid data. Offline access skips the block entirely and always returns success.
                 if (responseBad) 
                     ret = eBIRC.BLTIN_FAIL_COMM_ERROR;
                 else if (timeOut)
@@ -674,7 +674,7 @@ namespace DeviceDriver.DDMethods
                 if (ret == eBIRC.BLTIN_SUCCESS && ret2 != eBIRC.BLTIN_SUCCESS)
                     ret = ret2;
             }
-            // Clears all entries, including those whose send failed and those sent online, which
+            // Clears all entries, including those whose send failed and those sent offline, which
             // send_value does not remove.
             context.m_ParamBackup.Clear();
             return (int)ret;
@@ -704,9 +704,9 @@ namespace DeviceDriver.DDMethods
             context.m_LastAccessedMemberId = member_id;
             context.m_AttributeComputation.DeviceInteraction.SetValue(paramIdx, context.m_OnOffl, value, null);
 
-            // Only offline access waits for the device. Online, SetValue returns success at once
+            // Only online access waits for the device. Offline, SetValue returns success at once
             // and the backup entry is kept.
-            if (context.m_OnOffl == eOnOfflineIdx.Offline)
+            if (context.m_OnOffl == eOnOfflineIdx.Online)
             {
                 int waitTimeSpan = 0;
                 while (true)
@@ -827,6 +827,8 @@ namespace DeviceDriver.DDMethods
                 selection = Convert.ToByte(index);
             return ret;
         }
+
+        private static int select_from_menu(CDDMethodContext context, string prompt, uint[] ids, uint[] indices, uint id_count, string options, ref byte selection) { return select_from_menu(context, prompt, ids, indices, (int)id_count, options, ref selection); }
 
         private static int select_from_menu(CDDMethodContext context, string prompt, uint[] ids, uint[] indices, int id_count, string options, ref ushort selection)
         {

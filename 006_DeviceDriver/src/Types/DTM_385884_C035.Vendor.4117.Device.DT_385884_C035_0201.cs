@@ -4,7 +4,6 @@ using DeviceFacePlate.Helpers;
 using DeviceDriver.Types;
 using SDKFFPROTOCOLLib;
 using Types;
-using DeviceDriver.DeviceDriver;
 using Device;
 namespace DeviceDriver.Types
 {
