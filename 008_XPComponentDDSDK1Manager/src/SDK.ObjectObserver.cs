@@ -419,8 +419,8 @@ namespace XPComponent.DDSDK1Manager
 	
 								// When no mapped id was found, CD, CD_Enum and PV fall back to a
 								// label-module watcher built on the label-reference attribute (11
-								// for CD, 4 otherwise). This watcher is created even if that id
-								// also resolves to 0.
+								// for CD, 4 otherwise). When that id also resolves to 0, no
+								// watcher is handed out.
 								if(iIndex != 0)
 								{
 									pAttrObserver = new CSDKAttrObserverLabel();
@@ -445,6 +445,8 @@ namespace XPComponent.DDSDK1Manager
 										pAttrObserver = new CSDKAttrObserverLabelOverLabelModule();
 										iIndex = GetAttributeId(4);
 									}
+									if(iIndex == 0)
+										pAttrObserver = null;
 								}
 								break;
 							}

@@ -170,10 +170,6 @@ namespace XPComponent.DDSDK1Manager
 			else
 			{
 				pSDKObjObserver = new SDKObjectObserver();
-			
-				// Initialize calls Attach before the entry is added below, so that Attach finds no
-				// entry here, and lAttachedCounter starts at 0.
-				pSDKObjObserver.Initialize(_DTMModule, this, _DDCDeviceDriver, pDDObject.AccessMode, (short)pDDObject.ID, ((SDKDDObjectID) pDDObject).Name);
 				
 				pObjectObserverInfo = new ObjectObserverInfo();
 				
@@ -186,6 +182,9 @@ namespace XPComponent.DDSDK1Manager
 				pObjectObserverInfo.ObjectObserver = pSDKObjObserver;
 				
 				_ObjectObserver[(int)pDDObject.AccessMode].Add(pDDObject.ID, pObjectObserverInfo);
+				
+				// Initialize calls Attach, which finds the entry added above.
+				pSDKObjObserver.Initialize(_DTMModule, this, _DDCDeviceDriver, pDDObject.AccessMode, (short)pDDObject.ID, ((SDKDDObjectID) pDDObject).Name);
 			}
 			
 			return pSDKObjObserver;

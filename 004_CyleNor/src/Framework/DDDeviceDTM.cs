@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Reflection;
 using DeviceDriverAccess;
 
 namespace CyleNor
@@ -37,11 +39,11 @@ namespace CyleNor
         }
 
         /// <summary>
-        /// Loads the driver of the device type (its assembly deviceType.dll). No driver is loaded
-        /// yet: the drivers join in a later issue, which loads them here.
+        /// Loads the driver of the device type: its assembly deviceType.dll next to the DTM's.
         /// </summary>
         protected virtual IDeviceDriver LoadDeviceDriver(string deviceType) {
-            return null;
+            Assembly driver = Assembly.LoadFrom(Path.Combine(DtmDataPath, deviceType + ".dll"));
+            return (IDeviceDriver)driver.CreateInstance("DeviceDriver.CDeviceDriver");
         }
 
         /// <summary>

@@ -11,6 +11,7 @@ namespace ZenbeFen.AboutBox
     // Constructor
     public DrameTra()
     {
+      InitializeComponent();
     }
 
     #region private static void ComRegister(Type t)
