@@ -153,10 +153,10 @@ namespace DeviceDriver.DDMethods
         public enum eUsedMemberIds : uint
         {
             ACTUAL = 0x80000000,
-            EU_0 = 0x80000001,
-            EU_100 = 0x80000002,
-            TARGET = 0x80000003,
-            UNITS_INDEX = 0x80000004,
+            TARGET = 0x80000001,
+            UNITS_INDEX = 0x80000002,
+            EU_0 = 0x80000003,
+            EU_100 = 0x80000004,
             STATUS = 0x80000005
         }
 

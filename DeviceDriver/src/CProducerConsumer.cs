@@ -14,7 +14,7 @@ namespace DeviceDriver.AttributeComputation
     /// The data set of the driver: every parameter's value offline (database) and online (device),
     /// the device access through the channel the host hands in, and the observers of attributes.
     /// </summary>
-    public class CProducerConsumer
+    public partial class CProducerConsumer
     {
         private static readonly ILog log = LogManager.GetLogger(typeof(CProducerConsumer));
 

@@ -35,7 +35,7 @@ namespace DeviceDriver.AttributeComputation
       // this region, neither the data set state nor the actual block mode is read. The result
       // therefore does not depend on whether the block is out of service or the data set is
       // offline.
-      if(((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1))
+      if(((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1))
         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)3;
       else
         ((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = (eHandling)1;
@@ -58,9 +58,9 @@ namespace DeviceDriver.AttributeComputation
       // is editable ((eHandling)1). Because the operators short-circuit, an offline data set skips
       // the lock and mode reads, and an unlocked device skips the mode read.
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -82,9 +82,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM5_MODE_BLK4_NORMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -100,9 +100,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM9_OUT1_STATUS_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -118,9 +118,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM10_PV_SCALE1_EU_100_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -136,9 +136,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM10_PV_SCALE2_EU_0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -154,9 +154,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM10_PV_SCALE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -172,9 +172,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM10_PV_SCALE4_DECIMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -190,9 +190,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM11_OUT_SCALE1_EU_100_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -208,9 +208,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM11_OUT_SCALE2_EU_0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -226,9 +226,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM11_OUT_SCALE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -244,9 +244,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM11_OUT_SCALE4_DECIMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -262,9 +262,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM12_GRANT_DENY1_GRANT_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -280,9 +280,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM12_GRANT_DENY2_DENY_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -298,9 +298,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM16_PV_FTIME_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -316,9 +316,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE1_EU_100_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -334,9 +334,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE2_EU_0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -352,9 +352,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE3_UNITS_INDEX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -370,9 +370,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM37_TRK_SCALE4_DECIMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -388,9 +388,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM41_FF_SCALE1_EU_100_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )
@@ -406,9 +406,9 @@ namespace DeviceDriver.AttributeComputation
     static void StartCompute_attrIdx___proportional_integral_derivative_block_0_PARAM41_FF_SCALE2_EU_0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
     {
       if(
-         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == ((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
+         ((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == (int)((eDDC_addons_0_LOCAL4___DDC__DATASETSTATE)0) /* DDC_addons_0_LOCAL4_::_DDC::DATASETSTATE(OFFLINE) ERROR ATTRIBUTE */
          ||
-         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == ((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
+         (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == (int)((eresource_block_2_0_PARAM34_WRITE_LOCK)1) /* resource_block_2_0_PARAM34_WRITE_LOCK(Locked)                                */
            && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___proportional_integral_derivative_block_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 0x80 /* Out of Service                                              */) != 0)
          )
         )

@@ -3,8 +3,6 @@ using Types;
 using DeviceDriver.Types;
  using CWDeviceDriver = DeviceDriver.Types;
 using CWSystem = System;
-using AttributeReadActionsType = DeviceDriver.AttributeReadActions.CAttributeReadActions;
-using AddonsType = DeviceDriver.Addons.CAddons;
 namespace DeviceDriver.AttributeComputation
 {
     /// <summary>

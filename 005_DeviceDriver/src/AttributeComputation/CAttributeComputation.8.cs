@@ -2,8 +2,6 @@ using DeviceDriver.Types;
 using DeviceDriver.ExceptionDeviceDriver;
 using StackTrace = System.Diagnostics.StackTrace;
 using StackFrame = System.Diagnostics.StackFrame;
-using StackHelper = DeviceDriver.Test.StackHelper;
-using DebugHelper = DeviceDriver.Test.DebugHelper;
 using DeviceDriver.DeviceInteraction;
 using DeviceDriver.AttributeComputation;
 

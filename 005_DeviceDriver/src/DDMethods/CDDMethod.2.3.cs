@@ -1,6 +1,7 @@
 using DeviceDriver.AttributeComputation;
 using DeviceDriver.Interaction;
 using DeviceDriver.Types;
+using Types;
 using System;
 using System.Text;
 
@@ -198,6 +199,11 @@ namespace DeviceDriver.DDMethods
             // A negative id sign-extends in the default unchecked context, so -1 becomes
             // 4294967295.
             return (UInt32)itemid;
+        }
+
+        private static uint __ddc__item_id(UInt32 itemid)
+        {
+            return itemid;
         }
 
         private static uint __ddc__member_id(

@@ -2,7 +2,6 @@ using System;
 
 using DeviceDriver.Trace;
 using DeviceDriver;
-using DeviceDriver.System;
 using DeviceDriver.DrvEvent;
 using DeviceDriver.XMLTools;
 using DeviceDriver.Types;
@@ -618,7 +617,7 @@ namespace DeviceDriver.DDMethods
                         // The parameter is derived from the item's attribute rather than from the
                         // tables above. Any unmapped attribute is handled by
                         // ValueAttrIdx2ParamIdx.
-                        ret_value = Types.CAttributeIdx.ValueAttrIdx2ParamIdx(eIdx);
+                        ret_value = CAttributeIdx.ValueAttrIdx2ParamIdx(eIdx);
                     }
                     else
                         CDeviceDriver.Fail("unknown MEMBERID", log); //should not happen

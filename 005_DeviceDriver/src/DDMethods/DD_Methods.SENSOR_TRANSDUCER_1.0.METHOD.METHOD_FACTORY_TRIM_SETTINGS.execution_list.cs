@@ -248,7 +248,6 @@ namespace DeviceDriver.DDMethods
               send_value(ctx,uidx165,__ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX));
 
             // save_on_exit runs last, after the new unit index has already been sent.
-            err_result =  
               save_on_exit(ctx);
           }
       }

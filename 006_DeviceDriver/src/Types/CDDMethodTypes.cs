@@ -28,10 +28,10 @@ namespace DeviceDriver.Types
     internal enum eTransducerMember : uint
     {
         mbrIdTransdcr_act_mode = 0x80000000,
-        mbrIdTransdcr_range2 = 0x80000001,
-        mbrIdTransdcr_range1 = 0x80000002,
-        mbrIdTransdcr_tgt_mode = 0x80000003,
-        mbrIdTransdcr_range3units = 0x80000004,
+        mbrIdTransdcr_tgt_mode = 0x80000001,
+        mbrIdTransdcr_range3units = 0x80000002,
+        mbrIdTransdcr_range2 = 0x80000003,
+        mbrIdTransdcr_range1 = 0x80000004,
         mbrIdTransdcr_stsp_value = 0x80000005
     }
 
