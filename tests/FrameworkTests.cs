@@ -17,35 +17,6 @@ namespace DTM.Tests {
     public class FrameworkTests {
         private const string DeviceType = "DT_385884_C035_0201";
 
-        /// <summary>
-        /// A driver of a device type without variables; no driver is loaded by the DTM yet.
-        /// </summary>
-        private class EmptyDriver : IDeviceDriver, IDeviceType {
-            public short GetTLOId(string tloName) { return 0; }
-            public int GetTLOAttributeId(short tloId, short attrIndex) { return 0; }
-            public IEnumerator GetTLOEnumerator() { return new short[0].GetEnumerator(); }
-            public eTLOKind GetTLOKind(short tloId) { return eTLOKind.TLO_Unknown; }
-            public string GetTLOName(short tloId) { return null; }
-            public bool ValueMenuItemSetValue(int attrId, eOnOfflineIdx onOffline, object value, tSetValueCallBack callBack) { return false; }
-            public IAttributeValueBase TriggerObserve(int attrId, eOnOfflineIdx onOffline, out tAttributeFlags attrFlags, out tParamFlags paramFlags) {
-                attrFlags = 0;
-                paramFlags = 0;
-                return null;
-            }
-            public void StartObserve(int attrId, eOnOfflineIdx onOffline, tObserverCallBack callBack, out tAttributeFlags attrFlags, out tParamFlags paramFlags) {
-                attrFlags = 0;
-                paramFlags = 0;
-            }
-            public void StopObserve(int attrId, eOnOfflineIdx onOffline, tObserverCallBack callBack) { }
-            public string SubDeviceType { get { return DeviceType; } }
-            public uint ManufacturerId { get { return 0x385884; } }
-            public ushort DeviceTypeId { get { return 0xC035; } }
-        }
-
-        private class DtmWithEmptyDriver : DDFDTFrameWorkMain {
-            protected override IDeviceDriver LoadDeviceDriver(string deviceType) { return new EmptyDriver(); }
-        }
-
         private class CountingChannel : ICommunicationChannel {
             public int Transactions;
             public bool Execute(BaseTransactionInfo transaction) { Transactions++; return false; }
@@ -81,7 +52,7 @@ namespace DTM.Tests {
 
         [Fact]
         public void OpeningAndClosingAFunctionGui_RecalculatesTheFunctionsOnceEach() {
-            DDFDTFrameWorkMain dtm = new DtmWithEmptyDriver();
+            DDFDTFrameWorkMain dtm = new DDFDTFrameWorkMain();
             dtm.InitNew(DeviceType);
             dtm.Config();
             int recalculations = 0;
@@ -98,7 +69,7 @@ namespace DTM.Tests {
 
         [Fact]
         public void Licence_RefusedByTheServer_ConnectIsRefusedAndOfflineWorkGoesOn() {
-            DDFDTFrameWorkMain dtm = new DtmWithEmptyDriver();
+            DDFDTFrameWorkMain dtm = new DDFDTFrameWorkMain();
             List<string> errors = new List<string>();
             dtm.Events.ErrorMessage += errors.Add;
             CountingChannel channel = new CountingChannel();
@@ -132,7 +103,7 @@ namespace DTM.Tests {
 
         [Fact]
         public void ConnectionSetup_RefusedInitiate_FailsTheBlockWithTheErrorMessage() {
-            DDFDTFrameWorkMain dtm = new DtmWithEmptyDriver();
+            DDFDTFrameWorkMain dtm = new DDFDTFrameWorkMain();
             List<string> errors = new List<string>();
             dtm.Events.ErrorMessage += errors.Add;
             TransactionQueue queue = new TransactionQueue();

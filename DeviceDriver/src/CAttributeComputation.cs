@@ -34,6 +34,13 @@ namespace DeviceDriver.AttributeComputation
             internal tAttributeFlags Flags = tAttributeFlags.forceInitial;
         }
 
+        /// <summary>
+        /// The DD defaults: a variable without validity rule is valid, one without handling rule
+        /// can be read and written.
+        /// </summary>
+        private static readonly IAttributeValueBase DefaultValidity = new CAttrValueBoolean(true);
+        private static readonly IAttributeValueBase DefaultHandling = new CAttrValueHandling { value = eHandling.fREAD | eHandling.fWRITE };
+
         private readonly Dictionary<long, CAttrState> m_States = new Dictionary<long, CAttrState>();
         private readonly Queue<KeyValuePair<eAttributeIdx, eOnOfflineIdx>> m_Queue = new Queue<KeyValuePair<eAttributeIdx, eOnOfflineIdx>>();
         private bool m_Computing;
@@ -81,7 +88,14 @@ namespace DeviceDriver.AttributeComputation
             if (param != eParamIdx.noParamIdx)
                 return DevParameterGetValue(param, idx);
             CAttrState state = State(attr, idx);
-            return state == null ? null : state.Value;
+            return state == null ? DefaultValue(attr) : state.Value;
+        }
+
+        private static IAttributeValueBase DefaultValue(eAttributeIdx attr)
+        {
+            if (CAttributeIdx.ValidityAttrIdx2ParamIdx(attr) != eParamIdx.noParamIdx)
+                return DefaultValidity;
+            return CAttributeIdx.DefaultHandlingAttrIdx2ParamIdx(attr) != eParamIdx.noParamIdx ? DefaultHandling : null;
         }
 
         public void AttributeDelFlags(eAttributeIdx attr, eOnOfflineIdx idx, tAttributeFlags flags)
@@ -107,6 +121,11 @@ namespace DeviceDriver.AttributeComputation
                 value = DevParameterGetValue(param, idx);
                 attrFlags = tAttributeFlags.attr_computed;
                 paramFlags = ParamFlags(param, idx);
+            }
+            else if ((value = DefaultValue(attr)) != null)
+            {
+                attrFlags = tAttributeFlags.attr_computed;
+                paramFlags = tParamFlags.validData;
             }
             else
             {

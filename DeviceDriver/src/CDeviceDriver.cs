@@ -85,10 +85,15 @@ namespace DeviceDriver
             return m_AttributeComputation.TriggerObserve((eAttributeIdx)attrId, onOffline, out attrFlags, out paramFlags);
         }
 
+        /// <summary>
+        /// The observer gets the current value at once when it is there, else when it is computed.
+        /// </summary>
         public void StartObserve(int attrId, eOnOfflineIdx onOffline, tObserverCallBack callBack, out tAttributeFlags attrFlags, out tParamFlags paramFlags)
         {
             m_AttributeComputation.AddObserver((eAttributeIdx)attrId, onOffline, callBack);
-            m_AttributeComputation.TriggerObserve((eAttributeIdx)attrId, onOffline, out attrFlags, out paramFlags);
+            IAttributeValueBase value = m_AttributeComputation.TriggerObserve((eAttributeIdx)attrId, onOffline, out attrFlags, out paramFlags);
+            if ((attrFlags & tAttributeFlags.attr_computed) != 0)
+                callBack(value, attrFlags, paramFlags, attrId, onOffline);
         }
 
         public void StopObserve(int attrId, eOnOfflineIdx onOffline, tObserverCallBack callBack)

@@ -109,7 +109,7 @@ namespace DeviceDriver.AttributeComputation
 
         /// <summary>
         /// Reads a device parameter into the online data set. Observers see the response code first,
-        /// then the data (valid or not).
+        /// then the data (valid and from the device, or not valid).
         /// </summary>
         internal bool ReadFromDevice(eParamIdx param)
         {
@@ -125,7 +125,7 @@ namespace DeviceDriver.AttributeComputation
                     m_Values[(int)eOnOfflineIdx.Online][(int)param].SetValueBytes(read.Data, ref consumed);
                 }
                 InformValueObservers(param, eOnOfflineIdx.Online, tParamFlags.responseCodeArrive);
-                ValueChanged(param, eOnOfflineIdx.Online, ok ? tParamFlags.validData : tParamFlags.invalidData);
+                ValueChanged(param, eOnOfflineIdx.Online, ok ? tParamFlags.validData | tParamFlags.FromDevice : tParamFlags.invalidData);
                 return ok;
             }
             finally

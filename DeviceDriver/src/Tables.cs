@@ -60,22 +60,56 @@ namespace DeviceDriver.Types
 namespace DeviceDriver.AttributeIdTable
 {
     /// <summary>
-    /// Value attribute of a parameter = AttributeOffset_Lastcil_variable_type_attr + parameter.
+    /// Value attribute of a parameter = AttributeOffset_Lastcil_variable_type_attr + parameter; its
+    /// validity attribute and its DD default handling attribute (no handling rule) follow in two more
+    /// ranges of one attribute per parameter.
     /// </summary>
     internal static class CAttributeIdx
     {
         private static readonly int ParamCount = Enum.GetValues(typeof(eParamIdx)).Length - 1;
+        private static readonly eAttributeIdx ValidityAttrOffset = eAttributeIdx.AttributeOffset_Lastcil_variable_type_attr + ParamCount;
+        private static readonly eAttributeIdx DefaultHandlingAttrOffset = ValidityAttrOffset + ParamCount;
 
         internal static eAttributeIdx ParamIdx2ValueAttrIdx(eParamIdx param)
         {
-            if (param <= eParamIdx.noParamIdx || (int)param > ParamCount)
-                return eAttributeIdx.noAttribute;
-            return eAttributeIdx.AttributeOffset_Lastcil_variable_type_attr + (int)param;
+            return ParamIdx2AttrIdx(eAttributeIdx.AttributeOffset_Lastcil_variable_type_attr, param);
         }
 
         internal static eParamIdx ValueAttrIdx2ParamIdx(eAttributeIdx attr)
         {
-            int param = attr - eAttributeIdx.AttributeOffset_Lastcil_variable_type_attr;
+            return AttrIdx2ParamIdx(eAttributeIdx.AttributeOffset_Lastcil_variable_type_attr, attr);
+        }
+
+        internal static eAttributeIdx ParamIdx2ValidityAttrIdx(eParamIdx param)
+        {
+            return ParamIdx2AttrIdx(ValidityAttrOffset, param);
+        }
+
+        internal static eParamIdx ValidityAttrIdx2ParamIdx(eAttributeIdx attr)
+        {
+            return AttrIdx2ParamIdx(ValidityAttrOffset, attr);
+        }
+
+        internal static eAttributeIdx ParamIdx2DefaultHandlingAttrIdx(eParamIdx param)
+        {
+            return ParamIdx2AttrIdx(DefaultHandlingAttrOffset, param);
+        }
+
+        internal static eParamIdx DefaultHandlingAttrIdx2ParamIdx(eAttributeIdx attr)
+        {
+            return AttrIdx2ParamIdx(DefaultHandlingAttrOffset, attr);
+        }
+
+        private static eAttributeIdx ParamIdx2AttrIdx(eAttributeIdx offset, eParamIdx param)
+        {
+            if (param <= eParamIdx.noParamIdx || (int)param > ParamCount)
+                return eAttributeIdx.noAttribute;
+            return offset + (int)param;
+        }
+
+        private static eParamIdx AttrIdx2ParamIdx(eAttributeIdx offset, eAttributeIdx attr)
+        {
+            int param = attr - offset;
             if (param <= 0 || param > ParamCount)
                 return eParamIdx.noParamIdx;
             return (eParamIdx)param;
@@ -139,9 +173,12 @@ namespace DeviceDriver.AttributeIdTable
                 return eAttributeIdx.noAttribute;
             if (attrIndex == (int)AttributeID.Value)
                 return CAttributeIdx.ParamIdx2ValueAttrIdx(tlo.Param);
-            if (attrIndex == (int)AttributeID.Handling)
-                return CAttributeIdx.ParamIdx2HandlingAttrIdx(tlo.Param);
-            return eAttributeIdx.noAttribute;
+            if (attrIndex == (int)AttributeID.Validity)
+                return CAttributeIdx.ParamIdx2ValidityAttrIdx(tlo.Param);
+            if (attrIndex != (int)AttributeID.Handling)
+                return eAttributeIdx.noAttribute;
+            eAttributeIdx handling = CAttributeIdx.ParamIdx2HandlingAttrIdx(tlo.Param);
+            return handling != eAttributeIdx.noAttribute ? handling : CAttributeIdx.ParamIdx2DefaultHandlingAttrIdx(tlo.Param);
         }
     }
 }

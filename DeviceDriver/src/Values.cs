@@ -209,6 +209,18 @@ namespace DeviceDriver.Types
     }
 
     /// <summary>
+    /// A yes/no attribute (validity).
+    /// </summary>
+    public class CAttrValueBoolean : IAttrValueBoolean
+    {
+        private readonly bool m_Value;
+        public CAttrValueBoolean(bool value) { m_Value = value; }
+        public bool GetValue() { return m_Value; }
+        public string GetValueString() { return m_Value.ToString(); }
+        public object GetValueAnyType() { return m_Value; }
+    }
+
+    /// <summary>
     /// A text attribute (label, help).
     /// </summary>
     public class CAttrValueStringId : IAttrValueStringId
