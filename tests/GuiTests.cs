@@ -8,8 +8,7 @@ using Microsoft.Win32;
 using SDKTYPELIBLib;
 using XPComponent.DDSDK1Manager;
 using Xunit;
-using ZenbeFen.Communication;
-using ZenbeFen.Communication.FFH1;
+using FFH1Device;
 
 namespace DTM.Tests
 {
@@ -20,30 +19,6 @@ namespace DTM.Tests
     public class GuiTests
     {
         private const string DeviceType = "DT_385884_C035_0201";
-
-        // The device at the other end of the channel: answers reads with what it holds, keeps writes.
-        private class Device : ICommunicationChannel
-        {
-            public readonly Dictionary<string, byte[]> Values = new Dictionary<string, byte[]>();
-
-            public bool Execute(BaseTransactionInfo transaction)
-            {
-                CWFFH1FmsReadTransaction read = transaction as CWFFH1FmsReadTransaction;
-                if (read != null)
-                {
-                    byte[] data;
-                    if (!Values.TryGetValue(read.VariableName, out data))
-                        return false;
-                    read.Data = data;
-                    return true;
-                }
-                CWFFH1FmsWriteTransaction write = transaction as CWFFH1FmsWriteTransaction;
-                if (write == null)
-                    return false;
-                Values[write.VariableName] = write.Data;
-                return true;
-            }
-        }
 
         private static Form Open(Control control)
         {
@@ -79,7 +54,7 @@ namespace DTM.Tests
 
         // A DTM for the device type, its driver talking to the device (the licence check, which
         // keeps the DTM offline, is passed by handing the driver the channel directly).
-        private static DDFDTFrameWork.DDFDTFrameWorkMain DtmOn(Device device)
+        private static DDFDTFrameWork.DDFDTFrameWorkMain DtmOn(CFFH1Device device)
         {
             DDFDTFrameWork.DDFDTFrameWorkMain dtm = new DDFDTFrameWork.DDFDTFrameWorkMain();
             dtm.InitNew(DeviceType);
@@ -114,8 +89,8 @@ namespace DTM.Tests
         [Fact]
         public void DiagnosisDisplayListsTheBlockErrorReadFromTheDevice()
         {
-            Device device = new Device();
-            device.Values["__RESOURCE_BLOCK_2.0.BLOCK_ERR"] = new byte[] { 0x00, 0x08 };
+            CFFH1Device device = new CFFH1Device(0xC035, "TT 4711", "385884C035-0001", 20);
+            device["__RESOURCE_BLOCK_2.0.BLOCK_ERR"] = new byte[] { 0x00, 0x08 };
             DDFDTFrameWork.DDFDTFrameWorkMain dtm = DtmOn(device);
             DiagControlsINV.CDisplayMain display = new DiagControlsINV.CDisplayMain();
             using (Form form = Open(display))
@@ -132,9 +107,9 @@ namespace DTM.Tests
         [Fact]
         public void BlockModeEditorShowsTheModesAndWritesTheTargetPicked()
         {
-            Device device = new Device();
-            device.Values["__RESOURCE_BLOCK_2.0.MODE_BLK.ACTUAL"] = new byte[] { 0x80 };
-            device.Values["__RESOURCE_BLOCK_2.0.MODE_BLK.TARGET"] = new byte[] { 0x80 };
+            CFFH1Device device = new CFFH1Device(0xC035, "TT 4711", "385884C035-0001", 20);
+            device["__RESOURCE_BLOCK_2.0.MODE_BLK.ACTUAL"] = new byte[] { 0x80 };
+            device["__RESOURCE_BLOCK_2.0.MODE_BLK.TARGET"] = new byte[] { 0x80 };
             DDFDTFrameWork.DDFDTFrameWorkMain dtm = DtmOn(device);
             ZenbeFen.SDKModule.INV.FFBlockModeEditor editor = new ZenbeFen.SDKModule.INV.FFBlockModeEditor();
             using (Form form = Open(editor))
@@ -146,7 +121,7 @@ namespace DTM.Tests
 
                 Find<ComboBox>(editor, 1).SelectedItem = "Auto";
                 Find<Button>(editor, 0).PerformClick();
-                Assert.Equal(new byte[] { 0x08 }, device.Values["__RESOURCE_BLOCK_2.0.MODE_BLK.TARGET"]);
+                Assert.Equal(new byte[] { 0x08 }, device["__RESOURCE_BLOCK_2.0.MODE_BLK.TARGET"]);
                 Assert.Contains("Target: Auto", VisibleTexts(editor));
             }
             dtm.Release();
