@@ -115,6 +115,22 @@ namespace DTM.Tests {
         }
 
         [Fact]
+        public void PostEditSensorType_ResistanceType_SavesOhmAndItsRange() {
+            const string T2 = "SENSOR_TRANSDUCER_2.0.";
+            _Device[T2 + "SENSOR_TYPE"] = new byte[] { 0, 104 };
+            _Device[T2 + "PRIMARY_VALUE_UNIT"] = new byte[] { 0x03, 0xE9 };
+
+            Assert.True(_Driver.ExecuteMethod(_Driver.GetTLOId(T2 + "METHOD.METHOD_POST_EDIT_SENSOR_TYPE"), eOnOfflineIdx.Online));
+
+            Assert.Empty(_Dialog.Errors);
+            Assert.Equal((ushort)1281, Get(T2 + "PRIMARY_VALUE_UNIT", eOnOfflineIdx.Online));
+            Assert.Equal((ushort)1281, Get(T2 + "SENSOR_RANGE.UNITS_INDEX", eOnOfflineIdx.Online));
+            Assert.Equal((ushort)1281, Get(T2 + "PRIMARY_VALUE_UNIT_SAVE", eOnOfflineIdx.Online));
+            Assert.Equal(400f, Get(T2 + "SENSOR_RANGE.EU_100", eOnOfflineIdx.Online));
+            Assert.Equal(new byte[] { 0x03, 0xE9 }, _Device[T2 + "PRIMARY_VALUE_UNIT"]);
+        }
+
+        [Fact]
         public void UploadAndDownload_GoThroughTheDevice() {
             _Device[Block + "ALERT_KEY"] = new byte[] { 7 };
 

@@ -588,6 +588,6 @@ namespace DeviceDriver.Types
         attrIdx_sensor_transducer_2_0_METHOD7_method_polynom_copper_cil_method_definition_attr,
         attrIdx_sensor_transducer_2_0_METHOD8_method_polynom_nickel_cil_method_definition_attr,
         attrIdx_sensor_transducer_2_0_METHOD9_method_calc_2wire_comp_cil_method_definition_attr,
-        AttributeOffset_Lastcil_variable_type_attr = 4820
+        AttributeOffset_Lastcil_variable_type_attr = 4818
     }
 }

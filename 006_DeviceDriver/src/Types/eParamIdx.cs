@@ -250,6 +250,8 @@ namespace DeviceDriver.Types
         idxParam_adv_diag_transducer_0_PARAM38_DEVTEMP_MIN_INDICATOR,
         idxParam___DDC_addons_0_LOCAL37___DDC__IdentCheckResult,
         idxParam___DDC_addons_0_LOCAL38___DDC__GetODResult,
+        idxParam_sensor_transducer_1_0_LOCAL1_PRIMARY_VALUE_UNIT_SAVE,
+        idxParam_sensor_transducer_2_0_LOCAL1_PRIMARY_VALUE_UNIT_SAVE,
     }
 
     internal static class eParamIdxConvinient
