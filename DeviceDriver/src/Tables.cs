@@ -21,12 +21,14 @@ namespace DeviceDriver.Types
             Name = name;
             ValueClass = valueClass;
             TLOId = (short)tloId;
+            IsLocal = System.Text.RegularExpressions.Regex.IsMatch(param.ToString(), "_LOCAL[0-9]+_");
         }
 
         /// <summary>
-        /// __DDC_ADDONS variables belong to the host; they never travel to the device.
+        /// Block locals (LOCALn, the __DDC_ADDONS variables among them) belong to the host; they
+        /// never travel to the device.
         /// </summary>
-        internal bool IsLocal { get { return Name.StartsWith("__DDC_ADDONS.", StringComparison.Ordinal); } }
+        internal readonly bool IsLocal;
     }
 
     /// <summary>
