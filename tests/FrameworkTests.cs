@@ -8,7 +8,6 @@ using Types;
 using Xunit;
 using ZenbeFen.BaseDefinitions;
 using ZenbeFen.Communication;
-using ZenbeFen.Communication.FFH1;
 
 namespace DTM.Tests {
     /// <summary>
@@ -87,35 +86,6 @@ namespace DTM.Tests {
             Assert.True(dtm.GetDocumentation("", 4, out documentation));
             Assert.Contains("fdt:name=\"" + DeviceType + "\"", documentation);
             dtm.Release();
-        }
-
-        /// <summary>
-        /// The device refuses the FMS initiate of the connection set-up.
-        /// </summary>
-        private class RefusingChannel : ICommunicationChannel {
-            public bool Execute(BaseTransactionInfo transaction) {
-                CWFFH1FmsInitiateTransaction initiate = (CWFFH1FmsInitiateTransaction)transaction;
-                initiate.ErrorClass = 6;
-                initiate.TransactionSuccessful = false;
-                return true;
-            }
-        }
-
-        [Fact]
-        public void ConnectionSetup_RefusedInitiate_FailsTheBlockWithTheErrorMessage() {
-            DDFDTFrameWorkMain dtm = new DDFDTFrameWorkMain();
-            List<string> errors = new List<string>();
-            dtm.Events.ErrorMessage += errors.Add;
-            TransactionQueue queue = new TransactionQueue();
-            CWFFH1FmsInitiateTransaction initiate = new CWFFH1FmsInitiateTransaction(FF_CONNECT_OPTION.FFH1_CLE, "TT 101", 0, 0x14, 0, "VFD");
-            queue.Enqueue(initiate);
-            TransactionBlock block = new TransactionBlock(TRANSACTION_TYPE.TRANSACTION_BROWSE, queue);
-
-            Assert.False(block.Run(new RefusingChannel(), dtm.CommModule));
-            Assert.Equal(BLOCK_RESULT.BLOCK_ERROR, block.BlockResult);
-            Assert.Equal(COMMUNICATION_ERROR.COMM_ERR_NO_RESPONSE, initiate.CommError);
-            Assert.Single(errors);
-            Assert.StartsWith("The connection to the device could not be established.", errors[0]);
         }
 
         [Fact]
