@@ -541,6 +541,6 @@ namespace DeviceDriver.Types
         attrIdx_DTMObjects_0_METHOD2_SetDownloadInactive_cil_method_definition_attr,
         attrIdx___DDC_addons_0_METHOD1___DDC__method_download_set_device_out_of_service_cil_method_definition_attr,
         attrIdx___DDC_addons_0_METHOD2___DDC__PerformIdentCheck_cil_method_definition_attr,
-        AttributeOffset_Lastcil_variable_type_attr = 4483
+        AttributeOffset_Lastcil_variable_type_attr = 4481
     }
 }
