@@ -101,6 +101,19 @@ namespace DTM.Tests
         }
 
         [Fact]
+        public void HandlingObserverOfAStringVariableReportsItsHandling()
+        {
+            ISDKObserver handling = _Sdk.GetObjectObserver(_Sdk.GetDDObjectID("__DDC_ADDONS.0.PD_TAG", enumSDKAccessType.enumSDKAccessType_Readable))
+                .GetStdAttributeObserver(enumSDKStdAttributeObserver.enumSDKStdAttributeObserver_Handling);
+            Assert.NotNull(handling);
+            Client client = new Client();
+
+            handling.Enable(handling.Attach(client));
+
+            Assert.True(client.WaitFor((int)(eHandling.fREAD | eHandling.fWRITE), 5000));
+        }
+
+        [Fact]
         public void SameObjectIdGivesTheSameObservers()
         {
             ISDKObjectObserver readable = ObjectObserver(enumSDKAccessType.enumSDKAccessType_Readable);

@@ -217,7 +217,7 @@ namespace CyleNor
             while (tloEnumerator.MoveNext())
             {
                 short shTLOId = Convert.ToInt16(tloEnumerator.Current);
-                if (deviceDriver.GetTLOKind(shTLOId) == eTLOKind.Variable)
+                if (deviceDriver.GetTLOKind(shTLOId) >= eTLOKind.Variable)
                 {
                     AddDDVariable(xmlDocument, rootNode, deviceDriver.GetTLOName(shTLOId));
                 }
@@ -239,7 +239,7 @@ namespace CyleNor
             while (tloEnumerator.MoveNext())
             {
                 short shTLOId = Convert.ToInt16(tloEnumerator.Current);
-                if (deviceDriver.GetTLOKind(shTLOId) == eTLOKind.Variable)
+                if (deviceDriver.GetTLOKind(shTLOId) >= eTLOKind.Variable)
                 {
                     iDDAttribute = deviceDriver.GetTLOAttributeId(shTLOId, (short)AttributeID.Value);
                     if (iDDAttribute != 0)
@@ -539,7 +539,7 @@ namespace CyleNor
             while (tloEnumerator.MoveNext())
             {
                 short shTLOId = Convert.ToInt16(tloEnumerator.Current);
-                if (deviceDriver.GetTLOKind(shTLOId) == eTLOKind.Variable)
+                if (deviceDriver.GetTLOKind(shTLOId) >= eTLOKind.Variable)
                 {
                     // check if this variable was changed by the user
                     object objVarValue = xmlParameters.GetParameterValue(deviceDriver.GetTLOName(shTLOId));
@@ -568,7 +568,7 @@ namespace CyleNor
             while (tloEnumerator.MoveNext())
             {
                 short shTLOId = Convert.ToInt16(tloEnumerator.Current);
-                if (deviceDriver.GetTLOKind(shTLOId) == eTLOKind.Variable)
+                if (deviceDriver.GetTLOKind(shTLOId) >= eTLOKind.Variable)
                 {
                     iDDAttribute = deviceDriver.GetTLOAttributeId(shTLOId, (short)AttributeID.Value);
                     if (iDDAttribute != 0)
@@ -1515,7 +1515,7 @@ namespace CyleNor
                 // An online variable value must come from the device
                 if (onOffline == eOnOfflineIdx.Online &&
                     attrId == (short)AttributeID.Value &&
-                    deviceDriver.GetTLOKind(tloId) == eTLOKind.Variable)
+                    deviceDriver.GetTLOKind(tloId) >= eTLOKind.Variable)
                 {
                     // This flag makes Callback ignore cached or default values. It applies only to
                     // an online Value attribute of a Variable. Other attributes, and any offline

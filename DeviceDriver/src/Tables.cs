@@ -52,9 +52,19 @@ namespace DeviceDriver.Types
         {
             Method = method;
         }
-        internal CTLODef(CParamDef param) : this(param.TLOId, param.Name, eTLOKind.Variable)
+        internal CTLODef(CParamDef param) : this(param.TLOId, param.Name, VariableKind(param.ValueClass))
         {
             Param = param.Param;
+        }
+
+        /// <summary>
+        /// A string variable is a TLO_String, an enumerated one a TLO_CD_Enum, any other a TLO_CD.
+        /// </summary>
+        private static eTLOKind VariableKind(Type valueClass)
+        {
+            if (valueClass == typeof(CParamValueString))
+                return eTLOKind.TLO_String;
+            return valueClass == typeof(CAttrValueEnum1) || valueClass == typeof(CAttrValueEnum2) ? eTLOKind.TLO_CD_Enum : eTLOKind.TLO_CD;
         }
     }
 }
@@ -171,7 +181,7 @@ namespace DeviceDriver.AttributeIdTable
                 return eAttributeIdx.noAttribute;
             if (tlo.Kind == eTLOKind.Method)
                 return tlo.Method;
-            if (tlo.Kind != eTLOKind.Variable)
+            if (tlo.Kind < eTLOKind.Variable)
                 return eAttributeIdx.noAttribute;
             if (attrIndex == (int)AttributeID.Value)
                 return CAttributeIdx.ParamIdx2ValueAttrIdx(tlo.Param);

@@ -115,10 +115,12 @@ namespace Types
     public enum eTLOKind
     {
         TLO_Unknown = 0,
+        Menu,
+        Method,
         TLO_CD,
         /// <summary>
-        /// A variable of the driver: the SDK part (008) names the same kind TLO_CD (label at
-        /// attribute position 0, help 1, validity 3, value 7 in both).
+        /// The first kind of variable: the business object takes Variable and every kind after it
+        /// as a variable; the SDK part (008) tells them apart (TLO_CD, TLO_CD_Enum, TLO_String...).
         /// </summary>
         Variable = TLO_CD,
         TLO_CD_Enum,
@@ -133,9 +135,7 @@ namespace Types
         TLO_AlarmGroup,
         TLO_Buffer,
         TLO_BufferItem,
-        TLO_RecBuffer,
-        Menu,
-        Method
+        TLO_RecBuffer
     }
 
     /// <summary>
