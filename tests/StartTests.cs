@@ -112,8 +112,12 @@ namespace DTM.Tests {
             Write(dtm, "__DDC_ADDONS.0.NODE_ADDRESS", 20);
 
             Write(dtm, "__DDC_ADDONS.0.PD_TAG", "TT_101");
+            Write(dtm, "__DDC_ADDONS.0.VFD_TAG", "VFD_1 \0\0");
+            string srcTsap = null;
+            bus.Before = t => { if (t is CWFFH1FmsInitiateTransaction) srcTsap = ((CWFFH1FmsInitiateTransaction)t).SrcTsap; };
             Assert.True(ConnectBehindLicence(dtm, bus));
             Assert.Equal("385884C035-0001", Read(dtm, "__DDC_ADDONS.0.DEV_ID", eOnOfflineIdx.Online));
+            Assert.Equal("VFD_1", srcTsap);
 
             Write(dtm, "__DDC_ADDONS.0.PD_TAG", "OTHER");
             bus.Device.PDTag = "TT_102";
@@ -135,11 +139,17 @@ namespace DTM.Tests {
             Bus bus = new Bus(new CFFH1Device(0xC035, "TT_101", "385884C035-0001", 20));
             bus.Device["__RESOURCE_BLOCK_2.0.ALERT_KEY"] = new byte[] { 42 };
             DDFDTFrameWorkMain dtm = OnlineDtm(events, bus);
+            Write(dtm, "__DDC_ADDONS.0.NODE_ADDRESS", 20);
+            Write(dtm, "__DDC_ADDONS.0.PD_TAG", "TT_101");
 
             Assert.True(dtm.Upload("up"));
             WaitFor(events, "upload");
             Assert.Equal(new List<string> { "upload up True" }, events);
             Assert.Equal("42", Read(dtm, "__RESOURCE_BLOCK_2.0.ALERT_KEY", eOnOfflineIdx.Offline));
+            // the host's own settings (block locals) stay as they were configured
+            Assert.Equal("20", Read(dtm, "__DDC_ADDONS.0.NODE_ADDRESS", eOnOfflineIdx.Offline));
+            Assert.Equal("TT_101", Read(dtm, "__DDC_ADDONS.0.PD_TAG", eOnOfflineIdx.Offline));
+            Assert.True(ConnectBehindLicence(dtm, bus));
 
             Write(dtm, "__RESOURCE_BLOCK_2.0.ALERT_KEY", 7);
             Assert.True(dtm.Download("down"));
@@ -181,6 +191,53 @@ namespace DTM.Tests {
             Assert.True(dtm.InvokeFunctionRequest("print", 7004, ""));
             WaitFor(events, "function");
             Assert.Equal(new List<string> { "print 2", "function print True" }, events);
+            dtm.Release();
+        }
+
+        /// <summary>
+        /// Goes on at every dialog; keeps whether the business object was locked by the method then.
+        /// </summary>
+        private class LockWatchingDialog : IMethodDialog {
+            internal DDFDTFrameWorkMain Dtm;
+            internal readonly List<bool> Locked = new List<bool>();
+            public bool Acknowledge(string prompt) { Locked.Add(Dtm.BOModule.IsLockedByMethod); return true; }
+            public void Display(string prompt) { }
+            public int Select(string prompt, string[] choices) { return 1; }
+            public bool Edit(string prompt, ref string value) { return true; }
+            public void ErrorMessage(string text) { }
+        }
+
+        [Fact]
+        public void ADdMethod_LocksTheBusinessObjectWhileItRuns() {
+            Bus bus = new Bus(new CFFH1Device(0xC035, "TT_101", "385884C035-0001", 20));
+            bus.Device["DISPLAY_TRANSDUCER.0.MODE_BLK.ACTUAL"] = new byte[] { 8 };
+            DDFDTFrameWorkMain dtm = OnlineDtm(new List<string>(), bus);
+            LockWatchingDialog dialog = new LockWatchingDialog { Dtm = dtm };
+            dtm.SetMethodDialog(dialog);
+
+            Assert.True(((IDriverManagement)dtm.DeviceDriver).ExecuteMethod(dtm.DeviceDriver.GetTLOId("DISPLAY_TRANSDUCER.0.METHOD.METHOD_SET_TO_OOS"), eOnOfflineIdx.Online));
+
+            Assert.NotEmpty(dialog.Locked);
+            Assert.DoesNotContain(false, dialog.Locked);
+            Assert.False(dtm.BOModule.IsLockedByMethod);
+            dtm.Release();
+        }
+
+        [Fact]
+        public void ExportedVariables_ImportBack_DatesIncluded() {
+            DDFDTFrameWorkMain dtm = new DDFDTFrameWorkMain();
+            dtm.InitNew("DT_385884_C034_0201");
+            dtm.Config();
+            const string Date = "SENSOR_TRANSDUCER_1.0.SENSOR_CAL_DATE";
+            Write(dtm, "__RESOURCE_BLOCK_2.0.ALERT_KEY", 42);
+            string xml = dtm.ExportVariables(EXPORT.ALL);
+            Write(dtm, "__RESOURCE_BLOCK_2.0.ALERT_KEY", 7);
+
+            xml = xml.Replace("name=\"" + Date + "\" type=\"date\" value=\"\"", "name=\"" + Date + "\" type=\"date\" value=\"00-00-0C-0D-05-0C-1A\"");
+            Assert.True(dtm.ImportVariables(xml, EXPORT.ALL));
+
+            Assert.Equal("00-00-0C-0D-05-0C-1A", Read(dtm, Date, eOnOfflineIdx.Offline));
+            Assert.Equal("42", Read(dtm, "__RESOURCE_BLOCK_2.0.ALERT_KEY", eOnOfflineIdx.Offline));
             dtm.Release();
         }
     }

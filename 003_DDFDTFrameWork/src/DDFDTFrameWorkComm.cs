@@ -415,10 +415,10 @@ namespace DDFDTFrameWork
             IAttributeValueBase obs = ((ISimpleObserve)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(tlaSmTag, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
             IParamValueString obsString = (IParamValueString)obs;
             string strVFDTag = obsString.GetValueString();
-            // Whitespace and then trailing or leading NUL characters are removed. Example: "VFD
+            // Trailing or leading NUL characters and then whitespace are removed. Example: "VFD
             // \0\0" becomes "VFD".
-            strVFDTag = strVFDTag.Trim();
             strVFDTag = strVFDTag.Trim(new char[] { '\0' });
+            strVFDTag = strVFDTag.Trim();
 
 
             short tloNodeAddrAttr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");

@@ -150,12 +150,15 @@ namespace DeviceDriver.AttributeComputation
         }
 
         /// <summary>
-        /// Copies the values of one data set into the other.
+        /// Copies the values of the device parameters of one data set into the other; the locals
+        /// stay as the host set them.
         /// </summary>
         internal void CopyValues(eOnOfflineIdx from, eOnOfflineIdx to)
         {
             for (int p = 1; p < m_Flags.Length; p++)
             {
+                if (CAttributeIdTable.Params[p].IsLocal)
+                    continue;
                 int consumed = 0;
                 m_Values[(int)to][p].SetValueBytes(m_Values[(int)from][p].GetValueBytes(), ref consumed);
                 if (to == eOnOfflineIdx.Offline)
@@ -188,10 +191,13 @@ namespace DeviceDriver.AttributeComputation
         {
         }
 
+        /// <summary>
+        /// A value of the data set's table changed: its observers get it flagged DefaultTable.
+        /// </summary>
         private void InformValueObservers(eParamIdx param, eOnOfflineIdx idx, tParamFlags flags)
         {
             eAttributeIdx attr = CAttributeIdx.ParamIdx2ValueAttrIdx(param);
-            Inform(attr, idx, m_Values[(int)idx][(int)param], tAttributeFlags.attr_modified | tAttributeFlags.attr_computed, flags);
+            Inform(attr, idx, m_Values[(int)idx][(int)param], tAttributeFlags.attr_modified | tAttributeFlags.attr_computed | tAttributeFlags.DefaultTable, flags);
         }
 
         internal void Inform(eAttributeIdx attr, eOnOfflineIdx idx, IAttributeValueBase value, tAttributeFlags attrFlags, tParamFlags paramFlags)

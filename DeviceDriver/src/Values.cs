@@ -174,14 +174,20 @@ namespace DeviceDriver.Types
     }
 
     /// <summary>
-    /// Date and time parameters keep their octets as the device sends them.
+    /// Date and time parameters keep their octets as the device sends them; as text they are the
+    /// octets in hex, separated by '-' (as an export writes them).
     /// </summary>
     public class CParamValueOctets : CAttrValueBase
     {
         private byte[] m_Value = new byte[0];
         public override object GetValueAnyType() { return m_Value; }
         public override string GetValueString() { return BitConverter.ToString(m_Value); }
-        public override void SetValueAnyType(object v) { m_Value = (byte[])((byte[])v).Clone(); }
+        public override void SetValueAnyType(object v)
+        {
+            string text = v as string;
+            m_Value = text == null ? (byte[])((byte[])v).Clone()
+                : Array.ConvertAll(text.Split(new[] { '-' }, StringSplitOptions.RemoveEmptyEntries), octet => Convert.ToByte(octet, 16));
+        }
         public override byte[] GetValueBytes() { return (byte[])m_Value.Clone(); }
         public override void SetValueBytes(byte[] data, ref int consumed)
         {
