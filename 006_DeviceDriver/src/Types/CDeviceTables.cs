@@ -3,7 +3,8 @@ using Types;
 namespace DeviceDriver.Types
 {
     /// <summary>
-    /// The device type this driver serves, and its name and id tables (layout: /tmp/team/TLO_FORMAT.md).
+    /// The device type this driver serves, and its name and id tables. Variable TLO ids count from 427
+    /// through the blocks in order, each block's locals and parameters in order, one per record member.
     /// </summary>
     internal static class CDeviceTables
     {
@@ -303,7 +304,7 @@ namespace DeviceDriver.Types
             new CTLODef(137, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_USER_SENSOR_TRIM", eAttributeIdx.attrIdx_sensor_transducer_2_0_METHOD4_method_user_sensor_trim_cil_method_definition_attr),
             new CTLODef(138, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_RESET_USER_SENSOR_TRIM", eAttributeIdx.attrIdx_sensor_transducer_2_0_METHOD5_method_reset_user_sensor_trim_cil_method_definition_attr),
             new CTLODef(139, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_CONFIG_CAL_VAN_DUSEN", eAttributeIdx.attrIdx_sensor_transducer_2_0_METHOD6_method_config_cal_van_dusen_cil_method_definition_attr),
-            new CTLODef(140, "?/work/main/006_DeviceDriver/src/DDMethods/CDDMethod.15.cs", eAttributeIdx.attrIdx_sensor_transducer_2_0_METHOD7_method_polynom_copper_cil_method_definition_attr),
+            new CTLODef(140, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POLYNOM_COPPER", eAttributeIdx.attrIdx_sensor_transducer_2_0_METHOD7_method_polynom_copper_cil_method_definition_attr),
             new CTLODef(141, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POLYNOM_NICKEL", eAttributeIdx.attrIdx_sensor_transducer_2_0_METHOD8_method_polynom_nickel_cil_method_definition_attr),
             new CTLODef(142, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_CALC_2WIRE_COMP", eAttributeIdx.attrIdx_sensor_transducer_2_0_METHOD9_method_calc_2wire_comp_cil_method_definition_attr),
             new CTLODef(143, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_FACTORY_TRIM_SETTINGS", eAttributeIdx.attrIdx_sensor_transducer_2_0_METHOD10_method_factory_trim_settings_cil_method_definition_attr),
