@@ -3,7 +3,7 @@ namespace DeviceDriver.Types
     /// <summary>
     /// Attributes of this driver: the handling rules (StartCompute_ + name), the DD methods
     /// (DDMethod_ + name) and, after AttributeOffset_Lastcil_variable_type_attr, one value attribute
-    /// per eParamIdx (offset + parameter), ending at 5113.
+    /// per eParamIdx (offset + parameter), ending at 5456.
     /// </summary>
     public enum eAttributeIdx
     {
