@@ -71,6 +71,15 @@ namespace DTM.Tests {
         }
 
         [Fact]
+        public void EveryRuleAndEveryItemIdOfTheMethods_ReachesItsTLO() {
+            Assert.Empty(DriverTables.RulesNotReached(_Driver));
+            SortedSet<int> items = DriverTables.ItemIdsOfTheMethods(_Driver);
+            Assert.True(items.Count > 100);
+            Assert.Empty(new List<int>(items).FindAll(item => !DriverTables.Resolves(_Driver, item)));
+            Assert.Equal("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POLYNOM_COPPER", _Driver.GetTLOName(140));
+        }
+
+        [Fact]
         public void HandlingRule_FollowsWriteLockAndBlockMode() {
             Set("__DDC_ADDONS.0.__DDC__DATASETSTATE", eOnOfflineIdx.Offline, 1);
             Set(Block + "WRITE_LOCK", eOnOfflineIdx.Offline, 1);

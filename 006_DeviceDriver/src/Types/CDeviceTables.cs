@@ -256,7 +256,7 @@ namespace DeviceDriver.Types
             new CParamDef(eParamIdx.idxParam_adv_diag_transducer_0_PARAM15_SENSOR_DRIFT_MONITORING, "ADV_DIAG_TRANSDUCER.0.SENSOR_DRIFT_MONITORING", typeof(CAttrValueEnum1), 833),
             new CParamDef(eParamIdx.idxParam_adv_diag_transducer_0_PARAM16_SENSOR_DRIFT_MODE, "ADV_DIAG_TRANSDUCER.0.SENSOR_DRIFT_MODE", typeof(CAttrValueEnum1), 834),
             new CParamDef(eParamIdx.idxParam_adv_diag_transducer_0_PARAM17_SENSOR_DRIFT_ALERT_VALUE, "ADV_DIAG_TRANSDUCER.0.SENSOR_DRIFT_ALERT_VALUE", typeof(CParamValueReal4), 835),
-            new CParamDef(eParamIdx.idxParam_adv_diag_transducer_0_PARAM20_ACTUAL_STATUS_NUMBER, "ADV_DIAG_TRANSDUCER.0.ACTUAL_STATUS_NUMBER", typeof(CAttrValueEnum1), 838),
+            new CParamDef(eParamIdx.idxParam_adv_diag_transducer_0_PARAM20_ACTUAL_STATUS_NUMBER, "ADV_DIAG_TRANSDUCER.0.ACTUAL_STATUS_NUMBER", typeof(CAttrValueEnum2), 838),
             new CParamDef(eParamIdx.idxParam_adv_diag_transducer_0_PARAM22_ACTUAL_STATUS_CATEGORY, "ADV_DIAG_TRANSDUCER.0.ACTUAL_STATUS_CATEGORY", typeof(CAttrValueEnum1), 840),
             new CParamDef(eParamIdx.idxParam_adv_diag_transducer_0_PARAM23_ACTUAL_STATUS_CHANNEL, "ADV_DIAG_TRANSDUCER.0.ACTUAL_STATUS_CHANNEL", typeof(CAttrValueEnum1), 841),
             new CParamDef(eParamIdx.idxParam_adv_diag_transducer_0_PARAM37_DEVTEMP_MAX_INDICATOR, "ADV_DIAG_TRANSDUCER.0.DEVTEMP_MAX_INDICATOR", typeof(CParamValueReal4), 855),

@@ -3,7 +3,7 @@ namespace DeviceDriver.Types
     /// <summary>
     /// Attributes of this driver: the handling rules (StartCompute_ + name), the DD methods
     /// (DDMethod_ + name) and, after AttributeOffset_Lastcil_variable_type_attr, one value attribute
-    /// per eParamIdx (offset + parameter), ending at 5456.
+    /// per eParamIdx (offset + parameter), ending at 5064 (where CUpDownload stops).
     /// </summary>
     public enum eAttributeIdx
     {
@@ -588,6 +588,6 @@ namespace DeviceDriver.Types
         attrIdx_sensor_transducer_2_0_METHOD7_method_polynom_copper_cil_method_definition_attr,
         attrIdx_sensor_transducer_2_0_METHOD8_method_polynom_nickel_cil_method_definition_attr,
         attrIdx_sensor_transducer_2_0_METHOD9_method_calc_2wire_comp_cil_method_definition_attr,
-        AttributeOffset_Lastcil_variable_type_attr = 4818
+        AttributeOffset_Lastcil_variable_type_attr = 4426
     }
 }
