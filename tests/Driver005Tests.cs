@@ -76,10 +76,7 @@ namespace DTM.Tests {
 
         [Fact]
         public void EveryRuleAndEveryItemIdOfTheMethods_ReachesItsTLO() {
-            Assert.Empty(DriverTables.RulesNotReached(_Driver));
-            SortedSet<int> items = DriverTables.ItemIdsOfTheMethods(_Driver);
-            Assert.True(items.Count > 100);
-            Assert.Empty(new List<int>(items).FindAll(item => !DriverTables.Resolves(_Driver, item)));
+            DriverTables.AssertEveryRuleAndItemIdReachesItsTLO(_Driver);
             Assert.Equal("SENSOR_TRANSDUCER_1.0.RJ_EXTERNAL_VALUE", _Driver.GetTLOName(584));
         }
 

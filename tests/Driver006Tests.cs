@@ -72,10 +72,7 @@ namespace DTM.Tests {
 
         [Fact]
         public void EveryRuleAndEveryItemIdOfTheMethods_ReachesItsTLO() {
-            Assert.Empty(DriverTables.RulesNotReached(_Driver));
-            SortedSet<int> items = DriverTables.ItemIdsOfTheMethods(_Driver);
-            Assert.True(items.Count > 100);
-            Assert.Empty(new List<int>(items).FindAll(item => !DriverTables.Resolves(_Driver, item)));
+            DriverTables.AssertEveryRuleAndItemIdReachesItsTLO(_Driver);
             Assert.Equal("SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POLYNOM_COPPER", _Driver.GetTLOName(140));
         }
 

@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Reflection;
 using DeviceDriverAccess;
 using Types;
+using Xunit;
 
 namespace DTM.Tests {
     /// <summary>
@@ -12,8 +13,15 @@ namespace DTM.Tests {
     internal static class DriverTables {
         private const BindingFlags Declared = BindingFlags.Static | BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 
+        internal static void AssertEveryRuleAndItemIdReachesItsTLO(IDeviceDriver driver) {
+            Assert.Empty(RulesNotReached(driver));
+            SortedSet<int> items = ItemIdsOfTheMethods(driver);
+            Assert.True(items.Count > 100);
+            Assert.Empty(new List<int>(items).FindAll(item => !Resolves(driver, item)));
+        }
+
         /// <returns>The rules (StartCompute_ + attribute name) that no TLO's handling attribute reaches.</returns>
-        internal static List<string> RulesNotReached(IDeviceDriver driver) {
+        private static List<string> RulesNotReached(IDeviceDriver driver) {
             Assembly assembly = driver.GetType().Assembly;
             Type attributes = assembly.GetType("DeviceDriver.Types.eAttributeIdx");
             HashSet<int> handling = new HashSet<int>();
@@ -28,7 +36,7 @@ namespace DTM.Tests {
         }
 
         /// <returns>The item ids the DD methods hand __ddc__item_id as constants (ldc.i4 or ldc.i4.s, then the call).</returns>
-        internal static SortedSet<int> ItemIdsOfTheMethods(IDeviceDriver driver) {
+        private static SortedSet<int> ItemIdsOfTheMethods(IDeviceDriver driver) {
             SortedSet<int> items = new SortedSet<int>();
             foreach (Type type in driver.GetType().Assembly.GetTypes()) {
                 if (!type.FullName.StartsWith("DeviceDriver.DDMethods.CDDMethod"))
@@ -54,7 +62,7 @@ namespace DTM.Tests {
         /// An item id resolves when it is a TLO of the driver, or a record whose members
         /// (0x80000000..0x80000005) mapItemXMember2Param resolves.
         /// </summary>
-        internal static bool Resolves(IDeviceDriver driver, int item) {
+        private static bool Resolves(IDeviceDriver driver, int item) {
             if (driver.GetTLOKind((short)item) != eTLOKind.TLO_Unknown)
                 return true;
             MethodInfo map = driver.GetType().Assembly.GetType("DeviceDriver.DDMethods.CDDMethod").GetMethod("mapItemXMember2Param", Declared);
