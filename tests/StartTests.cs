@@ -37,14 +37,14 @@ namespace DTM.Tests {
             }
         }
 
-        private static DDFDTFrameWorkMain NewDtm(List<string> events) {
+        private static DDFDTFrameWorkMain NewDtm(List<string> events, string deviceType = DeviceType) {
             DDFDTFrameWorkMain dtm = new DDFDTFrameWorkMain();
             dtm.Events.ErrorMessage += m => events.Add("error " + m);
             dtm.Events.UploadFinished += (id, ok) => events.Add("upload " + id + " " + ok);
             dtm.Events.DownloadFinished += (id, ok) => events.Add("download " + id + " " + ok);
             dtm.Events.InvokedFunctionFinished += (id, ok) => events.Add("function " + id + " " + ok);
             dtm.Events.Print += fn => events.Add("print " + fn);
-            dtm.InitNew(DeviceType);
+            dtm.InitNew(deviceType);
             dtm.Config();
             return dtm;
         }
@@ -225,9 +225,7 @@ namespace DTM.Tests {
 
         [Fact]
         public void ExportedVariables_ImportBack_DatesIncluded() {
-            DDFDTFrameWorkMain dtm = new DDFDTFrameWorkMain();
-            dtm.InitNew("DT_385884_C034_0201");
-            dtm.Config();
+            DDFDTFrameWorkMain dtm = NewDtm(new List<string>(), "DT_385884_C034_0201");
             const string Date = "SENSOR_TRANSDUCER_1.0.SENSOR_CAL_DATE";
             Write(dtm, "__RESOURCE_BLOCK_2.0.ALERT_KEY", 42);
             string xml = dtm.ExportVariables(EXPORT.ALL);
