@@ -165,9 +165,8 @@ namespace DDFDTFrameWork {
 
             RegistryKey regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(dirString, false);
             if (regKey != null) {
-                // If the key exists but the value is missing, GetValue returns null and ToString
-                // throws.
-                int regVal = Convert.ToInt32(regKey.GetValue(_cstrRegKeyValue).ToString());
+                // If the key exists but the value is missing, GetValue returns the default 0.
+                int regVal = Convert.ToInt32(regKey.GetValue(_cstrRegKeyValue, 0).ToString());
                 isFound = true;
                 if (regVal != 0) {
                     Configuration.ExportMode = EXPORT.XML_EXPORT_DONE;
@@ -179,7 +178,7 @@ namespace DDFDTFrameWork {
 
                 regKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(copDTMDirectory, false);
                 if (regKey != null) {
-                    int regVal = Convert.ToInt32(regKey.GetValue(_cstrRegKeyValue).ToString());
+                    int regVal = Convert.ToInt32(regKey.GetValue(_cstrRegKeyValue, 0).ToString());
                     isFound = true;
                     if (regVal != 0) {
                         Configuration.ExportMode = EXPORT.XML_EXPORT_DONE;
