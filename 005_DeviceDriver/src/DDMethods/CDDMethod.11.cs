@@ -885,7 +885,8 @@ namespace DeviceDriver.DDMethods
                     }
                     // discard_on_exit drops the values edited locally during the method so they
                     // are not written back when the method ends. It is called after the 103 write
-                    // has already been queued.
+                    // has already been queued and sent to the device.
+                    ReturnCode = (send_value(l, ITEM_IDS_4[0], MEMBER_IDS_4[0]));
                     discard_on_exit(l);
                     if ((ReturnCode != 0))
                     {
