@@ -173,23 +173,24 @@ namespace DeviceDriver.DDMethods
                             abortWizard = 1;
                             break;
                     }
-                    // These writes run whatever the menu choice was. After "Abort wizard",
-                    // PolyCopperUnitIndex is still 0 and is staged and sent as the unit.
-                    ItemId [0] = __ddc__item_id(192);
-                    MemberId [0] = __ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX);
-                    // The same unit code goes to both the primary value unit and the sensor value
-                    // unit, as the menu text states.
-                    result = put_unsigned_value(__ddc__, ItemId[0], MemberId[0], PolyCopperUnitIndex);
-                    if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    ItemId [0] = __ddc__item_id(629);
-                    MemberId [0] = 0u;
-                    result = put_unsigned_value(__ddc__, ItemId[0], MemberId[0], PolyCopperUnitIndex);
-                    if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    // This send pushes the sensor type and both unit values before any coefficient
-                    // is entered, so they already reach the device even if the user later declines
-                    // the final write.
-                    result = send_all_values(__ddc__);
-                    if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                    // These writes and the coefficient prompts run only when a unit was chosen.
+                    // After "Abort wizard", nothing is staged, sent or asked for here.
+                    if (abortWizard == 0) {
+                        ItemId [0] = __ddc__item_id(192);
+                        MemberId [0] = __ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX);
+                        // The same unit code goes to both the primary value unit and the sensor value
+                        // unit, as the menu text states.
+                        result = put_unsigned_value(__ddc__, ItemId[0], MemberId[0], PolyCopperUnitIndex);
+                        if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                        ItemId [0] = __ddc__item_id(629);
+                        MemberId [0] = 0u;
+                        result = put_unsigned_value(__ddc__, ItemId[0], MemberId[0], PolyCopperUnitIndex);
+                        if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                        // This send pushes the sensor type and both unit values before any coefficient
+                        // is entered, so they already reach the device even if the user later declines
+                        // the final write.
+                        result = send_all_values(__ddc__);
+                        if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // R0 is asked for again until it lies in 40 to 1050 inclusive. A value such as
                     // 39.9 or 1050.5 loops, while 40 and 1050 are accepted.
                     do
@@ -219,8 +220,9 @@ namespace DeviceDriver.DDMethods
                     while(IsPolyCopperB == 0f);
                     result = edit_local_value(__ddc__, "\r\n        Enter coefficient C:\r\n        ", ReplyType, ReplyType, 0, "poly_copper_C", ref IsPolyCopperC);
                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    // An "Abort wizard" choice in the unit menu still lets the user enter R0, A, B
-                    // and C. The range prompts and the final write are skipped only at this point.
+                    }
+                    // After "Abort wizard" in the unit menu the range prompts and the final write
+                    // are skipped as well.
                     if (abortWizard == 0) {
                         // The minimum and maximum are not compared with each other, so a minimum
                         // above the maximum passes unchanged to the device.
@@ -334,14 +336,9 @@ namespace DeviceDriver.DDMethods
                             result = get_acknowledgement(__ddc__, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", ReplyType, ReplyCode, 0);
                             if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                    } else {
-                        // This branch runs only when the unit menu chose to abort. abortWizard is
-                        // cleared here, so the discard and abort block below does not run on this
-                        // path.
-                        abortWizard = 0;
-                        result = get_acknowledgement(__ddc__, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", ReplyType, ReplyCode, 0);
-                        if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
+                    // When the unit menu chose to abort, abortWizard stays set, so the discard
+                    // and abort block below runs on this path.
                 }
                 // This block is reached from declining out-of-service mode, declining the sensor
                 // type change, declining the final write, or a failed mode change.
