@@ -168,9 +168,8 @@ namespace DeviceDriver.DDMethods
             {
                 for (int i = 0; i < src.Length; i++)
                 {
-                    // Convert.ToByte throws OverflowException for characters above U+00FF, unlike
-                    // the byte[] overload, which encodes through windows-1252.
-                    byte b = Convert.ToByte(src[i]);
+                    // Each character is encoded through windows-1252, as in the byte[] overload.
+                    byte b = Encoding.GetEncoding("windows-1252").GetBytes(src.Substring(i, 1))[0];
                     dst[i] = (sbyte)b;
                 }
                 dst[src.Length] = 0;
@@ -180,7 +179,7 @@ namespace DeviceDriver.DDMethods
             {
                 for (int i = 0; i < len; i++)
                 {
-                    byte b = Convert.ToByte(src[i]);
+                    byte b = Encoding.GetEncoding("windows-1252").GetBytes(src.Substring(i, 1))[0];
                     dst[i] = (sbyte)b;
                 }
                 dst[len] = 0;
