@@ -202,9 +202,9 @@ namespace DeviceDriver.DDMethods
                 promptMembers[0] = (uint)0;
 
                 #region method_set_to_oos body
-                // In this routine the acknowledgement status is overwritten by the next call
-                // without being tested.
+                // In this routine the acknowledgement status is tested before the next call.
                 status = get_acknowledgement(ctx, "Press NEXT to set this Block to Out Of Service (OOS) Mode", promptIds, promptMembers, 0);
+                if (status != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 status = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                 if (status != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -465,9 +465,10 @@ namespace DeviceDriver.DDMethods
                 promptMembers[0] = (uint)0;
 
                 #region method_set_to_oos body
-                // As in the other OOS routines, this acknowledgement's status is replaced by the
-                // next call without a test.
+                // As in the other OOS routines, this acknowledgement's status is tested before the
+                // next call.
                 status = get_acknowledgement(ctx, "Press NEXT to set this Block to Out Of Service (OOS) Mode", promptIds, promptMembers, 0);
+                if (status != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 status = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                 if (status != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -708,6 +709,7 @@ namespace DeviceDriver.DDMethods
 
                 #region method_set_to_oos body
                 status = get_acknowledgement(ctx, "Press NEXT to set this Block to Out Of Service (OOS) Mode", promptIds, promptMembers, 0);
+                if (status != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 status = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                 if (status != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
