@@ -317,7 +317,7 @@ namespace DeviceDriver.DDMethods
                 // The whole buffer is zeroed first, so the copied text is always followed by
                 // zeros.
                 for (int i = 0; i < _string.Length; i++) _string[i] = 0;
-                for (int i = 0; i < statusString.Length && i <= maxlen; i++)
+                for (int i = 0; i < statusString.Length && i < maxlen - 1; i++)
                 {
                     char zeichen = statusString[i];
                     byte[] bArr = new byte[5];
@@ -697,7 +697,7 @@ namespace DeviceDriver.DDMethods
                 // BLTIN_FAIL_COMM_ERROR.
                 if (WaitThread_CommError)
                     l_retVal = eBIRC.BLTIN_FAIL_COMM_ERROR;
-                else if (WaitThread_Timeout)
+                else if (WaitThread_Timeout || WaitThread_Abort)
                     l_retVal = eBIRC.BLTIN_CANNOT_READ_VARIABLE;
                 else if (WaitThread_CommOK)
                     l_retVal = eBIRC.BLTIN_SUCCESS;
@@ -752,8 +752,8 @@ namespace DeviceDriver.DDMethods
             context.m_LastAccessedMemberId = member_id;
             context.m_AttributeComputation.DeviceInteraction.SetValue(ParamId, context.m_OnOffl, value, null);
             // Online, the flags are polled every 100 ms until bit 0x40000 or the comm-error flag
-            // is set. The entry leaves the backup only on this path, so an offline send stays
-            // restorable.
+            // is set, or for at most 10 s. The entry leaves the backup only on this path, so an
+            // offline send stays restorable.
             if (context.m_OnOffl == eOnOfflineIdx.ON_LINE)
             {
                 int WaitThread_Adder = 0;
@@ -772,6 +772,11 @@ namespace DeviceDriver.DDMethods
                     }
                     System.Threading.Thread.Sleep(100);
                     WaitThread_Adder += 100;
+                    if (WaitThread_Adder >= 10000)
+                    {
+                        l_retVal = eBIRC.BLTIN_FAIL_COMM_ERROR;
+                        break;
+                    }
                 }
                 RemoveFromBackup(context, id, member_id);
             }
