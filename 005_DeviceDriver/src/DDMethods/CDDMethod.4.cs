@@ -773,19 +773,6 @@ namespace DeviceDriver.DDMethods
                     }
                 }
             }
-            else
-            {
-                // Clears the flag so the abort block below is skipped and only this error message
-                // is shown.
-                out_of_service_set = 0;
-                rtn_code = get_acknowledgement(DDMethodContext,"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ",list_index,attr_subindex, 0);
-                if (rtn_code != 0)
-                {
-                    /* Buildin Error. Try to check write lock.
-                    */
-                    method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                }
-            }
         }
         // This block is reached after a user cancel, a declined write, or a failed switch to Auto.
         if ((out_of_service_set != 0))
