@@ -278,6 +278,7 @@ public partial class CDDMethod
 				break;
 			} 
 						
+			if (stay_oos == 0) {
 			/* send Primary Value Unit Index */
 			this_block_item_id[0]    = __ddc__item_id(183);  /* PRIMARY_VALUE_UNIT_INDEX */
 			this_block_member_id[0]  = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
@@ -345,6 +346,7 @@ public partial class CDDMethod
 			rc = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", src_ids, src_ids, 0, "poly_nickel_C", ref poly_nickel_C);  
 			if (rc!=(int)DDL_SUCCESS) { 
 				method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+			}
 			}
 			
 			// At this point stay_oos is nonzero only when "Abort wizard" was chosen in the unit
@@ -540,16 +542,6 @@ public partial class CDDMethod
 						method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 					
-				}
-			}
-			/*cancelled data processing*/
-			else {
-				// Clearing stay_oos here keeps the final cancel block from running after this
-				// message has been shown.
-				stay_oos = 0;
-				rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", src_ids, src_members, 0);            
-				if (rc!=(int)DDL_SUCCESS) { 
-					method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				}
 			}
 		}
