@@ -353,9 +353,12 @@ namespace DeviceDriver.DDMethods
                     if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // These areas match the values printed in the menu text. Any other reply
-                    // leaves cable_area_metrisch at 0.
+                    // aborts the wizard.
                     switch (lActMode)
                     {
+                        default:   // cancel by pressing 'ESC' 
+                            isOutOfService = 1;
+                            break;
                         case 1:    // AWG 20 
                             cable_area_metrisch = 0.523f;
                             break;
@@ -546,6 +549,9 @@ namespace DeviceDriver.DDMethods
                     // imp_size is 1.
                     switch (lActMode)
                     {
+                        default:   // cancel by pressing 'ESC' 
+                            isOutOfService = 1;
+                            break;
                         case 1:    // AWG 20 
                             cable_area_metrisch = 0.523f;
                             break;
