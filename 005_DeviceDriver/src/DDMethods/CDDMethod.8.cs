@@ -86,7 +86,7 @@ namespace DeviceDriver.DDMethods
 				}
 
 				_retVal_ = get_unsigned_value(context, __ddc__item_id(539), 0u, ref CharacteristicIndicator);
-				_retVal_ = get_unsigned_value(context, __ddc__item_id(539), 0u, ref FO_UnitIndicator);
+				_retVal_ = get_unsigned_value(context, __ddc__item_id(626), 0u, ref FO_UnitIndicator);
 				_retVal_ = get_unsigned_value(context, __ddc__item_id(548), 0u, ref FI_OldQuantityId);
 				_retVal_ = get_unsigned_value(context, __ddc__item_id(635), 0u, ref FI_UnitIndicator);
 
