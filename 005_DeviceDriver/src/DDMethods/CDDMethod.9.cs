@@ -419,9 +419,10 @@ namespace DeviceDriver.DDMethods
 				aborted  = 0;
 				i2  = 0;
 
-				// The user must acknowledge before anything is read or written. Declining shows up
-				// as a nonzero return from later calls, which leads to method_abort.
+				// The user must acknowledge before anything is read or written. Cancelling aborts
+				// inside get_acknowledgement; a nonzero return leads to method_abort.
 				dummy  = get_acknowledgement(context0,"Press NEXT to set this Block to Out Of Service (OOS) Mode" , response_code, transaction_no, 0); 
+				if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				dummy  = display_message(context0,"\r\n        Reading actual mode....\r\n        " , response_code, transaction_no, 0);
 				if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
