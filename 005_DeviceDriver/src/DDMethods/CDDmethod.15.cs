@@ -246,19 +246,21 @@ namespace DeviceDriver.DDMethods
 							break;
 					}
 
-					//write unit index
-					itemid_self[0] = __ddc__item_id(192);
-					memberid_self[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
-					rc = put_unsigned_value(context, itemid_self[0], memberid_self[0], Unit_Index);
-					if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					//write Primary Value Unit code
-					itemid_self[0] = __ddc__item_id(629);
-					memberid_self[0] = 0;
-					rc = put_unsigned_value(context, itemid_self[0], memberid_self[0], Unit_Index);
-					if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					//send values to device
-					rc = send_all_values(context);
-					if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+					if (exit_indicator == 0)
+					{
+						//write unit index
+						itemid_self[0] = __ddc__item_id(192);
+						memberid_self[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
+						rc = put_unsigned_value(context, itemid_self[0], memberid_self[0], Unit_Index);
+						if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+						//write Primary Value Unit code
+						itemid_self[0] = __ddc__item_id(629);
+						memberid_self[0] = 0;
+						rc = put_unsigned_value(context, itemid_self[0], memberid_self[0], Unit_Index);
+						if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+						//send values to device
+						rc = send_all_values(context);
+						if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
 
@@ -339,6 +341,7 @@ namespace DeviceDriver.DDMethods
 					//RTD- Polynomial Nickel C -> poly_nickel_C
 					rc = edit_local_value(context, "\r\n        Enter coefficient C:\r\n        ", itemid_general, itemid_general, 0, "poly_nickel_C", ref poly_nickel_C);
 					if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+					}
 
 
 
@@ -509,10 +512,7 @@ namespace DeviceDriver.DDMethods
 					else
 					{
 						//aborted
-						exit_indicator = 0;
-
-						rc = get_acknowledgement(context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", itemid_general, memberid_general, 0);
-						if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+						//exit_indicator stays set, so the final exit block handles cleanup and the Auto-mode offer
 					}
 				}
 
@@ -523,7 +523,7 @@ namespace DeviceDriver.DDMethods
 
 
 				// Reached after a "No" at the OOS question, an abort at the sensor type question,
-				// a "No" at the summary, or a failed Auto switch. Pending local changes are
+				// an abort at the unit selection, a "No" at the summary, or a failed Auto switch. Pending local changes are
 				// dropped before the user is told.
 				if (exit_indicator != 0)
 				{
