@@ -245,6 +245,7 @@ namespace DeviceDriver.DDMethods {
                         // The same unit code is written both to the UNITS_INDEX member of item 183
                         // and to item 542, so the primary value unit and the sensor value unit
                         // stay equal.
+                        if ((0 == v_b1)) {
                         item_ids[0] = ((System.UInt32)(__ddc__item_id(183)));
                         member_ids[0] = ((System.UInt32)(__ddc__member_id(eUsedMemberIds.UNITS_INDEX)));
                         r_code = ((int)(put_unsigned_value(ctx, item_ids[0], member_ids[0], v_SensorValueUnit)));
@@ -314,6 +315,7 @@ namespace DeviceDriver.DDMethods {
                         r_code = ((int)(edit_local_value(ctx, "\r\n        Enter coefficient C:\r\n        ", v_ab1, v_ab1, 0, "poly_copper_C", ref v_poly_copper_C)));
                         if ((0 != r_code)) {
                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                        }
                         }
                         // This re-check of v_b1 covers an abort chosen in the unit menu. In that
                         // case the range, the summary and all float writes are skipped.
@@ -510,17 +512,6 @@ namespace DeviceDriver.DDMethods {
                                 if ((0 != r_code)) {
                                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                            }
-                        }
-                        else {
-                            // This branch runs when the unit menu set v_b1. Clearing v_b1 here
-                            // means the abort block at the end is skipped for this path.
-                            v_b1 = ((System.UInt32)(0));
-                            r_code = ((int)(get_acknowledgement(ctx, "------------------------------------------------------------\r\n         Method completed with errors!" +
-                                    "\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------" +
-                                    "------------\r\n        ", v_ab1, v_ab0, 0)));
-                            if ((0 != r_code)) {
-                                method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }
                     }
