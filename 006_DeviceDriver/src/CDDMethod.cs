@@ -265,21 +265,23 @@ namespace DeviceDriver
                         }
                         // The same unit code goes to item 205 (member UNITS_INDEX) and to item
                         // 688, matching "primary value unit & sensor value unit" in the prompt.
-                        arrIdx_unit_index[0] = __ddc__item_id((UInt16)205 );
-                        arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX );
-                        zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt16)(index_unit_value));
-                        if (zret != 0)
-                            method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        arrIdx_unit_index[0] = __ddc__item_id((UInt16)688 );
-                        arrElem_unit_index[0] = 0;
-                        zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt16)(index_unit_value));
-                        if (zret != 0)
-                            method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        // Transmits everything staged so far, including the sensor type put above,
-                        // before any coefficient is asked for.
-                        zret = send_all_values(ctxt);
-                        if (zret != 0)
-                            method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                        if(bExitWizard == 0)
+                        {
+                            arrIdx_unit_index[0] = __ddc__item_id((UInt16)205 );
+                            arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX );
+                            zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt16)(index_unit_value));
+                            if (zret != 0)
+                                method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            arrIdx_unit_index[0] = __ddc__item_id((UInt16)688 );
+                            arrElem_unit_index[0] = 0;
+                            zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt16)(index_unit_value));
+                            if (zret != 0)
+                                method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                            // Transmits everything staged so far, including the sensor type put above,
+                            // before any coefficient is asked for.
+                            zret = send_all_values(ctxt);
+                            if (zret != 0)
+                                method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // Repeats until R0 lies in [40, 1050], both ends included: 40 and 1050 are
                         // accepted, 39.99 and 1050.01 bring the error and a new prompt.
                         do
@@ -319,6 +321,7 @@ namespace DeviceDriver
                         zret = edit_local_value(ctxt,"\r\n        Enter coefficient C:\r\n        ", block_instantiated_on_start_1, block_instantiated_on_start_1, 0, "poly_nickel_C", ref poly_nickel_C);
                         if (zret != 0)
                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                        }
                         if(bExitWizard == 0)
                         {
                             // Minimum is asked before maximum, but the summary and the writes
@@ -468,7 +471,6 @@ namespace DeviceDriver
                                                 zret = get_acknowledgement(ctxt,"Completed:\r\n        Block was already in auto mode.\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
                                             break;
                                         case 2:
-                                            bExitWizard = (byte)(1);
                                             break;
                                     }
                                 }
@@ -478,13 +480,6 @@ namespace DeviceDriver
                                 if (zret != 0)
                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                        }
-                        else
-                        {
-                            bExitWizard = (byte)(0);
-                            zret = get_acknowledgement(ctxt,"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
-                            if (zret != 0)
-                                method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
                     // Entered for any exit flag set above, including one set in the return-to-auto
