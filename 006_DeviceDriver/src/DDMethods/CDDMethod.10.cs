@@ -172,8 +172,6 @@ namespace DeviceDriver.DDMethods
                 result = put_float_value(context, __ddc__item_id(196), __ddc__member_id(CDDMethod.eUsedMemberIds.EU_100), ToSelectedUnit(270.0, units));
                 break;
               case 133:
-                result = put_float_value(context, __ddc__item_id(196), __ddc__member_id(CDDMethod.eUsedMemberIds.EU_0), ToSelectedUnit((double) uint.MaxValue, units));
-                result = put_float_value(context, __ddc__item_id(196), __ddc__member_id(CDDMethod.eUsedMemberIds.EU_100), ToSelectedUnit(-1000000000.0, units));
                 break;
               case 65531:
                 result = put_float_value(context, __ddc__item_id(196), __ddc__member_id(CDDMethod.eUsedMemberIds.EU_0), ToSelectedUnit(0.0, units));
