@@ -1287,7 +1287,7 @@ namespace DeviceDriver.DDMethods
                     {
                         //"Thermoelement"
                         status = select_from_menu(ctx, @"Choose type of thermocouple:
-        ", lo00, lo01, 0, @"Thermocouple type A;Thermocouple type B;Thermocouple type C;Thermocouple type D;Thermocouple type E;Thermocouple type J;Thermocouple type K;Thermocouple type L;Thermocouple type N;Thermocouple type R;Thermocouple type S;Thermocouple type T;Thermocouple type U;Abort wizard
+        ", lo00, lo01, 0, @"Thermocouple type B;Thermocouple type C;Thermocouple type D;Thermocouple type E;Thermocouple type J;Thermocouple type K;Thermocouple type L;Thermocouple type N;Thermocouple type R;Thermocouple type S;Thermocouple type T;Thermocouple type U;Abort wizard
         ", ref act_blockmode);
                         if (status != 0)
                         {
@@ -1295,8 +1295,8 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
                         }
-                        // The menu positions follow the order of the thermocouple list. Type C
-                        // maps to 65527, and type K, listed seventh, maps to 143.
+                        // The menu positions follow the order of the thermocouple list. Type B
+                        // maps to 134, and type U, listed twelfth, maps to 144.
                         switch (act_blockmode)
                         {
                             case 1:
