@@ -939,7 +939,7 @@ namespace DeviceDriver.DDMethods
                     break;
                   case 2:
                     // assignm.
-                    bAbort = 1;
+                    bAbort = 0;
         
                     break;
           default:
@@ -959,25 +959,10 @@ namespace DeviceDriver.DDMethods
               method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             }
           }
-          else
-          {
-            //Method completed with errors
-            bAbort = 0;
-            // invoke
-            ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
-              , "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        "
-              , _20_
-              , _20_comm_status
-              , 0
-              );
-            
-            if (ifunctionreturnC035_0201 != 0)
-            method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-          }
         }
 
-        // Reached with bAbort set by any cancel choice or timeout above. The path at 919 clears
-        // the flag and so never gets here.
+        // Reached with bAbort set by any cancel choice or timeout above, including the abort at
+        // the coefficient type menu.
         if (bAbort != 0)
         {
           // invoke
