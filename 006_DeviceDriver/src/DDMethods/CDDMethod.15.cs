@@ -201,6 +201,7 @@ namespace DeviceDriver.DDMethods
 						errorHappened = (byte)(1);
 						break;
 				} // switch
+                if (errorHappened == 0) {
                 // The same unit code goes to UNITS_INDEX of item 205 and to item 688. This keeps
                 // the primary value unit and the sensor value unit equal, as the menu text states.
                 tmpXfUsedLids[0] = __ddc__item_id(205);
@@ -254,6 +255,7 @@ namespace DeviceDriver.DDMethods
                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                 
                 
+                } // if
                 // Enter Min Value:
                 if (errorHappened == 0) { 
                     // Minimum and maximum are taken as entered. Nothing here compares one with the
@@ -386,7 +388,6 @@ namespace DeviceDriver.DDMethods
 								    } else temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", xf_msgNumber, xf_ackNumber, 0);
 								    break;
 							    case 2 :
-								    errorHappened = (byte)1;
 								    break;
 						    } // switch
                         } // if
@@ -395,13 +396,6 @@ namespace DeviceDriver.DDMethods
                         temp = get_acknowledgement(dd_ctx, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", xf_msgNumber, xf_ackNumber, 0);
                         if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                     } // if
-                } else {
-                    // Clearing the flag here keeps the abort section below from running on this
-                    // path. This path is reached when the unit menu took its default branch.
-                    errorHappened = (byte)0;
-                    temp = get_acknowledgement(dd_ctx, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", xf_msgNumber, xf_ackNumber, 0);
-                    if (temp != 0) 
-                        method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                 } // if
             } // if
                 
