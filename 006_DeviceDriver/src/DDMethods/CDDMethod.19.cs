@@ -226,6 +226,7 @@ namespace DeviceDriver.DDMethods
                             upper_limit = 270;
                             break;
                         case 133:
+                            set_range = false;
                             lower_limit = 4294967295;
                             upper_limit = -1000000000;
                             break;
