@@ -638,9 +638,11 @@ namespace DeviceDriver.DDMethods {
                 subIdx[0] = 0;
                 stopMethodFlg = (byte)(0);
                 oosFlg = (byte)(0);
-                // The return value of this acknowledgement is overwritten by the next call without
-                // being checked.
+                // The return value of this acknowledgement is checked before the next call.
                 ret = get_acknowledgement(pCtx, "Press NEXT to set this block to out of service (OOS) mode", rrVarId, subIdx, 0);
+                if ( (ret != 0) ) {
+                    method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+                }
                 ret = display_message(pCtx, "\r\n        Reading actual mode....\r\n        ", rrVarId, subIdx, 0);
                 if ( (ret != 0) ) {
                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
