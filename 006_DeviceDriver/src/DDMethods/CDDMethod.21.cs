@@ -234,7 +234,7 @@ namespace DeviceDriver.DDMethods {
 					if (commit_data != 0) {
 						itemId[0] = __ddc__item_id(835);
 						memberId[0] = 0;
-						iReturnCode = put_float_value(method_context, itemId[0], memberId[0], local_limit);
+						if (local_enable != 0) iReturnCode = put_float_value(method_context, itemId[0], memberId[0], local_limit);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						itemId[0] = __ddc__item_id(833);
 						memberId[0] = 0;
@@ -438,6 +438,7 @@ namespace DeviceDriver.DDMethods {
 					wasAuto = 0;
 					wizardCanceled = 0;
 					iReturnCode = get_acknowledgement(method_context, "Press NEXT to set this block to out of service (OOS) mode", progressColors, calibrationPass, 0);
+					if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", progressColors, calibrationPass, 0);
 					if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					itemId[0] = __ddc__item_id(222);
