@@ -57,6 +57,7 @@ namespace DeviceDriver.DDMethods
 
                     // User prompt
                     retcode = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", a, b, 0);
+                    if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     OOS = 0;
                     checkok = 0;
@@ -372,6 +373,7 @@ namespace DeviceDriver.DDMethods
 
                     // User prompt
                     retcode = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", a, b, 0);
+                    if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     OOS = 0;
                     checkok = 0;
@@ -652,6 +654,7 @@ namespace DeviceDriver.DDMethods
 
                     // User prompt
                     retcode = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", a, b, 0);
+                    if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     OOS = 0;
                     checkok = 0;
