@@ -781,7 +781,8 @@ namespace DeviceDriver.DDMethods
 										{//cil_method_binding
 											 if (identity_value!=eDDIDENT_SUCCESS)//cil_method_binding
 											  identStatus=eDDIDENT_SUCCESS_FWB;//cil_method_binding
-											 identStatus=eDDIDENT_SUCCESS;//cil_method_binding
+											 else//cil_method_binding
+											  identStatus=eDDIDENT_SUCCESS;//cil_method_binding
 										}//cil_method_binding
 									}//cil_method_binding
 								}//cil_method_binding
