@@ -288,7 +288,7 @@ namespace DeviceDriver.DDMethods
                 for (int i = 0; i < _string.Length; ++i)
                     _string[i] = 0;
 
-                for (int pos = 0; pos < strStatus.Length && pos <= maxlen; ++pos)
+                for (int pos = 0; pos < strStatus.Length && pos < maxlen - 1; ++pos)
                 {
                     char ch = strStatus[pos];
                     byte[] barray = new byte[5];
@@ -617,8 +617,7 @@ namespace DeviceDriver.DDMethods
                     eOnOfflineIdx onOffline;
                     // Each wait lasts up to 1000 ms. Any notification resets the idle counter, so
                     // the 10000 ms limit counts only consecutive silent seconds: ten empty waits
-                    // in a row end the loop, as does an offline abort. An abort without a timeout
-                    // leaves ret unchanged.
+                    // in a row end the loop, as does an offline abort.
                     if (observer.WaitGetReceivedData(1000, out attributeValue, out readFlags, out parametr, out parameterIndex,out onOffline))
                     {
                         waitTimeSpan = 0;
@@ -651,7 +650,7 @@ namespace DeviceDriver.DDMethods
                 // valid data. Offline access skips the block entirely and always returns success.
                 if (responseBad) 
                     ret = eBIRC.BLTIN_FAIL_COMM_ERROR;
-                else if (timeOut)
+                else if (timeOut || abort)
                     ret = eBIRC.BLTIN_CANNOT_READ_VARIABLE;
                 else if (responseSuccessfull)
                     ret = eBIRC.BLTIN_SUCCESS;
@@ -727,6 +726,11 @@ namespace DeviceDriver.DDMethods
                     }
                     System.Threading.Thread.Sleep(100);
                     waitTimeSpan += 100;
+                    if (waitTimeSpan >= 10000)
+                    {
+                        ret = eBIRC.BLTIN_FAIL_COMM_ERROR;
+                        break;
+                    }
                 }
             
                 // Runs for both committed and failed sends, so a failed value is no longer in the
