@@ -748,6 +748,11 @@ public partial class CDDMethod
 					{
 						method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
+					__ddc__return = send_value(DDContext, ddItemID[0], dDMemberID[0]);
+					if (__ddc__return != 0)
+					{
+						method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+					}
 					// Drops the unsent local edits, such as the trim values and calibration
 					// records, so they are not written on exit. The check below tests the previous
 					// return code, because discard_on_exit returns nothing here.
