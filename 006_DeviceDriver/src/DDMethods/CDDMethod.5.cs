@@ -633,8 +633,8 @@ namespace DeviceDriver.DDMethods
                     }
 
                     // Choosing "Abort wizard" at the coefficient menu sets reset_mode. The range
-                    // prompts and writes are then skipped and control falls through to the
-                    // "completed with errors" branch below.
+                    // prompts and writes are then skipped and control goes to the abort block
+                    // at the end.
                     if (reset_mode == 0)
                     {
                         result = edit_local_value(ddmc, "\r\n" +
@@ -910,7 +910,6 @@ namespace DeviceDriver.DDMethods
                                         break;
 
                                     case 2: // No
-                                        reset_mode = 1;
                                         break;
 
                                 } // switch(select)
@@ -929,22 +928,6 @@ namespace DeviceDriver.DDMethods
 
                         }
                     } // if(reset_mode == 0)
-                    else
-                    {
-                        // reset_mode is cleared here, so the final abort block (discard and
-                        // restore) does not run after this message.
-                        reset_mode = 0;
-                        result = get_acknowledgement(ddmc, "------------------------------------------------------------\r\n" +
-                            "         Method completed with errors!\r\n" +
-                            "         Device did not chance to auto mode\r\n" +
-                            "        ------------------------------------------------------------\r\n" +
-                            "        ",
-                            helpidarray1, helpidarray2, 0);
-                        if (result != (int)ddl_error_codes.DDL_SUCCESS)
-                            method_abort(ddmc, "\r\n" +
-                            "        Buildin Error. Try to check write lock.\r\n" +
-                            "        ");
-                    }
                 } // if(reset_mode == 0)
 
                 //---------------------------------------------------------------------
