@@ -402,9 +402,10 @@ namespace DeviceDriver.DDMethods
 							IsExit = 1;
 							break;
 						}
-			// Units are written even when the user chose "Abort wizard". In that case
-			// units_index_new_value is still 0. IsExit stops the later steps, and the discard on
-			// exit drops these unsent writes.
+			// Units are written and the coefficients asked for only when a unit was chosen.
+			// "Abort wizard" sets IsExit and skips both.
+			if (0L == IsExit)
+			{
 			update_param[0L] = __ddc__item_id( 196 );
 			required_param[0L] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
 //put_unsigned_value of Sensor_Transducer_Block.PRIMARY_VALUE_RANGE.UNITS_INDEX
@@ -560,6 +561,7 @@ namespace DeviceDriver.DDMethods
 				"\r\n        Buildin Error. Try to check write lock.\r\n        "
 				);
 				}	
+			}
 					
 //IF_ACTION of ! (IsExit)
 
@@ -935,7 +937,6 @@ namespace DeviceDriver.DDMethods
 						}
 							break;
 							case 2:
-							IsExit = 1;
 								break;
 							default:
 								break;
@@ -959,32 +960,6 @@ namespace DeviceDriver.DDMethods
 				);
 				}	
 						}
-					}
-				else
-					{
-					// This branch is reached only when IsExit was already set before the unit
-					// step, for example by "Abort wizard" on the sensor type. Clearing it skips
-					// the discard path, and the user sees the "completed with errors" text instead
-					// of the abort text.
-					IsExit = 0;
-					
-//display_message_ext of "------------------------------------------------------------
-//         Method completed with errors!
-//         Device did not chance to auto mode
-//        ------------------------------------------------------------
-//        "
-					r_ = get_acknowledgement(
-					CDT_, 
-					"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", 
-					hCmdObjArray, 
-					customCmdIds, 
-					0);
-				if (r_ != 0)
-				{
-				method_abort(CDT_, 
-				"\r\n        Buildin Error. Try to check write lock.\r\n        "
-				);
-				}	
 					}
 				}
 				}
