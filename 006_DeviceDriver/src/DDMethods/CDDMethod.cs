@@ -41,6 +41,7 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD1_method_set_to
 	outbuf=0;
 	Exit = 0;
 	rc=get_acknowledgement(ctx,"Press NEXT to set this block to out of service (OOS) mode",_query_text_id,_msg_id,0);
+	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	rc = display_message(ctx,"\r\n        Reading actual mode....\r\n        ",_query_text_id,_msg_id,0);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	vl1[0]=__ddc__item_id(177); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -422,6 +423,7 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD1_method_set_t
 	outbuf=0;
 	Exit = 0;
 	rc=get_acknowledgement(ctx,"Press NEXT to set this block to out of service (OOS) mode",_query_text_id,_msg_id,0);
+	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	rc = display_message(ctx,"\r\n        Reading actual mode....\r\n        ",_query_text_id,_msg_id,0);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	// This is the same sequence as the resource block OOS routine, but applied to item 190. All
