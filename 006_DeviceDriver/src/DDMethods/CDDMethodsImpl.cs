@@ -225,6 +225,10 @@ namespace DeviceDriver.DDMethods
 				reset = 0;
 
 				_return = get_acknowledgement(dd_context, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0);
+				if (_return != 0)
+				{
+					method_abort(dd_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+				}
 				_return = display_message(dd_context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 				if (_return != 0)
 				{
