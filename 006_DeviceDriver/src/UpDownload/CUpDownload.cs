@@ -84,10 +84,7 @@ namespace DeviceDriver.UpDownload
 
         internal bool PerformUploadFromDevice(bool CopyToOffline)
         {
-            // This flag is raised before the busy check, so a rejected second call still leaves it
-            // set.
-            _DeviceInteraction.UpDownloadActive = true;
-            _UploadMode_CopyToOffline = CopyToOffline;
+            // This flag is raised only once the upload is actually started.
             if (_UpDownloadAction != null)
                 return false;
 
@@ -109,6 +106,8 @@ namespace DeviceDriver.UpDownload
             }
             else
             {
+                _DeviceInteraction.UpDownloadActive = true;
+                _UploadMode_CopyToOffline = CopyToOffline;
                 // das Anstarten des Actions muss unabhaengig vom
                 // refreshmode funktionieren.
 
@@ -330,8 +329,8 @@ namespace DeviceDriver.UpDownload
         internal bool PerformDownloadToDevice()
         {
             #region return, if action already running
-            // Unlike upload, this check comes before any state is changed, so a rejected call has
-            // no side effects.
+            // This check comes before any state is changed, so a rejected call has no side
+            // effects.
             if (_UpDownloadAction != null)
                 return false;
             #endregion
@@ -354,6 +353,11 @@ namespace DeviceDriver.UpDownload
                 return false;
             }
             #endregion
+
+            if (Interlocked.CompareExchange(ref _UpDownloadAction,
+              new CUpDownloadAction(_DeviceDriver, _DeviceInteraction,
+              _AttributeComputation, _SDKModule), null) != null)
+                return false;
 
             #region Set RefreshMode temporary to off
             // Den Refreshmode zwischendurch auf off
@@ -408,8 +412,6 @@ namespace DeviceDriver.UpDownload
                   out paramflags);
             #endregion
 
-            _UpDownloadAction = new CUpDownloadAction(_DeviceDriver, _DeviceInteraction,
-              _AttributeComputation, _SDKModule);
             //
             // Starten der Action !!!
             CUpDownloadAction.enActionFinished ActionState =
