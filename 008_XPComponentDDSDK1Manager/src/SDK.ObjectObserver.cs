@@ -1221,7 +1221,7 @@ namespace XPComponent.DDSDK1Manager
 				}
 				else
 				{
-					pUpdateInfo.bEnabled = false;
+					((ISDKParentObserver)this).Disable(hCallback);
 					pUpdateInfo.bToRemove = true;
 				}
 			}
