@@ -13,7 +13,7 @@ namespace DeviceDriver.DDMethods
 	{
 		#region Declaration
 		/// <summary>
-		/// Restores factory trim by writing and sending 0 to item 620. It can then return the block
+		/// Restores factory trim by writing and sending 103 to item 620. It can then return the block
 		/// to mode 8 and polls until the device reports it. l_trim_fault records a refused or
 		/// failed restore.
 		/// </summary>
@@ -58,7 +58,7 @@ namespace DeviceDriver.DDMethods
     	if(l_return_int!= 0)
     		method_abort (Context,
     		 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-    	// Writes 0 to item 620 locally and then sends it. The write must come first because
+    	// Writes 103 to item 620 locally and then sends it. The write must come first because
     	// send_value transfers what has been put into the method's value cache.
     	l_del_uint = __ddc__item_id(620);
     	l_del_uint_tmp = 0;
