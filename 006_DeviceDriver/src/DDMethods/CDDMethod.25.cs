@@ -78,15 +78,15 @@ namespace DeviceDriver.DDMethods
             if (maxcharcount > src.Length) 
             {
                 for (int i = 0; i < src.Length; i++) {
-                    // Convert.ToByte throws OverflowException for chars above 255.
-                    Byte b = System.Convert.ToByte(src[i]);
+                    // Each character is encoded through windows-1252, as in the byte[] overload.
+                    Byte b = System.Text.Encoding.GetEncoding("windows-1252").GetBytes(src.Substring(i, 1))[0];
                     dst[i] = (SByte)b;
                 }
                 dst[src.Length] = 0;
                 result = true;
             } else {
                 for (int i = 0; i < maxcharcount; i++) {
-                    Byte b = System.Convert.ToByte(src[i]);
+                    Byte b = System.Text.Encoding.GetEncoding("windows-1252").GetBytes(src.Substring(i, 1))[0];
                     dst[i] = (SByte)b;
                 }
                 dst[maxcharcount] = 0;
