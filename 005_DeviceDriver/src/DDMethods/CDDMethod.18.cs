@@ -240,9 +240,11 @@ namespace DeviceDriver.DDMethods
 				used_DefinitionEntryId[0] = 0U;
 				used_MethodAbortCodeFunction = 0;
 				used_SetToOOSFailed = 0;
-				// The return code of this prompt is overwritten by the next call without being
-				// checked.
 				GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode", used_TabSymbolId, used_DefinitionEntryId, 0);
+				if (GetReturnCodeFunction != 0)
+				{
+					method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+				}
 				GetReturnCodeFunction = display_message(dDMethodContext, "\r\n        Reading actual mode....\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
 				if (GetReturnCodeFunction != 0)
 				{

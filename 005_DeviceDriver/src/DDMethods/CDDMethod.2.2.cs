@@ -71,6 +71,8 @@ namespace DeviceDriver.DDMethods
 
         iReturnCode = get_acknowledgement(methodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
 
+        if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+
 
         // Instruction DisplayMessage API call
         // 

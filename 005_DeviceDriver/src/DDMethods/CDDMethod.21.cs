@@ -221,10 +221,11 @@ namespace DeviceDriver.DDMethods
      __check_mode_oos000001 = 0;
      __error_return000001 = 0;
 
-     // The result of this confirmation prompt is overwritten on the next line before it is
-     // checked, so only the display_message result decides whether the method aborts at this
-     // point.
      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Out Of Service (OOS) Mode",  option_0,  cancelopt_0, 0);
+     if ( __iRetVal000001 != 0 )
+         method_abort( ddmctx__,
+        "\r\n        Buildin Error. Try to check write lock.\r\n        "
+        );
      __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  option_0,  cancelopt_0, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
@@ -518,8 +519,11 @@ namespace DeviceDriver.DDMethods
      __check_mode_oos000001 = 0;
      __error_return000001 = 0;
 
-     // This result is replaced by the display_message result before any check is made.
      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Out Of Service (OOS) Mode",  option_0,  cancelopt_0, 0);
+     if ( __iRetVal000001 != 0 )
+         method_abort( ddmctx__,
+        "\r\n        Buildin Error. Try to check write lock.\r\n        "
+        );
      __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  option_0,  cancelopt_0, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
@@ -803,8 +807,11 @@ namespace DeviceDriver.DDMethods
      __check_mode_oos000001 = 0;
      __error_return000001 = 0;
 
-     // This prompt's result is overwritten by the next call before it is checked.
      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Out Of Service (OOS) Mode",  option_0,  cancelopt_0, 0);
+     if ( __iRetVal000001 != 0 )
+         method_abort( ddmctx__,
+        "\r\n        Buildin Error. Try to check write lock.\r\n        "
+        );
      __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  option_0,  cancelopt_0, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,

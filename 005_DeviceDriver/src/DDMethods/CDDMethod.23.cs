@@ -252,10 +252,12 @@ namespace DeviceDriver.DDMethods
         goodVar = 0;
 
         canceled = 0;
-        // Unlike the Auto methods, the return code of this first acknowledgement is not checked,
-        // so a failing prompt does not stop the mode change.
         comm_err = get_acknowledgement(methodContext,
           @"Press NEXT to set this Block to Out Of Service (OOS) Mode", promptCode1, promptCode2, 0);
+            if(comm_err != 0)
+                method_abort(methodContext, @"
+        Buildin Error. Try to check write lock.
+        ");
         comm_err = display_message(methodContext,
           @"
         Reading actual mode....

@@ -58,7 +58,8 @@ namespace DeviceDriver.DDMethods
 					count = 0;
 					aborted = 0;
 
-					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Out Of Service (OOS) Mode", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0);
+					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Out Of Service (OOS) Mode", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(169);
@@ -556,7 +557,8 @@ namespace DeviceDriver.DDMethods
 					count = 0;
 					aborted = 0;
 
-					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Out Of Service (OOS) Mode", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0);
+					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Out Of Service (OOS) Mode", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(177);

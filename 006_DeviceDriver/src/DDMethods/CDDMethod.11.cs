@@ -637,6 +637,8 @@ namespace DeviceDriver.DDMethods
 			try
 			{
 				ret = get_acknowledgement(context, "Press NEXT to set this block to out of service (OOS) mode", v_helparray_1, v_helparray_2, 0);
+				if (ret != 0)
+					method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				ret = display_message(context, "\r\n        Reading actual mode....\r\n        ", v_helparray_1, v_helparray_2, 0);
 				if (ret != 0)
 					method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");

@@ -66,6 +66,7 @@ namespace DeviceDriver.DDMethods {
 
 
 				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to out of service (OOS) mode", vResp, vErr, 0); 
+				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				
        			rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  vResp, vErr, 0);
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -429,6 +430,7 @@ namespace DeviceDriver.DDMethods {
 
 
 				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to out of service (OOS) mode", vResp, vErr, 0); 
+				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				
        			rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  vResp, vErr, 0);
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -762,6 +764,7 @@ namespace DeviceDriver.DDMethods {
 
 
 				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to out of service (OOS) mode", vResp, vErr, 0); 
+				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				
        			rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  vResp, vErr, 0);
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");

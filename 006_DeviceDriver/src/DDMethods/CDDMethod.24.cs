@@ -45,6 +45,8 @@ namespace DeviceDriver.DDMethods
 				answer = 0;//cil_method_binding
 				v_method_success = 0;//cil_method_binding
 				ret = get_acknowledgement(context,"Press NEXT to set this block to out of service (OOS) mode",echoArray,REMOTE_IOP,0);//cil_method_binding
+				if (ret != 0)//cil_method_binding
+					method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 				
 				ret = display_message(context,"\r\n        Reading actual mode....\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
 				if (ret != 0)//cil_method_binding
