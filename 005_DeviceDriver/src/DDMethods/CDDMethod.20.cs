@@ -587,8 +587,8 @@ namespace DeviceDriver.DDMethods
               break;
           }
         }
-        // When monitoring is disabled, the next three steps are skipped, and the values downloaded
-        // later keep their initial zeros.
+        // When monitoring is disabled, the next three steps are skipped: alarm type and direction
+        // are downloaded as 0, and the limit is not written.
         if (((Error == (byte)0) && (wrkInteger != (sbyte)0)))
         {
           // Instruction Menu API call
@@ -784,7 +784,7 @@ namespace DeviceDriver.DDMethods
           wrkMemberHandle[0] = (uint)0;
 
           // The limit is staged here, and the pushes that follow send it to the device.
-          iReturnCode = put_float_value (methodContext, wrkParamHandle[0], wrkMemberHandle[0], wrkTiVVarFloat); 
+          if (wrkInteger != (sbyte)0) iReturnCode = put_float_value (methodContext, wrkParamHandle[0], wrkMemberHandle[0], wrkTiVVarFloat); 
 
           if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
