@@ -152,7 +152,7 @@ namespace DeviceDriver.DDMethods
 							lowerRange = -70d; upperRange = 270d;
 							break;
 						case 133:
-							lowerRange = 4294967295d; upperRange = -1e+09;
+							hasTemperatureRange = false;
 							break;
 						case 65531: case 65532: case 65533:
 							lowerRange = 0d; upperRange = 100d;

@@ -311,7 +311,6 @@ namespace DeviceDriver.DDMethods
 		rc = put_celsius_range(context, s_sensor_type, -70, 270);
 		;break;
 		 case 133:
-		rc = put_celsius_range(context, s_sensor_type, 4.294967295E+09, -1E+09);
 		;break;
 		 case 65531:
 		rc = put_celsius_range(context, s_sensor_type, 0, 100);
