@@ -163,11 +163,11 @@ namespace DeviceDriver.DDMethods
 		}
 
 		rc = get_unsigned_value(context, __ddc__item_id(539), 0u /* no sub member */, ref r_primary_value);
-		rc = get_unsigned_value(context, __ddc__item_id(539), 0u /* no sub member */, ref r_secondary_value);
+		rc = get_unsigned_value(context, __ddc__item_id(626), 0u /* no sub member */, ref r_secondary_value);
 		rc = get_unsigned_value(context, __ddc__item_id(548), 0u /* no sub member */, ref r_unit_index);
 		// Item 635 is read again here, so datakind_idx holds the same item as r_sensor_type.
 		rc = get_unsigned_value(context, __ddc__item_id(635), 0u /* no sub member */, ref datakind_idx);
-		// Assignments are only checked when item 539 is nonzero. On a mismatch, item 539 and item
+		// Assignments are only checked when item 539 or 626 is nonzero. On a mismatch, item 539 and item
 		// 626 are both reset to 0, and always together.
 		if( ( r_primary_value > 0 ) || ( r_secondary_value > 0 ) )
 		{

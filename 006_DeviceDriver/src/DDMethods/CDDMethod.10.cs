@@ -73,10 +73,10 @@ namespace DeviceDriver.DDMethods
           // The pairing check uses values read back after the unit writes above. currentSensorType
           // is read again here rather than reusing sensorType.
           result = get_unsigned_value(context, __ddc__item_id(595), 0U, ref pairedSensor);
-          result = get_unsigned_value(context, __ddc__item_id(595), 0U, ref pairedSensorRecheck);
+          result = get_unsigned_value(context, __ddc__item_id(685), 0U, ref pairedSensorRecheck);
           result = get_unsigned_value(context, __ddc__item_id(604), 0U, ref currentSensorType);
           result = get_unsigned_value(context, __ddc__item_id(694), 0U, ref otherSensorType);
-          // The pairing is examined only when item 595 is non-zero. A pairing is cleared by
+          // The pairing is examined only when item 595 or 685 is non-zero. A pairing is cleared by
           // zeroing both item 595 and item 685 together, so neither is left pointing at the other.
           if (pairedSensor > 0U || pairedSensorRecheck > 0U)
           {
