@@ -731,12 +731,14 @@ namespace DeviceDriver.DDMethods
                                          // Discard the calibrated variables in the device so that the factory settings are retained. 
                                          LfmItems[0] = __ddc__item_id(0x000234); // SENSOR1_CALIBRATION_MODE
                                          // Fallback: 103 is written to the calibration mode and
-                                         // local changes are discarded, so the device keeps its
-                                         // factory trim. This runs for any user "No", a rejected
+                                         // sent, and local changes are discarded, so the device
+                                         // returns to its factory trim. This runs for any user "No", a rejected
                                          // value that was not retried, or a failed change to Out
                                          // Of Service.
                                          LfmMembers[0] = 0; 
                                          iLocalReturnValue = put_unsigned_value(dd_methodContext, LfmItems[0], LfmMembers[0], 103U); 
+                                         if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
+                                         iLocalReturnValue = send_value(dd_methodContext, LfmItems[0], LfmMembers[0]);
                                          if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                          // Local edits that were not yet sent are dropped when the
                                          // method exits.

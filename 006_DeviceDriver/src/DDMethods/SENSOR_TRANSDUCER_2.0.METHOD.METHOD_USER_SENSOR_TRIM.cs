@@ -582,9 +582,11 @@ namespace DeviceDriver.DDMethods
         member_id[0] = (UInt32)0;
         result = put_unsigned_value(_MethodContext, item_id[0], member_id[0], 103);
         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
+        result = send_value(_MethodContext, item_id[0], member_id[0]);
+        if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
         discard_on_exit(_MethodContext);
-        // This tests the result left by the put at 531, because discard_on_exit returns no value
+        // This tests the result left by the send above, because discard_on_exit returns no value
         // here.
         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
