@@ -849,52 +849,52 @@ public partial class CDDMethod
                 else if (sensor1_type == 2)
                 {
                     error = select_from_menu( m_ddmethod_ctx,"Choose type of thermocouple:\r\n        ", item_id_L,member_id_L, 0,
-                        "Thermocouple type A;Thermocouple type B;Thermocouple type C;"+
+                        "Thermocouple type B;Thermocouple type C;"+
                         "Thermocouple type D;Thermocouple type E;Thermocouple type J;"+
                         "Thermocouple type K;Thermocouple type L;Thermocouple type N;"+
                         "Thermocouple type R;Thermocouple type S;Thermocouple type T;"+
                         "Thermocouple type U;Abort wizard\r\n        ", ref menu_selection);
                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    // Thermocouple codes are not in menu order either; type K is 143 while L to S
+                    // Thermocouple codes are not in menu order either; type L is 143 while N to T
                     // run 139 to 142. The wiring value for a thermocouple is the starting 3, since
                     // no wiring menu is shown.
                     switch (menu_selection)
                     {
-                        case 1:     /* type A */
+                        case 1:     /* type B */
                             ch_sensor_spec_type = 134;
                             break;
-                        case 2:     /* type B */
+                        case 2:     /* type C */
                             ch_sensor_spec_type = 135;
                             break;
-                        case 3:     /* type C */
+                        case 3:     /* type D */
                             ch_sensor_spec_type = 65527;
                             break;
-                        case 4:     /* type D */
+                        case 4:     /* type E */
                             ch_sensor_spec_type = 136;
                             break;
-                        case 5:     /* type E */
+                        case 5:     /* type J */
                             ch_sensor_spec_type = 137;
                             break;
-                        case 6:     /* type J */
+                        case 6:     /* type K */
                             ch_sensor_spec_type = 138;
                             break;
-                        case 7:     /* type K */
+                        case 7:     /* type L */
                             ch_sensor_spec_type = 143;
                             break;
-                        case 8:     /* type L */
+                        case 8:     /* type N */
                             ch_sensor_spec_type = 139;
                             break;
-                        case 9:     /* type N */
+                        case 9:     /* type R */
                             ch_sensor_spec_type = 140;
                             break;
-                        case 10:    /* type R */
+                        case 10:    /* type S */
                             ch_sensor_spec_type = 141;
                             break;
-                        case 11:    /* type S */
+                        case 11:    /* type T */
                             ch_sensor_spec_type = 142;
                             break;
-                        case 12:    /* type T */
+                        case 12:    /* type U */
                             ch_sensor_spec_type = 144;
                             break;
                         default:
