@@ -261,6 +261,9 @@ namespace DeviceDriver.DDMethods
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (p0)
                         {
+                            default:
+                                cancel_st = 1;
+                                break;
                             case 1:
                                 d_profile = 0.523f;
                                 break;
@@ -419,6 +422,9 @@ namespace DeviceDriver.DDMethods
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (p0)
                         {
+                            default:
+                                cancel_st = 1;
+                                break;
                             case 1:
                                 d_profile = 0.523f;
                                 break;

@@ -383,6 +383,9 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
 
                     switch (n_Uint)
                     {
+                        default:
+                            n_Action = 1;
+                            break;
                         case 1:
                             // The table entries give the cross-section directly in mm^2, so the
                             // AWG path needs no diameter or radius step.
@@ -603,6 +606,9 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
 
                         switch (n_Uint)
                         {
+                            default:
+                                n_Action = 1;
+                                break;
                             case 1:
                                 // The US path stores the AWG areas in mm^2 as well. This is why
                                 // the inch-to-mm conversion further down is skipped when the AWG

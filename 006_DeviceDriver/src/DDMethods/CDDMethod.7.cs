@@ -378,6 +378,9 @@ namespace DeviceDriver.DDMethods
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                         switch (z_u8_inValue)
                         {
+                            default:
+                                send_ok = 1;
+                                break;
                             case 1:
                                 {
                                     // The AWG table values are cross-sections in mm^2 and are used
@@ -582,6 +585,9 @@ namespace DeviceDriver.DDMethods
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                         switch (z_u8_inValue)
                         {
+                            default:
+                                send_ok = 1;
+                                break;
                             case 1:
                                 {
                                     __ddc__local_cable_area_metric = (float)0.523;
