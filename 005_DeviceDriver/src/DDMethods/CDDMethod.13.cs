@@ -743,25 +743,11 @@ namespace DeviceDriver.DDMethods
 
 
 					}
-					else
-					{
-						// This branch is reached when "Abort wizard" was picked from the
-						// coefficient menu. Clearing the flag here means the closing block below,
-						// which calls discard_on_exit and offers Auto Mode again, does not run on
-						// this path.
-						method_abortion = 0;
-						lRetVal = get_acknowledgement(lDDMethodContext, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", dd_handle, rem_h_1, 0);
-						if (lRetVal != 0)
-						{
-							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						}
-
-					}
 				}
 
 				// This is reached when OOS was refused or timed out, the sensor type question was
-				// aborted, the unit menu was aborted, writing was declined, or the Auto Mode
-				// switch timed out.
+				// aborted, the unit or coefficient menu was aborted, writing was declined, or the
+				// Auto Mode switch timed out.
 				if (method_abortion != 0)
 				{
 					discard_on_exit(lDDMethodContext);

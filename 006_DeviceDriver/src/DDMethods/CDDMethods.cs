@@ -252,6 +252,8 @@ namespace DeviceDriver.DDMethods
                                 abort_routine = (byte)(1);
                                 break;
                         }
+                        if ((((int)(abort_routine)) == ((int)(0))))
+                        {
                         index[(int)(0)] = __ddc__item_id((global::System.Int32)(196));
                         elem_id[(int)(0)] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
                         // The same units code is written to two items, the primary value units and
@@ -305,6 +307,7 @@ namespace DeviceDriver.DDMethods
                         k_stat = (int)(edit_local_value(_ctx, (((((("\r\n        Enter coefficient C:\r\n        ") + "")) + "")) + ""), method_id, method_id, 0, (("poly_nickel_C") + ""), ref C));
                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                         else { }
+                        }
                         // The unit step can set abort_routine here, when the user picks "Abort
                         // wizard" in the unit menu. In that case the range and confirmation steps
                         // are skipped.
@@ -462,10 +465,6 @@ namespace DeviceDriver.DDMethods
                                             }
                                             break;
                                         case (2):
-                                            // Answering "No" here sets abort_routine. This sends
-                                            // the flow into the abort branch below even after the
-                                            // data was written successfully.
-                                            abort_routine = (byte)(1);
                                             break;
                                     }
                                 }
@@ -476,15 +475,6 @@ namespace DeviceDriver.DDMethods
                             }
                         }
                         //-- end-if --
-                        else
-                        {
-                            // The else branch belongs to the abort check on the unit step. It is
-                            // reached when the user chose "Abort wizard" in the unit menu.
-                            abort_routine = (byte)(0);
-                            k_stat = (int)(get_acknowledgement(_ctx, (("------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ") + ""), method_id, index_id, 0));
-                            if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
-                            else { }
-                        }
                     }
                     //-- end-if --
                     if ((((int)(abort_routine)) != ((int)(0))))
