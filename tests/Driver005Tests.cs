@@ -17,16 +17,18 @@ namespace DTM.Tests {
         private const string Addons = "__DDC_ADDONS.0.";
 
         /// <summary>
-        /// Answers the method dialogs: the choices given in turn (then 1), "go on" to every prompt.
+        /// Answers the method dialogs: the choices given in turn (then 1), "go on" to every prompt
+        /// and to every edit unless CancelEdits.
         /// </summary>
         private class AnsweringDialog : IMethodDialog {
             internal readonly Queue<int> Choices = new Queue<int>();
+            internal bool CancelEdits;
             internal readonly List<string> Shown = new List<string>();
             internal readonly List<string> Errors = new List<string>();
             public bool Acknowledge(string prompt) { Shown.Add(prompt); return true; }
             public void Display(string prompt) { Shown.Add(prompt); }
             public int Select(string prompt, string[] choices) { Shown.Add(prompt); return Choices.Count > 0 ? Choices.Dequeue() : 1; }
-            public bool Edit(string prompt, ref string value) { Shown.Add(prompt); return true; }
+            public bool Edit(string prompt, ref string value) { Shown.Add(prompt); return !CancelEdits; }
             public void ErrorMessage(string text) { Errors.Add(text); }
         }
 
@@ -126,6 +128,33 @@ namespace DTM.Tests {
 
             Assert.Equal(new byte[] { 128 }, _Device[AI + "MODE_BLK.TARGET"]);
             Assert.Empty(_Dialog.Errors);
+        }
+
+        [Fact]
+        public void PolynomCopper_AbortAtTheUnit_WritesNothingAndSetsTheBlockBackToAuto() {
+            const string T2 = "SENSOR_TRANSDUCER_2.0.";
+            _Device[T2 + "MODE_BLK.ACTUAL"] = new byte[] { 8 };
+            foreach (int choice in new[] { 1, 1, 5, 1 }) _Dialog.Choices.Enqueue(choice);
+            _Dialog.CancelEdits = true;
+
+            Run(T2 + "METHOD.METHOD_POLYNOM_COPPER");
+
+            Assert.Null(_Device[T2 + "PRIMARY_VALUE_UNIT"]);
+            Assert.Null(_Device[T2 + "SENSOR_TYPE"]);
+            Assert.Equal(new byte[] { 8 }, _Device[T2 + "MODE_BLK.TARGET"]);
+            Assert.DoesNotContain(_Dialog.Shown, prompt => prompt.Contains("Enter coefficient"));
+        }
+
+        [Fact]
+        public void UserSensorTrim_NoAtTheStart_SendsTheFactoryTrimReset() {
+            const string T2 = "SENSOR_TRANSDUCER_2.0.";
+            _Device[T2 + "MODE_BLK.ACTUAL"] = new byte[] { 128 };
+            _Dialog.Choices.Enqueue(2);
+
+            Run(T2 + "METHOD.METHOD_USER_SENSOR_TRIM");
+
+            Assert.Equal(new byte[] { 103 }, _Device[T2 + "SENSOR_CAL_METHOD"]);
+            Assert.Contains(_Dialog.Shown, prompt => prompt.Contains("Method aborted! The Data has been reset to factory trim."));
         }
 
         [Fact]

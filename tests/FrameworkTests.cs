@@ -89,6 +89,21 @@ namespace DTM.Tests {
         }
 
         [Fact]
+        public void Configure_WithTheExportKeyButNoValueInIt_ReachesConfigured() {
+            string key = @"Software\DDConverter\FF\DDFDTFrameWork.INVStandardCode";
+            Registry.LocalMachine.CreateSubKey(key).Close();
+            try {
+                DDFDTFrameWorkMain dtm = new DDFDTFrameWorkMain();
+                dtm.InitNew(DeviceType);
+                dtm.Config();
+                Assert.Equal(FDT_STATE.Configured, dtm.CurrentState);
+                dtm.Release();
+            } finally {
+                Registry.LocalMachine.DeleteSubKey(key);
+            }
+        }
+
+        [Fact]
         public void RegisterAndUnregister_WriteAndRemoveTheDtmCategory() {
             string classKey = @"Software\Classes\CLSID\{" + DDFDTFrameWorkMain.DTM_CLASSID + "}";
             string categoryKey = classKey + @"\Implemented Categories\{036D1490-387B-11D4-86E1-00E0987270B9}";
