@@ -11,7 +11,7 @@ using ZenbeFen.Communication;
 
 namespace DTM.Tests {
     /// <summary>
-    /// The DTM (003) on the framework (004), driven through its FDT entry points.
+    /// The DTM (DDFDTFrameWork) on the framework (CyleNor), driven through its FDT entry points.
     /// </summary>
     public class FrameworkTests {
         private const string DeviceType = "DT_385884_C035_0201";

@@ -13,7 +13,7 @@ using FFH1Device;
 namespace DTM.Tests
 {
     /// <summary>
-    /// The Windows Forms parts (007 About box, 002 diagnosis display, 001 block mode editor and its
+    /// The Windows Forms parts (About box, diagnosis display, block mode editor and its
     /// COM registration), each opened in a window on a DTM created for a device type.
     /// </summary>
     public class GuiTests

@@ -10,7 +10,7 @@ using Xunit;
 namespace DTM.Tests
 {
     /// <summary>
-    /// The SDK observers of part 008, through DDSDKManager, for a DTM created and configured for a
+    /// The SDK observers of XPComponent.DDSDK1Manager, through DDSDKManager, for a DTM created and configured for a
     /// device type as the frame does it.
     /// </summary>
     public class SdkTests : IDisposable

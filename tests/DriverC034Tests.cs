@@ -9,9 +9,9 @@ using CDeviceDriver = C034::DeviceDriver.CDeviceDriver;
 
 namespace DTM.Tests {
     /// <summary>
-    /// The driver of device type 0xC034 (005) on the shared device-driver runtime, with the device stand-in.
+    /// The driver of device type 0xC034 on the shared device-driver runtime, with the device stand-in.
     /// </summary>
-    public class Driver005Tests {
+    public class DriverC034Tests {
         private const string Block = "__RESOURCE_BLOCK_2.0.";
         private const string AI = "__ANALOG_INPUT_BLOCK.0.";
         private const string Addons = "__DDC_ADDONS.0.";
@@ -36,7 +36,7 @@ namespace DTM.Tests {
         private readonly AnsweringDialog _Dialog = new AnsweringDialog();
         private CFFH1Device _Device;
 
-        public Driver005Tests() {
+        public DriverC034Tests() {
             Connect(0xC034);
             _Driver.MethodDialog = _Dialog;
         }

@@ -9,9 +9,9 @@ using CDeviceDriver = C035::DeviceDriver.CDeviceDriver;
 
 namespace DTM.Tests {
     /// <summary>
-    /// The driver of device type 0xC035 (006) on the shared device-driver runtime, with the device stand-in.
+    /// The driver of device type 0xC035 on the shared device-driver runtime, with the device stand-in.
     /// </summary>
-    public class Driver006Tests {
+    public class DriverC035Tests {
         private const string Block = "__RESOURCE_BLOCK_2.0.";
         private const string SetToOos = "DISPLAY_TRANSDUCER.0.METHOD.METHOD_SET_TO_OOS";
 
@@ -33,7 +33,7 @@ namespace DTM.Tests {
         private readonly CFFH1Device _Device = new CFFH1Device(0xC035, "TT 4711", "385884C035-0001", 20);
         private readonly AnsweringDialog _Dialog = new AnsweringDialog();
 
-        public Driver006Tests() {
+        public DriverC035Tests() {
             _Driver.Channel = _Device;
             _Driver.MethodDialog = _Dialog;
         }

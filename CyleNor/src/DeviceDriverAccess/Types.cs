@@ -23,7 +23,7 @@ namespace Types
     /// Handling of a parameter: fREAD = 1, fWRITE = 2.
     /// Every handling rule of the drivers reads "if (COND) h = A; else h = B", with A = 3 (read and
     /// write) and B = 1 (read only). Each driver file spells A and B its own way; the spellings are
-    /// mapped by their position in the rule. Normal (A) and ReadOnly (B) follow 005; 006 writes
+    /// mapped by their position in the rule. Normal (A) and ReadOnly (B) follow C034; C035 writes
     /// them in the other positions (AttributeComputation .15 and .21), which one enum cannot hold.
     /// </summary>
     [Flags]
@@ -120,7 +120,7 @@ namespace Types
         TLO_CD,
         /// <summary>
         /// The first kind of variable: the business object takes Variable and every kind after it
-        /// as a variable; the SDK part (008) tells them apart (TLO_CD, TLO_CD_Enum, TLO_String...).
+        /// as a variable; the SDK part tells them apart (TLO_CD, TLO_CD_Enum, TLO_String...).
         /// </summary>
         Variable = TLO_CD,
         TLO_CD_Enum,
