@@ -96,7 +96,8 @@ namespace DTM.Tests {
             IAttrValueHandling target = (IAttrValueHandling)_Driver.TriggerObserve(Attr(Block + "MODE_BLK.TARGET", AttributeID.Handling), eOnOfflineIdx.Offline, out attrFlags, out paramFlags);
             Assert.Equal(eHandling.fREAD, target.GetValue());
 
-            // The AI 3 rules (CAttributeComputation.15) follow their condition as the AI 2 ones (.13) do.
+            // The AI 3 rules (CAttributeComputation.AI2.BLOCK_TAG-AI3.GRANT_DENY.cs) follow their condition
+            // as the AI 2 ones (CAttributeComputation.AI2.XD_SCALE-HI_LIM.cs) do.
             foreach (byte state in new byte[] { 1, 0 }) {
                 Set("__DDC_ADDONS.0.__DDC__DATASETSTATE", eOnOfflineIdx.Offline, state);
                 foreach (string ai in new[] { "__ANALOG_INPUT_BLOCK.2.", "__ANALOG_INPUT_BLOCK.3." })

@@ -24,7 +24,8 @@ namespace Types
     /// Every handling rule of the drivers reads "if (COND) h = A; else h = B", with A = 3 (read and
     /// write) and B = 1 (read only). Each driver file spells A and B its own way; the spellings are
     /// mapped by their position in the rule. Normal (A) and ReadOnly (B) follow C034; C035 writes
-    /// them in the other positions (AttributeComputation .15 and .21), which one enum cannot hold.
+    /// them in the other positions (CAttributeComputation.AI2.BLOCK_TAG-AI3.GRANT_DENY.cs and
+    /// CAttributeComputation.AI5.HIHI_OUT_D-IS.OUT_RANGE.cs), which one enum cannot hold.
     /// </summary>
     [Flags]
     public enum eHandling

@@ -36,7 +36,9 @@ namespace DeviceDriver.Types
     }
 
     /// <summary>
-    /// The handling values as CAttributeComputation.15, .21 and .22 spell them: 3 where the rule's
+    /// The handling values as CAttributeComputation.AI2.BLOCK_TAG-AI3.GRANT_DENY.cs,
+    /// CAttributeComputation.AI5.HIHI_OUT_D-IS.OUT_RANGE.cs and
+    /// CAttributeComputation.IS.OUT_RANGE-PID.GRANT_DENY.cs spell them: 3 where the rule's
     /// condition holds (read and write), 1 otherwise (read only).
     /// </summary>
     internal static class Handling
