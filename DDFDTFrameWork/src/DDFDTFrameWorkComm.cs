@@ -102,9 +102,9 @@ namespace DDFDTFrameWork
             //// if the TransactionQueue is directed at us
 
             int iNodeAddrTlo = ((IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");
-            // Attribute id 7 of the NODE_ADDRESS object holds the configured node address. The
+            // The value attribute of the NODE_ADDRESS object holds the configured node address. The
             // same attribute index is used for every add-on object in this file.
-            int tlaId = ((IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)iNodeAddrTlo, 7);
+            int tlaId = ((IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)iNodeAddrTlo, (short)AttributeID.Value);
 
             Types.tAttributeFlags uFlags;
             Types.tParamFlags pFlags;
@@ -246,7 +246,7 @@ namespace DDFDTFrameWork
 
                         short tloPDTagAttr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.PD_TAG");
 
-                        int tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, 7);
+                        int tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
 
                         Types.tAttributeFlags uFlags;
                         Types.tParamFlags pFlags;
@@ -297,7 +297,7 @@ namespace DDFDTFrameWork
                                         // initiate still uses it.
                                         if (tloPDTagAttr <= 0) break;
 
-                                        tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, 7);
+                                        tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
                                         if (tlaIdPDTag <= 0) break;
 
                                         // Created before the write so that SetValueCallback can
@@ -327,7 +327,7 @@ namespace DDFDTFrameWork
                                         tloPDTagAttr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.PD_TAG");
                                         if (tloPDTagAttr <= 0) break;
 
-                                        tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, 7);
+                                        tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
                                         if (tlaIdPDTag <= 0) break;
 
                                         _SetSignal = new AutoResetEvent(false);
@@ -350,7 +350,7 @@ namespace DDFDTFrameWork
                             // callback has no event to signal because only offline writes signal.
                             if (tloPDTagAttr > 0)
                             {
-                                tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, 7);
+                                tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
                                 if (tlaIdPDTag > 0)
                                 {
                                     ((DeviceDriverAccess.IControlManagement)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).ValueMenuItemSetValue(tlaIdPDTag, Types.eOnOfflineIdx.EOI_ONLINE, devId, new tSetValueCallBack(SetValueCallback));
@@ -410,7 +410,7 @@ namespace DDFDTFrameWork
 
             // The VFD tag is read from the offline data set and used as the source TSAP of the
             // initiate.
-            int tlaSmTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloSmTagAttr, 7);
+            int tlaSmTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloSmTagAttr, (short)AttributeID.Value);
 
             IAttributeValueBase obs = ((ISimpleObserve)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(tlaSmTag, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
             IParamValueString obsString = (IParamValueString)obs;
@@ -423,7 +423,7 @@ namespace DDFDTFrameWork
 
             short tloNodeAddrAttr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");
 
-            int tlaNodeAddr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloNodeAddrAttr, 7);
+            int tlaNodeAddr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloNodeAddrAttr, (short)AttributeID.Value);
 
             IAttributeValueBase obsAddr = ((ISimpleObserve)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(tlaNodeAddr, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
             IAttrValueUnsignedInteger2 obsUI = (IAttrValueUnsignedInteger2)obsAddr;

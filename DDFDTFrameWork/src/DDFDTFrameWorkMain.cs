@@ -202,7 +202,7 @@ namespace DDFDTFrameWork {
                 short tloLocale = ((DeviceDriverAccess.IAttributeIDTable)DeviceDriver).GetTLOId(c_strLocaleVarName);
                 // A zero id means the variable is absent, and the write is skipped.
                 if (tloLocale != 0) {
-                    var tla = ((DeviceDriverAccess.IAttributeIDTable)DeviceDriver).GetTLOAttributeId(tloLocale, 7);
+                    var tla = ((DeviceDriverAccess.IAttributeIDTable)DeviceDriver).GetTLOAttributeId(tloLocale, (short)Types.AttributeID.Value);
 
                     if (tla != 0) {
                         ((DeviceDriverAccess.IControlManagement)DeviceDriver).ValueMenuItemSetValue(tla, Types.eOnOfflineIdx.EOI_OFFLINE, loc, null);
