@@ -69,9 +69,7 @@ namespace CyleNor
                 short shTLOIdDataSets = _DeviceDriver.GetTLOId(_cstrDataSetStateVariable);
                 if (shTLOIdDataSets != 0)
                 {
-                    // 7 is used here as a raw attribute id. It is passed on to the driver
-                    // unchanged.
-                    _iDataSetStateDDAttribute = _DeviceDriver.GetTLOAttributeId(shTLOIdDataSets, 7);
+                    _iDataSetStateDDAttribute = _DeviceDriver.GetTLOAttributeId(shTLOIdDataSets, (short)AttributeID.Value);
                     if (_iDataSetStateDDAttribute != 0)
                     {
                         // The dataset-modified variable is reset to 0 before observation starts,
@@ -87,7 +85,7 @@ namespace CyleNor
                 shTLOIdDataSets = _DeviceDriver.GetTLOId(_cstrMethodGUIMethodStatusVariable);
                 if (shTLOIdDataSets != 0)
                 {
-                    _iMethodStatusDDAttribute = _DeviceDriver.GetTLOAttributeId(shTLOIdDataSets, 7);
+                    _iMethodStatusDDAttribute = _DeviceDriver.GetTLOAttributeId(shTLOIdDataSets, (short)AttributeID.Value);
                     if (_iMethodStatusDDAttribute != 0)
                     {
                         _DeviceDriver.StartObserve(_iMethodStatusDDAttribute, eOnOfflineIdx.Offline,
