@@ -119,7 +119,7 @@ namespace DeviceDriver.UpDownload
                   (eAttributeIdx)_DeviceDriver.IAttributeIDTable.GetTLOAttributeId(
                     _DeviceDriver.IAttributeIDTable.GetTLOId(
                     STDVAR_NAME_RB_MANUFAC_ID),
-              7);
+              (short)AttributeID.Value);
                 tAttributeFlags attrflags;
                 tParamFlags paramflags;
                 // The manufacturer ID value attribute is observed during the action so that it
@@ -401,7 +401,7 @@ namespace DeviceDriver.UpDownload
             eAttributeIdx NewValueAttr =
             (eAttributeIdx)_DeviceDriver.IAttributeIDTable.GetTLOAttributeId(
               _DeviceDriver.IAttributeIDTable.GetTLOId(STDVAR_NAME_RB_MANUFAC_ID),
-              7);
+              (short)AttributeID.Value);
             tAttributeFlags attrflags;
             tParamFlags paramflags;
             _DeviceDriver.ISimpleObserve.StartObserve(
