@@ -50,7 +50,7 @@ namespace DTM.Tests {
         }
 
         private static int Attr(DDFDTFrameWorkMain dtm, string name) {
-            return dtm.DeviceDriver.GetTLOAttributeId(dtm.DeviceDriver.GetTLOId(name), 7);
+            return dtm.DeviceDriver.GetTLOAttributeId(dtm.DeviceDriver.GetTLOId(name), (short)AttributeID.Value);
         }
 
         private static string Read(DDFDTFrameWorkMain dtm, string name, eOnOfflineIdx set) {

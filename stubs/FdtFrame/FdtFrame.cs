@@ -131,7 +131,7 @@ namespace FdtFrame
                 case "read":
                 case "handling":
                     eOnOfflineIdx set = strRest == "online" ? eOnOfflineIdx.Online : eOnOfflineIdx.Offline;
-                    int attr = driver.GetTLOAttributeId(driver.GetTLOId(cmd[1]), (short)(cmd[0] == "read" ? 7 : 2));
+                    int attr = driver.GetTLOAttributeId(driver.GetTLOId(cmd[1]), (short)(cmd[0] == "read" ? AttributeID.Value : AttributeID.Handling));
                     tAttributeFlags attrFlags;
                     tParamFlags paramFlags;
                     IAttributeValueBase value = attr == 0 ? null : driver.TriggerObserve(attr, set, out attrFlags, out paramFlags);
@@ -143,7 +143,7 @@ namespace FdtFrame
                         Console.WriteLine("  {0}: no {1}", cmd[1], cmd[0] == "read" ? "value" : "handling rule");
                     break;
                 case "write":
-                    int attrValue = driver.GetTLOAttributeId(driver.GetTLOId(cmd[1]), 7);
+                    int attrValue = driver.GetTLOAttributeId(driver.GetTLOId(cmd[1]), (short)AttributeID.Value);
                     Console.WriteLine("  returns " + driver.ValueMenuItemSetValue(attrValue, eOnOfflineIdx.Offline, strRest, null));
                     break;
                 case "method":
