@@ -101,14 +101,14 @@ namespace DDFDTFrameWork
             //// Get TLOID for NODE_ADDRESS to check 
             //// if the TransactionQueue is directed at us
 
-            int iNodeAddrTlo = ((IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");
+            int iNodeAddrTlo = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");
             // The value attribute of the NODE_ADDRESS object holds the configured node address. The
             // same attribute index is used for every add-on object in this file.
-            int tlaId = ((IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)iNodeAddrTlo, (short)AttributeID.Value);
+            int tlaId = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)iNodeAddrTlo, (short)AttributeID.Value);
 
             Types.tAttributeFlags uFlags;
             Types.tParamFlags pFlags;
-            IAttributeValueBase obs = ((ISimpleObserve)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(tlaId, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
+            IAttributeValueBase obs = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.TriggerObserve(tlaId, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
             IAttrValueUnsignedInteger2 obsUI = (IAttrValueUnsignedInteger2)obs;
 
             // The address is read from the offline data set, so the identify request goes to the
@@ -244,13 +244,13 @@ namespace DDFDTFrameWork
                         // DEV_ID as an empty string.
                         string devId = string.Empty;
 
-                        short tloPDTagAttr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.PD_TAG");
+                        short tloPDTagAttr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOId("__DDC_ADDONS.0.PD_TAG");
 
-                        int tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
+                        int tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
 
                         Types.tAttributeFlags uFlags;
                         Types.tParamFlags pFlags;
-                        IAttributeValueBase obs = ((ISimpleObserve)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(tlaIdPDTag, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
+                        IAttributeValueBase obs = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.TriggerObserve(tlaIdPDTag, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
                         IParamValueString obsPDTag = (IParamValueString)obs;
                         pdTag = obsPDTag.GetValueString();
 
@@ -291,20 +291,20 @@ namespace DDFDTFrameWork
 
                                         devId = entry.DevId;
                                         pdTag = entry.PDTag;
-                                        tloPDTagAttr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.PD_TAG");
+                                        tloPDTagAttr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOId("__DDC_ADDONS.0.PD_TAG");
                                         // If the id lookup fails, the loop is left without writing
                                         // the tag. pdTag already holds the entry's tag, so the
                                         // initiate still uses it.
                                         if (tloPDTagAttr <= 0) break;
 
-                                        tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
+                                        tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
                                         if (tlaIdPDTag <= 0) break;
 
                                         // Created before the write so that SetValueCallback can
                                         // signal completion of the write.
                                         _SetSignal = new AutoResetEvent(false);
 
-                                        ((DeviceDriverAccess.IControlManagement)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).ValueMenuItemSetValue(tlaIdPDTag, Types.eOnOfflineIdx.EOI_OFFLINE, pdTag, new tSetValueCallBack(SetValueCallback));
+                                        ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.ValueMenuItemSetValue(tlaIdPDTag, Types.eOnOfflineIdx.EOI_OFFLINE, pdTag, new tSetValueCallBack(SetValueCallback));
 
                                         // Blocks this response thread without a timeout until the
                                         // offline write reports F_EXECUTED. If it never reports,
@@ -324,15 +324,15 @@ namespace DDFDTFrameWork
 
                                         devId = entry.DevId;
                                         pdTag = entry.PDTag;
-                                        tloPDTagAttr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.PD_TAG");
+                                        tloPDTagAttr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOId("__DDC_ADDONS.0.PD_TAG");
                                         if (tloPDTagAttr <= 0) break;
 
-                                        tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
+                                        tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
                                         if (tlaIdPDTag <= 0) break;
 
                                         _SetSignal = new AutoResetEvent(false);
 
-                                        ((DeviceDriverAccess.IControlManagement)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).ValueMenuItemSetValue(tlaIdPDTag, Types.eOnOfflineIdx.EOI_OFFLINE, pdTag, new tSetValueCallBack(SetValueCallback));
+                                        ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.ValueMenuItemSetValue(tlaIdPDTag, Types.eOnOfflineIdx.EOI_OFFLINE, pdTag, new tSetValueCallBack(SetValueCallback));
 
                                         _SetSignal.WaitOne();
 
@@ -345,15 +345,15 @@ namespace DDFDTFrameWork
 
                             //// Write to Host/DevId tag in DD
 
-                            tloPDTagAttr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.DEV_ID");
+                            tloPDTagAttr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOId("__DDC_ADDONS.0.DEV_ID");
                             // The device id is written to the online data set without waiting. Its
                             // callback has no event to signal because only offline writes signal.
                             if (tloPDTagAttr > 0)
                             {
-                                tlaIdPDTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
+                                tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
                                 if (tlaIdPDTag > 0)
                                 {
-                                    ((DeviceDriverAccess.IControlManagement)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).ValueMenuItemSetValue(tlaIdPDTag, Types.eOnOfflineIdx.EOI_ONLINE, devId, new tSetValueCallBack(SetValueCallback));
+                                    ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.ValueMenuItemSetValue(tlaIdPDTag, Types.eOnOfflineIdx.EOI_ONLINE, devId, new tSetValueCallBack(SetValueCallback));
                                 }
                             }
                         }
@@ -406,13 +406,13 @@ namespace DDFDTFrameWork
             Types.tParamFlags pFlags;
 
             //// Get TLOId for VFDTAG
-            short tloSmTagAttr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.VFD_TAG");
+            short tloSmTagAttr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOId("__DDC_ADDONS.0.VFD_TAG");
 
             // The VFD tag is read from the offline data set and used as the source TSAP of the
             // initiate.
-            int tlaSmTag = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloSmTagAttr, (short)AttributeID.Value);
+            int tlaSmTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloSmTagAttr, (short)AttributeID.Value);
 
-            IAttributeValueBase obs = ((ISimpleObserve)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(tlaSmTag, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
+            IAttributeValueBase obs = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.TriggerObserve(tlaSmTag, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
             IParamValueString obsString = (IParamValueString)obs;
             string strVFDTag = obsString.GetValueString();
             // Trailing or leading NUL characters and then whitespace are removed. Example: "VFD
@@ -421,11 +421,11 @@ namespace DDFDTFrameWork
             strVFDTag = strVFDTag.Trim();
 
 
-            short tloNodeAddrAttr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");
+            short tloNodeAddrAttr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");
 
-            int tlaNodeAddr = ((DeviceDriverAccess.IAttributeIDTable)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).GetTLOAttributeId((short)tloNodeAddrAttr, (short)AttributeID.Value);
+            int tlaNodeAddr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloNodeAddrAttr, (short)AttributeID.Value);
 
-            IAttributeValueBase obsAddr = ((ISimpleObserve)((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver).TriggerObserve(tlaNodeAddr, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
+            IAttributeValueBase obsAddr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.TriggerObserve(tlaNodeAddr, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
             IAttrValueUnsignedInteger2 obsUI = (IAttrValueUnsignedInteger2)obsAddr;
             ushort iNodeAddr = obsUI.GetValue();
 

@@ -199,13 +199,13 @@ namespace DDFDTFrameWork {
                 if (geoCode.ToUpper() == "0X7A" | geoCode.ToUpper() == "JPN" | geoCode.ToUpper() == "JP")
                 { loc = 1041; }
 
-                short tloLocale = ((DeviceDriverAccess.IAttributeIDTable)DeviceDriver).GetTLOId(c_strLocaleVarName);
+                short tloLocale = DeviceDriver.GetTLOId(c_strLocaleVarName);
                 // A zero id means the variable is absent, and the write is skipped.
                 if (tloLocale != 0) {
-                    var tla = ((DeviceDriverAccess.IAttributeIDTable)DeviceDriver).GetTLOAttributeId(tloLocale, (short)Types.AttributeID.Value);
+                    var tla = DeviceDriver.GetTLOAttributeId(tloLocale, (short)Types.AttributeID.Value);
 
                     if (tla != 0) {
-                        ((DeviceDriverAccess.IControlManagement)DeviceDriver).ValueMenuItemSetValue(tla, Types.eOnOfflineIdx.EOI_OFFLINE, loc, null);
+                        DeviceDriver.ValueMenuItemSetValue(tla, Types.eOnOfflineIdx.EOI_OFFLINE, loc, null);
                     }
                 }
             } catch {
