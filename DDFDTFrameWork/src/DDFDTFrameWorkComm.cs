@@ -228,9 +228,8 @@ namespace DDFDTFrameWork
                 {
                     CWFFH1SmIdentifyTransaction smIdTra = TInfo as CWFFH1SmIdentifyTransaction;
 
-                    // Success requires an FF_OK reason code and a CommError of -1, so -1 is taken
-                    // as "no communication error".
-                    if (smIdTra.ReasonCode == FF_REASON_CODE.FF_OK && (int)smIdTra.CommError == -1)
+                    // Success requires an FF_OK reason code and no communication error.
+                    if (smIdTra.ReasonCode == FF_REASON_CODE.FF_OK && smIdTra.CommError == COMMUNICATION_ERROR.COMM_ERR_NONE)
                     {
 
                         //// Transaction handled successfully 
