@@ -29,7 +29,7 @@ namespace DDFDTFrameWork
         /// </summary>
         public DDFDTFrameWorkComm()
         {
-            BusAddress = (long)0;
+            BusAddress = 0;
         }
 
         #region public properties
@@ -116,7 +116,7 @@ namespace DDFDTFrameWork
             ushort iNodeAddr = obsUI.GetValue();
             // Only the node address is set in the identify request. The other two arguments are
             // zero.
-            CWFFH1SmIdentifyTransaction smT = new CWFFH1SmIdentifyTransaction((ushort)0, (ushort)iNodeAddr, (ushort)0);
+            CWFFH1SmIdentifyTransaction smT = new CWFFH1SmIdentifyTransaction((ushort)0, iNodeAddr, (ushort)0);
             TValidation.Enqueue(smT);
             return true;
         }
@@ -245,7 +245,7 @@ namespace DDFDTFrameWork
 
                         short tloPDTagAttr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOId("__DDC_ADDONS.0.PD_TAG");
 
-                        int tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
+                        int tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId(tloPDTagAttr, (short)AttributeID.Value);
 
                         Types.tAttributeFlags uFlags;
                         Types.tParamFlags pFlags;
@@ -282,7 +282,7 @@ namespace DDFDTFrameWork
                                 {
                                     // The branches differ only in their conditions. Each one
                                     // handles the first entry and then breaks.
-                                    if (((CWFFH1DataLink)smIdTra).NodeId == 0 && entry.PDTag != string.Empty)
+                                    if (smIdTra.NodeId == 0 && entry.PDTag != string.Empty)
                                     {
 
                                         //// Take first tag not null
@@ -296,7 +296,7 @@ namespace DDFDTFrameWork
                                         // initiate still uses it.
                                         if (tloPDTagAttr <= 0) break;
 
-                                        tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
+                                        tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId(tloPDTagAttr, (short)AttributeID.Value);
                                         if (tlaIdPDTag <= 0) break;
 
                                         // Created before the write so that SetValueCallback can
@@ -326,7 +326,7 @@ namespace DDFDTFrameWork
                                         tloPDTagAttr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOId("__DDC_ADDONS.0.PD_TAG");
                                         if (tloPDTagAttr <= 0) break;
 
-                                        tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
+                                        tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId(tloPDTagAttr, (short)AttributeID.Value);
                                         if (tlaIdPDTag <= 0) break;
 
                                         _SetSignal = new AutoResetEvent(false);
@@ -349,7 +349,7 @@ namespace DDFDTFrameWork
                             // callback has no event to signal because only offline writes signal.
                             if (tloPDTagAttr > 0)
                             {
-                                tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloPDTagAttr, (short)AttributeID.Value);
+                                tlaIdPDTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId(tloPDTagAttr, (short)AttributeID.Value);
                                 if (tlaIdPDTag > 0)
                                 {
                                     ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.ValueMenuItemSetValue(tlaIdPDTag, Types.eOnOfflineIdx.EOI_ONLINE, devId, new tSetValueCallBack(SetValueCallback));
@@ -409,7 +409,7 @@ namespace DDFDTFrameWork
 
             // The VFD tag is read from the offline data set and used as the source TSAP of the
             // initiate.
-            int tlaSmTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloSmTagAttr, (short)AttributeID.Value);
+            int tlaSmTag = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId(tloSmTagAttr, (short)AttributeID.Value);
 
             IAttributeValueBase obs = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.TriggerObserve(tlaSmTag, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
             IParamValueString obsString = (IParamValueString)obs;
@@ -422,7 +422,7 @@ namespace DDFDTFrameWork
 
             short tloNodeAddrAttr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOId("__DDC_ADDONS.0.NODE_ADDRESS");
 
-            int tlaNodeAddr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId((short)tloNodeAddrAttr, (short)AttributeID.Value);
+            int tlaNodeAddr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.GetTLOAttributeId(tloNodeAddrAttr, (short)AttributeID.Value);
 
             IAttributeValueBase obsAddr = ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.TriggerObserve(tlaNodeAddr, Types.eOnOfflineIdx.EOI_OFFLINE, out uFlags, out pFlags);
             IAttrValueUnsignedInteger2 obsUI = (IAttrValueUnsignedInteger2)obsAddr;
