@@ -428,11 +428,9 @@ namespace DDFDTFrameWork
             IAttrValueUnsignedInteger2 obsUI = (IAttrValueUnsignedInteger2)obsAddr;
             ushort iNodeAddr = obsUI.GetValue();
 
-            string strSrcTsap = strVFDTag;
-
             // Connection option FFH1_CLE is used, with the given PD tag and the configured node
             // address. The remaining fields are zero.
-            return new CWFFH1FmsInitiateTransaction(FF_CONNECT_OPTION.FFH1_CLE, strPDTag, (ushort)(0), iNodeAddr, (ushort)0, strSrcTsap);
+            return new CWFFH1FmsInitiateTransaction(FF_CONNECT_OPTION.FFH1_CLE, strPDTag, (ushort)(0), iNodeAddr, (ushort)0, strVFDTag);
         }
 
         /// <summary>
