@@ -10,7 +10,7 @@ using Types;
 namespace DDFDTFrameWork
 {
     /// <summary>
-    /// Summary description for foundationfieldbusandhseclassCom.
+    /// The communication object of DDFDTFrameWorkMain: validation, upload and download over FF H1.
     /// </summary>
     [System.Runtime.InteropServices.ComVisible(false)]
     public class DDFDTFrameWorkComm : CyleNor.CWBaseDeviceComm
