@@ -382,22 +382,22 @@ namespace DDFDTFrameWork {
         /// reports completion.
         /// </summary>
         static void execPerformOnlineExport(Object o) {
-            CallExportContainer Cudc = o as CallExportContainer;
+            CallExportContainer Cec = o as CallExportContainer;
 
-            if (Cudc != null) {
-                bool bSuccess = ((((Cudc.m_DTMModule) as CyleNor.DDDeviceDTM).DeviceDriver) as IDriverManagement).PerformUploadFromDevice(false);
+            if (Cec != null) {
+                bool bSuccess = ((((Cec.m_DTMModule) as CyleNor.DDDeviceDTM).DeviceDriver) as IDriverManagement).PerformUploadFromDevice(false);
 
                 if (bSuccess == true) {
-                    TextExport fileExport = new TextExport(Cudc.m_strFileName, Cudc.m_DTMModule);
+                    TextExport fileExport = new TextExport(Cec.m_strFileName, Cec.m_DTMModule);
 
-                    Cudc.m_DTMModule.BOModule.BrowseModule(_cstrExportModuleOnline, ZenbeFen.BaseDefinitions.DATASET.DATASET_ACTUAL, fileExport);
+                    Cec.m_DTMModule.BOModule.BrowseModule(_cstrExportModuleOnline, ZenbeFen.BaseDefinitions.DATASET.DATASET_ACTUAL, fileExport);
 
                     fileExport.Release();
 
-                    Cudc.m_DTMModule.Events.OnInvokedFunctionFinished(Cudc.m_invokeID, true);
+                    Cec.m_DTMModule.Events.OnInvokedFunctionFinished(Cec.m_invokeID, true);
                 } else {
-                    Cudc.m_DTMModule.Events.OnErrorMessage("Error while uploading data from device");
-                    Cudc.m_DTMModule.Events.OnInvokedFunctionFinished(Cudc.m_invokeID, false);
+                    Cec.m_DTMModule.Events.OnErrorMessage("Error while uploading data from device");
+                    Cec.m_DTMModule.Events.OnInvokedFunctionFinished(Cec.m_invokeID, false);
                 }
             }
         }
