@@ -98,31 +98,31 @@ namespace XPComponent.DDSDK1Manager
 			_DTMModule = null;
 		}
 		
-		internal void Attach(int hCallback, SDKTYPELIBLib.enumSDKAccessType enAccessMode)
+		internal void Attach(int idTLO, SDKTYPELIBLib.enumSDKAccessType enAccessMode)
 		{
-			if(_ObjectObserver[(int)enAccessMode].Contains(hCallback))
+			if(_ObjectObserver[(int)enAccessMode].Contains(idTLO))
 			{
-				ObjectObserverInfo pObjectObserverInfo = (ObjectObserverInfo)_ObjectObserver[(int)enAccessMode][hCallback];
+				ObjectObserverInfo pObjectObserverInfo = (ObjectObserverInfo)_ObjectObserver[(int)enAccessMode][idTLO];
 
 				pObjectObserverInfo.lAttachedCounter++;
 			}
 		}
 		
-		internal void Enable(int hCallback, SDKTYPELIBLib.enumSDKAccessType enAccessMode)
+		internal void Enable(int idTLO, SDKTYPELIBLib.enumSDKAccessType enAccessMode)
 		{
-			if(_ObjectObserver[(int)enAccessMode].Contains(hCallback))
+			if(_ObjectObserver[(int)enAccessMode].Contains(idTLO))
 			{
-				ObjectObserverInfo pObjectObserverInfo = (ObjectObserverInfo)_ObjectObserver[(int)enAccessMode][hCallback];
+				ObjectObserverInfo pObjectObserverInfo = (ObjectObserverInfo)_ObjectObserver[(int)enAccessMode][idTLO];
 				
 				pObjectObserverInfo.bEnabled = true;
 			}
 		}
 		
-		internal void Disable(int hCallback, SDKTYPELIBLib.enumSDKAccessType enAccessMode)
+		internal void Disable(int idTLO, SDKTYPELIBLib.enumSDKAccessType enAccessMode)
 		{
-			if(_ObjectObserver[(int)enAccessMode].Contains(hCallback))
+			if(_ObjectObserver[(int)enAccessMode].Contains(idTLO))
 			{
-				ObjectObserverInfo pObjectObserverInfo = (ObjectObserverInfo)_ObjectObserver[(int)enAccessMode][hCallback];
+				ObjectObserverInfo pObjectObserverInfo = (ObjectObserverInfo)_ObjectObserver[(int)enAccessMode][idTLO];
 				
 				pObjectObserverInfo.bEnabled = false;
 			}
@@ -132,11 +132,11 @@ namespace XPComponent.DDSDK1Manager
 		/// When the attach count reaches 0 the entry is disabled but kept, so a later
 		/// GetObjectObserver still returns the same instance. Unknown ids are ignored.
 		/// </summary>
-		internal void Detach(int hCallback, SDKTYPELIBLib.enumSDKAccessType enAccessMode)
+		internal void Detach(int idTLO, SDKTYPELIBLib.enumSDKAccessType enAccessMode)
 		{
-			if(_ObjectObserver[(int)enAccessMode].Contains(hCallback))
+			if(_ObjectObserver[(int)enAccessMode].Contains(idTLO))
 			{
-				ObjectObserverInfo pObjectObserverInfo = (ObjectObserverInfo)_ObjectObserver[(int)enAccessMode][hCallback];
+				ObjectObserverInfo pObjectObserverInfo = (ObjectObserverInfo)_ObjectObserver[(int)enAccessMode][idTLO];
 
 				pObjectObserverInfo.lAttachedCounter--;
 				
