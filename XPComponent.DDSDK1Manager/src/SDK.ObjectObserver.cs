@@ -22,7 +22,7 @@ namespace XPComponent.DDSDK1Manager
 		private class UpdateInfoType
 		{
 			public SDKAttrObserver pAttrObserver;
-			public int hObserver;
+			public int iAttributeId;
 			public bool bEnabled;
 			public bool bToRemove;
 		}
@@ -1140,13 +1140,13 @@ namespace XPComponent.DDSDK1Manager
 		/// Registers a watcher under a new handle. It starts disabled, so it does not count toward
 		/// _lEnabledCounter until Enable.
 		/// </summary>
-		int ISDKParentObserver.Attach(int hObserver, SDKAttrObserver pSDKObserverCallback)
+		int ISDKParentObserver.Attach(int iAttributeId, SDKAttrObserver pSDKObserverCallback)
 		{
 			UpdateInfoType pUpdateInfo = new UpdateInfoType();
 			
 			pUpdateInfo.pAttrObserver = pSDKObserverCallback;
 			
-			pUpdateInfo.hObserver = hObserver;
+			pUpdateInfo.iAttributeId = iAttributeId;
 
 			pUpdateInfo.bEnabled = false;
 

@@ -19,7 +19,7 @@ namespace XPComponent.DDSDK1Manager
 
 		string VarName { get; }
 
-		int Attach(int hObserver, SDKAttrObserver pSDKObserverCallback);
+		int Attach(int iAttributeId, SDKAttrObserver pSDKObserverCallback);
 
 		void Enable(int hCallback);
 
