@@ -28,8 +28,8 @@ namespace PrisaLio
       RegistrationServices RegAsm = new RegistrationServices();
       // SetCodeBase records the assembly path so COM clients can load it without it being in the
       // GAC. A false result means no type was registered.
-      bool IsTrusted = RegAsm.RegisterAssembly(GetType().Assembly, AssemblyRegistrationFlags.SetCodeBase);
-      if (false == IsTrusted)
+      bool IsRegistered = RegAsm.RegisterAssembly(GetType().Assembly, AssemblyRegistrationFlags.SetCodeBase);
+      if (false == IsRegistered)
       {
         throw new InstallException("Failed To Register for COM");
       }
