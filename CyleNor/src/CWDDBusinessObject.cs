@@ -772,7 +772,7 @@ namespace CyleNor
                                 IAttrValueBoolean attrValidity = null;
                                 IAttrValueSingleValueBase attrValue = null;
                                 IAttrValueEnumList attrLabel = null;
-                                IAttrValueStringId attrUnit = null;
+                                IAttrValueStringId attrDisplayFormat = null;
                                 IAttrValueHandling attrHandling = null;
                                 eOnOfflineIdx onofflineInx = eOnOfflineIdx.Online;
                                 if (dataSet == DATASET.DEVICEDATABASE)
@@ -803,11 +803,11 @@ namespace CyleNor
                                                     // example, the value 5 gives the labels for 1 and 4,
                                                     // joined by " | ". Bits without a label are left
                                                     // out.
-                                                    for (byte i256 = 0; (i256 < 32) && (value > 0); value >>= 1, i256++)
+                                                    for (byte iBit = 0; (iBit < 32) && (value > 0); value >>= 1, iBit++)
                                                     {
                                                         if ((value & 0x01) > 0)
                                                         {
-                                                            string strLabelItem = BaseFunctions.EscapeForXMLAttributeValue(DTMModule.Resource.GetResourceEnumItem(strArrMenuElements[i, 0], Convert.ToUInt32(1u << i256), dataSet));
+                                                            string strLabelItem = BaseFunctions.EscapeForXMLAttributeValue(DTMModule.Resource.GetResourceEnumItem(strArrMenuElements[i, 0], Convert.ToUInt32(1u << iBit), dataSet));
                                                             if ((strLabelItem != null) && (strLabelItem.Length > 0))
                                                             {
                                                                 if (bFirst)
@@ -847,10 +847,10 @@ namespace CyleNor
                                                 strLabelText = attrValue.GetValueString();
                                                 if ((attrValue is IAttrValueReal4) || (attrValue is IAttrValueReal8))
                                                 {
-                                                    attrUnit = AcquireAttributeValue(deviceDriver, shTLOMenuItem, (short)AttributeID.DisplayFormat, onofflineInx, out attrFlags, out paramFlags) as IAttrValueStringId;
-                                                    if (attrUnit != null && attrUnit.GetValue() != "")
+                                                    attrDisplayFormat = AcquireAttributeValue(deviceDriver, shTLOMenuItem, (short)AttributeID.DisplayFormat, onofflineInx, out attrFlags, out paramFlags) as IAttrValueStringId;
+                                                    if (attrDisplayFormat != null && attrDisplayFormat.GetValue() != "")
                                                     {
-                                                        string strFmt = attrUnit.GetValue();
+                                                        string strFmt = attrDisplayFormat.GetValue();
                                                         // The display format is given a leading "%" if it
                                                         // lacks one. For example, "6.2f" becomes "%6.2f"
                                                         // before it is formatted.
@@ -1272,11 +1272,11 @@ namespace CyleNor
 											bool bFirst = false;
 											if (value > 0)
 											{
-												for (byte i256 = 0; (i256 < 32) && (value > 0); value >>= 1, i256++)
+												for (byte iBit = 0; (iBit < 32) && (value > 0); value >>= 1, iBit++)
 												{
 													if ((value & 0x01) > 0)
 													{
-														string strLabelItem = BaseFunctions.EscapeForXMLAttributeValue(DTMModule.Resource.GetResourceEnumItem(resMenuElements[i, 0], Convert.ToUInt32(1u << i256), dataSet));
+														string strLabelItem = BaseFunctions.EscapeForXMLAttributeValue(DTMModule.Resource.GetResourceEnumItem(resMenuElements[i, 0], Convert.ToUInt32(1u << iBit), dataSet));
 														if ((strLabelItem != null) && (strLabelItem.Length > 0))
 														{
 															if (bFirst)
