@@ -807,7 +807,7 @@ namespace CyleNor
                                                     {
                                                         if ((value & 0x01) > 0)
                                                         {
-                                                            string strLabelItem = BaseFunctions.EscapeForXMLAttributeValue(DTMModule.Resource.GetResourceEnumItem(strArrMenuElements[i, 0], Convert.ToUInt32(1u << iBit), dataSet));
+                                                            string strLabelItem = BaseFunctions.EscapeForXMLAttributeValue(DTMModule.Resource.GetResourceEnumItem(strArrMenuElements[i, 0], 1u << iBit, dataSet));
                                                             if ((strLabelItem != null) && (strLabelItem.Length > 0))
                                                             {
                                                                 if (bFirst)
@@ -985,7 +985,7 @@ namespace CyleNor
                 {
                     // The flags are read through the stored _DeviceDriver field, not through the
                     // driver the caller is using.
-                    if ((enumList.GetItem_Value((ushort)iNum) == value) &&
+                    if ((enumList.GetItem_Value(iNum) == value) &&
                         (enumList.GetItem_Flags(iNum, _DeviceDriver, onofflineIdx) == tListItemFlags.Supported))
                     {
                         bRet = true;
@@ -1276,7 +1276,7 @@ namespace CyleNor
 												{
 													if ((value & 0x01) > 0)
 													{
-														string strLabelItem = BaseFunctions.EscapeForXMLAttributeValue(DTMModule.Resource.GetResourceEnumItem(resMenuElements[i, 0], Convert.ToUInt32(1u << iBit), dataSet));
+														string strLabelItem = BaseFunctions.EscapeForXMLAttributeValue(DTMModule.Resource.GetResourceEnumItem(resMenuElements[i, 0], 1u << iBit, dataSet));
 														if ((strLabelItem != null) && (strLabelItem.Length > 0))
 														{
 															if (bFirst)
