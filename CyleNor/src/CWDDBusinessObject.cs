@@ -1080,7 +1080,7 @@ namespace CyleNor
             {
                 // Only enumeration updates flagged DefaultTable are handled. Updates with any
                 // other flags leave the lock state unchanged.
-                if ((newValue is IAttrValueEnum1) && (((int)tAttributeFlags.DefaultTable & (int)byFlags) != 0))
+                if ((newValue is IAttrValueEnum1) && ((byFlags & tAttributeFlags.DefaultTable) != 0))
                 {
                     IAttrValueEnum1 meval = (IAttrValueEnum1)newValue;
                     // The enumeration value is read through the unsigned-integer interface and
@@ -1562,9 +1562,9 @@ namespace CyleNor
                 // later update arrives or the 60 second timeout runs out.
                 if (!_MustBeFromDevice || (
                     // this attribute value must be a fresh read from the device
-                    (((int)enFlags & (int)tParamFlags.FromDevice) != 0 &&     // is updated from the device
-                    ((int)enFlags & (int)tParamFlags.DefaultValue) == 0) ||   // is not just initialized
-                    ((int)enFlags & (int)tParamFlags.ReadOnlyCopy) != 0))    // is from the offline dataset, this happens only when it is from the device
+                    ((enFlags & tParamFlags.FromDevice) != 0 &&     // is updated from the device
+                    (enFlags & tParamFlags.DefaultValue) == 0) ||   // is not just initialized
+                    (enFlags & tParamFlags.ReadOnlyCopy) != 0))    // is from the offline dataset, this happens only when it is from the device
                 {
                     _Result = newValue;
                     _attrFlags = byFlags;
