@@ -356,7 +356,7 @@ namespace DeviceDriver.DDMethods
             if (!float.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out edited))
                 return (int)eBIRC.BLTIN_WRONG_DATA_TYPE;
             value = edited;
-            return 0;
+            return (int)eBIRC.BLTIN_SUCCESS;
         }
 
         /// <summary>
@@ -384,7 +384,7 @@ namespace DeviceDriver.DDMethods
             {
                 return (int)eBIRC.BLTIN_WRONG_DATA_TYPE;
             }
-            return 0;
+            return (int)eBIRC.BLTIN_SUCCESS;
         }
 
         private static void discard_on_exit(CDDMethodContext context)
