@@ -23,9 +23,9 @@ namespace Types
     /// Handling of a parameter: fREAD = 1, fWRITE = 2.
     /// Every handling rule of the drivers reads "if (COND) h = A; else h = B", with A = 3 (read and
     /// write) and B = 1 (read only). Each driver file spells A and B its own way; the spellings are
-    /// mapped by their position in the rule. Normal (A) and ReadOnly (B) follow C034; C035 writes
-    /// them in the other positions (CAttributeComputation.AI2.BLOCK_TAG-AI3.GRANT_DENY.cs and
-    /// CAttributeComputation.AI5.HIHI_OUT_D-IS.OUT_RANGE.cs), which one enum cannot hold.
+    /// mapped by their position in the rule. Normal (A) and ReadOnly (B) follow C034; C035's rules
+    /// that meant them the other way round write Handling.READ_WRITE (A) and Handling.READ (B) of
+    /// its own DeviceDriver.Types instead.
     /// </summary>
     [Flags]
     public enum eHandling

@@ -1,5 +1,5 @@
 using Types;
-using eHandling = DeviceDriver.Types.Handling;
+using DeviceDriver.Types;
 
 using DeviceDriver.DeviceInteraction;
 
@@ -20,16 +20,16 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	// && binds tighter than ||, so this reads as DATASETSTATE == 0 || (WRITE_LOCK == 1 && bit 128
-	// set in MODE_BLK2_ACTUAL). A zero dataset state alone gives ReadOnly (3, read and write); the
+	// set in MODE_BLK2_ACTUAL). A zero dataset state alone gives READ_WRITE (3); the
 	// write lock only counts together with bit 128. Example: state 1, lock 1, actual 0x88 gives
-	// ReadOnly; state 1, lock 1, actual 0x08 gives Normal; state 0 gives ReadOnly whatever the
+	// READ_WRITE; state 1, lock 1, actual 0x08 gives READ; state 0 gives READ_WRITE whatever the
 	// other two hold. Both operators short-circuit, so the lock is not read when the state is 0,
 	// and the mode is not read when the lock is not 1.
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_2_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	// Runs on both branches and only after the handling is stored, so the flag change always goes
 	// with the value just written.
@@ -53,10 +53,10 @@ namespace DeviceDriver.AttributeComputation
 	// The casts throw InvalidCastException if a parameter holds another value type: the mode is
 	// read as CAttrValueBitEnum1, the state and the lock as CAttrValueEnum1.
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -74,10 +74,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -91,10 +91,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -102,7 +102,7 @@ namespace DeviceDriver.AttributeComputation
 
 		/// <summary>
 		/// Unlike the permitted and normal modes, the target mode ignores the dataset state and the
-		/// actual mode, so only the write lock decides. With the lock not 1 it stays editable even
+		/// actual mode, so only the write lock decides. With the lock not 1 it stays READ even
 		/// while bit 128 is set or the dataset state is 0.
 		/// </summary>
 		private static void
@@ -112,12 +112,12 @@ namespace DeviceDriver.AttributeComputation
 			global::Types.eOnOfflineIdx idx
 		)
 		{
-	// Only the exact value 1 locks; 0 and any other value leave the target Normal.
+	// Only the exact value 1 gives READ_WRITE; 0 and any other value leave the target READ.
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 ){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -135,10 +135,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -152,10 +152,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -169,10 +169,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -189,12 +189,12 @@ namespace DeviceDriver.AttributeComputation
 			global::Types.eOnOfflineIdx idx
 		)
 		{
-	// Only the exact value 2 gives ReadOnly (3); every other value, 0 included, leaves it Normal.
+	// Only the exact value 2 gives READ_WRITE (3); every other value, 0 included, leaves it READ.
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM9_SIMULATE5_ENABLE_DISABLE, idx)).value == 2 ){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -212,10 +212,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM9_SIMULATE5_ENABLE_DISABLE, idx)).value == 2 ){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -232,21 +232,21 @@ namespace DeviceDriver.AttributeComputation
 			global::Types.eOnOfflineIdx idx
 		)
 		{
-	// When bit 8 is clear the result is Normal whatever the lock, dataset state or mode hold.
-	// Example: BLOCK_ERR 0x0008 goes on to the inner test, 0x0010 gives Normal at once. BLOCK_ERR
+	// When bit 8 is clear the result is READ whatever the lock, dataset state or mode hold.
+	// Example: BLOCK_ERR 0x0008 goes on to the inner test, 0x0010 gives READ at once. BLOCK_ERR
 	// is read as CAttrValueBitEnum2, not CAttrValueBitEnum1.
 	if( (((Types.CAttrValueBitEnum2)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM6_BLOCK_ERR, idx)).value & 8) != 0 ){
 		// Same precedence as elsewhere: state 0, or lock 1 together with bit 128 of the block_3
 		// actual mode.
 		if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-			((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else {
-			((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+			((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 		}
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -264,10 +264,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -281,10 +281,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -298,10 +298,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -315,10 +315,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -335,10 +335,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -352,10 +352,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -369,10 +369,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -386,17 +386,17 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
 }
 
 		/// <summary>
-		/// GRANT and DENY both use the TAG_DESC rule, so they become read-only and editable
+		/// GRANT and DENY both use the TAG_DESC rule, so they become READ_WRITE and READ
 		/// together.
 		/// </summary>
 		private static void
@@ -407,10 +407,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );
@@ -424,10 +424,10 @@ namespace DeviceDriver.AttributeComputation
 		)
 		{
 	if( ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0 || ((Types.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1 && (((Types.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(Types.eParamIdx.idxParam___analog_input_block_3_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0){
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 	}
 	else {
-		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.Normal;
+		((Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 	}
 	me.AttributeDelFlags( attr, idx, (global::Types.tAttributeFlags)(global::Types.eAttributeFlags.IsConsistent) );
 	me.AttributeInformObservers( attr, idx );

@@ -1,6 +1,5 @@
 using DeviceDriver.Types;
 using Types;
-using eHandling = DeviceDriver.Types.Handling;
 
 namespace DeviceDriver.AttributeComputation
 {
@@ -15,29 +14,29 @@ namespace DeviceDriver.AttributeComputation
 		private static void StartCompute_attrIdx___analog_input_block_5_PARAM39_HIHI_OUT_D2_VALUE_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			
-		// A data set state of 0 makes the parameter read-only whatever the lock and mode say. Any
+		// A data set state of 0 makes the parameter READ_WRITE whatever the lock and mode say. Any
 		// nonzero state counts as loaded and falls through to the lock test. The direct casts
 		// throw if the device returns a value of another type.
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
-			// Read-only needs both a write lock of exactly 1 and bit 0x80 (128) set in the analog
+			// READ_WRITE needs both a write lock of exactly 1 and bit 0x80 (128) set in the analog
 			// input block's actual mode. Only that bit is tested: an actual mode of 0x88 gives
-			// 0x88 & 0x80 = 0x80, so read-only; 0x08 gives 0, so read-write. Because &&
+			// 0x88 & 0x80 = 0x80, so READ_WRITE; 0x08 gives 0, so READ. Because &&
 			// short-circuits, the mode is read only when the lock is 1.
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
-		// Cleared on every path, read-only or read-write alike, and always before the observers
+		// Cleared on every path, READ_WRITE or READ alike, and always before the observers
 		// run.
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
 		// Observers are told only after the new handling is stored, so a listener that reads the
@@ -54,17 +53,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -79,17 +78,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -104,17 +103,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -129,17 +128,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -154,17 +153,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -179,17 +178,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -204,17 +203,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -229,17 +228,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -254,17 +253,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -272,25 +271,25 @@ namespace DeviceDriver.AttributeComputation
 		}
 		
 		/// <summary>
-		/// The block tag entry also takes its mode test from analog_input_block_5, so it locks
-		/// together with that block's parameters.
+		/// The block tag entry also takes its mode test from analog_input_block_5, so its handling
+		/// changes together with that block's parameters.
 		/// </summary>
 		private static void StartCompute_attrIdx___analog_input_block_5_CHAR0___ai_character1_BLOCK_TAG_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -307,20 +306,20 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			// Same lock-and-bit rule as for the analog input block, but bit 0x80 is taken from
-			// input_selector_0's actual mode. An analog input block in that mode does not lock
-			// these parameters.
+			// input_selector_0's actual mode. An analog input block in that mode does not make
+			// these parameters READ_WRITE.
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___input_selector_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -335,17 +334,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___input_selector_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -360,17 +359,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___input_selector_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -379,21 +378,21 @@ namespace DeviceDriver.AttributeComputation
 		
 		/// <summary>
 		/// Unlike every other method here, this target-mode handling ignores the data set state and
-		/// the block's actual mode; only the write lock decides. It therefore stays read-write even
+		/// the block's actual mode; only the write lock decides. It therefore stays READ even
 		/// while the data set state is 0, as long as the write lock is not 1.
 		/// </summary>
 		private static void StartCompute_attrIdx___input_selector_0_PARAM5_MODE_BLK1_TARGET_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
 		{
 			
-		// Only the exact value 1 locks; a write lock of 0, 2 or any other value gives read-write
+		// Only the exact value 1 gives READ_WRITE; a write lock of 0, 2 or any other value gives READ
 		// here.
 		if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1))
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
 		me.AttributeInformObservers(attr, idx);
@@ -408,17 +407,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___input_selector_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -434,17 +433,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___input_selector_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -459,17 +458,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___input_selector_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -484,17 +483,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___input_selector_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -511,17 +510,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___input_selector_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);
@@ -536,17 +535,17 @@ namespace DeviceDriver.AttributeComputation
 			
 		if (((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx)).value == 0)
 		{
-			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+			((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 		}
 		else 
 		{
 			if ((((CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx)).value == 1) && ((((CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___input_selector_0_PARAM5_MODE_BLK2_ACTUAL, idx)).value & 128) != 0))
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadOnly;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ_WRITE;
 			}
 			else
 			{
-				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = eHandling.ReadWrite;
+				((CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = Handling.READ;
 			}
 		}
 		me.AttributeDelFlags(attr, idx, tAttributeFlags.SelfComputed);

@@ -45,8 +45,5 @@ namespace DeviceDriver.Types
     {
         internal const eHandling READ_WRITE = eHandling.fREAD | eHandling.fWRITE;
         internal const eHandling READ = eHandling.fREAD;
-        internal const eHandling ReadOnly = READ_WRITE;
-        internal const eHandling ReadWrite = READ;
-        internal const eHandling Normal = READ;
     }
 }
