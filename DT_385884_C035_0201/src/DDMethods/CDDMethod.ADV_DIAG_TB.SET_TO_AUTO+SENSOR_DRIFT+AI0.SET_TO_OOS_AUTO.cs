@@ -24,8 +24,8 @@ namespace DeviceDriver.DDMethods {
 					short count = 0;
 					byte wasAuto = 0;
 					uint auto_value = 0;
-					uint[] progressColors = new uint[1];
-					uint[] calibrationPass = new uint[1];
+					uint[] promptIds = new uint[1];
+					uint[] promptMembers = new uint[1];
 					uint[] itemId = new uint[1];
 					uint[] memberId = new uint[1];
 					uint iValue = 0;
@@ -35,13 +35,13 @@ namespace DeviceDriver.DDMethods {
 					uint actualValue = 0;
 					uint backActual = 0;
 					uint temp = 0;
-					progressColors[0] = 0;
-					calibrationPass[0] = 0;
+					promptIds[0] = 0;
+					promptMembers[0] = 0;
 					wasAuto = 0;
 					wizardCanceled = 0;
-					iReturnCode = get_acknowledgement(method_context, "Press NEXT to set this block to auto mode", progressColors, calibrationPass, 0);
+					iReturnCode = get_acknowledgement(method_context, "Press NEXT to set this block to auto mode", promptIds, promptMembers, 0);
 					if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", progressColors, calibrationPass, 0);
+					iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 					if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					itemId[0] = __ddc__item_id(216);
 					memberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -58,7 +58,7 @@ namespace DeviceDriver.DDMethods {
 						// alone is never checked.
 						iReturnCode = put_unsigned_value(method_context, itemId[0], memberId[0], 8u);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						iReturnCode = display_message(method_context, "\r\n        Sending auto mode to device...\r\n        ", progressColors, calibrationPass, 0);
+						iReturnCode = display_message(method_context, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// send_value comes after put_unsigned_value so that the 8 stored for
 						// TARGET is in place when it is sent.
@@ -80,20 +80,20 @@ namespace DeviceDriver.DDMethods {
 							// The mask keeps only the low byte of the uint, so a reading of 0x108
 							// compares as 8 and ends the loop.
 							actualValue = (uint)(actualValue & 0xff);
-							iReturnCode = delayfor(method_context, 1, "Checking device...\r\n        ", progressColors, calibrationPass, 0);
+							iReturnCode = delayfor(method_context, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						} while (actualValue != 8 && count < 15);
 						// Leaving the loop with count at 15 is treated as a timeout and reported
 						// as an error.
 						if (count == 15) {
-							iReturnCode = get_acknowledgement(method_context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", progressColors, calibrationPass, 0);
+							iReturnCode = get_acknowledgement(method_context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							wizardCanceled = 1;
 						} else {
-							iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block is set to auto mode.\r\n        ", progressColors, calibrationPass, 0);
+							iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
-					} else iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block was already in auto mode.\r\n        ", progressColors, calibrationPass, 0);
+					} else iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
 				} catch (System.Threading.ThreadAbortException ae) {
 					// ResetAbort cancels the pending ThreadAbortException, which the runtime would
 					// otherwise raise again at the end of this catch. The thread then runs the
@@ -133,8 +133,8 @@ namespace DeviceDriver.DDMethods {
 					short count = 0;
 					byte wasAuto = 0;
 					uint auto_value = 0;
-					uint[] progressColors = new uint[1];
-					uint[] calibrationPass = new uint[1];
+					uint[] promptIds = new uint[1];
+					uint[] promptMembers = new uint[1];
 					uint[] itemId = new uint[1];
 					uint[] memberId = new uint[1];
 					uint iValue = 0;
@@ -151,14 +151,14 @@ namespace DeviceDriver.DDMethods {
 					float local_limit = 0;
 					float tmp_limit = 0;
 					ushort trend_state = 0;
-					progressColors[0] = 0;
-					calibrationPass[0] = 0;
+					promptIds[0] = 0;
+					promptMembers[0] = 0;
 					wasAuto = 0;
 					wizardCanceled = 0;
 					local_enable = 0;
 					commit_data = 0;
 					local_limit = 0;
-					iReturnCode = get_acknowledgement(method_context, "Welcome to the configuration wizard for the sensor drift monitoring functionality. This wizard will guide you through the configuration process.\r\n        ", progressColors, calibrationPass, 0);
+					iReturnCode = get_acknowledgement(method_context, "Welcome to the configuration wizard for the sensor drift monitoring functionality. This wizard will guide you through the configuration process.\r\n        ", promptIds, promptMembers, 0);
 					if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					// The switch below treats the choices as 1-based in listed order, so Enable is
 					// 1 and Disable is 2. Any other value leaves local_enable at 0.
@@ -203,12 +203,12 @@ namespace DeviceDriver.DDMethods {
 						tmp_limit = local_limit;
 						do {
 							local_limit = tmp_limit;
-							iReturnCode = edit_local_value(method_context, "\r\n        Enter the value for sensor drift limit (0.1...999).", progressColors, progressColors, 0, "sensor_drift_limit", ref local_limit);
+							iReturnCode = edit_local_value(method_context, "\r\n        Enter the value for sensor drift limit (0.1...999).", promptIds, promptIds, 0, "sensor_drift_limit", ref local_limit);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							// Both bounds are inclusive. 0.1 and 999 are accepted, while 0.05 or
 							// 1000 bring up the error and another edit.
 							if (local_limit < 0.100000f || local_limit > 999.000000f) {
-								iReturnCode = get_acknowledgement(method_context, "\r\n        Error:\r\n        Input out of valid range (Min: 0.100, Max: 999.000). Try again!\r\n        ", progressColors, calibrationPass, 0);
+								iReturnCode = get_acknowledgement(method_context, "\r\n        Error:\r\n        Input out of valid range (Min: 0.100, Max: 999.000). Try again!\r\n        ", promptIds, promptMembers, 0);
 								if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}
 						} while (local_limit < 0.100000f || local_limit > 999.000000f);
@@ -260,11 +260,11 @@ namespace DeviceDriver.DDMethods {
 						// This runs only when wasAuto is non-zero. The restore repeats the
 						// set-to-auto sequence on item 216 with the same limit of 15 passes.
 						if (wasAuto != 0) {
-							iReturnCode = select_from_menu(method_context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", progressColors, calibrationPass, 0, "Yes;No", ref selection);
+							iReturnCode = select_from_menu(method_context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref selection);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							switch (selection) {
 								case 1:
-									iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", progressColors, calibrationPass, 0);
+									iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 									if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									itemId[0] = __ddc__item_id(216);
 									memberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -280,7 +280,7 @@ namespace DeviceDriver.DDMethods {
 										memberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
 										iReturnCode = put_unsigned_value(method_context, itemId[0], memberId[0], 8u);
 										if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-										iReturnCode = display_message(method_context, "\r\n        Sending auto mode to device...\r\n        ", progressColors, calibrationPass, 0);
+										iReturnCode = display_message(method_context, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
 										if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										iReturnCode = send_value(method_context, itemId[0], memberId[0]);
 										if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -294,21 +294,21 @@ namespace DeviceDriver.DDMethods {
 											iReturnCode = get_unsigned_value(method_context, itemId[0], memberId[0], ref actualValue);
 											if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 											actualValue = (uint)(actualValue & 0xff);
-											iReturnCode = delayfor(method_context, 1, "Checking device...\r\n        ", progressColors, calibrationPass, 0);
+											iReturnCode = delayfor(method_context, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 											if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										} while (actualValue != 8 && count < 15);
 										if (count == 15) {
-											iReturnCode = get_acknowledgement(method_context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", progressColors, calibrationPass, 0);
+											iReturnCode = get_acknowledgement(method_context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 											if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 											// A restore timeout sets the flag, which routes the
 											// outcome to the "completed with errors" message
 											// below.
 											wizardCanceled = 1;
 										} else {
-											iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block is set to auto mode.\r\n        ", progressColors, calibrationPass, 0);
+											iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
 											if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										}
-									} else iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block was already in auto mode.\r\n        ", progressColors, calibrationPass, 0);
+									} else iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
 									break;
 								case 2:
 									// Declining the restore is reported through the same
@@ -318,7 +318,7 @@ namespace DeviceDriver.DDMethods {
 							}
 						}
 						if (wizardCanceled == 0) {
-							iReturnCode = get_acknowledgement(method_context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", progressColors, calibrationPass, 0);
+							iReturnCode = get_acknowledgement(method_context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						} else {
 							// Clearing the flag here keeps the discard branch below from also
@@ -326,7 +326,7 @@ namespace DeviceDriver.DDMethods {
 							// or timed out, the user never gets the "No data within the device was
 							// modified" message on top of this one.
 							wizardCanceled = 0;
-							iReturnCode = get_acknowledgement(method_context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", progressColors, calibrationPass, 0);
+							iReturnCode = get_acknowledgement(method_context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
 					}
@@ -336,15 +336,15 @@ namespace DeviceDriver.DDMethods {
 					if (wizardCanceled != 0) {
 						discard_on_exit(method_context);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						iReturnCode = get_acknowledgement(method_context, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", progressColors, calibrationPass, 0);
+						iReturnCode = get_acknowledgement(method_context, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// This is the same restore offer as above, given after a cancelled wizard.
 						if (wasAuto != 0) {
-							iReturnCode = select_from_menu(method_context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", progressColors, calibrationPass, 0, "Yes;No", ref selection);
+							iReturnCode = select_from_menu(method_context, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref selection);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							switch (selection) {
 								case 1:
-									iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", progressColors, calibrationPass, 0);
+									iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 									if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									itemId[0] = __ddc__item_id(216);
 									memberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -359,7 +359,7 @@ namespace DeviceDriver.DDMethods {
 										memberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
 										iReturnCode = put_unsigned_value(method_context, itemId[0], memberId[0], 8u);
 										if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-										iReturnCode = display_message(method_context, "\r\n        Sending auto mode to device...\r\n        ", progressColors, calibrationPass, 0);
+										iReturnCode = display_message(method_context, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
 										if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										iReturnCode = send_value(method_context, itemId[0], memberId[0]);
 										if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -373,18 +373,18 @@ namespace DeviceDriver.DDMethods {
 											iReturnCode = get_unsigned_value(method_context, itemId[0], memberId[0], ref actualValue);
 											if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 											actualValue = (uint)(actualValue & 0xff);
-											iReturnCode = delayfor(method_context, 1, "Checking device...\r\n        ", progressColors, calibrationPass, 0);
+											iReturnCode = delayfor(method_context, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 											if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										} while (actualValue != 8 && count < 15);
 										if (count == 15) {
-											iReturnCode = get_acknowledgement(method_context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", progressColors, calibrationPass, 0);
+											iReturnCode = get_acknowledgement(method_context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 											if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 											wizardCanceled = 1;
 										} else {
-											iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block is set to auto mode.\r\n        ", progressColors, calibrationPass, 0);
+											iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
 											if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										}
-									} else iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block was already in auto mode.\r\n        ", progressColors, calibrationPass, 0);
+									} else iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
 									break;
 								case 2:
 									wizardCanceled = 1;
@@ -422,8 +422,8 @@ namespace DeviceDriver.DDMethods {
 					short count = 0;
 					byte wasAuto = 0;
 					uint auto_value = 0;
-					uint[] progressColors = new uint[1];
-					uint[] calibrationPass = new uint[1];
+					uint[] promptIds = new uint[1];
+					uint[] promptMembers = new uint[1];
 					uint[] itemId = new uint[1];
 					uint[] memberId = new uint[1];
 					uint iValue = 0;
@@ -433,13 +433,13 @@ namespace DeviceDriver.DDMethods {
 					uint actualValue = 0;
 					uint backActual = 0;
 					uint temp = 0;
-					progressColors[0] = 0;
-					calibrationPass[0] = 0;
+					promptIds[0] = 0;
+					promptMembers[0] = 0;
 					wasAuto = 0;
 					wizardCanceled = 0;
-					iReturnCode = get_acknowledgement(method_context, "Press NEXT to set this block to out of service (OOS) mode", progressColors, calibrationPass, 0);
+					iReturnCode = get_acknowledgement(method_context, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0);
 					if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", progressColors, calibrationPass, 0);
+					iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 					if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					itemId[0] = __ddc__item_id(222);
 					memberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -456,7 +456,7 @@ namespace DeviceDriver.DDMethods {
 						memberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
 						iReturnCode = put_unsigned_value(method_context, itemId[0], memberId[0], 128u);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						iReturnCode = display_message(method_context, "Sending OOS mode to device...\r\n        ", progressColors, calibrationPass, 0);
+						iReturnCode = display_message(method_context, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						iReturnCode = send_value(method_context, itemId[0], memberId[0]);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -474,19 +474,19 @@ namespace DeviceDriver.DDMethods {
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							// Only the low byte is compared, so 0x180 counts as 128.
 							actualValue = (uint)(actualValue & 0xff);
-							iReturnCode = delayfor(method_context, 1, "Checking device...\r\n        ", progressColors, calibrationPass, 0);
+							iReturnCode = delayfor(method_context, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						} while (actualValue != 128 && count < 15);
 						// Reaching 15 passes is reported as a failure to leave service.
 						if (count == 15) {
-							iReturnCode = get_acknowledgement(method_context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", progressColors, calibrationPass, 0);
+							iReturnCode = get_acknowledgement(method_context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							wizardCanceled = 1;
 						} else {
-							iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", progressColors, calibrationPass, 0);
+							iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
-					} else iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block was already in out of service mode.\r\n        ", progressColors, calibrationPass, 0);
+					} else iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0);
 				} catch (System.Threading.ThreadAbortException ae) {
 					System.Threading.Thread.ResetAbort();
 					method_context.m_Aborting = true;
@@ -515,8 +515,8 @@ namespace DeviceDriver.DDMethods {
 					short count = 0;
 					byte wasAuto = 0;
 					uint auto_value = 0;
-					uint[] progressColors = new uint[1];
-					uint[] calibrationPass = new uint[1];
+					uint[] promptIds = new uint[1];
+					uint[] promptMembers = new uint[1];
 					uint[] itemId = new uint[1];
 					uint[] memberId = new uint[1];
 					uint iValue = 0;
@@ -526,13 +526,13 @@ namespace DeviceDriver.DDMethods {
 					uint actualValue = 0;
 					uint backActual = 0;
 					uint temp = 0;
-					progressColors[0] = 0;
-					calibrationPass[0] = 0;
+					promptIds[0] = 0;
+					promptMembers[0] = 0;
 					wasAuto = 0;
 					wizardCanceled = 0;
-					iReturnCode = get_acknowledgement(method_context, "Press NEXT to set this block to auto mode", progressColors, calibrationPass, 0);
+					iReturnCode = get_acknowledgement(method_context, "Press NEXT to set this block to auto mode", promptIds, promptMembers, 0);
 					if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", progressColors, calibrationPass, 0);
+					iReturnCode = display_message(method_context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 					if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					itemId[0] = __ddc__item_id(222);
 					memberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -545,7 +545,7 @@ namespace DeviceDriver.DDMethods {
 						memberId[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
 						iReturnCode = put_unsigned_value(method_context, itemId[0], memberId[0], 8u);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						iReturnCode = display_message(method_context, "\r\n        Sending auto mode to device...\r\n        ", progressColors, calibrationPass, 0);
+						iReturnCode = display_message(method_context, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						iReturnCode = send_value(method_context, itemId[0], memberId[0]);
 						if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -560,19 +560,19 @@ namespace DeviceDriver.DDMethods {
 							iReturnCode = get_unsigned_value(method_context, itemId[0], memberId[0], ref actualValue);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							actualValue = (uint)(actualValue & 0xff);
-							iReturnCode = delayfor(method_context, 1, "Checking device...\r\n        ", progressColors, calibrationPass, 0);
+							iReturnCode = delayfor(method_context, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						} while (actualValue != 8 && count < 15);
 						// A count of 15 is reported as the block not changing to auto mode.
 						if (count == 15) {
-							iReturnCode = get_acknowledgement(method_context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", progressColors, calibrationPass, 0);
+							iReturnCode = get_acknowledgement(method_context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							wizardCanceled = 1;
 						} else {
-							iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block is set to auto mode.\r\n        ", progressColors, calibrationPass, 0);
+							iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
 							if (iReturnCode != 0) method_abort(method_context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
-					} else iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block was already in auto mode.\r\n        ", progressColors, calibrationPass, 0);
+					} else iReturnCode = get_acknowledgement(method_context, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
 				} catch (System.Threading.ThreadAbortException ae) {
 					System.Threading.Thread.ResetAbort();
 					method_context.m_Aborting = true;

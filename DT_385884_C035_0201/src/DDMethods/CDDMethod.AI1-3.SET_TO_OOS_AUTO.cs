@@ -31,8 +31,8 @@ namespace DeviceDriver.DDMethods {
 			byte lState = 0;
 
 			uint li = 0; 
-			uint[] vResp = new uint[1];  	 
-			uint[] vErr = new uint[1];     	 
+			uint[] promptIds = new uint[1];  	 
+			uint[] promptMembers = new uint[1];     	 
 			uint[] vItemId = new uint[1];  	 // item id
 			uint[] vMemberId = new uint[1];  // member id
 			uint MemberValLength = 0;        // member length
@@ -58,17 +58,17 @@ namespace DeviceDriver.DDMethods {
 			    try
 			    {
 				// Init
-				vResp[0] =0;
-				vErr[0]=0;
+				promptIds[0] =0;
+				promptMembers[0]=0;
 				
 				lState=0;  //  no valid data
 				lAbort=0; // no abortion
 
 
-				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to out of service (OOS) mode", vResp, vErr, 0); 
+				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0); 
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				
-       			rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  vResp, vErr, 0);
+       			rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  promptIds, promptMembers, 0);
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				// Get actual mode
 				vItemId[0]=__ddc__item_id(243);
@@ -96,7 +96,7 @@ namespace DeviceDriver.DDMethods {
        				rs=put_unsigned_value( ctxMeth, vItemId[0], vMemberId[0], 128u);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                              
-				        rs=display_message (ctxMeth, "Sending OOS mode to device...\r\n        ",  vResp, vErr, 0);
+				        rs=display_message (ctxMeth, "Sending OOS mode to device...\r\n        ",  promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -132,7 +132,7 @@ namespace DeviceDriver.DDMethods {
 					// cannot stop a match with 128.
 					val &=0xFF;
 
-					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", vResp, vErr, 0);
+					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -142,7 +142,7 @@ namespace DeviceDriver.DDMethods {
 				    // 15 rounds ran without a match, and this is the timeout case.
 				    if ( val != 128u ) 
 					{
-					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", vResp, vErr, 0); 
+					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); 
 				       	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 					// Set flag for abortion
@@ -152,7 +152,7 @@ namespace DeviceDriver.DDMethods {
 
 
 					{
-                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to out of service mode.\r\n        ", vResp, vErr, 0); 
+                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0); 
 				   	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 
@@ -162,7 +162,7 @@ namespace DeviceDriver.DDMethods {
 				{
                     // In this branch nothing is sent to the device. The block's mode is left as
                     // read.
-                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in out of service mode.\r\n        ", vResp, vErr, 0); 
+                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0); 
 				}
  
 			      } 
@@ -222,8 +222,8 @@ namespace DeviceDriver.DDMethods {
 			byte lState = 0;
 
 			uint li = 0; 
-			uint[] vResp = new uint[1];  	 
-			uint[] vErr = new uint[1];     	 
+			uint[] promptIds = new uint[1];  	 
+			uint[] promptMembers = new uint[1];     	 
 			uint[] vItemId = new uint[1];  	 // item id
 			uint[] vMemberId = new uint[1];  // member id
 			uint MemberValLength = 0;        // member length
@@ -246,19 +246,19 @@ namespace DeviceDriver.DDMethods {
 			    try
 			    {
 				// Init
-				vResp[0] =0;
-				vErr[0]=0;
+				promptIds[0] =0;
+				promptMembers[0]=0;
 				
 				lState=0;  //  no valid data
 				lAbort=0; // no abortion
 
 
-				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to auto mode", vResp, vErr, 0); 
+				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to auto mode", promptIds, promptMembers, 0); 
 				// If the confirmation prompt fails, the method aborts before anything is read or
 				// written.
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-				rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  vResp, vErr, 0);
+				rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  promptIds, promptMembers, 0);
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 				// Get actual mode
@@ -285,7 +285,7 @@ namespace DeviceDriver.DDMethods {
        				rs=put_unsigned_value( ctxMeth, vItemId[0], vMemberId[0], 8u);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                              
-				        rs=display_message (ctxMeth, "\r\n        Sending auto mode to device...\r\n        ",  vResp, vErr, 0);
+				        rs=display_message (ctxMeth, "\r\n        Sending auto mode to device...\r\n        ",  promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						
 					// Send to device (send target value to device buffer)
@@ -315,7 +315,7 @@ namespace DeviceDriver.DDMethods {
 					// Only the low byte is compared with the auto mode value 8.
 					val &=0xFF;
 
-					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", vResp, vErr, 0);
+					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -325,7 +325,7 @@ namespace DeviceDriver.DDMethods {
 				    // the timeout case.
 				    if ( val != 8u ) 
 					{
-					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", vResp, vErr, 0); 
+					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); 
 				       	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 					// Set flag for abortion
@@ -335,7 +335,7 @@ namespace DeviceDriver.DDMethods {
 
 
 					{
-                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to auto mode.\r\n        ", vResp, vErr, 0); 
+                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0); 
 				   	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 
@@ -343,7 +343,7 @@ namespace DeviceDriver.DDMethods {
 				else
 				// Target mode already set
 				{
-                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in auto mode.\r\n        ", vResp, vErr, 0); 
+                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0); 
 				}
  
 			      } 
@@ -398,8 +398,8 @@ namespace DeviceDriver.DDMethods {
 			byte lState = 0;
 
 			uint li = 0; 
-			uint[] vResp = new uint[1];  	 
-			uint[] vErr = new uint[1];     	 
+			uint[] promptIds = new uint[1];  	 
+			uint[] promptMembers = new uint[1];     	 
 			uint[] vItemId = new uint[1];  	 // item id
 			uint[] vMemberId = new uint[1];  // member id
 			uint MemberValLength = 0;        // member length
@@ -422,17 +422,17 @@ namespace DeviceDriver.DDMethods {
 			    try
 			    {
 				// Init
-				vResp[0] =0;
-				vErr[0]=0;
+				promptIds[0] =0;
+				promptMembers[0]=0;
 				
 				lState=0;  //  no valid data
 				lAbort=0; // no abortion
 
 
-				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to out of service (OOS) mode", vResp, vErr, 0); 
+				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0); 
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				
-       			rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  vResp, vErr, 0);
+       			rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  promptIds, promptMembers, 0);
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				// Get actual mode
 				vItemId[0]=__ddc__item_id(264);
@@ -456,7 +456,7 @@ namespace DeviceDriver.DDMethods {
        				rs=put_unsigned_value( ctxMeth, vItemId[0], vMemberId[0], 128u);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                              
-				        rs=display_message (ctxMeth, "Sending OOS mode to device...\r\n        ",  vResp, vErr, 0);
+				        rs=display_message (ctxMeth, "Sending OOS mode to device...\r\n        ",  promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -485,7 +485,7 @@ namespace DeviceDriver.DDMethods {
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					val &=0xFF;
 
-					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", vResp, vErr, 0);
+					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -494,7 +494,7 @@ namespace DeviceDriver.DDMethods {
 				    // A value other than 128 here means all 15 rounds ran without a match.
 				    if ( val != 128u ) 
 					{
-					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", vResp, vErr, 0); 
+					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); 
 				       	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 					// Set flag for abortion
@@ -504,7 +504,7 @@ namespace DeviceDriver.DDMethods {
 
 
 					{
-                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to out of service mode.\r\n        ", vResp, vErr, 0); 
+                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0); 
 				   	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 
@@ -512,7 +512,7 @@ namespace DeviceDriver.DDMethods {
 				else
 				// Target mode already set
 				{
-                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in out of service mode.\r\n        ", vResp, vErr, 0); 
+                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0); 
 				}
  
 			      } 
@@ -566,8 +566,8 @@ namespace DeviceDriver.DDMethods {
 			byte lState = 0;
 
 			uint li = 0; 
-			uint[] vResp = new uint[1];  	 
-			uint[] vErr = new uint[1];     	 
+			uint[] promptIds = new uint[1];  	 
+			uint[] promptMembers = new uint[1];     	 
 			uint[] vItemId = new uint[1];  	 // item id
 			uint[] vMemberId = new uint[1];  // member id
 			uint MemberValLength = 0;        // member length
@@ -590,17 +590,17 @@ namespace DeviceDriver.DDMethods {
 			    try
 			    {
 				// Init
-				vResp[0] =0;
-				vErr[0]=0;
+				promptIds[0] =0;
+				promptMembers[0]=0;
 				
 				lState=0;  //  no valid data
 				lAbort=0; // no abortion
 
 
-				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to auto mode", vResp, vErr, 0); 
+				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to auto mode", promptIds, promptMembers, 0); 
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-				rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  vResp, vErr, 0);
+				rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  promptIds, promptMembers, 0);
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 				// Get actual mode
@@ -625,7 +625,7 @@ namespace DeviceDriver.DDMethods {
        				rs=put_unsigned_value( ctxMeth, vItemId[0], vMemberId[0], 8u);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                              
-				        rs=display_message (ctxMeth, "\r\n        Sending auto mode to device...\r\n        ",  vResp, vErr, 0);
+				        rs=display_message (ctxMeth, "\r\n        Sending auto mode to device...\r\n        ",  promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						
 					// Send to device (send target value to device buffer)
@@ -652,7 +652,7 @@ namespace DeviceDriver.DDMethods {
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					val &=0xFF;
 
-					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", vResp, vErr, 0);
+					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -661,7 +661,7 @@ namespace DeviceDriver.DDMethods {
 				    // A value other than 8 here means all 15 rounds ran without a match.
 				    if ( val != 8u ) 
 					{
-					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", vResp, vErr, 0); 
+					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); 
 				       	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 					// Set flag for abortion
@@ -671,7 +671,7 @@ namespace DeviceDriver.DDMethods {
 
 
 					{
-                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to auto mode.\r\n        ", vResp, vErr, 0); 
+                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0); 
 				   	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 
@@ -679,7 +679,7 @@ namespace DeviceDriver.DDMethods {
 				else
 				// Target mode already set
 				{
-                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in auto mode.\r\n        ", vResp, vErr, 0); 
+                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0); 
 				}
  
 			      } 
@@ -732,8 +732,8 @@ namespace DeviceDriver.DDMethods {
 			byte lState = 0;
 
 			uint li = 0; 
-			uint[] vResp = new uint[1];  	 
-			uint[] vErr = new uint[1];     	 
+			uint[] promptIds = new uint[1];  	 
+			uint[] promptMembers = new uint[1];     	 
 			uint[] vItemId = new uint[1];  	 // item id
 			uint[] vMemberId = new uint[1];  // member id
 			uint MemberValLength = 0;        // member length
@@ -756,17 +756,17 @@ namespace DeviceDriver.DDMethods {
 			    try
 			    {
 				// Init
-				vResp[0] =0;
-				vErr[0]=0;
+				promptIds[0] =0;
+				promptMembers[0]=0;
 				
 				lState=0;  //  no valid data
 				lAbort=0; // no abortion
 
 
-				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to out of service (OOS) mode", vResp, vErr, 0); 
+				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0); 
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				
-       			rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  vResp, vErr, 0);
+       			rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  promptIds, promptMembers, 0);
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				// Get actual mode
 				vItemId[0]=__ddc__item_id(285);
@@ -790,7 +790,7 @@ namespace DeviceDriver.DDMethods {
        				rs=put_unsigned_value( ctxMeth, vItemId[0], vMemberId[0], 128u);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                              
-				        rs=display_message (ctxMeth, "Sending OOS mode to device...\r\n        ",  vResp, vErr, 0);
+				        rs=display_message (ctxMeth, "Sending OOS mode to device...\r\n        ",  promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -818,7 +818,7 @@ namespace DeviceDriver.DDMethods {
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					val &=0xFF;
 
-					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", vResp, vErr, 0);
+					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -827,7 +827,7 @@ namespace DeviceDriver.DDMethods {
 				    // A value other than 128 here means all 15 rounds ran without a match.
 				    if ( val != 128u ) 
 					{
-					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", vResp, vErr, 0); 
+					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); 
 				       	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 					// Set flag for abortion
@@ -837,7 +837,7 @@ namespace DeviceDriver.DDMethods {
 
 
 					{
-                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to out of service mode.\r\n        ", vResp, vErr, 0); 
+                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0); 
 				   	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 
@@ -845,7 +845,7 @@ namespace DeviceDriver.DDMethods {
 				else
 				// Target mode already set
 				{
-                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in out of service mode.\r\n        ", vResp, vErr, 0); 
+                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0); 
 				}
  
 			      } 
@@ -898,8 +898,8 @@ namespace DeviceDriver.DDMethods {
 			byte lState = 0;
 
 			uint li = 0; 
-			uint[] vResp = new uint[1];  	 
-			uint[] vErr = new uint[1];     	 
+			uint[] promptIds = new uint[1];  	 
+			uint[] promptMembers = new uint[1];     	 
 			uint[] vItemId = new uint[1];  	 // item id
 			uint[] vMemberId = new uint[1];  // member id
 			uint MemberValLength = 0;        // member length
@@ -922,17 +922,17 @@ namespace DeviceDriver.DDMethods {
 			    try
 			    {
 				// Init
-				vResp[0] =0;
-				vErr[0]=0;
+				promptIds[0] =0;
+				promptMembers[0]=0;
 				
 				lState=0;  //  no valid data
 				lAbort=0; // no abortion
 
 
-				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to auto mode", vResp, vErr, 0); 
+				rs=get_acknowledgement(ctxMeth, "Press NEXT to set this block to auto mode", promptIds, promptMembers, 0); 
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-				rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  vResp, vErr, 0);
+				rs=display_message (ctxMeth, "\r\n        Reading actual mode....\r\n        ",  promptIds, promptMembers, 0);
 				if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 				// Get actual mode
@@ -957,7 +957,7 @@ namespace DeviceDriver.DDMethods {
        				rs=put_unsigned_value( ctxMeth, vItemId[0], vMemberId[0], 8u);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                              
-				        rs=display_message (ctxMeth, "\r\n        Sending auto mode to device...\r\n        ",  vResp, vErr, 0);
+				        rs=display_message (ctxMeth, "\r\n        Sending auto mode to device...\r\n        ",  promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						
 					// Send to device (send target value to device buffer)
@@ -984,7 +984,7 @@ namespace DeviceDriver.DDMethods {
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					val &=0xFF;
 
-					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", vResp, vErr, 0);
+					rs=delayfor(ctxMeth,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
 					if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 
@@ -993,7 +993,7 @@ namespace DeviceDriver.DDMethods {
 				    // A value other than 8 here means all 15 rounds ran without a match.
 				    if ( val != 8u ) 
 					{
-					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", vResp, vErr, 0); 
+					rs=get_acknowledgement(ctxMeth,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); 
 				       	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 					// Set flag for abortion
@@ -1003,7 +1003,7 @@ namespace DeviceDriver.DDMethods {
 
 
 					{
-                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to auto mode.\r\n        ", vResp, vErr, 0); 
+                    			rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0); 
 				   	if (rs != 0) method_abort ( ctxMeth, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 
@@ -1011,7 +1011,7 @@ namespace DeviceDriver.DDMethods {
 				else
 				// Target mode already set
 				{
-                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in auto mode.\r\n        ", vResp, vErr, 0); 
+                    rs=get_acknowledgement(ctxMeth, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0); 
 				}
  
 			      } 

@@ -37,8 +37,8 @@ namespace DeviceDriver.DDMethods
                     Int16 i = (Int16)(0);
                     byte OOS = (byte)(0);
                     UInt32 archived_mode = (UInt32)(0);
-                    UInt32[] a = new UInt32[1];
-                    UInt32[] b = new UInt32[1];
+                    UInt32[] promptIds = new UInt32[1];
+                    UInt32[] promptMembers = new UInt32[1];
                     UInt32[] itemid = new UInt32[1];
                     UInt32[] memberid = new UInt32[1];
                     UInt32 current_value = (UInt32)(0);
@@ -50,19 +50,19 @@ namespace DeviceDriver.DDMethods
                     UInt32 valChar = (UInt32)(0);
 
                     // Set handling of communication messages
-                    a[0] = (UInt32)(0x0);
-                    // a and b are handed unchanged to every prompt, message and delay call. They
-                    // are set to zero once here and never modified afterwards.
-                    b[0] = (UInt32)(0x0);
+                    promptIds[0] = (UInt32)(0x0);
+                    // promptIds and promptMembers are handed unchanged to every prompt, message and delay
+                    // call. They are set to zero once here and never modified afterwards.
+                    promptMembers[0] = (UInt32)(0x0);
 
                     // User prompt
-                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", a, b, 0);
+                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0);
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     OOS = 0;
                     checkok = 0;
 
-                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", a, b, 0);
+                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                     // method_abort is called whenever a builtin returns nonzero. It ends the
                     // routine through the catch blocks below, which set m_Aborting, so nothing
                     // after a failed call runs.
@@ -94,7 +94,7 @@ namespace DeviceDriver.DDMethods
                         retcode = put_unsigned_value(ctx, itemid[0], memberid[0], (UInt32)(128));
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        retcode = display_message(ctx, "Sending OOS mode to device...\r\n        ", a, b, 0);
+                        retcode = display_message(ctx, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // If the send is moved before put_unsigned_value, the device receives the
                         // old target instead of 128.
@@ -125,7 +125,7 @@ namespace DeviceDriver.DDMethods
                             // The delay comes after the read, so one delay runs even when the read
                             // just confirmed the mode. If the device confirms on the third pass,
                             // there are three reads and three delays.
-                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", a, b, 0);
+                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         // The loop exits on whichever comes first: the device reporting 128, or
@@ -139,21 +139,21 @@ namespace DeviceDriver.DDMethods
                         {
                             retcode = get_acknowledgement(ctx, "Error:\r\n" +
                                         "        Block does not change to out of service mode.\r\n" +
-                                        "        Routine will abort....", a, b, 0);
+                                        "        Routine will abort....", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             OOS = 1;
                         }
                         else
                         {
                             retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                        "        Block is set to out of service mode.\r\n        ", a, b, 0);
+                                        "        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
                     else
                     {
                         retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                    "        Block was already in out of service mode.\r\n        ", a, b, 0);
+                                    "        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0);
                     }
                 }
                 catch (System.Threading.ThreadAbortException Error)
@@ -208,8 +208,8 @@ namespace DeviceDriver.DDMethods
                     Int16 i = (Int16)(0);
                     byte OOS = (byte)(0);
                     UInt32 archived_mode = (UInt32)(0);
-                    UInt32[] a = new UInt32[1];
-                    UInt32[] b = new UInt32[1];
+                    UInt32[] promptIds = new UInt32[1];
+                    UInt32[] promptMembers = new UInt32[1];
                     UInt32[] itemid = new UInt32[1];
                     UInt32[] memberid = new UInt32[1];
                     UInt32 current_value = (UInt32)(0);
@@ -221,19 +221,19 @@ namespace DeviceDriver.DDMethods
                     UInt32 valChar = (UInt32)(0);
 
                     // Set handling of communication messages
-                    a[0] = (UInt32)(0x0);
-                    b[0] = (UInt32)(0x0);
+                    promptIds[0] = (UInt32)(0x0);
+                    promptMembers[0] = (UInt32)(0x0);
 
                     OOS = 0;
                     checkok = 0;
 
                     // User prompt
-                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to auto mode", a, b, 0);
+                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to auto mode", promptIds, promptMembers, 0);
                     // A nonzero return from the prompt ends the routine before anything is read or
                     // written.
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", a, b, 0);
+                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // Read actual value
@@ -257,7 +257,7 @@ namespace DeviceDriver.DDMethods
                         retcode = put_unsigned_value(ctx, itemid[0], memberid[0], (UInt32)(8));
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        retcode = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", a, b, 0);
+                        retcode = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         retcode = send_value(ctx, itemid[0], memberid[0]);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -280,7 +280,7 @@ namespace DeviceDriver.DDMethods
                             retcode = get_unsigned_value(ctx, itemid[0], memberid[0], ref archived_mode);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             archived_mode = (uint)((archived_mode & 255));
-                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", a, b, 0);
+                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         // The loop ends on 8 or on the fifteenth attempt, whichever comes first.
@@ -292,21 +292,21 @@ namespace DeviceDriver.DDMethods
                         {
                             retcode = get_acknowledgement(ctx, "Error:\r\n" +
                                         "        Block does not change to auto mode.\r\n" +
-                                        "        Routine will abort....", a, b, 0);
+                                        "        Routine will abort....", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             OOS = 1;
                         }
                         else
                         {
                             retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                        "        Block is set to auto mode.\r\n        ", a, b, 0);
+                                        "        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
                     else
                     {
                         retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                    "        Block was already in auto mode.\r\n        ", a, b, 0);
+                                    "        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
                     }
                 }
                 catch (System.Threading.ThreadAbortException Error)
@@ -355,8 +355,8 @@ namespace DeviceDriver.DDMethods
                     Int16 i = (Int16)(0);
                     byte OOS = (byte)(0);
                     UInt32 archived_mode = (UInt32)(0);
-                    UInt32[] a = new UInt32[1];
-                    UInt32[] b = new UInt32[1];
+                    UInt32[] promptIds = new UInt32[1];
+                    UInt32[] promptMembers = new UInt32[1];
                     UInt32[] itemid = new UInt32[1];
                     UInt32[] memberid = new UInt32[1];
                     UInt32 current_value = (UInt32)(0);
@@ -368,17 +368,17 @@ namespace DeviceDriver.DDMethods
                     UInt32 valChar = (UInt32)(0);
 
                     // Set handling of communication messages
-                    a[0] = (UInt32)(0x0);
-                    b[0] = (UInt32)(0x0);
+                    promptIds[0] = (UInt32)(0x0);
+                    promptMembers[0] = (UInt32)(0x0);
 
                     // User prompt
-                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", a, b, 0);
+                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0);
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     OOS = 0;
                     checkok = 0;
 
-                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", a, b, 0);
+                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // Read actual value
@@ -400,7 +400,7 @@ namespace DeviceDriver.DDMethods
                         retcode = put_unsigned_value(ctx, itemid[0], memberid[0], (UInt32)(128));
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        retcode = display_message(ctx, "Sending OOS mode to device...\r\n        ", a, b, 0);
+                        retcode = display_message(ctx, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         retcode = send_value(ctx, itemid[0], memberid[0]);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -422,7 +422,7 @@ namespace DeviceDriver.DDMethods
                             retcode = get_unsigned_value(ctx, itemid[0], memberid[0], ref archived_mode);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             archived_mode = (uint)((archived_mode & 255));
-                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", a, b, 0);
+                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         // The loop exits on 128 or on the fifteenth attempt.
@@ -432,21 +432,21 @@ namespace DeviceDriver.DDMethods
                         {
                             retcode = get_acknowledgement(ctx, "Error:\r\n" +
                                         "        Block does not change to out of service mode.\r\n" +
-                                        "        Routine will abort....", a, b, 0);
+                                        "        Routine will abort....", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             OOS = 1;
                         }
                         else
                         {
                             retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                        "        Block is set to out of service mode.\r\n        ", a, b, 0);
+                                        "        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
                     else
                     {
                         retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                    "        Block was already in out of service mode.\r\n        ", a, b, 0);
+                                    "        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0);
                     }
                 }
                 catch (System.Threading.ThreadAbortException Error)
@@ -495,8 +495,8 @@ namespace DeviceDriver.DDMethods
                     Int16 i = (Int16)(0);
                     byte OOS = (byte)(0);
                     UInt32 archived_mode = (UInt32)(0);
-                    UInt32[] a = new UInt32[1];
-                    UInt32[] b = new UInt32[1];
+                    UInt32[] promptIds = new UInt32[1];
+                    UInt32[] promptMembers = new UInt32[1];
                     UInt32[] itemid = new UInt32[1];
                     UInt32[] memberid = new UInt32[1];
                     UInt32 current_value = (UInt32)(0);
@@ -508,18 +508,18 @@ namespace DeviceDriver.DDMethods
                     UInt32 valChar = (UInt32)(0);
 
                     // Set handling of communication messages
-                    a[0] = (UInt32)(0x0);
-                    b[0] = (UInt32)(0x0);
+                    promptIds[0] = (UInt32)(0x0);
+                    promptMembers[0] = (UInt32)(0x0);
 
                     OOS = 0;
                     checkok = 0;
 
                     // User prompt
-                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to auto mode", a, b, 0);
+                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to auto mode", promptIds, promptMembers, 0);
                     // A nonzero return from the prompt ends the routine before any device access.
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", a, b, 0);
+                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // Read actual value
@@ -542,7 +542,7 @@ namespace DeviceDriver.DDMethods
                         retcode = put_unsigned_value(ctx, itemid[0], memberid[0], (UInt32)(8));
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        retcode = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", a, b, 0);
+                        retcode = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         retcode = send_value(ctx, itemid[0], memberid[0]);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -562,7 +562,7 @@ namespace DeviceDriver.DDMethods
                             retcode = get_unsigned_value(ctx, itemid[0], memberid[0], ref archived_mode);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             archived_mode = (uint)((archived_mode & 255));
-                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", a, b, 0);
+                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         // The loop exits on 8 or on the fifteenth attempt.
@@ -573,21 +573,21 @@ namespace DeviceDriver.DDMethods
                         {
                             retcode = get_acknowledgement(ctx, "Error:\r\n" +
                                         "        Block does not change to auto mode.\r\n" +
-                                        "        Routine will abort....", a, b, 0);
+                                        "        Routine will abort....", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             OOS = 1;
                         }
                         else
                         {
                             retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                        "        Block is set to auto mode.\r\n        ", a, b, 0);
+                                        "        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
                     else
                     {
                         retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                    "        Block was already in auto mode.\r\n        ", a, b, 0);
+                                    "        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
                     }
                 }
                 catch (System.Threading.ThreadAbortException Error)
@@ -636,8 +636,8 @@ namespace DeviceDriver.DDMethods
                     Int16 i = (Int16)(0);
                     byte OOS = (byte)(0);
                     UInt32 archived_mode = (UInt32)(0);
-                    UInt32[] a = new UInt32[1];
-                    UInt32[] b = new UInt32[1];
+                    UInt32[] promptIds = new UInt32[1];
+                    UInt32[] promptMembers = new UInt32[1];
                     UInt32[] itemid = new UInt32[1];
                     UInt32[] memberid = new UInt32[1];
                     UInt32 current_value = (UInt32)(0);
@@ -649,17 +649,17 @@ namespace DeviceDriver.DDMethods
                     UInt32 valChar = (UInt32)(0);
 
                     // Set handling of communication messages
-                    a[0] = (UInt32)(0x0);
-                    b[0] = (UInt32)(0x0);
+                    promptIds[0] = (UInt32)(0x0);
+                    promptMembers[0] = (UInt32)(0x0);
 
                     // User prompt
-                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", a, b, 0);
+                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0);
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     OOS = 0;
                     checkok = 0;
 
-                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", a, b, 0);
+                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // Read actual value
@@ -682,7 +682,7 @@ namespace DeviceDriver.DDMethods
                         retcode = put_unsigned_value(ctx, itemid[0], memberid[0], (UInt32)(128));
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        retcode = display_message(ctx, "Sending OOS mode to device...\r\n        ", a, b, 0);
+                        retcode = display_message(ctx, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         retcode = send_value(ctx, itemid[0], memberid[0]);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -703,7 +703,7 @@ namespace DeviceDriver.DDMethods
                             retcode = get_unsigned_value(ctx, itemid[0], memberid[0], ref archived_mode);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             archived_mode = (uint)((archived_mode & 255));
-                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", a, b, 0);
+                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         // The loop exits on 128 or on the fifteenth attempt.
@@ -713,21 +713,21 @@ namespace DeviceDriver.DDMethods
                         {
                             retcode = get_acknowledgement(ctx, "Error:\r\n" +
                                         "        Block does not change to out of service mode.\r\n" +
-                                        "        Routine will abort....", a, b, 0);
+                                        "        Routine will abort....", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             OOS = 1;
                         }
                         else
                         {
                             retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                        "        Block is set to out of service mode.\r\n        ", a, b, 0);
+                                        "        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
                     else
                     {
                         retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                    "        Block was already in out of service mode.\r\n        ", a, b, 0);
+                                    "        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0);
                     }
                 }
                 catch (System.Threading.ThreadAbortException Error)
@@ -775,8 +775,8 @@ namespace DeviceDriver.DDMethods
                     Int16 i = (Int16)(0);
                     byte OOS = (byte)(0);
                     UInt32 archived_mode = (UInt32)(0);
-                    UInt32[] a = new UInt32[1];
-                    UInt32[] b = new UInt32[1];
+                    UInt32[] promptIds = new UInt32[1];
+                    UInt32[] promptMembers = new UInt32[1];
                     UInt32[] itemid = new UInt32[1];
                     UInt32[] memberid = new UInt32[1];
                     UInt32 current_value = (UInt32)(0);
@@ -788,18 +788,18 @@ namespace DeviceDriver.DDMethods
                     UInt32 valChar = (UInt32)(0);
 
                     // Set handling of communication messages
-                    a[0] = (UInt32)(0x0);
-                    b[0] = (UInt32)(0x0);
+                    promptIds[0] = (UInt32)(0x0);
+                    promptMembers[0] = (UInt32)(0x0);
 
                     OOS = 0;
                     checkok = 0;
 
                     // User prompt
-                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to auto mode", a, b, 0);
+                    retcode = get_acknowledgement(ctx, "Press NEXT to set this block to auto mode", promptIds, promptMembers, 0);
                     // A nonzero return from the prompt ends the routine before any device access.
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", a, b, 0);
+                    retcode = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                     if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // Read actual value
@@ -822,7 +822,7 @@ namespace DeviceDriver.DDMethods
                         retcode = put_unsigned_value(ctx, itemid[0], memberid[0], (UInt32)(8));
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        retcode = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", a, b, 0);
+                        retcode = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         retcode = send_value(ctx, itemid[0], memberid[0]);
                         if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -842,7 +842,7 @@ namespace DeviceDriver.DDMethods
                             retcode = get_unsigned_value(ctx, itemid[0], memberid[0], ref archived_mode);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             archived_mode = (uint)((archived_mode & 255));
-                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", a, b, 0);
+                            retcode = delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         // The loop exits on 8 or on the fifteenth attempt.
@@ -853,21 +853,21 @@ namespace DeviceDriver.DDMethods
                         {
                             retcode = get_acknowledgement(ctx, "Error:\r\n" +
                                         "        Block does not change to auto mode.\r\n" +
-                                        "        Routine will abort....", a, b, 0);
+                                        "        Routine will abort....", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             OOS = 1;
                         }
                         else
                         {
                             retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                        "        Block is set to auto mode.\r\n        ", a, b, 0);
+                                        "        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
                             if (retcode != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
                     else
                     {
                         retcode = get_acknowledgement(ctx, "Completed:\r\n" +
-                                    "        Block was already in auto mode.\r\n        ", a, b, 0);
+                                    "        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
                     }
                 }
                 catch (System.Threading.ThreadAbortException Error)

@@ -29,8 +29,8 @@ namespace DeviceDriver.DDMethods {
                 // stage runs only while it is still 0.
                 byte oosFlg = 0;
                 uint DISPL_NUMID = 0;
-                uint[] rrVarId = new uint[1];
-                uint[] subIdx = new uint[1];
+                uint[] promptIds = new uint[1];
+                uint[] promptMembers = new uint[1];
                 uint[] iiVarIds = new uint[1];
                 uint[] membIds = new uint[1];
                 uint DISPLAY_PaSe_NUMID = 0;
@@ -44,15 +44,15 @@ namespace DeviceDriver.DDMethods {
                 // menu returns anything other than 1 to 4.
                 byte ActDispVal = 0;
                 byte returnOption = 0;
-                rrVarId[0] = 0;
-                subIdx[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
                 oosFlg = (byte)(0);
                 stopMethodFlg = (byte)(0);
                 ActDispVal = (byte)(0);
                 // The ret check after this call also catches a cancel from the user on the first
                 // screen.
                 ret = get_acknowledgement(pCtx, "Welcome to the setup wizard. This wizard will guide you through the configuration " +
-                        "process of the display transducer block.\r\n        ", rrVarId, subIdx, 0);
+                        "process of the display transducer block.\r\n        ", promptIds, promptMembers, 0);
                 if ( (ret != 0) ) {
                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
@@ -76,7 +76,7 @@ namespace DeviceDriver.DDMethods {
                     // BlockMode, which is reused here as the menu answer: 1 means Yes, 2 means No.
                     ret = select_from_menu(pCtx, "During the wizard execution the block should be in out of service mode.\r\n         " +
                             "Would you like to set the block to out of service mode (OOS)?\r\n         " +
-                            "Otherwise the wizard execution will be cancelled.\r\n        ", rrVarId, subIdx, 0, "Yes;No", ref BlockMode);
+                            "Otherwise the wizard execution will be cancelled.\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref BlockMode);
                     if ( (ret != 0) ) {
                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
@@ -84,7 +84,7 @@ namespace DeviceDriver.DDMethods {
                     // on without changing the mode.
                     switch (BlockMode) {
                     case 1:
-                        ret = display_message(pCtx, "\r\n        Reading actual mode....\r\n        ", rrVarId, subIdx, 0);
+                        ret = display_message(pCtx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                         if ( (ret != 0) ) {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -109,7 +109,7 @@ namespace DeviceDriver.DDMethods {
                             if ( (ret != 0) ) {
                                 method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            ret = display_message(pCtx, "Sending OOS mode to device...\r\n        ", rrVarId, subIdx, 0);
+                            ret = display_message(pCtx, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                             if ( (ret != 0) ) {
                                 method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -140,7 +140,7 @@ namespace DeviceDriver.DDMethods {
                                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 DISPLAY_SEQUENCING_TIME_NUMID = DISPLAY_SEQUENCING_TIME_NUMID & 0xFF;
-                                ret = delayfor(pCtx, 1, "Checking device...\r\n        ", rrVarId, subIdx, 0);
+                                ret = delayfor(pCtx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                 if ( (ret != 0) ) {
                                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -150,7 +150,7 @@ namespace DeviceDriver.DDMethods {
                             // wizard is then cancelled through oosFlg.
                             if ( ((int)(ct) == 15) ) {
                                 ret = get_acknowledgement(pCtx, "Error:\r\n        Block does not change to out of service mode.\r\n " +
-                                        "       Routine will abort....", rrVarId, subIdx, 0);
+                                        "       Routine will abort....", promptIds, promptMembers, 0);
                                 if ( (ret != 0) ) {
                                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -158,7 +158,7 @@ namespace DeviceDriver.DDMethods {
                             }
                             else {
                                 ret = get_acknowledgement(pCtx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", 
-                                        rrVarId, subIdx, 0);
+                                        promptIds, promptMembers, 0);
                                 if ( (ret != 0) ) {
                                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -166,7 +166,7 @@ namespace DeviceDriver.DDMethods {
                         }
                         else {
                             ret = get_acknowledgement(pCtx, "Completed:\r\n        Block was already in out of service mode.\r\n   " +
-                                    "     ", rrVarId, subIdx, 0);
+                                    "     ", promptIds, promptMembers, 0);
                         }
                         // Records that the user agreed to the mode change. This flag is what makes
                         // the auto-mode prompt appear at the end.
@@ -182,7 +182,7 @@ namespace DeviceDriver.DDMethods {
                     }
                 }
                 if ( (oosFlg == 0) ) {
-                    ret = select_from_menu(pCtx, "\r\n        How many values do you want to display?\r\n        ", rrVarId, subIdx, 
+                    ret = select_from_menu(pCtx, "\r\n        How many values do you want to display?\r\n        ", promptIds, promptMembers, 
                             0, "1;2;3;Abort method\r\n        ", ref BlockMode);
                     if ( (ret != 0) ) {
                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -345,7 +345,7 @@ namespace DeviceDriver.DDMethods {
                     }
                     switch (BlockMode) {
                     case 1:
-                        ret = display_message(pCtx, "\r\n        Sending values...\r\n        ", rrVarId, subIdx, 0);
+                        ret = display_message(pCtx, "\r\n        Sending values...\r\n        ", promptIds, promptMembers, 0);
                         if ( (ret != 0) ) {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -370,13 +370,13 @@ namespace DeviceDriver.DDMethods {
                     // service.
                     if ( (stopMethodFlg != 0) ) {
                         ret = select_from_menu(pCtx, "Before the wizard execution the block was in auto mode. Would you like to set the " +
-                                "block back to auto mode?\r\n        ", rrVarId, subIdx, 0, "Yes;No", ref BlockMode);
+                                "block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref BlockMode);
                         if ( (ret != 0) ) {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         switch (BlockMode) {
                         case 1:
-                            ret = display_message(pCtx, "\r\n        Reading actual mode....\r\n        ", rrVarId, subIdx, 0);
+                            ret = display_message(pCtx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                             if ( (ret != 0) ) {
                                 method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -399,7 +399,7 @@ namespace DeviceDriver.DDMethods {
                                 if ( (ret != 0) ) {
                                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                ret = display_message(pCtx, "\r\n        Sending auto mode to device...\r\n        ", rrVarId, subIdx, 0);
+                                ret = display_message(pCtx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                                 if ( (ret != 0) ) {
                                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -422,7 +422,7 @@ namespace DeviceDriver.DDMethods {
                                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     DISPLAY_SEQUENCING_TIME_NUMID = DISPLAY_SEQUENCING_TIME_NUMID & 0xFF;
-                                    ret = delayfor(pCtx, 1, "Checking device...\r\n        ", rrVarId, subIdx, 0);
+                                    ret = delayfor(pCtx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                     if ( (ret != 0) ) {
                                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -430,7 +430,7 @@ namespace DeviceDriver.DDMethods {
                                         && ((int)(ct) < 15) );
                                 if ( ((int)(ct) == 15) ) {
                                     ret = get_acknowledgement(pCtx, "Error:\r\n        Block does not change to auto mode.\r\n        " +
-                                            "Routine will abort....", rrVarId, subIdx, 0);
+                                            "Routine will abort....", promptIds, promptMembers, 0);
                                     if ( (ret != 0) ) {
                                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -441,7 +441,7 @@ namespace DeviceDriver.DDMethods {
                                 }
                                 else {
                                     ret = get_acknowledgement(pCtx, "Completed:\r\n        Block is set to auto mode.\r\n        ", 
-                                            rrVarId, subIdx, 0);
+                                            promptIds, promptMembers, 0);
                                     if ( (ret != 0) ) {
                                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -449,7 +449,7 @@ namespace DeviceDriver.DDMethods {
                             }
                             else {
                                 ret = get_acknowledgement(pCtx, "Completed:\r\n        Block was already in auto mode.\r\n        ", 
-                                        rrVarId, subIdx, 0);
+                                        promptIds, promptMembers, 0);
                             }
                             break;
                         case 2:
@@ -464,7 +464,7 @@ namespace DeviceDriver.DDMethods {
                     if ( (oosFlg == 0) ) {
                         ret = get_acknowledgement(pCtx, "------------------------------------------------------------\r\n    " +
                                     "     Method successfully completed!\r\n        ------------------------------------------------------------\r\n " +
-                                    "       ", rrVarId, subIdx, 0);
+                                    "       ", promptIds, promptMembers, 0);
                         if ( (ret != 0) ) {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -474,7 +474,7 @@ namespace DeviceDriver.DDMethods {
                         oosFlg = (byte)(0);
                         ret = get_acknowledgement(pCtx, "------------------------------------------------------------\r\n    " +
                                     "     Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n  " +
-                                    "      ", rrVarId, subIdx, 0);
+                                    "      ", promptIds, promptMembers, 0);
                         if ( (ret != 0) ) {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -489,7 +489,7 @@ namespace DeviceDriver.DDMethods {
                     }
                     ret = get_acknowledgement(pCtx, "------------------------------------------------------------\r\n     " +
                                 "    Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n   " +
-                                "     ", rrVarId, subIdx, 0);
+                                "     ", promptIds, promptMembers, 0);
                     if ( (ret != 0) ) {
                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
@@ -497,13 +497,13 @@ namespace DeviceDriver.DDMethods {
                     // returned to auto mode.
                     if ( (stopMethodFlg != 0) ) {
                         ret = select_from_menu(pCtx, "Before the wizard execution the block was in auto mode. Would you like to set the " +
-                                "block back to auto mode?\r\n        ", rrVarId, subIdx, 0, "Yes;No", ref BlockMode);
+                                "block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref BlockMode);
                         if ( (ret != 0) ) {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         switch (BlockMode) {
                         case 1:
-                            ret = display_message(pCtx, "\r\n        Reading actual mode....\r\n        ", rrVarId, subIdx, 0);
+                            ret = display_message(pCtx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                             if ( (ret != 0) ) {
                                 method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -524,7 +524,7 @@ namespace DeviceDriver.DDMethods {
                                 if ( (ret != 0) ) {
                                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                ret = display_message(pCtx, "\r\n        Sending auto mode to device...\r\n        ", rrVarId, subIdx, 0);
+                                ret = display_message(pCtx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                                 if ( (ret != 0) ) {
                                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -547,7 +547,7 @@ namespace DeviceDriver.DDMethods {
                                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     DISPLAY_SEQUENCING_TIME_NUMID = DISPLAY_SEQUENCING_TIME_NUMID & 0xFF;
-                                    ret = delayfor(pCtx, 1, "Checking device...\r\n        ", rrVarId, subIdx, 0);
+                                    ret = delayfor(pCtx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                     if ( (ret != 0) ) {
                                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -555,7 +555,7 @@ namespace DeviceDriver.DDMethods {
                                         && ((int)(ct) < 15) );
                                 if ( ((int)(ct) == 15) ) {
                                     ret = get_acknowledgement(pCtx, "Error:\r\n        Block does not change to auto mode.\r\n        " +
-                                            "Routine will abort....", rrVarId, subIdx, 0);
+                                            "Routine will abort....", promptIds, promptMembers, 0);
                                     if ( (ret != 0) ) {
                                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -563,7 +563,7 @@ namespace DeviceDriver.DDMethods {
                                 }
                                 else {
                                     ret = get_acknowledgement(pCtx, "Completed:\r\n        Block is set to auto mode.\r\n        ", 
-                                            rrVarId, subIdx, 0);
+                                            promptIds, promptMembers, 0);
                                     if ( (ret != 0) ) {
                                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -571,7 +571,7 @@ namespace DeviceDriver.DDMethods {
                             }
                             else {
                                 ret = get_acknowledgement(pCtx, "Completed:\r\n        Block was already in auto mode.\r\n        ", 
-                                        rrVarId, subIdx, 0);
+                                        promptIds, promptMembers, 0);
                             }
                             break;
                         case 2:
@@ -623,8 +623,8 @@ namespace DeviceDriver.DDMethods {
                 short ct = 0;
                 byte oosFlg = 0;
                 uint DISPL_NUMID = 0;
-                uint[] rrVarId = new uint[1];
-                uint[] subIdx = new uint[1];
+                uint[] promptIds = new uint[1];
+                uint[] promptMembers = new uint[1];
                 uint[] iiVarIds = new uint[1];
                 uint[] membIds = new uint[1];
                 uint DISPLAY_PaSe_NUMID = 0;
@@ -634,16 +634,16 @@ namespace DeviceDriver.DDMethods {
                 uint DISPLAY_SEQUENCING_TIME_NUMID = 0;
                 uint DISPLAY_TEXT_12_NUMID = 0;
                 uint DISPLAY_DECIMAL_12_NUMID = 0;
-                rrVarId[0] = 0;
-                subIdx[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
                 stopMethodFlg = (byte)(0);
                 oosFlg = (byte)(0);
                 // The return value of this acknowledgement is checked before the next call.
-                ret = get_acknowledgement(pCtx, "Press NEXT to set this block to out of service (OOS) mode", rrVarId, subIdx, 0);
+                ret = get_acknowledgement(pCtx, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0);
                 if ( (ret != 0) ) {
                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
-                ret = display_message(pCtx, "\r\n        Reading actual mode....\r\n        ", rrVarId, subIdx, 0);
+                ret = display_message(pCtx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                 if ( (ret != 0) ) {
                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
@@ -668,7 +668,7 @@ namespace DeviceDriver.DDMethods {
                     if ( (ret != 0) ) {
                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    ret = display_message(pCtx, "Sending OOS mode to device...\r\n        ", rrVarId, subIdx, 0);
+                    ret = display_message(pCtx, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                     if ( (ret != 0) ) {
                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
@@ -693,7 +693,7 @@ namespace DeviceDriver.DDMethods {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         DISPLAY_SEQUENCING_TIME_NUMID = DISPLAY_SEQUENCING_TIME_NUMID & 0xFF;
-                        ret = delayfor(pCtx, 1, "Checking device...\r\n        ", rrVarId, subIdx, 0);
+                        ret = delayfor(pCtx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                         if ( (ret != 0) ) {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -701,7 +701,7 @@ namespace DeviceDriver.DDMethods {
                             && ((int)(ct) < 15) );
                     if ( ((int)(ct) == 15) ) {
                         ret = get_acknowledgement(pCtx, "Error:\r\n        Block does not change to out of service mode.\r\n " +
-                                "       Routine will abort....", rrVarId, subIdx, 0);
+                                "       Routine will abort....", promptIds, promptMembers, 0);
                         if ( (ret != 0) ) {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -711,7 +711,7 @@ namespace DeviceDriver.DDMethods {
                     }
                     else {
                         ret = get_acknowledgement(pCtx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", 
-                                rrVarId, subIdx, 0);
+                                promptIds, promptMembers, 0);
                         if ( (ret != 0) ) {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -719,7 +719,7 @@ namespace DeviceDriver.DDMethods {
                 }
                 else {
                     ret = get_acknowledgement(pCtx, "Completed:\r\n        Block was already in out of service mode.\r\n   " +
-                            "     ", rrVarId, subIdx, 0);
+                            "     ", promptIds, promptMembers, 0);
                 }
             }
             catch (System.Threading.ThreadAbortException excThread) {

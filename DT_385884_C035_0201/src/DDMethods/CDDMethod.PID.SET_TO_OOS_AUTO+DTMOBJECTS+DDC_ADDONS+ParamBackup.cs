@@ -28,8 +28,8 @@ namespace DeviceDriver.DDMethods
 				byte  i = 0;
 				byte  v_method_success = 0;
 				uint v_respCode = 0;
-				uint[] echoArray = new uint[1];
-				uint[] REMOTE_IOP = new uint[1];
+				uint[] promptIds = new uint[1];
+				uint[] promptMembers = new uint[1];
 				uint[] item_id_list = new uint[1];
 				uint[] member_id_list = new uint[1];
 				uint numberOfParams = 0;
@@ -40,15 +40,15 @@ namespace DeviceDriver.DDMethods
 				uint devVarValue = 0;
 				uint v_errmask = 0;
 				
-				echoArray[0] = 0;//cil_method_binding
-				REMOTE_IOP[0] = 0;//cil_method_binding
+				promptIds[0] = 0;//cil_method_binding
+				promptMembers[0] = 0;//cil_method_binding
 				answer = 0;//cil_method_binding
 				v_method_success = 0;//cil_method_binding
-				ret = get_acknowledgement(context,"Press NEXT to set this block to out of service (OOS) mode",echoArray,REMOTE_IOP,0);//cil_method_binding
+				ret = get_acknowledgement(context,"Press NEXT to set this block to out of service (OOS) mode",promptIds,promptMembers,0);//cil_method_binding
 				if (ret != 0)//cil_method_binding
 					method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 				
-				ret = display_message(context,"\r\n        Reading actual mode....\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
+				ret = display_message(context,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers,0);//cil_method_binding
 				if (ret != 0)//cil_method_binding
 					method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 				
@@ -74,7 +74,7 @@ namespace DeviceDriver.DDMethods
 					if (ret != 0)//cil_method_binding
 						method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 					
-					ret = display_message(context,"Sending OOS mode to device...\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
+					ret = display_message(context,"Sending OOS mode to device...\r\n        ",promptIds,promptMembers,0);//cil_method_binding
 					if (ret != 0)//cil_method_binding
 						method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 					
@@ -106,14 +106,14 @@ namespace DeviceDriver.DDMethods
 						devVarValue = (uint)(devVarValue & 255);//cil_method_binding
 						// There is one delay per read, so the wait is bounded by the 15-read
 						// limit, with one delay each.
-						ret = delayfor(context,1,"Checking device...\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
+						ret = delayfor(context,1,"Checking device...\r\n        ",promptIds,promptMembers,0);//cil_method_binding
 						if (ret != 0)//cil_method_binding
 							method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 						
 					} while (!(((devVarValue == 128) ||(i >= 15)) && true));//cil_method_binding
 					if (i == 15)//cil_method_binding
 					{//cil_method_binding
-						ret = get_acknowledgement(context,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",echoArray,REMOTE_IOP,0);//cil_method_binding
+						ret = get_acknowledgement(context,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",promptIds,promptMembers,0);//cil_method_binding
 						if (ret != 0)//cil_method_binding
 							method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 						
@@ -121,14 +121,14 @@ namespace DeviceDriver.DDMethods
 					}//cil_method_binding
 					else//cil_method_binding
 					{//cil_method_binding
-						ret = get_acknowledgement(context,"Completed:\r\n        Block is set to out of service mode.\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
+						ret = get_acknowledgement(context,"Completed:\r\n        Block is set to out of service mode.\r\n        ",promptIds,promptMembers,0);//cil_method_binding
 						if (ret != 0)//cil_method_binding
 							method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 						
 					}//cil_method_binding
 				}//cil_method_binding
 				else
-					ret = get_acknowledgement(context,"Completed:\r\n        Block was already in out of service mode.\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
+					ret = get_acknowledgement(context,"Completed:\r\n        Block was already in out of service mode.\r\n        ",promptIds,promptMembers,0);//cil_method_binding
 				
 			}//cil_method_binding
 			catch(System.Threading.ThreadAbortException e)//cil_method_binding
@@ -176,8 +176,8 @@ namespace DeviceDriver.DDMethods
 				byte  i = 0;
 				byte  v_method_success = 0;
 				uint v_respCode = 0;
-				uint[] echoArray = new uint[1];
-				uint[] REMOTE_IOP = new uint[1];
+				uint[] promptIds = new uint[1];
+				uint[] promptMembers = new uint[1];
 				uint[] item_id_list = new uint[1];
 				uint[] member_id_list = new uint[1];
 				uint numberOfParams = 0;
@@ -188,15 +188,15 @@ namespace DeviceDriver.DDMethods
 				uint devVarValue = 0;
 				uint v_errmask = 0;
 				
-				echoArray[0] = 0;//cil_method_binding
-				REMOTE_IOP[0] = 0;//cil_method_binding
+				promptIds[0] = 0;//cil_method_binding
+				promptMembers[0] = 0;//cil_method_binding
 				answer = 0;//cil_method_binding
 				v_method_success = 0;//cil_method_binding
-				ret = get_acknowledgement(context,"Press NEXT to set this block to auto mode",echoArray,REMOTE_IOP,0);//cil_method_binding
+				ret = get_acknowledgement(context,"Press NEXT to set this block to auto mode",promptIds,promptMembers,0);//cil_method_binding
 				if (ret != 0)//cil_method_binding
 					method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 				
-				ret = display_message(context,"\r\n        Reading actual mode....\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
+				ret = display_message(context,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers,0);//cil_method_binding
 				if (ret != 0)//cil_method_binding
 					method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 				
@@ -220,7 +220,7 @@ namespace DeviceDriver.DDMethods
 					if (ret != 0)//cil_method_binding
 						method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 					
-					ret = display_message(context,"\r\n        Sending auto mode to device...\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
+					ret = display_message(context,"\r\n        Sending auto mode to device...\r\n        ",promptIds,promptMembers,0);//cil_method_binding
 					if (ret != 0)//cil_method_binding
 						method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 					
@@ -246,14 +246,14 @@ namespace DeviceDriver.DDMethods
 							method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 						
 						devVarValue = (uint)(devVarValue & 255);//cil_method_binding
-						ret = delayfor(context,1,"Checking device...\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
+						ret = delayfor(context,1,"Checking device...\r\n        ",promptIds,promptMembers,0);//cil_method_binding
 						if (ret != 0)//cil_method_binding
 							method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 						
 					} while (!(((devVarValue == 8) ||(i >= 15)) && true));//cil_method_binding
 					if (i == 15)//cil_method_binding
 					{//cil_method_binding
-						ret = get_acknowledgement(context,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",echoArray,REMOTE_IOP,0);//cil_method_binding
+						ret = get_acknowledgement(context,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",promptIds,promptMembers,0);//cil_method_binding
 						if (ret != 0)//cil_method_binding
 							method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 						
@@ -261,14 +261,14 @@ namespace DeviceDriver.DDMethods
 					}//cil_method_binding
 					else//cil_method_binding
 					{//cil_method_binding
-						ret = get_acknowledgement(context,"Completed:\r\n        Block is set to auto mode.\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
+						ret = get_acknowledgement(context,"Completed:\r\n        Block is set to auto mode.\r\n        ",promptIds,promptMembers,0);//cil_method_binding
 						if (ret != 0)//cil_method_binding
 							method_abort(context,"\r\n        Buildin Error. Try to check write lock.\r\n        ");//cil_method_binding
 						
 					}//cil_method_binding
 				}//cil_method_binding
 				else
-					ret = get_acknowledgement(context,"Completed:\r\n        Block was already in auto mode.\r\n        ",echoArray,REMOTE_IOP,0);//cil_method_binding
+					ret = get_acknowledgement(context,"Completed:\r\n        Block was already in auto mode.\r\n        ",promptIds,promptMembers,0);//cil_method_binding
 				
 			}//cil_method_binding
 			catch(System.Threading.ThreadAbortException e)//cil_method_binding

@@ -26,8 +26,8 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD1_method_set_to
 	Int16 Count=0;
 	byte outbuf=0;
 	uint outval=0;
-	uint[] _query_text_id = new uint[1]; _query_text_id[0] = 0;
-	uint[] _msg_id = new uint[1]; _msg_id[0] = 0;
+	uint[] promptIds = new uint[1]; promptIds[0] = 0;
+	uint[] promptMembers = new uint[1]; promptMembers[0] = 0;
 	uint[] vl1 = new uint[1];
 	uint[] el1 = new uint[1];
 	uint retval=0;
@@ -37,12 +37,12 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD1_method_set_to
 	uint actualMode=0;
 	uint processedMode=0;
 	uint processorMode=0;
-	_query_text_id[0] = 0; _msg_id[0] = 0;
+	promptIds[0] = 0; promptMembers[0] = 0;
 	outbuf=0;
 	Exit = 0;
-	rc=get_acknowledgement(ctx,"Press NEXT to set this block to out of service (OOS) mode",_query_text_id,_msg_id,0);
+	rc=get_acknowledgement(ctx,"Press NEXT to set this block to out of service (OOS) mode",promptIds,promptMembers,0);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-	rc = display_message(ctx,"\r\n        Reading actual mode....\r\n        ",_query_text_id,_msg_id,0);
+	rc = display_message(ctx,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers,0);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	vl1[0]=__ddc__item_id(177); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
 	rc=get_unsigned_value(ctx,vl1[0],el1[0],ref selection);
@@ -59,7 +59,7 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD1_method_set_to
 		// it, so the message in between appears before the device is touched.
 		rc=put_unsigned_value(ctx,vl1[0],el1[0],0x80);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-		rc = display_message(ctx,"Sending OOS mode to device...\r\n        ",_query_text_id,_msg_id,0);
+		rc = display_message(ctx,"Sending OOS mode to device...\r\n        ",promptIds,promptMembers,0);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		rc=send_value(ctx,vl1[0],el1[0]);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -78,21 +78,21 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD1_method_set_to
 			// Only the low byte is compared. A raw value of 0x180 becomes 0x80 and counts as
 			// reached.
 			actualMode = actualMode & 0xff;
-			rc = delayfor(ctx,1,"Checking device...\r\n        ", _query_text_id, _msg_id, 0);
+			rc = delayfor(ctx,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		}while (actualMode!=0x80 && Count<15);
 		if (actualMode!=0x80) {
-			rc=get_acknowledgement(ctx,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",_query_text_id,_msg_id,0);
+			rc=get_acknowledgement(ctx,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",promptIds,promptMembers,0);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			Exit=1;
 		}
 		else {
-			rc=get_acknowledgement(ctx,"Completed:\r\n        Block is set to out of service mode.\r\n        ",_query_text_id,_msg_id,0);
+			rc=get_acknowledgement(ctx,"Completed:\r\n        Block is set to out of service mode.\r\n        ",promptIds,promptMembers,0);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		}
 	}
 	else {
-		rc=get_acknowledgement(ctx,"Completed:\r\n        Block was already in out of service mode.\r\n        ",_query_text_id,_msg_id,0);
+		rc=get_acknowledgement(ctx,"Completed:\r\n        Block was already in out of service mode.\r\n        ",promptIds,promptMembers,0);
 	}
 	} //method_definition
 	}
@@ -134,8 +134,8 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD2_method_set_to
 	Int16 Count=0;
 	byte outbuf=0;
 	uint outval=0;
-	uint[] _query_text_id = new uint[1]; _query_text_id[0] = 0;
-	uint[] _msg_id = new uint[1]; _msg_id[0] = 0;
+	uint[] promptIds = new uint[1]; promptIds[0] = 0;
+	uint[] promptMembers = new uint[1]; promptMembers[0] = 0;
 	uint[] vl1 = new uint[1];
 	uint[] el1 = new uint[1];
 	uint retval=0;
@@ -145,12 +145,12 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD2_method_set_to
 	uint actualMode=0;
 	uint processedMode=0;
 	uint processorMode=0;
-	_query_text_id[0] = 0; _msg_id[0] = 0;
+	promptIds[0] = 0; promptMembers[0] = 0;
 	outbuf=0;
 	Exit = 0;
-	    rc=get_acknowledgement(ctx,"Press NEXT to set this block to auto mode",_query_text_id,_msg_id,0);
+	    rc=get_acknowledgement(ctx,"Press NEXT to set this block to auto mode",promptIds,promptMembers,0);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-		rc=display_message(ctx,"\r\n        Reading actual mode....\r\n        ",_query_text_id,_msg_id,0);
+		rc=display_message(ctx,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers,0);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		vl1[0]=__ddc__item_id(177); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
 		rc=get_unsigned_value(ctx,vl1[0],el1[0],ref selection);
@@ -164,7 +164,7 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD2_method_set_to
 			vl1[0]=__ddc__item_id(177); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
 			rc=put_unsigned_value(ctx,vl1[0],el1[0],0x08);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-			rc = display_message(ctx,"\r\n        Sending auto mode to device...\r\n        ",_query_text_id,_msg_id,0);
+			rc = display_message(ctx,"\r\n        Sending auto mode to device...\r\n        ",promptIds,promptMembers,0);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			rc=send_value(ctx,vl1[0],el1[0]);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -179,21 +179,21 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD2_method_set_to
 				rc=get_unsigned_value(ctx,vl1[0],el1[0],ref actualMode);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				actualMode = actualMode & 0xff;
-				rc = delayfor(ctx,1,"Checking device...\r\n        ",_query_text_id,_msg_id,0);
+				rc = delayfor(ctx,1,"Checking device...\r\n        ",promptIds,promptMembers,0);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			}while (actualMode!=0x08 && Count<15);
 			if (actualMode!=0x08) {
-				rc=get_acknowledgement(ctx,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",_query_text_id,_msg_id,0);
+				rc=get_acknowledgement(ctx,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",promptIds,promptMembers,0);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				Exit=1;
 			}
 			else {
-				rc=get_acknowledgement(ctx,"Completed:\r\n        Block is set to auto mode.\r\n        ",_query_text_id,_msg_id,0);
+				rc=get_acknowledgement(ctx,"Completed:\r\n        Block is set to auto mode.\r\n        ",promptIds,promptMembers,0);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			}
 		}
 		else {
-			rc=get_acknowledgement(ctx,"Completed:\r\n        Block was already in auto mode.\r\n        ",_query_text_id,_msg_id,0);
+			rc=get_acknowledgement(ctx,"Completed:\r\n        Block was already in auto mode.\r\n        ",promptIds,promptMembers,0);
 		}
 	} //method_definition
 	}
@@ -229,8 +229,8 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD3_method_restar
 	Int16 Count=0;
 	byte outbuf=0;
 	uint outval=0;
-	uint[] _query_text_id = new uint[1]; _query_text_id[0] = 0;
-	uint[] _msg_id = new uint[1]; _msg_id[0] = 0;
+	uint[] promptIds = new uint[1]; promptIds[0] = 0;
+	uint[] promptMembers = new uint[1]; promptMembers[0] = 0;
 	uint[] vl1 = new uint[1];
 	uint[] el1 = new uint[1];
 	uint retval=0;
@@ -241,7 +241,7 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD3_method_restar
 	uint processedMode=0;
 	uint processorMode=0;
 	byte reset = 0;
-	_query_text_id[0] = 0; _msg_id[0] = 0;
+	promptIds[0] = 0; promptMembers[0] = 0;
 	outbuf=0;
 	Exit = 0;
 	reset = 1;
@@ -408,8 +408,8 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD1_method_set_t
 	Int16 Count=0;
 	byte outbuf=0;
 	uint outval=0;
-	uint[] _query_text_id = new uint[1]; _query_text_id[0] = 0;
-	uint[] _msg_id = new uint[1]; _msg_id[0] = 0;
+	uint[] promptIds = new uint[1]; promptIds[0] = 0;
+	uint[] promptMembers = new uint[1]; promptMembers[0] = 0;
 	uint[] vl1 = new uint[1];
 	uint[] el1 = new uint[1];
 	uint retval=0;
@@ -419,12 +419,12 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD1_method_set_t
 	uint actualMode=0;
 	uint processedMode=0;
 	uint processorMode=0;
-	_query_text_id[0] = 0; _msg_id[0] = 0;
+	promptIds[0] = 0; promptMembers[0] = 0;
 	outbuf=0;
 	Exit = 0;
-	rc=get_acknowledgement(ctx,"Press NEXT to set this block to out of service (OOS) mode",_query_text_id,_msg_id,0);
+	rc=get_acknowledgement(ctx,"Press NEXT to set this block to out of service (OOS) mode",promptIds,promptMembers,0);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-	rc = display_message(ctx,"\r\n        Reading actual mode....\r\n        ",_query_text_id,_msg_id,0);
+	rc = display_message(ctx,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers,0);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	// This is the same sequence as the resource block OOS routine, but applied to item 190. All
 	// ACTUAL and TARGET accesses in this method must use that same id.
@@ -437,7 +437,7 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD1_method_set_t
 		vl1[0]=__ddc__item_id(190); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
 		rc=put_unsigned_value(ctx,vl1[0],el1[0],0x80);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-		rc = display_message(ctx,"Sending OOS mode to device...\r\n        ",_query_text_id,_msg_id,0);
+		rc = display_message(ctx,"Sending OOS mode to device...\r\n        ",promptIds,promptMembers,0);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		rc=send_value(ctx,vl1[0],el1[0]);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -453,21 +453,21 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD1_method_set_t
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			// The mask keeps the low byte, so higher bits in the raw value cannot stop a match.
 			actualMode = actualMode & 0xff;
-			rc = delayfor(ctx,1,"Checking device...\r\n        ", _query_text_id, _msg_id, 0);
+			rc = delayfor(ctx,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		}while (actualMode!=0x80 && Count<15);
 		if (actualMode!=0x80) {
-			rc=get_acknowledgement(ctx,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",_query_text_id,_msg_id,0);
+			rc=get_acknowledgement(ctx,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",promptIds,promptMembers,0);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			Exit=1;
 		}
 		else {
-			rc=get_acknowledgement(ctx,"Completed:\r\n        Block is set to out of service mode.\r\n        ",_query_text_id,_msg_id,0);
+			rc=get_acknowledgement(ctx,"Completed:\r\n        Block is set to out of service mode.\r\n        ",promptIds,promptMembers,0);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		}
 	}
 	else {
-		rc=get_acknowledgement(ctx,"Completed:\r\n        Block was already in out of service mode.\r\n        ",_query_text_id,_msg_id,0);
+		rc=get_acknowledgement(ctx,"Completed:\r\n        Block was already in out of service mode.\r\n        ",promptIds,promptMembers,0);
 	}
 	} //method_definition
 	}
@@ -502,8 +502,8 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD2_method_set_t
 	Int16 Count=0;
 	byte outbuf=0;
 	uint outval=0;
-	uint[] _query_text_id = new uint[1]; _query_text_id[0] = 0;
-	uint[] _msg_id = new uint[1]; _msg_id[0] = 0;
+	uint[] promptIds = new uint[1]; promptIds[0] = 0;
+	uint[] promptMembers = new uint[1]; promptMembers[0] = 0;
 	uint[] vl1 = new uint[1];
 	uint[] el1 = new uint[1];
 	uint retval=0;
@@ -513,12 +513,12 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD2_method_set_t
 	uint actualMode=0;
 	uint processedMode=0;
 	uint processorMode=0;
-	_query_text_id[0] = 0; _msg_id[0] = 0;
+	promptIds[0] = 0; promptMembers[0] = 0;
 	outbuf=0;
 	Exit = 0;
-	    rc=get_acknowledgement(ctx,"Press NEXT to set this block to auto mode",_query_text_id,_msg_id,0);
+	    rc=get_acknowledgement(ctx,"Press NEXT to set this block to auto mode",promptIds,promptMembers,0);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-		rc=display_message(ctx,"\r\n        Reading actual mode....\r\n        ",_query_text_id,_msg_id,0);
+		rc=display_message(ctx,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers,0);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		// For this block the mode item is 190, not 177. The initial read, the TARGET write and the
 		// polling all use it.
@@ -532,7 +532,7 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD2_method_set_t
 			vl1[0]=__ddc__item_id(190); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
 			rc=put_unsigned_value(ctx,vl1[0],el1[0],0x08);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-			rc = display_message(ctx,"\r\n        Sending auto mode to device...\r\n        ",_query_text_id,_msg_id,0);
+			rc = display_message(ctx,"\r\n        Sending auto mode to device...\r\n        ",promptIds,promptMembers,0);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			rc=send_value(ctx,vl1[0],el1[0]);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -547,22 +547,22 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD2_method_set_t
 				rc=get_unsigned_value(ctx,vl1[0],el1[0],ref actualMode);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				actualMode = actualMode & 0xff;
-				rc = delayfor(ctx,1,"Checking device...\r\n        ",_query_text_id,_msg_id,0);
+				rc = delayfor(ctx,1,"Checking device...\r\n        ",promptIds,promptMembers,0);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			}while (actualMode!=0x08 && Count<15);
 			// This is reached only when the device still differs after the 15th read.
 			if (actualMode!=0x08) {
-				rc=get_acknowledgement(ctx,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",_query_text_id,_msg_id,0);
+				rc=get_acknowledgement(ctx,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",promptIds,promptMembers,0);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				Exit=1;
 			}
 			else {
-				rc=get_acknowledgement(ctx,"Completed:\r\n        Block is set to auto mode.\r\n        ",_query_text_id,_msg_id,0);
+				rc=get_acknowledgement(ctx,"Completed:\r\n        Block is set to auto mode.\r\n        ",promptIds,promptMembers,0);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			}
 		}
 		else {
-			rc=get_acknowledgement(ctx,"Completed:\r\n        Block was already in auto mode.\r\n        ",_query_text_id,_msg_id,0);
+			rc=get_acknowledgement(ctx,"Completed:\r\n        Block was already in auto mode.\r\n        ",promptIds,promptMembers,0);
 		}
 	} //method_definition
 	}

@@ -33,8 +33,8 @@ namespace DeviceDriver.DDMethods
     	Int16	l_del_uint16 = 0;
     	byte   l_orig_mode = 0;
     	uint   l_restore_factory_command = 0;
-    	UInt32[] l_restore_factory_command_a = new UInt32[1];
-    	UInt32[] l_restart_settings_a = new UInt32[1];
+    	UInt32[] promptIds = new UInt32[1];
+    	UInt32[] promptMembers = new UInt32[1];
     	UInt32[] l_del_fltPt_a = new UInt32[1];
     	UInt32[] l_del_double_a = new UInt32[1];
     	UInt32 l_del_uint = 0;
@@ -46,15 +46,15 @@ namespace DeviceDriver.DDMethods
     	UInt32 l_read_loop_count = 0;
     #endregion Local Variables
 
-    	l_restore_factory_command_a[0] = 0;
-    	l_restart_settings_a[0] = 0;
+    	promptIds[0] = 0;
+    	promptMembers[0] = 0;
     	l_trim_fault = 0;
     	l_orig_mode = 0;
     	// Every helper call below returns 0 on success. Any other result calls method_abort, which
     	// ends up in the catch blocks and sets m_Aborting.
     	l_return_int= get_acknowledgement(Context,
     	 "Executing abort wizard\r\n        \r\n        Restoring factory settings...\r\n        \r\n        "
-    	,l_restore_factory_command_a,l_restart_settings_a,0);
+    	,promptIds,promptMembers,0);
     	if(l_return_int!= 0)
     		method_abort (Context,
     		 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -72,7 +72,7 @@ namespace DeviceDriver.DDMethods
     		 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
     	l_return_int= get_acknowledgement(Context,
     	 "\r\n        Factory settings restored.\r\n        "
-    	,l_restore_factory_command_a,l_restart_settings_a,0);
+    	,promptIds,promptMembers,0);
     	if(l_return_int!= 0)
     		method_abort (Context,
     		 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -83,7 +83,7 @@ namespace DeviceDriver.DDMethods
     	{
     		l_return_int= select_from_menu(Context,
     		 "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        "
-    		,l_restore_factory_command_a,l_restart_settings_a,
+    		,promptIds,promptMembers,
     		 0,"Yes;No",ref l_del_var);
     		if(l_return_int!= 0)
     			method_abort (Context,
@@ -96,7 +96,7 @@ namespace DeviceDriver.DDMethods
     			case 1:
     				l_return_int= display_message(Context,
     				 "\r\n        Reading actual mode....\r\n        "
-    				,l_restore_factory_command_a,l_restart_settings_a,0);
+    				,promptIds,promptMembers,0);
     				if(l_return_int!= 0)
     					method_abort (Context,
     					 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -126,7 +126,7 @@ namespace DeviceDriver.DDMethods
 
     					l_return_int= display_message(Context,
     					 "\r\n        Sending auto mode to device...\r\n        "
-    					,l_restore_factory_command_a,l_restart_settings_a,0);
+    					,promptIds,promptMembers,0);
     					if(l_return_int!= 0)
     						method_abort (Context,
     						 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -154,7 +154,7 @@ namespace DeviceDriver.DDMethods
     						l_del_float &= (uint)255;
     						l_return_int= delayfor(Context, 1,
     						 "Checking device...\r\n        "
-    						, l_restore_factory_command_a,l_restart_settings_a,0);
+    						, promptIds,promptMembers,0);
     						if(l_return_int!= 0)
     							method_abort (Context,
     							 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -166,7 +166,7 @@ namespace DeviceDriver.DDMethods
     					{
     						l_return_int= get_acknowledgement(Context,
     						 "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort...."
-    						, l_restore_factory_command_a,l_restart_settings_a,0);
+    						, promptIds,promptMembers,0);
     						if(l_return_int!= 0)
     							method_abort (Context,
     							 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -176,7 +176,7 @@ namespace DeviceDriver.DDMethods
     					{
     						l_return_int= get_acknowledgement(Context,
     						 "Completed:\r\n        Block is set to auto mode.\r\n        "
-    						, l_restore_factory_command_a,l_restart_settings_a,0);
+    						, promptIds,promptMembers,0);
     						if(l_return_int!= 0)
     							method_abort (Context,
     							 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -185,7 +185,7 @@ namespace DeviceDriver.DDMethods
     				else
     					l_return_int= get_acknowledgement(Context,
     					 "Completed:\r\n        Block was already in auto mode.\r\n        "
-    					, l_restore_factory_command_a,l_restart_settings_a,0);
+    					, promptIds,promptMembers,0);
     			break;
     			case 2:
     				l_trim_fault = 1;

@@ -619,8 +619,8 @@ namespace DeviceDriver.DDMethods
 			System.Int16 v_Endless_Protection = 0;
 			System.Byte v_trycount = 0;
 			System.UInt32 v_Local_1 = 0;
-			System.UInt32[] v_helparray_1 = new System.UInt32[1];
-			System.UInt32[] v_helparray_2 = new System.UInt32[1];
+			System.UInt32[] promptIds = new System.UInt32[1];
+			System.UInt32[] promptMembers = new System.UInt32[1];
 			System.UInt32[] v_helparray_3 = new System.UInt32[1];
 			System.UInt32[] v_helparray_4 = new System.UInt32[1];
 			System.UInt32 v_Item_Id = 0;
@@ -630,16 +630,16 @@ namespace DeviceDriver.DDMethods
 			System.UInt32 v_CurrentMode = 0;
 			System.UInt32 v_TargetMode = 0;
 			System.UInt32 v_var_needs_validation = 0;
-			v_helparray_1[0] = 0;
-			v_helparray_2[0] = 0;
+			promptIds[0] = 0;
+			promptMembers[0] = 0;
 			v_trycount = 0;
 			v_readmode = 0;
 			try
 			{
-				ret = get_acknowledgement(context, "Press NEXT to set this block to out of service (OOS) mode", v_helparray_1, v_helparray_2, 0);
+				ret = get_acknowledgement(context, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0);
 				if (ret != 0)
 					method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-				ret = display_message(context, "\r\n        Reading actual mode....\r\n        ", v_helparray_1, v_helparray_2, 0);
+				ret = display_message(context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 				if (ret != 0)
 					method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				v_helparray_3[0] = __ddc__item_id(199);
@@ -667,7 +667,7 @@ namespace DeviceDriver.DDMethods
 					if (ret != 0)
 						method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-					ret = display_message(context, "Sending OOS mode to device...\r\n        ", v_helparray_1, v_helparray_2, 0);
+					ret = display_message(context, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
 					if (ret != 0)
 						method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -700,7 +700,7 @@ namespace DeviceDriver.DDMethods
 						// do not stop the match with 128.
 						v_CurrentMode = ((System.UInt32 )((v_CurrentMode) & (255)));
 						// wait 1 second
-						ret = delayfor(context, ((System.Byte )(1)), "Checking device...\r\n        ", v_helparray_1, v_helparray_2, ((System.UInt16 )(0)));
+						ret = delayfor(context, ((System.Byte )(1)), "Checking device...\r\n        ", promptIds, promptMembers, ((System.UInt16 )(0)));
 						if (ret != 0)
 							method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
@@ -710,21 +710,21 @@ namespace DeviceDriver.DDMethods
 					{
 						// This message is shown when the counter has reached 15, which is the
 						// loop's limit.
-						ret = get_acknowledgement(context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", v_helparray_1, v_helparray_2, 0);
+						ret = get_acknowledgement(context, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 						if (ret != 0)
 							method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						v_readmode = 1;
 					}
 					else
 					{
-						ret = get_acknowledgement(context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", v_helparray_1, v_helparray_2, 0);
+						ret = get_acknowledgement(context, "Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0);
 						if (ret != 0)
 							method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 				}
 				else
 				{
-					ret = get_acknowledgement(context, "Completed:\r\n        Block was already in out of service mode.\r\n        ", v_helparray_1, v_helparray_2, 0);
+					ret = get_acknowledgement(context, "Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0);
 				}
 			}
 			catch (System.Threading.ThreadAbortException exc)
@@ -764,8 +764,8 @@ namespace DeviceDriver.DDMethods
 			System.Int16 v_Endless_Protection = 0;
 			System.Byte v_trycount = 0;
 			System.UInt32 v_Local_1 = 0;
-			System.UInt32[] v_helparray_1 = new System.UInt32[1];
-			System.UInt32[] v_helparray_2 = new System.UInt32[1];
+			System.UInt32[] promptIds = new System.UInt32[1];
+			System.UInt32[] promptMembers = new System.UInt32[1];
 			System.UInt32[] v_helparray_3 = new System.UInt32[1];
 			System.UInt32[] v_helparray_4 = new System.UInt32[1];
 			System.UInt32 v_Item_Id = 0;
@@ -775,17 +775,17 @@ namespace DeviceDriver.DDMethods
 			System.UInt32 v_CurrentMode = 0;
 			System.UInt32 v_TargetMode = 0;
 			System.UInt32 v_var_needs_validation = 0;
-			v_helparray_1[0] = 0;
-			v_helparray_2[0] = 0;
+			promptIds[0] = 0;
+			promptMembers[0] = 0;
 			v_trycount = 0;
 			v_readmode = 0;
 			try
 			{
 				// Here the first acknowledgement is also checked.
-				ret = get_acknowledgement(context, "Press NEXT to set this block to auto mode", v_helparray_1, v_helparray_2, 0);
+				ret = get_acknowledgement(context, "Press NEXT to set this block to auto mode", promptIds, promptMembers, 0);
 				if (ret != 0)
 					method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-				ret = display_message(context, "\r\n        Reading actual mode....\r\n        ", v_helparray_1, v_helparray_2, 0);
+				ret = display_message(context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 				if (ret != 0)
 					method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				v_helparray_3[0] = __ddc__item_id(199);
@@ -808,7 +808,7 @@ namespace DeviceDriver.DDMethods
 					ret = put_unsigned_value(context, v_helparray_3[0], v_helparray_4[0], (System.UInt32)8);
 					if (ret != 0)
 						method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					ret = display_message(context, "\r\n        Sending auto mode to device...\r\n        ", v_helparray_1, v_helparray_2, 0);
+					ret = display_message(context, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
 					if (ret != 0)
 						method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -836,7 +836,7 @@ namespace DeviceDriver.DDMethods
 						// Only the low byte of ACTUAL is compared with 8.
 						v_CurrentMode = ((System.UInt32 )((v_CurrentMode) & (255)));
 						// wait 1 second
-						ret = delayfor(context, ((System.Byte )(1)), "Checking device...\r\n        ", v_helparray_1, v_helparray_2, ((System.UInt16 )(0)));
+						ret = delayfor(context, ((System.Byte )(1)), "Checking device...\r\n        ", promptIds, promptMembers, ((System.UInt16 )(0)));
 						if (ret != 0)
 							method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
@@ -844,21 +844,21 @@ namespace DeviceDriver.DDMethods
 					// Check timeout
 					if (v_Endless_Protection == 15)
 					{
-						ret = get_acknowledgement(context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", v_helparray_1, v_helparray_2, 0);
+						ret = get_acknowledgement(context, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 						if (ret != 0)
 							method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						v_readmode = 1;
 					}
 					else
 					{
-						ret = get_acknowledgement(context, "Completed:\r\n        Block is set to auto mode.\r\n        ", v_helparray_1, v_helparray_2, 0);
+						ret = get_acknowledgement(context, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
 						if (ret != 0)
 							method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 				}
 				else
 				{
-					ret = get_acknowledgement(context, "Completed:\r\n        Block was already in auto mode.\r\n        ", v_helparray_1, v_helparray_2, 0);
+					ret = get_acknowledgement(context, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
 				}
 			}
 			catch (System.Threading.ThreadAbortException exc)

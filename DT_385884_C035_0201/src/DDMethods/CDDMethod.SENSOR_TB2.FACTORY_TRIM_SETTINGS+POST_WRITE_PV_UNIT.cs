@@ -12,8 +12,8 @@ namespace DeviceDriver.DDMethods {
 				byte refAutoStat = 0;
 				short cnt;
 				uint RC_ActualMode = 0;
-				uint[] DisplayMode = new uint[1];
-				uint[] DisplayString = new uint[1];
+				uint[] promptMembers = new uint[1];
+				uint[] promptIds = new uint[1];
 				uint[] TmpItemId = new uint[1];
 				uint[] TmpMemberId = new uint[1];
 				uint i_gotoIdx;
@@ -23,11 +23,11 @@ namespace DeviceDriver.DDMethods {
 				uint _ui32_ItemId;
 				uint _ui32_MemberId;
 				uint constVar1;
-				DisplayMode[0] = 0;
-				DisplayString[0] = 0;
+				promptMembers[0] = 0;
+				promptIds[0] = 0;
 				aDdlReturnCode = 0x00;
 				lGoAbortRoutine = 0x00;
-				intReturnCode = get_acknowledgement(ddmc, "Executing abort wizard\r\n\t\t\n\t\tRestoring factory settings...\r\n\t\t\n\t\t", DisplayString, DisplayMode, 0);
+				intReturnCode = get_acknowledgement(ddmc, "Executing abort wizard\r\n\t\t\n\t\tRestoring factory settings...\r\n\t\t\n\t\t", promptIds, promptMembers, 0);
 				if (intReturnCode != 0)
 					method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
 				constVar1 = __ddc__item_id(0x2c6);
@@ -40,20 +40,20 @@ namespace DeviceDriver.DDMethods {
 				intReturnCode = send_value(ddmc, constVar1, TmpMemberId[0]);
 				if (intReturnCode != 0)
 					method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
-				intReturnCode = get_acknowledgement(ddmc, "\r\n\t\tFactory settings restored.\r\n\t\t", DisplayString, DisplayMode, 0);
+				intReturnCode = get_acknowledgement(ddmc, "\r\n\t\tFactory settings restored.\r\n\t\t", promptIds, promptMembers, 0);
 				if (intReturnCode != 0)
 					method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
 				// aDdlReturnCode is set to 0x00 above and never changed, so as shown this whole
 				// auto-mode restore block does not run.
 				if (aDdlReturnCode != 0) {
-					intReturnCode = select_from_menu(ddmc, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n\t\t", DisplayString, DisplayMode, 0, "Yes;No", ref refAutoStat);
+					intReturnCode = select_from_menu(ddmc, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n\t\t", promptIds, promptMembers, 0, "Yes;No", ref refAutoStat);
 					if (intReturnCode != 0)
 						method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
 					// refAutoStat holds the operator's menu choice here: 0x01 for Yes, 0x02 for
 					// No; any other value leaves the mode untouched.
 					switch (refAutoStat) {
 					case 0x01:
-						intReturnCode = display_message(ddmc, "\r\n\t\tReading actual mode....\r\n\t\t", DisplayString, DisplayMode, 0);
+						intReturnCode = display_message(ddmc, "\r\n\t\tReading actual mode....\r\n\t\t", promptIds, promptMembers, 0);
 						if (intReturnCode != 0)
 							method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
 						constVar1 = __ddc__item_id(0xc7);
@@ -77,7 +77,7 @@ namespace DeviceDriver.DDMethods {
 							intReturnCode = put_unsigned_value(ddmc, constVar1, TmpMemberId[0], 0x08);
 							if (intReturnCode != 0)
 								method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
-							intReturnCode = display_message(ddmc, "\r\n\t\tSending auto mode to device...\r\n\t\t", DisplayString, DisplayMode, 0);
+							intReturnCode = display_message(ddmc, "\r\n\t\tSending auto mode to device...\r\n\t\t", promptIds, promptMembers, 0);
 							if (intReturnCode != 0)
 								method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
 							intReturnCode = send_value(ddmc, constVar1, TmpMemberId[0]);
@@ -98,26 +98,26 @@ namespace DeviceDriver.DDMethods {
 								if (intReturnCode != 0)
 									method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
 								RC_ActualMode = RC_ActualMode & 0xFF;
-								intReturnCode = delayfor(ddmc, 1, "Checking device...\r\n\t\t", DisplayString, DisplayMode, 0);
+								intReturnCode = delayfor(ddmc, 1, "Checking device...\r\n\t\t", promptIds, promptMembers, 0);
 								if (intReturnCode != 0)
 									method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
 							}	 while (RC_ActualMode != 0x08 && cnt < 15)	;
 							// The loop also stops once cnt reaches 15, so cnt == 15 is taken as a
 							// timeout, even when the 15th read did report 0x08.
 							if (cnt == 15) {
-								intReturnCode = get_acknowledgement(ddmc, "Error:\r\n\t\tBlock does not change to auto mode.\r\n\t\tRoutine will abort....", DisplayString, DisplayMode, 0);
+								intReturnCode = get_acknowledgement(ddmc, "Error:\r\n\t\tBlock does not change to auto mode.\r\n\t\tRoutine will abort....", promptIds, promptMembers, 0);
 								if (intReturnCode != 0)
 									method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
 								lGoAbortRoutine = 0x01;
 							}
 							else {
-								intReturnCode = get_acknowledgement(ddmc, "Completed:\r\n\t\tBlock is set to auto mode.\r\n\t\t", DisplayString, DisplayMode, 0);
+								intReturnCode = get_acknowledgement(ddmc, "Completed:\r\n\t\tBlock is set to auto mode.\r\n\t\t", promptIds, promptMembers, 0);
 								if (intReturnCode != 0)
 									method_abort(ddmc, "\r\n\t\tBuildin Error. Try to check write lock.\r\n\t\t");
 							}
 						}
 						else {
-							intReturnCode = get_acknowledgement(ddmc, "Completed:\r\n\t\tBlock was already in auto mode.\r\n\t\t", DisplayString, DisplayMode, 0);
+							intReturnCode = get_acknowledgement(ddmc, "Completed:\r\n\t\tBlock was already in auto mode.\r\n\t\t", promptIds, promptMembers, 0);
 						}
 						break;
 					case 0x02:

@@ -37,8 +37,8 @@ namespace DeviceDriver.DDMethods
                 UInt32 __ddc__local_block_mode = 0;
                 // These one-element arrays are passed to the prompt calls together with a count of
                 // 0.
-                UInt32[] __ddc__a_help_16297_param_1 = new UInt32[1];
-                UInt32[] __ddc__a_help_16297_param_2 = new UInt32[1];
+                UInt32[] promptIds = new UInt32[1];
+                UInt32[] promptMembers = new UInt32[1];
                 UInt32[] __ddc__a_help_16293_param_1 = new UInt32[1];//Buildin
                 UInt32[] __ddc__a_help_16293_param_2 = new UInt32[1];
                 UInt32 __ddc__c_help_52784_param_0 = 0;
@@ -62,13 +62,13 @@ namespace DeviceDriver.DDMethods
                 Single __ddc__local_wire_resistance = 0;
                 Single __ddc__local_selected_awg = 0;
 
-                __ddc__a_help_16297_param_1[0] = 0;
-                __ddc__a_help_16297_param_2[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
                 __ddc__local_oos_set = 0;
                 __ddc__local_cable_material = 0;
                 __ddc__local_unit_system = 0;
                 rc = get_acknowledgement(cddContext, "Welcome to the wire resistance calculation wizard. This wizard helps you to rate the resistance of sensor wiring if you are using a two wire connection.\r\n        ",
-                    __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);//buildin communicationfunction
+                    promptIds, promptMembers, 0);//buildin communicationfunction
                 if (rc != 0)
                     method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
 
@@ -90,7 +90,7 @@ namespace DeviceDriver.DDMethods
                 if (z_u8_inValue != 128)//not in oos
                 {
                     rc = select_from_menu(cddContext, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        "
-                                          , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                          , promptIds, promptMembers, 0,
                                           "Yes;No", ref z_u8_inValue);//select-routine
                     if (rc != 0)
                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -104,7 +104,7 @@ namespace DeviceDriver.DDMethods
                                 rc =
                                     display_message(cddContext,
                                                     "\r\n        Reading actual mode....\r\n        ",
-                                                    __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                    promptIds, promptMembers, 0);
                                 if (rc != 0)
                                     method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
 
@@ -140,7 +140,7 @@ namespace DeviceDriver.DDMethods
                                     rc =
                                         display_message(cddContext,
                                                         "Sending OOS mode to device...\r\n        ",
-                                                        __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                        promptIds, promptMembers, 0);
                                     if (rc != 0)
                                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                                     // send_value writes only this one staged item, so the mode
@@ -180,7 +180,7 @@ namespace DeviceDriver.DDMethods
                                         // 128.
                                         __ddc__local_block_mode = __ddc__local_block_mode & 0xff;
                                         rc = delayfor(cddContext, 1, "Checking device...\r\n        ",
-                                                          __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                          promptIds, promptMembers, 0);
                                         if (rc != 0)
                                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                     }
@@ -192,7 +192,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         rc = get_acknowledgement(cddContext,
                                                                  "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",
-                                                                 __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                                 promptIds, promptMembers, 0);
                                         if (rc != 0)
                                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                         send_ok = 1;
@@ -202,7 +202,7 @@ namespace DeviceDriver.DDMethods
                                         rc =
                                             get_acknowledgement(cddContext,
                                                                 "Completed:\r\n        Block is set to out of service mode.\r\n        ",
-                                                                __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                                promptIds, promptMembers, 0);
                                         if (rc != 0)
                                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                                     }
@@ -210,7 +210,7 @@ namespace DeviceDriver.DDMethods
                                 else
                                     rc = get_acknowledgement(cddContext,
                                                              "Completed:\r\n        Block was already in out of service mode.\r\n        ",
-                                                        __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                        promptIds, promptMembers, 0);
                                 // This is set on every Yes path: when the block was already OOS,
                                 // when OOS was confirmed, and when the poll timed out. Each of
                                 // these later triggers the offer to restore auto mode.
@@ -237,7 +237,7 @@ namespace DeviceDriver.DDMethods
                 if (send_ok == 0)
                 {
                     rc = select_from_menu(cddContext, "\r\n        Select the unit system you want to use:\r\n        "
-                                          , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                          , promptIds, promptMembers, 0,
                                           "European (mm^2 , m);US and UK (in^2 , ft);Abort wizard\r\n        ", ref z_u8_inValue);//select-routine
                     if (rc != 0)
                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -271,7 +271,7 @@ namespace DeviceDriver.DDMethods
                 if (send_ok == 0)
                 {
                     rc = select_from_menu(cddContext, "Select wire material or kind of material constant:\r\n        "
-                                          , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                          , promptIds, promptMembers, 0,
                                           "Copper @ 20°C (68°F);Silver @ 20°C (68°F);Material resistivity value;Material conductivity value;Abort wizard\r\n        ",
                                           ref z_u8_inValue);//select-routine
                     if (rc != 0)
@@ -315,7 +315,7 @@ namespace DeviceDriver.DDMethods
                 if ((__ddc__local_unit_system == 1) && (send_ok == 0))
                 {
                     rc = select_from_menu(cddContext, "How do you want to input your cable dimension?\r\n        "
-                                          , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                          , promptIds, promptMembers, 0,
                                           "by AWG;by profile;by diameter;Abort wizard\r\n        ", ref z_u8_inValue);//select-routine
                     if (rc != 0)
                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -349,7 +349,7 @@ namespace DeviceDriver.DDMethods
                     if ((__ddc__local_selected_awg == 2) && (send_ok == 0))
                     {
                         rc = edit_local_value(cddContext, "\r\n        Enter the profile of the wires in [mm^2]:\r\n        "
-                                              , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_1, 0,
+                                              , promptIds, promptIds, 0,
                                               "cable_area_metric",
                                               ref __ddc__local_cable_area_metric);//edit-local
                         if (rc != 0)
@@ -360,7 +360,7 @@ namespace DeviceDriver.DDMethods
                         {
                             rc = get_acknowledgement(cddContext,
                                                      "\r\n        You entered zero as cable profile value. Calculation can not be done. Method will abort!\r\n        ",
-                                                     __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                     promptIds, promptMembers, 0);
                             if (rc != 0)
                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                             send_ok = 1;
@@ -371,7 +371,7 @@ namespace DeviceDriver.DDMethods
                     {
 
                         rc = select_from_menu(cddContext, "\r\n        Select your cabel size from the AWT Table:\r\n        "
-                                              , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                              , promptIds, promptMembers, 0,
                                               "20 AWG (26 x 0.160 , 0.523mm^2);22 AWG (19 x 0.160 , 0.382mm^2);24 AWG (10 x 0.160 , 0.201mm^2);26 AWG (19 x 0.102 , 0.155mm^2);28 AWG ( 7 x 0.127 , 0.087mm^2);30 AWG ( 7 x 0.102 , 0.057mm^2)",
                                               ref z_u8_inValue);//select-routine
                         if (rc != 0)
@@ -424,7 +424,7 @@ namespace DeviceDriver.DDMethods
                     else if ((__ddc__local_selected_awg == 3) && (send_ok == 0))
                     {
                         rc = edit_local_value(cddContext, "\r\n        Enter the diameter of the wires in [mm]:\r\n        "
-                                              , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_1, 0,
+                                              , promptIds, promptIds, 0,
                                               "cable_diameter_metric",
                                               ref __ddc__local_cable_diameter_metric);//edit-local
                         if (rc != 0)
@@ -433,7 +433,7 @@ namespace DeviceDriver.DDMethods
                         {
                             rc = get_acknowledgement(cddContext,
                                                      "\r\n        You entered zero as cable diameter value. Calculation can not be done. Method will abort!\r\n        ",
-                                                     __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                     promptIds, promptMembers, 0);
                             if (rc != 0)
                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                             send_ok = 1;
@@ -453,7 +453,7 @@ namespace DeviceDriver.DDMethods
                         // The length is taken one way and is not range-checked. Zero gives zero
                         // resistance, which goes on to the 0.0005 offset.
                         rc = edit_local_value(cddContext, "\r\n        Enter the cable length in [m] (one way):\r\n        "
-                                              , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_1, 0,
+                                              , promptIds, promptIds, 0,
                                               "cable_length_metric", ref __ddc__local_cable_length_metric);//edit-local
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -474,7 +474,7 @@ namespace DeviceDriver.DDMethods
                     else if ((__ddc__local_cable_material == 3) && (send_ok == 0))
                     {
                         rc = edit_local_value(cddContext, "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        "
-                                              , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_1, 0,
+                                              , promptIds, promptIds, 0,
                                               "resistivity", ref __ddc__local_resistivity);//edit-local
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -486,7 +486,7 @@ namespace DeviceDriver.DDMethods
                     else if ((__ddc__local_cable_material == 4) && (send_ok == 0))
                     {
                         rc = edit_local_value(cddContext, "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        "
-                                              , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_1, 0,
+                                              , promptIds, promptIds, 0,
                                               "conductivity", ref __ddc__local_conductivity);//edit-local
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -496,7 +496,7 @@ namespace DeviceDriver.DDMethods
                         {
                             rc = get_acknowledgement(cddContext,
                                                      "\r\n        You entered zero as conductivity value. Calculation can not be done. Method will abort!\r\n        ",
-                                                     __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                     promptIds, promptMembers, 0);
                             if (rc != 0)
                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                             send_ok = 1;
@@ -510,7 +510,7 @@ namespace DeviceDriver.DDMethods
                 {
                     rc = select_from_menu(cddContext,
                                           "How do you want to input your cable dimension?\r\n        ",
-                                          __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                          promptIds, promptMembers, 0,
                                           "by AWG;by profile;by diameter;Abort wizard\r\n        ",
                                           ref z_u8_inValue); //select-routine
                     if (rc != 0)
@@ -547,7 +547,7 @@ namespace DeviceDriver.DDMethods
                         rc =
                             edit_local_value(cddContext,
                                              "\r\n        Enter the profile of the wires in [in^2]:\r\n        ",
-                                             __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_1, 0,
+                                             promptIds, promptIds, 0,
                                              "cable_area_nautic", ref __ddc__local_cable_area_nautic); //edit-local
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -558,7 +558,7 @@ namespace DeviceDriver.DDMethods
                         {
                             rc = get_acknowledgement(cddContext,
                                                      "\r\n        You entered zero as cable profile value. Calculation can not be done. Method will abort!\r\n        ",
-                                                     __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                     promptIds, promptMembers, 0);
                             if (rc != 0)
                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                             send_ok = 1;
@@ -578,7 +578,7 @@ namespace DeviceDriver.DDMethods
                     {
                         rc = select_from_menu(cddContext,
                                               "\r\n        Select your cabel size from the AWT Table:\r\n        ",
-                                              __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                              promptIds, promptMembers, 0,
                                               "20 AWG (26 x 0.160 , 0.523mm^2);22 AWG (19 x 0.160 , 0.382mm^2);24 AWG (10 x 0.160 , 0.201mm^2);26 AWG (19 x 0.102 , 0.155mm^2);28 AWG ( 7 x 0.127 , 0.087mm^2);30 AWG ( 7 x 0.102 , 0.057mm^2)",
                                               ref z_u8_inValue);//select-routine
                         if (rc != 0)
@@ -630,7 +630,7 @@ namespace DeviceDriver.DDMethods
                     {
                         rc = edit_local_value(cddContext,
                                               "\r\n        Enter the diameter of the wires in [in]:\r\n        ",
-                                              __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_1, 0,
+                                              promptIds, promptIds, 0,
                                               "cable_diameter_nautic", ref __ddc__local_cable_diameter_nautic);//edit-local
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -638,7 +638,7 @@ namespace DeviceDriver.DDMethods
                         {
                             rc = get_acknowledgement(cddContext,
                                                      "\r\n        You entered zero as cable diameter value. Calculation can not be done. Method will abort!\r\n        ",
-                                                     __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                     promptIds, promptMembers, 0);
                             if (rc != 0)
                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                             send_ok = 1;
@@ -663,7 +663,7 @@ namespace DeviceDriver.DDMethods
                     if (send_ok == 0)
                     {
                         rc = edit_local_value(cddContext, "\r\n        Enter the cable length in [ft] (one way):\r\n        "
-                                              , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_1, 0,
+                                              , promptIds, promptIds, 0,
                                               "cable_length_nautic", ref __ddc__local_cable_length_nautic);//edit-local
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -692,7 +692,7 @@ namespace DeviceDriver.DDMethods
                         case 3:
                             {
                                 rc = edit_local_value(cddContext, "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        "
-                                                      , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_1, 0,
+                                                      , promptIds, promptIds, 0,
                                                       "resistivity",
                                                       ref __ddc__local_resistivity);//edit-local
                                 if (rc != 0)
@@ -706,7 +706,7 @@ namespace DeviceDriver.DDMethods
                         case 4:
                             {
                                 rc = edit_local_value(cddContext, "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        "
-                                                      , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_1, 0,
+                                                      , promptIds, promptIds, 0,
                                                       "conductivity",
                                                       ref __ddc__local_conductivity);//edit-local
                                 if (rc != 0)
@@ -718,7 +718,7 @@ namespace DeviceDriver.DDMethods
                                 {
                                     rc = get_acknowledgement(cddContext,
                                                              "\r\n        You entered zero as conductivity value. Calculation can not be done. Method will abort!\r\n        ",
-                                                             __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                             promptIds, promptMembers, 0);
                                     if (rc != 0)
                                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                     send_ok = 1;
@@ -745,14 +745,14 @@ namespace DeviceDriver.DDMethods
                                             "\r\n        The wire resistance is " +
                                             __ddc__ToString(__ddc__local_wire_resistance, "") +
                                             " Ohm (for the loop).\r\n        ",
-                                            __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                            promptIds, promptMembers, 0);
                     // 30 Ohm is the upper bound this method will write as compensation. Exactly 30
                     // still takes the normal path; anything above it goes to the clamping prompt.
                     if (__ddc__local_wire_resistance <= 30)
                     {
                         rc = select_from_menu(cddContext,
                                               "\r\n        Do you like to send this value to the device as two wire compensation value?\r\n        "
-                                              , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                              , promptIds, promptMembers, 0,
                                               "Yes;No\r\n        ", ref z_u8_inValue);//select-routine
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -787,7 +787,7 @@ namespace DeviceDriver.DDMethods
                     {
                         rc =
                             select_from_menu(cddContext, "\r\n        The calculated wire resistance is more than 30 Ohm. We recomment to use a 4-wire connection. Do you like to download the maximum compensation value (30 Ohm) to the device?."
-                                             , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                             , promptIds, promptMembers, 0,
                                              "Yes;No\r\n        ", ref z_u8_inValue);//select-routine
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -822,7 +822,7 @@ namespace DeviceDriver.DDMethods
                     if (__ddc__local_oos_set != 0)
                     {
                         rc = select_from_menu(cddContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        "
-                                              , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                              , promptIds, promptMembers, 0,
                                               "Yes;No", ref z_u8_inValue);//select-routine
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -833,7 +833,7 @@ namespace DeviceDriver.DDMethods
                                     rc =
                                         display_message(cddContext,
                                                         "\r\n        Reading actual mode....\r\n        ",
-                                                        __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                        promptIds, promptMembers, 0);
                                     if (rc != 0)
                                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
 
@@ -868,7 +868,7 @@ namespace DeviceDriver.DDMethods
                                         rc =
                                             display_message(cddContext,
                                                             "\r\n        Sending auto mode to device...\r\n        ",
-                                                        __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                        promptIds, promptMembers, 0);
                                         if (rc != 0)
                                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                                         rc = send_value(cddContext, __ddc__a_help_16293_param_1[0],
@@ -898,7 +898,7 @@ namespace DeviceDriver.DDMethods
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                             __ddc__local_block_mode = __ddc__local_block_mode & 0xff;
                                             rc = delayfor(cddContext, 1, "Checking device...\r\n        ",
-                                                              __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                              promptIds, promptMembers, 0);
                                             if (rc != 0)
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                         }
@@ -909,7 +909,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                             rc = get_acknowledgement(cddContext,
                                                                      "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",
-                                                                     __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                                     promptIds, promptMembers, 0);
                                             if (rc != 0)
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                             send_ok = 1;
@@ -919,7 +919,7 @@ namespace DeviceDriver.DDMethods
                                             rc =
                                                 get_acknowledgement(cddContext,
                                                                     "Completed:\r\n        Block is set to auto mode.\r\n        ",
-                                                                    __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                                    promptIds, promptMembers, 0);
                                             if (rc != 0)
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                                         }
@@ -927,7 +927,7 @@ namespace DeviceDriver.DDMethods
                                     else
                                         rc = get_acknowledgement(cddContext,
                                                                  "Completed:\r\n        Block was already in auto mode.\r\n        ",
-                                                        __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                        promptIds, promptMembers, 0);
 
                                 }
 
@@ -954,7 +954,7 @@ namespace DeviceDriver.DDMethods
                     {
                         rc = get_acknowledgement(cddContext,
                                                  "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",
-                                                 __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                 promptIds, promptMembers, 0);
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                     }
@@ -969,7 +969,7 @@ namespace DeviceDriver.DDMethods
                         rc =
                             get_acknowledgement(cddContext,
                                                 "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ",
-                                                __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                promptIds, promptMembers, 0);
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                     }
@@ -986,7 +986,7 @@ namespace DeviceDriver.DDMethods
                     rc =
                         get_acknowledgement(cddContext,
                                             "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",
-                                            __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                            promptIds, promptMembers, 0);
                     if (rc != 0)
                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                     // This is the same restore dialog as in the success path. It is offered after
@@ -995,7 +995,7 @@ namespace DeviceDriver.DDMethods
                     if (__ddc__local_oos_set != 0)
                     {
                         rc = select_from_menu(cddContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        "
-                                              , __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0,
+                                              , promptIds, promptMembers, 0,
                                               "Yes;No", ref z_u8_inValue);//select-routine
                         if (rc != 0)
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
@@ -1006,7 +1006,7 @@ namespace DeviceDriver.DDMethods
                                     rc =
                                         display_message(cddContext,
                                                         "\r\n        Reading actual mode....\r\n        ",
-                                                        __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                        promptIds, promptMembers, 0);
                                     if (rc != 0)
                                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
 
@@ -1038,7 +1038,7 @@ namespace DeviceDriver.DDMethods
                                         rc =
                                             display_message(cddContext,
                                                             "\r\n        Sending auto mode to device...\r\n        ",
-                                                        __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                        promptIds, promptMembers, 0);
                                         if (rc != 0)
                                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                                         rc = send_value(cddContext, __ddc__a_help_16293_param_1[0],
@@ -1068,7 +1068,7 @@ namespace DeviceDriver.DDMethods
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                             __ddc__local_block_mode = __ddc__local_block_mode & 0xff;
                                             rc = delayfor(cddContext, 1, "Checking device...\r\n        ",
-                                                              __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                              promptIds, promptMembers, 0);
                                             if (rc != 0)
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                         }
@@ -1079,7 +1079,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                             rc = get_acknowledgement(cddContext,
                                                                      "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",
-                                                                     __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                                     promptIds, promptMembers, 0);
                                             if (rc != 0)
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                             send_ok = 1;
@@ -1089,7 +1089,7 @@ namespace DeviceDriver.DDMethods
                                             rc =
                                                 get_acknowledgement(cddContext,
                                                                     "Completed:\r\n        Block is set to auto mode.\r\n        ",
-                                                                    __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                                    promptIds, promptMembers, 0);
                                             if (rc != 0)
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                                         }
@@ -1097,7 +1097,7 @@ namespace DeviceDriver.DDMethods
                                     else
                                         rc = get_acknowledgement(cddContext,
                                                                  "Completed:\r\n        Block was already in auto mode.\r\n        ",
-                                                        __ddc__a_help_16297_param_1, __ddc__a_help_16297_param_2, 0);
+                                                        promptIds, promptMembers, 0);
 
                                 }
 

@@ -37,8 +37,8 @@ namespace DeviceDriver.DDMethods
                 System.Byte auto_mode = 0;
 
                 //used for menu/dialogs/disply/delay functions
-                UInt32[] helpidarray1 = new UInt32[1];
-                UInt32[] helpidarray2 = new UInt32[1];
+                UInt32[] promptIds = new UInt32[1];
+                UInt32[] promptMembers = new UInt32[1];
 
                 UInt32[] tsitemarray = new UInt32[1];
                 UInt32[] tsmemberarray = new UInt32[1];
@@ -66,8 +66,8 @@ namespace DeviceDriver.DDMethods
                 // boiler plate: filling the dialog and display variables
                 //-----------------------------------------------------------------
 
-                helpidarray1[0] = 0;
-                helpidarray2[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
 
                 auto_mode = 0;
                 reset_mode = 0;
@@ -80,7 +80,7 @@ namespace DeviceDriver.DDMethods
                 // Every dialog result is checked the same way. A failure anywhere aborts with the
                 // same write-lock hint.
                 result = get_acknowledgement(ddmc, "Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the Callendar Van Dusen sensor type.\r\n" +
-                    "        ", helpidarray1, helpidarray2, 0);
+                    "        ", promptIds, promptMembers, 0);
                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
                     method_abort(ddmc, "\r\n" +
                     "        Buildin Error. Try to check write lock.\r\n" +
@@ -117,7 +117,7 @@ namespace DeviceDriver.DDMethods
                 if (block_mode != 128) // OOS
                 {
                     result = select_from_menu(ddmc, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ",
-                    helpidarray1, helpidarray2,
+                    promptIds, promptMembers,
                     0,
                     "Yes;No", ref select);
                     if (result != (int)ddl_error_codes.DDL_SUCCESS)
@@ -136,7 +136,7 @@ namespace DeviceDriver.DDMethods
                             //-------------------------------------------------------------
                             result = display_message(ddmc, "\r\n" +
                             "        Reading actual mode....\r\n" +
-                            "        ", helpidarray1, helpidarray2, 0);
+                            "        ", promptIds, promptMembers, 0);
                             if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                 method_abort(ddmc, "\r\n" +
                                 "        Buildin Error. Try to check write lock.\r\n" +
@@ -175,7 +175,7 @@ namespace DeviceDriver.DDMethods
                                     "        ");
 
                                 result = display_message(ddmc, "Sending OOS mode to device...\r\n" +
-                                "        ", helpidarray1, helpidarray2, 0);
+                                "        ", promptIds, promptMembers, 0);
                                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                     method_abort(ddmc, "\r\n" +
                                     "        Buildin Error. Try to check write lock.\r\n" +
@@ -224,7 +224,7 @@ namespace DeviceDriver.DDMethods
                                     // returned in the unsigned value are ignored.
                                     actual_mode = actual_mode & 255u;
 
-                                    result = delayfor(ddmc, 1, "Checking device...\r\n        ", helpidarray1, helpidarray2, 0);
+                                    result = delayfor(ddmc, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                     if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                         method_abort(ddmc, "\r\n" +
                                         "        Buildin Error. Try to check write lock.\r\n" +
@@ -240,7 +240,7 @@ namespace DeviceDriver.DDMethods
                                 {
 
                                     result = get_acknowledgement(ddmc, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",
-                                    helpidarray1, helpidarray2, 0);
+                                    promptIds, promptMembers, 0);
                                     if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                         method_abort(ddmc, "\r\n" +
                                         "        Buildin Error. Try to check write lock.\r\n" +
@@ -251,7 +251,7 @@ namespace DeviceDriver.DDMethods
                                 else
                                 {
                                     result = get_acknowledgement(ddmc, "Completed:\r\n        Block is set to out of service mode.\r\n        ",
-                                    helpidarray1, helpidarray2, 0);
+                                    promptIds, promptMembers, 0);
                                     if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                         method_abort(ddmc, "\r\n" +
                                         "        Buildin Error. Try to check write lock.\r\n" +
@@ -263,7 +263,7 @@ namespace DeviceDriver.DDMethods
                             }
                             else
                                 result = get_acknowledgement(ddmc, "Completed:\r\n        Block was already in out of service mode.\r\n        ",
-                                helpidarray1, helpidarray2, 0);
+                                promptIds, promptMembers, 0);
 
                             // This marks that the wizard took charge of the block mode, so it
                             // offers to restore auto mode at the end. It is set even when the
@@ -308,7 +308,7 @@ namespace DeviceDriver.DDMethods
                     if (sensor_type != 65531)
                     {
                         result = select_from_menu(ddmc, "The selected sensor type is not \"RTD- Callendar-Van Dusen\". Do you want to set the sensor type to \"RTD- Callendar-Van Dusen\".\r\n        Otherwise the wizard will abort.\r\n        ",
-                            helpidarray1, helpidarray2, 0, "Yes;Abort wizard\r\n        ", ref select);
+                            promptIds, promptMembers, 0, "Yes;Abort wizard\r\n        ", ref select);
                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                             method_abort(ddmc, "\r\n" +
                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -462,7 +462,7 @@ namespace DeviceDriver.DDMethods
 
                             result = edit_local_value(ddmc, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ",
 
-                                helpidarray1, helpidarray1, 0, "cal_van_dusen_R0", ref cal_van_dusen_R0);
+                                promptIds, promptIds, 0, "cal_van_dusen_R0", ref cal_van_dusen_R0);
 
                             if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                 method_abort(ddmc, "\r\n" +
@@ -475,7 +475,7 @@ namespace DeviceDriver.DDMethods
                                 result = get_acknowledgement(ddmc, "\r\n" +
                                         "        Error:\r\n" +
                                          "        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n" +
-                                         "        ", helpidarray1, helpidarray2, 0);
+                                         "        ", promptIds, promptMembers, 0);
                                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                     method_abort(ddmc, "\r\n" +
                                     "        Buildin Error. Try to check write lock.\r\n" +
@@ -490,7 +490,7 @@ namespace DeviceDriver.DDMethods
                         "        Enter Callendar Van Dusen coefficient A:\r\n" +
                         "        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n" +
                         "        ",
-                        helpidarray1, helpidarray1, 0, "cal_van_dusen_A", ref cal_van_dusen_A);
+                        promptIds, promptIds, 0, "cal_van_dusen_A", ref cal_van_dusen_A);
                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                             method_abort(ddmc, "\r\n" +
                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -504,7 +504,7 @@ namespace DeviceDriver.DDMethods
                             "        Enter Callendar Van Dusen coefficient B:\r\n" +
                             "         (do not enter zero):\r\n" +
                             "        ",
-                            helpidarray1, helpidarray1, 0, "cal_van_dusen_B", ref cal_van_dusen_B);
+                            promptIds, promptIds, 0, "cal_van_dusen_B", ref cal_van_dusen_B);
                             if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                 method_abort(ddmc, "\r\n" +
                                 "        Buildin Error. Try to check write lock.\r\n" +
@@ -518,7 +518,7 @@ namespace DeviceDriver.DDMethods
                                 "        Error:\r\n" +
                                 "        Input invalid! Try again!\r\n" +
                                 "        ",
-                                helpidarray1, helpidarray2, 0);
+                                promptIds, promptMembers, 0);
                                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                     method_abort(ddmc, "\r\n" +
                                     "        Buildin Error. Try to check write lock.\r\n" +
@@ -529,7 +529,7 @@ namespace DeviceDriver.DDMethods
                         result = edit_local_value(ddmc, "\r\n" +
                         "        Enter Callendar Van Dusen coefficient C:\r\n" +
                         "        ",
-                        helpidarray1, helpidarray1, 0, "cal_van_dusen_C", ref cal_van_dusen_C);
+                        promptIds, promptIds, 0, "cal_van_dusen_C", ref cal_van_dusen_C);
                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                             method_abort(ddmc, "\r\n" +
                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -552,7 +552,7 @@ namespace DeviceDriver.DDMethods
                             result = edit_local_value(ddmc, "\r\n" +
                                 "        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n" +
                                 "        ",
-                                helpidarray1, helpidarray1, 0, "cal_van_dusen_R0", ref cal_van_dusen_R0);
+                                promptIds, promptIds, 0, "cal_van_dusen_R0", ref cal_van_dusen_R0);
                             if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                 method_abort(ddmc, "\r\n" +
                                 "        Buildin Error. Try to check write lock.\r\n" +
@@ -564,7 +564,7 @@ namespace DeviceDriver.DDMethods
                                 result = get_acknowledgement(ddmc, "\r\n" +
                                         "        Error:\r\n" +
                                          "        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n" +
-                                         "        ", helpidarray1, helpidarray2, 0);
+                                         "        ", promptIds, promptMembers, 0);
                                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                     method_abort(ddmc, "\r\n" +
                                     "        Buildin Error. Try to check write lock.\r\n" +
@@ -578,7 +578,7 @@ namespace DeviceDriver.DDMethods
                         "        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n" +
                         "        ",
 
-                        helpidarray1, helpidarray1, 0, "flAlpha", ref Alpha);
+                        promptIds, promptIds, 0, "flAlpha", ref Alpha);
                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                             method_abort(ddmc, "\r\n" +
                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -588,7 +588,7 @@ namespace DeviceDriver.DDMethods
                         result = edit_local_value(ddmc, "\r\n" +
                         "        Enter coefficient Delta:\r\n" +
                         "        ",
-                        helpidarray1, helpidarray1, 0, "flDelta", ref Delta);
+                        promptIds, promptIds, 0, "flDelta", ref Delta);
                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                             method_abort(ddmc, "\r\n" +
                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -601,7 +601,7 @@ namespace DeviceDriver.DDMethods
                             result = edit_local_value(ddmc, "\r\n" +
                             "        Enter coefficient Beta: (do not enter zero)\r\n" +
                             "        ",
-                            helpidarray1, helpidarray1, 0, "flBeta", ref Beta);
+                            promptIds, promptIds, 0, "flBeta", ref Beta);
                             if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                 method_abort(ddmc, "\r\n" +
                                 "        Buildin Error. Try to check write lock.\r\n" +
@@ -613,7 +613,7 @@ namespace DeviceDriver.DDMethods
                                 result = get_acknowledgement(ddmc, "\r\n" +
                                 "        You entered an invalid value (you entered zero)\r\n" +
                                 "        ",
-                                helpidarray1, helpidarray2, 0);
+                                promptIds, promptMembers, 0);
                                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                     method_abort(ddmc, "\r\n" +
                                     "        Buildin Error. Try to check write lock.\r\n" +
@@ -640,7 +640,7 @@ namespace DeviceDriver.DDMethods
                         result = edit_local_value(ddmc, "\r\n" +
                         "        Enter measurement range minimum value:\r\n" +
                         "        ",
-                        helpidarray1, helpidarray1, 0, "meas_range_minimum", ref Measurement_range_minimum);
+                        promptIds, promptIds, 0, "meas_range_minimum", ref Measurement_range_minimum);
                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                             method_abort(ddmc, "\r\n" +
                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -651,7 +651,7 @@ namespace DeviceDriver.DDMethods
                         result = edit_local_value(ddmc, "\r\n" +
                             "        Enter measurement range maximum value:\r\n" +
                             "        ",
-                            helpidarray1, helpidarray1, 0, "meas_range_maximum", ref Measurement_range_maximum);
+                            promptIds, promptIds, 0, "meas_range_maximum", ref Measurement_range_maximum);
                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                             method_abort(ddmc, "\r\n" +
                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -749,7 +749,7 @@ namespace DeviceDriver.DDMethods
                                     "        ");
 
 
-                                result = display_message(ddmc, "All data has been sent to the device.", helpidarray1, helpidarray2, 0);
+                                result = display_message(ddmc, "All data has been sent to the device.", promptIds, promptMembers, 0);
                                 break;
 
                             case 2: // No
@@ -772,7 +772,7 @@ namespace DeviceDriver.DDMethods
                             {
 
                                 result = select_from_menu(ddmc, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ",
-                                helpidarray1, helpidarray2,
+                                promptIds, promptMembers,
                                 0,
                                 "Yes;No", ref select);
                                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
@@ -789,7 +789,7 @@ namespace DeviceDriver.DDMethods
                                         //-------------------------------------------------------------
                                         result = display_message(ddmc, "\r\n" +
                                         "        Reading actual mode....\r\n" +
-                                        "        ", helpidarray1, helpidarray2, 0);
+                                        "        ", promptIds, promptMembers, 0);
                                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                             method_abort(ddmc, "\r\n" +
                                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -830,7 +830,7 @@ namespace DeviceDriver.DDMethods
 
                                             result = display_message(ddmc, "\r\n" +
                                             "        Sending auto mode to device...\r\n" +
-                                            "        ", helpidarray1, helpidarray2, 0);
+                                            "        ", promptIds, promptMembers, 0);
                                             if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                                 method_abort(ddmc, "\r\n" +
                                                 "        Buildin Error. Try to check write lock.\r\n" +
@@ -868,7 +868,7 @@ namespace DeviceDriver.DDMethods
 
                                                 actual_mode = actual_mode & 255u;
 
-                                                result = delayfor(ddmc, 1, "Checking device...\r\n        ", helpidarray1, helpidarray2, 0);
+                                                result = delayfor(ddmc, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                                     method_abort(ddmc, "\r\n" +
                                                     "        Buildin Error. Try to check write lock.\r\n" +
@@ -880,7 +880,7 @@ namespace DeviceDriver.DDMethods
                                             if (try_number == 15)
                                             {
                                                 result = get_acknowledgement(ddmc, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",
-                                                    helpidarray1, helpidarray2, 0);
+                                                    promptIds, promptMembers, 0);
                                                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                                     method_abort(ddmc, "\r\n" +
                                                     "        Buildin Error. Try to check write lock.\r\n" +
@@ -894,7 +894,7 @@ namespace DeviceDriver.DDMethods
                                             else
                                             {
                                                 result = get_acknowledgement(ddmc, "Completed:\r\n        Block is set to auto mode.\r\n        ",
-                                                    helpidarray1, helpidarray2, 0);
+                                                    promptIds, promptMembers, 0);
                                                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                                     method_abort(ddmc, "\r\n" +
                                                     "        Buildin Error. Try to check write lock.\r\n" +
@@ -905,7 +905,7 @@ namespace DeviceDriver.DDMethods
                                         }
                                         else
                                             result = get_acknowledgement(ddmc, "Completed:\r\n        Block was already in auto mode.\r\n        ",
-                                                helpidarray1, helpidarray2, 0);
+                                                promptIds, promptMembers, 0);
 
                                         break;
 
@@ -920,7 +920,7 @@ namespace DeviceDriver.DDMethods
                                 "         Method successfully completed!\r\n" +
                                 "        ------------------------------------------------------------\r\n" +
                                 "        ",
-                                helpidarray1, helpidarray2, 0);
+                                promptIds, promptMembers, 0);
                             if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                 method_abort(ddmc, "\r\n" +
                                 "        Buildin Error. Try to check write lock.\r\n" +
@@ -951,7 +951,7 @@ namespace DeviceDriver.DDMethods
                         "         Method aborted! No data within the device was modified.\r\n" +
                         "        ------------------------------------------------------------\r\n" +
                         "        ",
-                        helpidarray1, helpidarray2, 0);
+                        promptIds, promptMembers, 0);
                     if (result != (int)ddl_error_codes.DDL_SUCCESS)
                         method_abort(ddmc, "\r\n" +
                         "        Buildin Error. Try to check write lock.\r\n" +
@@ -966,7 +966,7 @@ namespace DeviceDriver.DDMethods
                     {
 
                         result = select_from_menu(ddmc, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ",
-                        helpidarray1, helpidarray2, 0,
+                        promptIds, promptMembers, 0,
                         "Yes;No", ref select);
                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                             method_abort(ddmc, "\r\n" +
@@ -984,7 +984,7 @@ namespace DeviceDriver.DDMethods
 
                                 result = display_message(ddmc, "\r\n" +
                                 "        Reading actual mode....\r\n" +
-                                "        ", helpidarray1, helpidarray2, 0);
+                                "        ", promptIds, promptMembers, 0);
                                 if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                     method_abort(ddmc, "\r\n" +
                                     "        Buildin Error. Try to check write lock.\r\n" +
@@ -1020,7 +1020,7 @@ namespace DeviceDriver.DDMethods
 
                                     result = display_message(ddmc, "\r\n" +
                                     "        Sending auto mode to device...\r\n" +
-                                    "        ", helpidarray1, helpidarray2, 0);
+                                    "        ", promptIds, promptMembers, 0);
                                     if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                         method_abort(ddmc, "\r\n" +
                                         "        Buildin Error. Try to check write lock.\r\n" +
@@ -1057,7 +1057,7 @@ namespace DeviceDriver.DDMethods
 
                                         actual_mode = actual_mode & 255u;
 
-                                        result = delayfor(ddmc, 1, "Checking device...\r\n        ", helpidarray1, helpidarray2, 0);
+                                        result = delayfor(ddmc, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                             method_abort(ddmc, "\r\n" +
                                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -1070,7 +1070,7 @@ namespace DeviceDriver.DDMethods
                                     {
 
                                         result = get_acknowledgement(ddmc, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",
-                                            helpidarray1, helpidarray2, 0);
+                                            promptIds, promptMembers, 0);
                                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                             method_abort(ddmc, "\r\n" +
                                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -1081,7 +1081,7 @@ namespace DeviceDriver.DDMethods
                                     else
                                     {
                                         result = get_acknowledgement(ddmc, "Completed:\r\n        Block is set to auto mode.\r\n        ",
-                                            helpidarray1, helpidarray2, 0);
+                                            promptIds, promptMembers, 0);
                                         if (result != (int)ddl_error_codes.DDL_SUCCESS)
                                             method_abort(ddmc, "\r\n" +
                                             "        Buildin Error. Try to check write lock.\r\n" +
@@ -1092,7 +1092,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else
                                     result = get_acknowledgement(ddmc, "Completed:\r\n        Block was already in auto mode.\r\n        ",
-                                        helpidarray1, helpidarray2, 0);
+                                        promptIds, promptMembers, 0);
 
                                 break;
 

@@ -27,8 +27,8 @@ namespace DeviceDriver.DDMethods
 			short stepCount = 0; // short_integer 
 			byte IsMethodAborted = 0; // BYTE #16_1 
 			uint remainInOosMode = 0; // enumerated
-			uint[] hCmdObjArray = new uint[1]; // Command-Wrapper 
-			uint[] customCmdIds = new uint[1]; // uint[1]
+			uint[] promptIds = new uint[1]; // uint[1]
+			uint[] promptMembers = new uint[1]; // uint[1]
 			uint[] update_param = new uint[1]; // uint[1]
 			uint[] required_param = new uint[1]; // uint[1]
 			uint update_item_id = 0; // item_id
@@ -48,8 +48,8 @@ namespace DeviceDriver.DDMethods
 			float meas_range_minimum_new_value = 0.0F; // float
 
 			//variable initializations
-			hCmdObjArray[0L] = 0u;
-			customCmdIds[0L] = 0u;
+			promptIds[0L] = 0u;
+			promptMembers[0L] = 0u;
 			IsExit = 0;
 			poly_copper_B_value = 0.0F;
 			poly_copper_R0_value = 0.0F;
@@ -65,8 +65,8 @@ namespace DeviceDriver.DDMethods
 			r_ = get_acknowledgement(
 			CDT_, 
 			"Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Copper\" sensor type.\r\n        ", 
-			hCmdObjArray, 
-			customCmdIds, 
+			promptIds, 
+			promptMembers, 
 			0);
 			if (r_ != 0)
 				{
@@ -106,8 +106,8 @@ namespace DeviceDriver.DDMethods
 				r_ = select_from_menu(
 				CDT_, 
 				"During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0, "Yes;No", ref local_mode);
 				if (r_ != 0)
 				{
@@ -127,8 +127,8 @@ namespace DeviceDriver.DDMethods
 				r_ = display_message(
 				CDT_, 
 				"\r\n        Reading actual mode....\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 				if (r_ != 0)
 				{
@@ -173,8 +173,8 @@ namespace DeviceDriver.DDMethods
 				r_ = display_message(
 				CDT_, 
 				"Sending OOS mode to device...\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 				if (r_ != 0)
 				{
@@ -230,8 +230,8 @@ namespace DeviceDriver.DDMethods
 //        
 			r_ = delayfor(CDT_, 1,
 			"Checking device...\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 					if (r_ != 0)
 				{
@@ -252,8 +252,8 @@ namespace DeviceDriver.DDMethods
 				r_ = get_acknowledgement(
 				CDT_, 
 				"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 				if (r_ != 0)
 				{
@@ -272,8 +272,8 @@ namespace DeviceDriver.DDMethods
 				r_ = get_acknowledgement(
 				CDT_, 
 				"Completed:\r\n        Block is set to out of service mode.\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 				if (r_ != 0)
 				{
@@ -292,8 +292,8 @@ namespace DeviceDriver.DDMethods
 			r_ = get_acknowledgement(
 			CDT_, 
 			"Completed:\r\n        Block was already in out of service mode.\r\n        ", 
-			hCmdObjArray, 
-			customCmdIds, 
+			promptIds, 
+			promptMembers, 
 			0);
 				}
 				// return_mode is set whenever the user answered Yes, even if the block was already
@@ -335,8 +335,8 @@ namespace DeviceDriver.DDMethods
 			r_ = select_from_menu(
 			CDT_, 
 			"The selected sensor type is not \"RTD- Polynomial Copper\". Do you want to set the sensor type to \"RTD- Polynomial Copper\".\r\n        Otherwise the wizard will abort.\r\n        ", 
-			hCmdObjArray, 
-			customCmdIds, 
+			promptIds, 
+			promptMembers, 
 			0, "Yes;Abort wizard\r\n        ", ref local_mode);
 			if (r_ != 0)
 				{
@@ -447,8 +447,8 @@ namespace DeviceDriver.DDMethods
 						r_ = edit_local_value(
 						CDT_, 
 						"\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", 
-						hCmdObjArray, 
-						hCmdObjArray, 
+						promptIds, 
+						promptIds, 
 						0, "poly_copper_R0", ref poly_copper_R0_value);
 						if (r_ != 0)
 				{
@@ -469,8 +469,8 @@ namespace DeviceDriver.DDMethods
 				r_ = get_acknowledgement(
 				CDT_, 
 				"\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 				if (r_ != 0)
 				{
@@ -488,8 +488,8 @@ namespace DeviceDriver.DDMethods
 						r_ = edit_local_value(
 						CDT_, 
 						"\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", 
-						hCmdObjArray, 
-						hCmdObjArray, 
+						promptIds, 
+						promptIds, 
 						0, "poly_copper_A", ref poly_copper_A_value);
 						if (r_ != 0)
 				{
@@ -509,8 +509,8 @@ namespace DeviceDriver.DDMethods
 						r_ = edit_local_value(
 						CDT_, 
 						"\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", 
-						hCmdObjArray, 
-						hCmdObjArray, 
+						promptIds, 
+						promptIds, 
 						0, "poly_copper_B", ref poly_copper_B_value);
 						if (r_ != 0)
 				{
@@ -531,8 +531,8 @@ namespace DeviceDriver.DDMethods
 				r_ = get_acknowledgement(
 				CDT_, 
 				"\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 				if (r_ != 0)
 				{
@@ -552,8 +552,8 @@ namespace DeviceDriver.DDMethods
 						r_ = edit_local_value(
 						CDT_, 
 						"\r\n        Enter coefficient C:\r\n        ", 
-						hCmdObjArray, 
-						hCmdObjArray, 
+						promptIds, 
+						promptIds, 
 						0, "poly_copper_C", ref poly_copper_C_value);
 						if (r_ != 0)
 				{
@@ -574,8 +574,8 @@ namespace DeviceDriver.DDMethods
 						r_ = edit_local_value(
 						CDT_, 
 						"\r\n        Enter measurement range minimum value:\r\n        ", 
-						hCmdObjArray, 
-						hCmdObjArray, 
+						promptIds, 
+						promptIds, 
 						0, "meas_range_minimum", ref meas_range_minimum_new_value);
 						if (r_ != 0)
 				{
@@ -590,8 +590,8 @@ namespace DeviceDriver.DDMethods
 						r_ = edit_local_value(
 						CDT_, 
 						"\r\n        Enter measurement range maximum value:\r\n        ", 
-						hCmdObjArray, 
-						hCmdObjArray, 
+						promptIds, 
+						promptIds, 
 						0, "meas_range_maximum", ref meas_range_maximum_new_value);
 						if (r_ != 0)
 				{
@@ -724,8 +724,8 @@ namespace DeviceDriver.DDMethods
 								r_ = display_message(
 								CDT_, 
 								"All data has been sent to the device.", 
-								hCmdObjArray, 
-								customCmdIds, 
+								promptIds, 
+								promptMembers, 
 								0);
 								break;
 							case 2:
@@ -748,8 +748,8 @@ namespace DeviceDriver.DDMethods
 				r_ = select_from_menu(
 				CDT_, 
 				"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0, "Yes;No", ref local_mode);
 				if (r_ != 0)
 				{
@@ -767,8 +767,8 @@ namespace DeviceDriver.DDMethods
 				r_ = display_message(
 				CDT_, 
 				"\r\n        Reading actual mode....\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 				if (r_ != 0)
 				{
@@ -816,8 +816,8 @@ namespace DeviceDriver.DDMethods
 							r_ = display_message(
 							CDT_, 
 							"\r\n        Sending auto mode to device...\r\n        ", 
-							hCmdObjArray, 
-							customCmdIds, 
+							promptIds, 
+							promptMembers, 
 							0);
 				if (r_ != 0)
 				{
@@ -870,8 +870,8 @@ namespace DeviceDriver.DDMethods
 //        
 			r_ = delayfor(CDT_, 1,
 			"Checking device...\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 					if (r_ != 0)
 				{
@@ -891,8 +891,8 @@ namespace DeviceDriver.DDMethods
 							r_ = get_acknowledgement(
 							CDT_, 
 							"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", 
-							hCmdObjArray, 
-							customCmdIds, 
+							promptIds, 
+							promptMembers, 
 							0);
 				if (r_ != 0)
 				{
@@ -911,8 +911,8 @@ namespace DeviceDriver.DDMethods
 							r_ = get_acknowledgement(
 							CDT_, 
 							"Completed:\r\n        Block is set to auto mode.\r\n        ", 
-							hCmdObjArray, 
-							customCmdIds, 
+							promptIds, 
+							promptMembers, 
 							0);
 				if (r_ != 0)
 				{
@@ -931,8 +931,8 @@ namespace DeviceDriver.DDMethods
 						r_ = get_acknowledgement(
 						CDT_, 
 						"Completed:\r\n        Block was already in auto mode.\r\n        ", 
-						hCmdObjArray, 
-						customCmdIds, 
+						promptIds, 
+						promptMembers, 
 						0);
 						}
 							break;
@@ -950,8 +950,8 @@ namespace DeviceDriver.DDMethods
 						r_ = get_acknowledgement(
 						CDT_, 
 						"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", 
-						hCmdObjArray, 
-						customCmdIds, 
+						promptIds, 
+						promptMembers, 
 						0);
 				if (r_ != 0)
 				{
@@ -987,8 +987,8 @@ namespace DeviceDriver.DDMethods
 			r_ = get_acknowledgement(
 			CDT_, 
 			"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", 
-			hCmdObjArray, 
-			customCmdIds, 
+			promptIds, 
+			promptMembers, 
 			0);
 			if (r_ != 0)
 				{
@@ -1007,8 +1007,8 @@ namespace DeviceDriver.DDMethods
 				r_ = select_from_menu(
 				CDT_, 
 				"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0, "Yes;No", ref local_mode);
 				if (r_ != 0)
 				{
@@ -1026,8 +1026,8 @@ namespace DeviceDriver.DDMethods
 				r_ = display_message(
 				CDT_, 
 				"\r\n        Reading actual mode....\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 				if (r_ != 0)
 				{
@@ -1073,8 +1073,8 @@ namespace DeviceDriver.DDMethods
 								r_ = display_message(
 								CDT_, 
 								"\r\n        Sending auto mode to device...\r\n        ", 
-								hCmdObjArray, 
-								customCmdIds, 
+								promptIds, 
+								promptMembers, 
 								0);
 				if (r_ != 0)
 				{
@@ -1127,8 +1127,8 @@ namespace DeviceDriver.DDMethods
 //        
 			r_ = delayfor(CDT_, 1,
 			"Checking device...\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 					if (r_ != 0)
 				{
@@ -1148,8 +1148,8 @@ namespace DeviceDriver.DDMethods
 									r_ = get_acknowledgement(
 									CDT_, 
 									"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", 
-									hCmdObjArray, 
-									customCmdIds, 
+									promptIds, 
+									promptMembers, 
 									0);
 				if (r_ != 0)
 				{
@@ -1168,8 +1168,8 @@ namespace DeviceDriver.DDMethods
 									r_ = get_acknowledgement(
 									CDT_, 
 									"Completed:\r\n        Block is set to auto mode.\r\n        ", 
-									hCmdObjArray, 
-									customCmdIds, 
+									promptIds, 
+									promptMembers, 
 									0);
 				if (r_ != 0)
 				{
@@ -1188,8 +1188,8 @@ namespace DeviceDriver.DDMethods
 				r_ = get_acknowledgement(
 				CDT_, 
 				"Completed:\r\n        Block was already in auto mode.\r\n        ", 
-				hCmdObjArray, 
-				customCmdIds, 
+				promptIds, 
+				promptMembers, 
 				0);
 								}
 								break;

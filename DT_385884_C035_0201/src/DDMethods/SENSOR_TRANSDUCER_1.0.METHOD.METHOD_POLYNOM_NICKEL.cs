@@ -42,8 +42,8 @@ namespace DeviceDriver.DDMethods
                     Int16 index_count = (Int16)(0);
                     byte x_dir_mode_tg_out = (byte)(0);
                     UInt32 v32_mode_val = (UInt32)(0);
-                    UInt32[] method_id = new UInt32[1];
-                    UInt32[] index_id = new UInt32[1];
+                    UInt32[] promptIds = new UInt32[1];
+                    UInt32[] promptMembers = new UInt32[1];
                     UInt32[] index = new UInt32[1];
                     UInt32[] elem_id = new UInt32[1];
                     UInt32 mode_auto = (UInt32)(0);
@@ -66,13 +66,13 @@ namespace DeviceDriver.DDMethods
                     float sv_B = (float)(0);
                     // The single-element id arrays are passed to the display built-ins. Their zero
                     // values mean no item is referenced in the message.
-                    method_id[(int)(0)] = 0;
-                    index_id[(int)(0)] = 0;
+                    promptIds[(int)(0)] = 0;
+                    promptMembers[(int)(0)] = 0;
                     x_dir_mode_tg_out = (byte)(0);
                     abort_routine = (byte)(0);
                     B = 0;
                     R0 = 0;
-                    k_stat = (int)(get_acknowledgement(_ctx, (("Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Nickel\" sensor type.\r\n        ") + ""), method_id, index_id, 0));
+                    k_stat = (int)(get_acknowledgement(_ctx, (("Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Nickel\" sensor type.\r\n        ") + ""), promptIds, promptMembers, 0));
                     // A non-zero status from a built-in ends the method through method_abort. The
                     // same pattern follows every built-in call in this method.
                     if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
@@ -90,7 +90,7 @@ namespace DeviceDriver.DDMethods
                     // consistent across every mode check in this method.
                     if ((((int)(act_mode)) != ((int)(128))))
                     {
-                        k_stat = (int)(select_from_menu(_ctx, (((((((((("During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ") + "")) + "")) + "")) + ""))), method_id, index_id, 0, (("Yes;No") + ""), ref act_mode));
+                        k_stat = (int)(select_from_menu(_ctx, (((((((((("During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ") + "")) + "")) + "")) + ""))), promptIds, promptMembers, 0, (("Yes;No") + ""), ref act_mode));
                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                         else { }
                         // act_mode is reused for the menu answer: 1 means the first entry ("Yes")
@@ -99,7 +99,7 @@ namespace DeviceDriver.DDMethods
                         switch ((int)(act_mode))
                         {
                             case (1):
-                                k_stat = (int)(display_message(_ctx, (("\r\n        Reading actual mode....\r\n        ") + ""), method_id, index_id, 0));
+                                k_stat = (int)(display_message(_ctx, (("\r\n        Reading actual mode....\r\n        ") + ""), promptIds, promptMembers, 0));
                                 if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                 else { }
                                 index[(int)(0)] = __ddc__item_id((global::System.Int32)(190));
@@ -122,7 +122,7 @@ namespace DeviceDriver.DDMethods
                                     k_stat = (int)(put_unsigned_value(_ctx, index[(int)(0)], elem_id[(int)(0)], (UInt32)((int)(128))));
                                     if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                     else { }
-                                    k_stat = (int)(display_message(_ctx, (("Sending OOS mode to device...\r\n        ") + ""), method_id, index_id, 0));
+                                    k_stat = (int)(display_message(_ctx, (("Sending OOS mode to device...\r\n        ") + ""), promptIds, promptMembers, 0));
                                     if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                     else { }
                                     // send_value pushes only this one TARGET member to the device.
@@ -152,7 +152,7 @@ namespace DeviceDriver.DDMethods
                                         // example, a raw value of 0x0180 masks to 0x80 (128),
                                         // which counts as out of service.
                                         v32_val = ((v32_val) & (255));
-                                        k_stat = (int)(delayfor(_ctx, 1, (("Checking device...\r\n        ") + ""), method_id, index_id, 0));
+                                        k_stat = (int)(delayfor(_ctx, 1, (("Checking device...\r\n        ") + ""), promptIds, promptMembers, 0));
                                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                         else { }
                                     }
@@ -165,21 +165,21 @@ namespace DeviceDriver.DDMethods
                                     // delay periods.
                                     if ((((int)(index_count)) == ((int)(15))))
                                     {
-                                        k_stat = (int)(get_acknowledgement(_ctx, (("Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....") + ""), method_id, index_id, 0));
+                                        k_stat = (int)(get_acknowledgement(_ctx, (("Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....") + ""), promptIds, promptMembers, 0));
                                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                         else { }
                                         abort_routine = (byte)(1);
                                     }
                                     else
                                     {
-                                        k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block is set to out of service mode.\r\n        ") + ""), method_id, index_id, 0));
+                                        k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block is set to out of service mode.\r\n        ") + ""), promptIds, promptMembers, 0));
                                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                         else { }
                                     }
                                 }
                                 else
                                 {
-                                    k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block was already in out of service mode.\r\n        ") + ""), method_id, index_id, 0));
+                                    k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block was already in out of service mode.\r\n        ") + ""), promptIds, promptMembers, 0));
                                 }
                                 // This flag records that the wizard itself handled the mode, so
                                 // the end of the wizard offers to return the block to auto mode.
@@ -206,7 +206,7 @@ namespace DeviceDriver.DDMethods
                         // user agrees, so both places must change together.
                         if ((((int)(v16_cfgsensorsynth)) != ((int)(65532)))) {
 						
-                            k_stat = (int)(select_from_menu(_ctx, (((((("The selected sensor type is not \"RTD- Polynomial Nickel\". Do you want to set the sensor type to \"RTD- Polynomial Nickel\".\r\n        Otherwise the wizard will abort.\r\n        ") + "")) + ""))), method_id, index_id, 0, (("Yes;Abort wizard\r\n        ") + ""), ref act_mode));
+                            k_stat = (int)(select_from_menu(_ctx, (((((("The selected sensor type is not \"RTD- Polynomial Nickel\". Do you want to set the sensor type to \"RTD- Polynomial Nickel\".\r\n        Otherwise the wizard will abort.\r\n        ") + "")) + ""))), promptIds, promptMembers, 0, (("Yes;Abort wizard\r\n        ") + ""), ref act_mode));
                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                             else { }
                             switch ((int)(act_mode))
@@ -277,34 +277,34 @@ namespace DeviceDriver.DDMethods
                         //edit local values
                         do
                         {
-                            k_stat = (int)(edit_local_value(_ctx, (((((((("\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ") + "")) + "")) + "")) + ""), method_id, method_id, 0, (("poly_nickel_R0") + ""), ref R0));
+                            k_stat = (int)(edit_local_value(_ctx, (((((((("\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ") + "")) + "")) + "")) + ""), promptIds, promptIds, 0, (("poly_nickel_R0") + ""), ref R0));
                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                             else { }
                             if ((R0 < 40.0) || (R0 > 1050.00))
                             {
-                                k_stat = (int)(get_acknowledgement(_ctx, (((((("\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ") + "")) + "")) + ""), method_id, index_id, 0));
+                                k_stat = (int)(get_acknowledgement(_ctx, (((((("\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ") + "")) + "")) + ""), promptIds, promptMembers, 0));
                                 if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                 else { }
                             }
                         } while ((R0 < 40.0) || (R0 > 1050.00));
-                        k_stat = (int)(edit_local_value(_ctx, (((((((("\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ") + "")) + "")) + "")) + ""), method_id, method_id, 0, (("poly_nickel_A") + ""), ref A));
+                        k_stat = (int)(edit_local_value(_ctx, (((((((("\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ") + "")) + "")) + "")) + ""), promptIds, promptIds, 0, (("poly_nickel_A") + ""), ref A));
                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                         else { }
                         // This loop repeats until B is not exactly zero. A and C have no range
                         // check and accept any value, including zero.
                         do
                         {
-                            k_stat = (int)(edit_local_value(_ctx, (((((("\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ") + "")) + "")) + ""), method_id, method_id, 0, (("poly_nickel_B") + ""), ref B));
+                            k_stat = (int)(edit_local_value(_ctx, (((((("\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ") + "")) + "")) + ""), promptIds, promptIds, 0, (("poly_nickel_B") + ""), ref B));
                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                             else { }
                             if (B == 0.0)
                             {
-                                k_stat = (int)(get_acknowledgement(_ctx, (((((("\r\n        Error:\r\n        Input invalid! Try again!\r\n        ") + "")) + "")) + ""), method_id, index_id, 0));
+                                k_stat = (int)(get_acknowledgement(_ctx, (((((("\r\n        Error:\r\n        Input invalid! Try again!\r\n        ") + "")) + "")) + ""), promptIds, promptMembers, 0));
                                 if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                 else { }
                             }
                         } while (B == 0.0);
-                        k_stat = (int)(edit_local_value(_ctx, (((((("\r\n        Enter coefficient C:\r\n        ") + "")) + "")) + ""), method_id, method_id, 0, (("poly_nickel_C") + ""), ref C));
+                        k_stat = (int)(edit_local_value(_ctx, (((((("\r\n        Enter coefficient C:\r\n        ") + "")) + "")) + ""), promptIds, promptIds, 0, (("poly_nickel_C") + ""), ref C));
                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                         else { }
                         }
@@ -315,10 +315,10 @@ namespace DeviceDriver.DDMethods
                         {
                             // The range minimum and maximum are not compared with each other. A
                             // minimum above the maximum is accepted as entered.
-                            k_stat = (int)(edit_local_value(_ctx, (((((("\r\n        Enter measurement range minimum value:\r\n        ") + "")) + "")) + ""), method_id, method_id, 0, (("meas_range_minimum") + ""), ref pv_low));
+                            k_stat = (int)(edit_local_value(_ctx, (((((("\r\n        Enter measurement range minimum value:\r\n        ") + "")) + "")) + ""), promptIds, promptIds, 0, (("meas_range_minimum") + ""), ref pv_low));
                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                             else { }
-                            k_stat = (int)(edit_local_value(_ctx, (((((("\r\n        Enter measurement range maximum value:\r\n        ") + "")) + "")) + ""), method_id, method_id, 0, (("meas_range_maximum") + ""), ref pv_high));
+                            k_stat = (int)(edit_local_value(_ctx, (((((("\r\n        Enter measurement range maximum value:\r\n        ") + "")) + "")) + ""), promptIds, promptIds, 0, (("meas_range_maximum") + ""), ref pv_high));
                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                             else { }
                             // The summary lists the maximum before the minimum, which is the
@@ -378,7 +378,7 @@ namespace DeviceDriver.DDMethods
                                     k_stat = (int)(send_all_values(_ctx));
                                     if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                     else { }
-                                    k_stat = (int)(display_message(_ctx, (((("All data has been sent to the device.") + "")) + ""), method_id, index_id, 0));
+                                    k_stat = (int)(display_message(_ctx, (((("All data has been sent to the device.") + "")) + ""), promptIds, promptMembers, 0));
                                     break;
                                 case (2):
                                     abort_routine = (byte)(1);
@@ -391,13 +391,13 @@ namespace DeviceDriver.DDMethods
                                 // x_dir_mode_tg_out.
                                 if ((((int)(x_dir_mode_tg_out)) != ((int)(0))))
                                 {
-                                    k_stat = (int)(select_from_menu(_ctx, (((((("Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ") + "")) + "")) + ""), method_id, index_id, 0, (("Yes;No") + ""), ref act_mode));
+                                    k_stat = (int)(select_from_menu(_ctx, (((((("Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ") + "")) + "")) + ""), promptIds, promptMembers, 0, (("Yes;No") + ""), ref act_mode));
                                     if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                     else { }
                                     switch ((int)(act_mode))
                                     {
                                         case (1):
-                                            k_stat = (int)(display_message(_ctx, (("\r\n        Reading actual mode....\r\n        ") + ""), method_id, index_id, 0));
+                                            k_stat = (int)(display_message(_ctx, (("\r\n        Reading actual mode....\r\n        ") + ""), promptIds, promptMembers, 0));
                                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                             else { }
                                             index[(int)(0)] = __ddc__item_id((global::System.Int32)(190));
@@ -418,7 +418,7 @@ namespace DeviceDriver.DDMethods
                                                 k_stat = (int)(put_unsigned_value(_ctx, index[(int)(0)], elem_id[(int)(0)], (UInt32)((int)(8))));
                                                 if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                                 else { }
-                                                k_stat = (int)(display_message(_ctx, (("\r\n        Sending auto mode to device...\r\n        ") + ""), method_id, index_id, 0));
+                                                k_stat = (int)(display_message(_ctx, (("\r\n        Sending auto mode to device...\r\n        ") + ""), promptIds, promptMembers, 0));
                                                 if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                                 else { }
                                                 k_stat = (int)(send_value(_ctx, index[(int)(0)], elem_id[(int)(0)]));
@@ -440,28 +440,28 @@ namespace DeviceDriver.DDMethods
                                                     if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                                     else { }
                                                     v32_val = ((v32_val) & (255));
-                                                    k_stat = (int)(delayfor(_ctx, 1, (("Checking device...\r\n        ") + ""), method_id, index_id, 0));
+                                                    k_stat = (int)(delayfor(_ctx, 1, (("Checking device...\r\n        ") + ""), promptIds, promptMembers, 0));
                                                     if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                                     else { }
                                                 }
                                                 while ((((((((((int)(v32_val)) != ((int)(8)))) ? (1) : (0))) == ((int)(1))) && (((((int)(index_count)) < ((int)(15)))) ? (1) : (0)) == ((int)(1)))));
                                                 if ((((int)(index_count)) == ((int)(15))))
                                                 {
-                                                    k_stat = (int)(get_acknowledgement(_ctx, (("Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....") + ""), method_id, index_id, 0));
+                                                    k_stat = (int)(get_acknowledgement(_ctx, (("Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....") + ""), promptIds, promptMembers, 0));
                                                     if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                                     else { }
                                                     abort_routine = (byte)(1);
                                                 }
                                                 else
                                                 {
-                                                    k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block is set to auto mode.\r\n        ") + ""), method_id, index_id, 0));
+                                                    k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block is set to auto mode.\r\n        ") + ""), promptIds, promptMembers, 0));
                                                     if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                                     else { }
                                                 }
                                             }
                                             else
                                             {
-                                                k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block was already in auto mode.\r\n        ") + ""), method_id, index_id, 0));
+                                                k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block was already in auto mode.\r\n        ") + ""), promptIds, promptMembers, 0));
                                             }
                                             break;
                                         case (2):
@@ -469,7 +469,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                 }
                                 //end of this if-conditon, if block was not in auto mode, do not ask for changing to auto mode
-                                k_stat = (int)(get_acknowledgement(_ctx, (("------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ") + ""), method_id, index_id, 0));
+                                k_stat = (int)(get_acknowledgement(_ctx, (("------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ") + ""), promptIds, promptMembers, 0));
                                 if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                 else { }
                             }
@@ -485,19 +485,19 @@ namespace DeviceDriver.DDMethods
                         discard_on_exit(_ctx);
                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                         else { }
-                        k_stat = (int)(get_acknowledgement(_ctx, (("------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ") + ""), method_id, index_id, 0));
+                        k_stat = (int)(get_acknowledgement(_ctx, (("------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ") + ""), promptIds, promptMembers, 0));
                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                         else { }
                         //check if the block was in auto mode
                         if ((((int)(x_dir_mode_tg_out)) != ((int)(0))))
                         {
-                            k_stat = (int)(select_from_menu(_ctx, (((((("Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ") + "")) + "")) + ""), method_id, index_id, 0, (("Yes;No") + ""), ref act_mode));
+                            k_stat = (int)(select_from_menu(_ctx, (((((("Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ") + "")) + "")) + ""), promptIds, promptMembers, 0, (("Yes;No") + ""), ref act_mode));
                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                             else { }
                             switch ((int)(act_mode))
                             {
                                 case (1):
-                                    k_stat = (int)(display_message(_ctx, (("\r\n        Reading actual mode....\r\n        ") + ""), method_id, index_id, 0));
+                                    k_stat = (int)(display_message(_ctx, (("\r\n        Reading actual mode....\r\n        ") + ""), promptIds, promptMembers, 0));
                                     if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                     else { }
                                     index[(int)(0)] = __ddc__item_id((global::System.Int32)(190));
@@ -515,7 +515,7 @@ namespace DeviceDriver.DDMethods
                                         k_stat = (int)(put_unsigned_value(_ctx, index[(int)(0)], elem_id[(int)(0)], (UInt32)((int)(8))));
                                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                         else { }
-                                        k_stat = (int)(display_message(_ctx, (("\r\n        Sending auto mode to device...\r\n        ") + ""), method_id, index_id, 0));
+                                        k_stat = (int)(display_message(_ctx, (("\r\n        Sending auto mode to device...\r\n        ") + ""), promptIds, promptMembers, 0));
                                         if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                         else { }
                                         k_stat = (int)(send_value(_ctx, index[(int)(0)], elem_id[(int)(0)]));
@@ -534,7 +534,7 @@ namespace DeviceDriver.DDMethods
                                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                             else { }
                                             v32_val = ((v32_val) & (255));
-                                            k_stat = (int)(delayfor(_ctx, 1, (("Checking device...\r\n        ") + ""), method_id, index_id, 0));
+                                            k_stat = (int)(delayfor(_ctx, 1, (("Checking device...\r\n        ") + ""), promptIds, promptMembers, 0));
                                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                             else { }
                                         }
@@ -545,21 +545,21 @@ namespace DeviceDriver.DDMethods
                                         // user.
                                         if ((((int)(index_count)) == ((int)(15))))
                                         {
-                                            k_stat = (int)(get_acknowledgement(_ctx, (("Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....") + ""), method_id, index_id, 0));
+                                            k_stat = (int)(get_acknowledgement(_ctx, (("Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....") + ""), promptIds, promptMembers, 0));
                                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                             else { }
                                             abort_routine = (byte)(1);
                                         }
                                         else
                                         {
-                                            k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block is set to auto mode.\r\n        ") + ""), method_id, index_id, 0));
+                                            k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block is set to auto mode.\r\n        ") + ""), promptIds, promptMembers, 0));
                                             if ((k_stat != 0)) { method_abort(_ctx, (("\r\n        Buildin Error. Try to check write lock.\r\n        ") + "")); }
                                             else { }
                                         }
                                     }
                                     else
                                     {
-                                        k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block was already in auto mode.\r\n        ") + ""), method_id, index_id, 0));
+                                        k_stat = (int)(get_acknowledgement(_ctx, (("Completed:\r\n        Block was already in auto mode.\r\n        ") + ""), promptIds, promptMembers, 0));
                                     }
                                     break;
                                 case (2):

@@ -28,10 +28,10 @@ namespace DeviceDriver.DDMethods
                 short Counter;
                 byte modechanged;
                 uint mode_temp;
-                // Menu_ReferenceNumber and Menu_SelectedIndex are passed unchanged to every prompt
+                // promptIds and promptMembers are passed unchanged to every prompt
                 // and start at 0.
-                uint[] Menu_ReferenceNumber = new uint[1];
-                uint[] Menu_SelectedIndex = new uint[1];
+                uint[] promptIds = new uint[1];
+                uint[] promptMembers = new uint[1];
                 uint[] itemId = new uint[1];
                 uint[] memberId = new uint[1];
                 uint i;
@@ -42,8 +42,8 @@ namespace DeviceDriver.DDMethods
                 uint active_value = 0;
                 uint buffer;
                 uint source;
-                Menu_ReferenceNumber[0] = 0;
-                Menu_SelectedIndex[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
                 modechanged = 0;
                 methodabbort = (byte)0;
                 /* Command read of block_actual */
@@ -62,7 +62,7 @@ namespace DeviceDriver.DDMethods
                 {
                     rc = select_from_menu(context,
                      /* language "en" */"During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ",
-                     Menu_ReferenceNumber, Menu_SelectedIndex, 0,
+                     promptIds, promptMembers, 0,
                     /* language "en" */"Yes;No", ref mode);
                     if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // The menu answer overwrites the mode just read: 1 is Yes, 2 is No. Any other
@@ -74,7 +74,7 @@ namespace DeviceDriver.DDMethods
                             {
                                 rc = display_message(context,
                                     /* language "en" */"\r\n        Reading actual mode....\r\n        ",
-                                    Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                    promptIds, promptMembers, 0);
                                 if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 /* Command read of block_actual */
                                 itemId[0] = __ddc__item_id(190); /* MODE_BLK round 10*/
@@ -96,7 +96,7 @@ namespace DeviceDriver.DDMethods
 
                                     rc = display_message(context,
                                         /* language "en" */"Sending OOS mode to device...\r\n        ",
-                                        Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                        promptIds, promptMembers, 0);
                                     if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     rc = send_value(context, itemId[0], memberId[0]);
                                     if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -125,8 +125,8 @@ namespace DeviceDriver.DDMethods
                                         // Only the low byte is kept, so for example 0x180 compares
                                         // as 0x80.
                                         active_value = (uint)(active_value & 0xff);
-                                        rc = delayfor(context, (byte)1, "Checking device...\r\n        ", Menu_ReferenceNumber,
-                                         Menu_SelectedIndex, 0);
+                                        rc = delayfor(context, (byte)1, "Checking device...\r\n        ", promptIds,
+                                         promptMembers, 0);
                                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     } while (!((active_value == 128) || (Counter >= 15)));
                                     // Counter is 15 when the loop ran out of passes and also when
@@ -136,7 +136,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         rc = get_acknowledgement(context,
                                             /* language "en" */"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",
-                                            Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                            promptIds, promptMembers, 0);
                                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         methodabbort = (byte)1;
                                     }
@@ -144,14 +144,14 @@ namespace DeviceDriver.DDMethods
                                     {
                                         rc = get_acknowledgement(context,
                                             /* language "en" */"Completed:\r\n        Block is set to out of service mode.\r\n        ",
-                                            Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                            promptIds, promptMembers, 0);
                                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                                 else
                                     rc = get_acknowledgement(context,
                                         /* language "en" */"Completed:\r\n        Block was already in out of service mode.\r\n        ",
-                                        Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                        promptIds, promptMembers, 0);
                                 // This is set whenever the operator answered Yes, even when the
                                 // block was already at 0x80 or the change timed out. It later
                                 // decides whether the return-to-auto prompt is shown.
@@ -171,7 +171,7 @@ namespace DeviceDriver.DDMethods
                 {
                     rc = select_from_menu(context,
                      /* language "en" */"This method will restore the factory trim settings.\r\n        ",
-                     Menu_ReferenceNumber, Menu_SelectedIndex, 0,
+                     promptIds, promptMembers, 0,
                     /* language "en" */"Yes;No", ref mode);
                     if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // As with the first prompt, only 2 aborts. Any answer other than 1 or 2 lets
@@ -204,7 +204,7 @@ namespace DeviceDriver.DDMethods
                     // The delay of 10 runs before any mode is read back, giving the device time to
                     // restore the trim.
                     rc = delayfor(context, (byte)10,
-                        /* language "en" */"\r\n        Restoring factory trim. Wait...\r\n        \r\n        ", Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                        /* language "en" */"\r\n        Restoring factory trim. Wait...\r\n        \r\n        ", promptIds, promptMembers, 0);
                     if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // This is offered only if the OOS prompt was answered Yes. When the block was
                     // already at 0x80 on entry, modechanged stays 0 and the block is left out of
@@ -213,7 +213,7 @@ namespace DeviceDriver.DDMethods
                     {
                         rc = select_from_menu(context,
                          /* language "en" */"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ",
-                         Menu_ReferenceNumber, Menu_SelectedIndex, 0,
+                         promptIds, promptMembers, 0,
                         /* language "en" */"Yes;No", ref mode);
                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (mode)
@@ -222,7 +222,7 @@ namespace DeviceDriver.DDMethods
                                 {
                                     rc = display_message(context,
                                         /* language "en" */"\r\n        Reading actual mode....\r\n        ",
-                                        Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                        promptIds, promptMembers, 0);
                                     if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     /* Command read of block_actual */
                                     itemId[0] = __ddc__item_id(190); /* MODE_BLK round 10*/
@@ -246,7 +246,7 @@ namespace DeviceDriver.DDMethods
 
                                         rc = display_message(context,
                                             /* language "en" */"\r\n        Sending auto mode to device...\r\n        ",
-                                            Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                            promptIds, promptMembers, 0);
                                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         rc = send_value(context, itemId[0], memberId[0]);
                                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -268,8 +268,8 @@ namespace DeviceDriver.DDMethods
                                             if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                             active_value = (uint)(active_value & 0xff);
-                                            rc = delayfor(context, (byte)1, "Checking device...\r\n        ", Menu_ReferenceNumber,
-                                             Menu_SelectedIndex, 0);
+                                            rc = delayfor(context, (byte)1, "Checking device...\r\n        ", promptIds,
+                                             promptMembers, 0);
                                             if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         } while (!((active_value == 8) || (Counter >= 15)));
                                         // The same rule as the OOS loop applies: a match on the
@@ -278,7 +278,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                             rc = get_acknowledgement(context,
                                                 /* language "en" */"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",
-                                                Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                                promptIds, promptMembers, 0);
                                             if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             // The trim command has already been sent by now, so
                                             // this flag only selects the "completed with errors"
@@ -289,14 +289,14 @@ namespace DeviceDriver.DDMethods
                                         {
                                             rc = get_acknowledgement(context,
                                                 /* language "en" */"Completed:\r\n        Block is set to auto mode.\r\n        ",
-                                                Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                                promptIds, promptMembers, 0);
                                             if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                     }
                                     else
                                         rc = get_acknowledgement(context,
                                             /* language "en" */"Completed:\r\n        Block was already in auto mode.\r\n        ",
-                                            Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                            promptIds, promptMembers, 0);
                                     break;
                                 }
                             // Declining also sets methodabbort, so the closing message is the
@@ -313,7 +313,7 @@ namespace DeviceDriver.DDMethods
                     {
                         rc = get_acknowledgement(context,
                             /* language "en" */"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",
-                            Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                            promptIds, promptMembers, 0);
                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     else
@@ -321,7 +321,7 @@ namespace DeviceDriver.DDMethods
                         methodabbort = (byte)0;
                         rc = get_acknowledgement(context,
                             /* language "en" */"------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ",
-                            Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                            promptIds, promptMembers, 0);
                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                 }
@@ -333,7 +333,7 @@ namespace DeviceDriver.DDMethods
                     if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     rc = get_acknowledgement(context,
                         /* language "en" */"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",
-                        Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                        promptIds, promptMembers, 0);
                     if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // A return to auto mode is offered here too, because the OOS target may
                     // already have been sent to the device.
@@ -341,7 +341,7 @@ namespace DeviceDriver.DDMethods
                     {
                         rc = select_from_menu(context,
                          /* language "en" */"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ",
-                         Menu_ReferenceNumber, Menu_SelectedIndex, 0,
+                         promptIds, promptMembers, 0,
                         /* language "en" */"Yes;No", ref mode);
                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // Answering 2 sets methodabbort, and nothing after this switch reads it
@@ -352,7 +352,7 @@ namespace DeviceDriver.DDMethods
                                 {
                                     rc = display_message(context,
                                         /* language "en" */"\r\n        Reading actual mode....\r\n        ",
-                                        Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                        promptIds, promptMembers, 0);
                                     if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     /* Command read of block_actual */
                                     itemId[0] = __ddc__item_id(190); /* MODE_BLK round 10*/
@@ -374,7 +374,7 @@ namespace DeviceDriver.DDMethods
 
                                         rc = display_message(context,
                                             /* language "en" */"\r\n        Sending auto mode to device...\r\n        ",
-                                            Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                            promptIds, promptMembers, 0);
                                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         rc = send_value(context, itemId[0], memberId[0]);
                                         if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -395,8 +395,8 @@ namespace DeviceDriver.DDMethods
                                             if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                             active_value = (uint)(active_value & 0xff);
-                                            rc = delayfor(context, (byte)1, "Checking device...\r\n        ", Menu_ReferenceNumber,
-                                             Menu_SelectedIndex, 0);
+                                            rc = delayfor(context, (byte)1, "Checking device...\r\n        ", promptIds,
+                                             promptMembers, 0);
                                             if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         } while (!((active_value == 8) || (Counter >= 15)));
                                         // The same rule applies: a match on the 15th pass also
@@ -405,7 +405,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                             rc = get_acknowledgement(context,
                                                 /* language "en" */"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",
-                                                Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                                promptIds, promptMembers, 0);
                                             if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             methodabbort = (byte)1;
                                         }
@@ -413,14 +413,14 @@ namespace DeviceDriver.DDMethods
                                         {
                                             rc = get_acknowledgement(context,
                                                 /* language "en" */"Completed:\r\n        Block is set to auto mode.\r\n        ",
-                                                Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                                promptIds, promptMembers, 0);
                                             if (rc != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                     }
                                     else
                                         rc = get_acknowledgement(context,
                                             /* language "en" */"Completed:\r\n        Block was already in auto mode.\r\n        ",
-                                            Menu_ReferenceNumber, Menu_SelectedIndex, 0);
+                                            promptIds, promptMembers, 0);
                                     break;
                                 }
                             case 2:

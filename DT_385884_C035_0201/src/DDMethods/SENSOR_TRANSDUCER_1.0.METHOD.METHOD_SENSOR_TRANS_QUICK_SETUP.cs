@@ -30,9 +30,8 @@ public partial class CDDMethod
             byte exit_menu = 0;
             short loopCnt = 0;
             byte old_mode = 0; /* flag - set to 1, if the user agreed to out of service mode */
-            uint one_value = 0;
-            uint[] VarList = new uint[1];
-            uint[] VarMemberList = new uint[1];
+            uint[] promptIds = new uint[1];
+            uint[] promptMembers = new uint[1];
             uint[] item_id_L = new uint[1];
             uint[] member_id_L = new uint[1];
             uint units_item_id = 0;
@@ -64,8 +63,8 @@ public partial class CDDMethod
             byte menu_selection = 0;
 
             /* code section of the method */
-            VarList[0] = one_value;
-            VarMemberList[0] = one_value;
+            promptIds[0] = 0;
+            promptMembers[0] = 0;
             old_mode = 0;
             exit_menu = 0;
             // These starting values are what gets written when a path skips the matching menu. A
@@ -92,7 +91,7 @@ public partial class CDDMethod
             // to method_abort with the same message throughout.
             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-            error = get_acknowledgement(m_ddmethod_ctx,"Welcome to the setup wizard. This wizard will guide you through the configuration process of the sensor transducer block " + __ddc__ToString((object)(std_prim), "") + ".\r\n        ",VarList,VarMemberList, 0);
+            error = get_acknowledgement(m_ddmethod_ctx,"Welcome to the setup wizard. This wizard will guide you through the configuration process of the sensor transducer block " + __ddc__ToString((object)(std_prim), "") + ".\r\n        ",promptIds,promptMembers, 0);
             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             item_id_L[0] = __ddc__item_id(190);
@@ -110,13 +109,13 @@ public partial class CDDMethod
             {
                 error = select_from_menu( m_ddmethod_ctx,"During the wizard execution the block should be in out of service mode.\r\n         "+
                     "Would you like to set the block to out of service mode (OOS)?\r\n         "+
-                    "Otherwise the wizard execution will be cancelled.\r\n        ",VarList,VarMemberList, 0, "Yes;No", ref menu_selection);
+                    "Otherwise the wizard execution will be cancelled.\r\n        ",promptIds,promptMembers, 0, "Yes;No", ref menu_selection);
                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 switch (menu_selection)
                 {
                     case 1:
-                        error = display_message(m_ddmethod_ctx,"\r\n        Reading actual mode....\r\n        ",VarList,VarMemberList, 0);
+                        error = display_message(m_ddmethod_ctx,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers, 0);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         // The mode is read again after the Yes answer because time may have passed
@@ -140,7 +139,7 @@ public partial class CDDMethod
                             error = put_unsigned_value(m_ddmethod_ctx,item_id_L[0], member_id_L[0], 128u);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                            error = display_message( m_ddmethod_ctx,"Sending OOS mode to device...\r\n        ", VarList,VarMemberList, 0);
+                            error = display_message( m_ddmethod_ctx,"Sending OOS mode to device...\r\n        ", promptIds,promptMembers, 0);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             error = send_value(m_ddmethod_ctx,item_id_L[0], member_id_L[0]);
@@ -165,7 +164,7 @@ public partial class CDDMethod
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 one_used &= 255;
-                                error = delayfor( m_ddmethod_ctx,1,"Checking device...\r\n        ",VarList,VarMemberList,0);
+                                error = delayfor( m_ddmethod_ctx,1,"Checking device...\r\n        ",promptIds,promptMembers,0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             } while ((one_used != 128) && (loopCnt < 15));
@@ -176,7 +175,7 @@ public partial class CDDMethod
                             {
                                 error = get_acknowledgement(m_ddmethod_ctx,"Error:\r\n        "+
                                 "Block does not change to out of service mode.\r\n        "+
-                                "Routine will abort....",VarList,VarMemberList,0);
+                                "Routine will abort....",promptIds,promptMembers,0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 exit_menu=1;
@@ -184,14 +183,14 @@ public partial class CDDMethod
                             else
                             {
                                 error =get_acknowledgement(m_ddmethod_ctx,"Completed:\r\n        "+
-                                "Block is set to out of service mode.\r\n        ",VarList,VarMemberList,0);
+                                "Block is set to out of service mode.\r\n        ",promptIds,promptMembers,0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }
                         else
                         {
                             error = get_acknowledgement(m_ddmethod_ctx,"Completed:\r\n        "+
-                               "Block was already in out of service mode.\r\n        ",VarList,VarMemberList,0);
+                               "Block was already in out of service mode.\r\n        ",promptIds,promptMembers,0);
                         }
                         // old_mode is set for every Yes answer: after a successful switch, after a
                         // timed-out switch, and when the block was already out of service. It
@@ -397,7 +396,7 @@ public partial class CDDMethod
                                 "CAUTION:\r\n        "+
                                 "You have selected a 4-wire connection at sensor 1 terminals.\r\n        "+
                                 "Please check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        "+
-                                "\r\n        ",VarList,VarMemberList,0);
+                                "\r\n        ",promptIds,promptMembers,0);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
@@ -427,7 +426,7 @@ public partial class CDDMethod
                             "CAUTION:\r\n        "+
                             "You have selected a RTD type as sensor 2.\r\n        "+
                             "Please check if there is no 4-wire connection used on sensor 1 terminals.\r\n        "+
-                            "\r\n        ",VarList,VarMemberList,0);
+                            "\r\n        ",promptIds,promptMembers,0);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
 
@@ -439,7 +438,7 @@ public partial class CDDMethod
                         do
                         {
                             error = edit_local_value( m_ddmethod_ctx, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ",
-                                                    VarList, VarList, 0, "two_wire_comp", ref sensor_limit );
+                                                    promptIds, promptIds, 0, "two_wire_comp", ref sensor_limit );
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             // Accepted range is 0 to 30 Ohm. The lower bound sits a hair below
@@ -447,7 +446,7 @@ public partial class CDDMethod
                             // until the value is in range.
                             if (sensor_limit < -0.0000000001f || sensor_limit > 30.0f)
                             {
-                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", VarList,VarMemberList, 0);
+                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", promptIds,promptMembers, 0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }while(sensor_limit < -0.0000000001f || sensor_limit > 30.0f);
@@ -546,12 +545,12 @@ public partial class CDDMethod
                                 // R0 must lie between 40 and 1050 Ohm; the prompt repeats until it
                                 // does.
                                 error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ",
-                                    VarList, VarList, 0, "cal_van_dusen_R0", ref fl_RoTCoeff);
+                                    promptIds, promptIds, 0, "cal_van_dusen_R0", ref fl_RoTCoeff);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 if (fl_RoTCoeff < 40 || fl_RoTCoeff > 1050)
                                 {
-                                    error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", VarList,VarMemberList, 0);
+                                    error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds,promptMembers, 0);
                                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                             }while(fl_RoTCoeff < 40 || fl_RoTCoeff > 1050);
@@ -559,25 +558,25 @@ public partial class CDDMethod
                             // A is taken as entered, with no range check. Only B must be nonzero.
                             error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n"+ "        (To enter the coefficients you "+
                                 "can use the scientific notation e.g. '-5.775E-07'.)\r\n        ",
-                                VarList, VarList, 0, "cal_van_dusen_A", ref fl_ATCoeff);
+                                promptIds, promptIds, 0, "cal_van_dusen_A", ref fl_ATCoeff);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             do  /* user input is ok? */
                             {
                                 error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ",
-                                                        VarList, VarList, 0, "cal_van_dusen_B", ref fl_BTCoeff);
+                                                        promptIds, promptIds, 0, "cal_van_dusen_B", ref fl_BTCoeff);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 // A zero B is refused and asked again; any nonzero value, positive
                                 // or negative, is accepted.
                                 if (fl_BTCoeff == 0)
                                 {
-                                    error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", VarList,VarMemberList, 0);
+                                    error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds,promptMembers, 0);
                                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                             }while(fl_BTCoeff == 0);
 
                             error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ",
-                                                    VarList, VarList, 0, "cal_van_dusen_C", ref fl_CTCoeff);
+                                                    promptIds, promptIds, 0, "cal_van_dusen_C", ref fl_CTCoeff);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             break;
 
@@ -585,36 +584,36 @@ public partial class CDDMethod
                             do /* user input is ok? */
                             {
                                 error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ",
-                                                        VarList, VarList, 0, "cal_van_dusen_R0", ref fl_RoTCoeff);
+                                                        promptIds, promptIds, 0, "cal_van_dusen_R0", ref fl_RoTCoeff);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 if (fl_RoTCoeff < 40 || fl_RoTCoeff > 1050)
                                 {
-                                    error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", VarList,VarMemberList, 0);
+                                    error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds,promptMembers, 0);
                                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                             }while(fl_RoTCoeff < 40 || fl_RoTCoeff > 1050);
 
                             error = edit_local_value( m_ddmethod_ctx, "Enter coefficient Alpha:\r\n"+"        (To enter "+
                                 "the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ",
-                                                    VarList, VarList, 0, "flAlpha", ref flAlpha);
+                                                    promptIds, promptIds, 0, "flAlpha", ref flAlpha);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient Delta:\r\n        ",
-                                                    VarList, VarList, 0, "flDelta", ref flDelta);
+                                                    promptIds, promptIds, 0, "flDelta", ref flDelta);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             do  /* user input is ok? */
                             {
                                 error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ",
-                                                        VarList, VarList, 0, "flBeta", ref flBeta);
+                                                        promptIds, promptIds, 0, "flBeta", ref flBeta);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 // A zero Beta is refused and asked again. Alpha and Delta have no
                                 // such check, so a zero Alpha gives A, B and C all equal to 0.
                                 if (flBeta == 0)
                                 {
-                                    error = get_acknowledgement(m_ddmethod_ctx, "\r\n        You entered an invalid value (you entered zero)\r\n        ", VarList,VarMemberList, 0);
+                                    error = get_acknowledgement(m_ddmethod_ctx, "\r\n        You entered an invalid value (you entered zero)\r\n        ", promptIds,promptMembers, 0);
                                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                             }while(flBeta == 0);
@@ -634,10 +633,10 @@ public partial class CDDMethod
                         // they are put.
                         if (exit_menu == 0)
                         {
-                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range minimum value:\r\n        ", VarList,VarList, 0, "meas_range_minimum", ref fl_meas_range_min);
+                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds,promptIds, 0, "meas_range_minimum", ref fl_meas_range_min);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range maximum value:\r\n        ", VarList,VarList, 0, "meas_range_maximum", ref fl_meas_range_max);
+                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds,promptIds, 0, "meas_range_maximum", ref fl_meas_range_max);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             error = display_message( m_ddmethod_ctx,"\r\n        You have entered following Callendar- Van Dusen data:\r\n        "+
                                                         "\r\n        Resistance R0:                     "+__ddc__ToString((object)(fl_RoTCoeff), "")+
@@ -646,7 +645,7 @@ public partial class CDDMethod
                                                         "\r\n        Coefficient C:                     "+__ddc__ToString((object)(fl_CTCoeff), "")+
                                                         "\r\n        Measurement range maximum value:   "+__ddc__ToString((object)(fl_meas_range_max), "")+
                                                         "\r\n        Measurement range minimum value:   "+__ddc__ToString((object)(fl_meas_range_min), "")+
-                                                        "\r\n        ",VarList,VarMemberList, 0);
+                                                        "\r\n        ",promptIds,promptMembers, 0);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             // Callendar Van Dusen uses its own items, 624 to 629. The polynomial
@@ -681,7 +680,7 @@ public partial class CDDMethod
                             error = put_float_value( m_ddmethod_ctx, item_id_L[0], member_id_L[0], fl_meas_range_min);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                            error = get_acknowledgement(m_ddmethod_ctx,"\r\n        All Callendar Van Dusen coefficients are set.\r\n        ", VarList,VarMemberList, 0);
+                            error = get_acknowledgement(m_ddmethod_ctx,"\r\n        All Callendar Van Dusen coefficients are set.\r\n        ", promptIds,promptMembers, 0);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
@@ -691,32 +690,32 @@ public partial class CDDMethod
                         {
                             // R0 for polynomial copper uses the same 40 to 1050 Ohm rule as
                             // Callendar Van Dusen.
-                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", VarList,VarList, 0, "poly_copper_R0", ref fl_RoUcoeff);
+                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds,promptIds, 0, "poly_copper_R0", ref fl_RoUcoeff);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             if (fl_RoUcoeff < 40 || fl_RoUcoeff > 1050)
                             {
-                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", VarList,VarMemberList, 0);
+                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds,promptMembers, 0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
 
                         }while(fl_RoUcoeff < 40 || fl_RoUcoeff > 1050);
-                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient A:\r\n" +"        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", VarList, VarList, 0, "poly_copper_A", ref fl_AUcoeff);
+                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient A:\r\n" +"        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_copper_A", ref fl_AUcoeff);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         do
                         {
-                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", VarList, VarList, 0, "poly_copper_B", ref fl_BUcoeff);
+                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_copper_B", ref fl_BUcoeff);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             if (fl_BUcoeff == 0)
                             {
-                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", VarList,VarMemberList, 0);
+                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds,promptMembers, 0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }while(fl_BUcoeff == 0);
-                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient C:\r\n        ", VarList, VarList, 0, "poly_copper_C", ref fl_CUcoeff);
+                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_copper_C", ref fl_CUcoeff);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range minimum value:\r\n        ", VarList,VarList, 0, "meas_range_minimum", ref fl_meas_range_min);
+                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds,promptIds, 0, "meas_range_minimum", ref fl_meas_range_min);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range maximum value:\r\n        ", VarList,VarList, 0, "meas_range_maximum", ref fl_meas_range_max);
+                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds,promptIds, 0, "meas_range_maximum", ref fl_meas_range_max);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         error = display_message( m_ddmethod_ctx,"\r\n        You have entered following \"RTD- Polynom Copper\":\r\n        "+
@@ -726,7 +725,7 @@ public partial class CDDMethod
                                                     "\r\n        Coefficient C:                     "+__ddc__ToString((object)(fl_CUcoeff), "")+
                                                     "\r\n        Measurement range maximum value:   "+__ddc__ToString((object)(fl_meas_range_max), "")+
                                                     "\r\n        Measurement range minimum value:   "+__ddc__ToString((object)(fl_meas_range_min), "")+
-                                                    "\r\n        ", VarList,VarMemberList, 0);
+                                                    "\r\n        ", promptIds,promptMembers, 0);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         // Polynomial copper and polynomial nickel write the same items, 630 to
@@ -761,7 +760,7 @@ public partial class CDDMethod
                         error = put_float_value( m_ddmethod_ctx, item_id_L[0], member_id_L[0], fl_meas_range_min);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        error = get_acknowledgement(m_ddmethod_ctx,"All \"Polynom Copper\" data is set.\r\n        \r\n        ", VarList,VarMemberList, 0);
+                        error = get_acknowledgement(m_ddmethod_ctx,"All \"Polynom Copper\" data is set.\r\n        \r\n        ", promptIds,promptMembers, 0);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     else if (ch_sensor_spec_type == 65532) /* RTD Polynom nickel*/
@@ -769,33 +768,33 @@ public partial class CDDMethod
                         do
                         {
                             // R0 for polynomial nickel uses the same 40 to 1050 Ohm rule.
-                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", VarList,VarList, 0, "poly_nickel_R0", ref fl_RoNCoeff);
+                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds,promptIds, 0, "poly_nickel_R0", ref fl_RoNCoeff);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             if (fl_RoNCoeff < 40 || fl_RoNCoeff > 1050)
                             {
-                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", VarList,VarMemberList, 0);
+                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds,promptMembers, 0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
 
                         }while(fl_RoNCoeff < 40 || fl_RoNCoeff > 1050);
-                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient A:\r\n"+"        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", VarList, VarList, 0, "poly_nickel_A", ref fl_ANCoeff);
+                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient A:\r\n"+"        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_nickel_A", ref fl_ANCoeff);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         do
                         {
-                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", VarList, VarList, 0, "poly_nickel_B", ref fl_BNCoeff);
+                            error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_nickel_B", ref fl_BNCoeff);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             if (fl_BNCoeff == 0)
                             {
-                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", VarList,VarMemberList, 0);
+                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds,promptMembers, 0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }while(fl_BNCoeff == 0);
-                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient C:\r\n        ", VarList, VarList, 0, "poly_nickel_C", ref fl_CNCoeff);
+                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_nickel_C", ref fl_CNCoeff);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range minimum value:\r\n        ", VarList,VarList, 0, "meas_range_minimum", ref fl_meas_range_min);
+                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds,promptIds, 0, "meas_range_minimum", ref fl_meas_range_min);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range maximum value:\r\n        ", VarList,VarList, 0, "meas_range_maximum", ref fl_meas_range_max);
+                        error = edit_local_value( m_ddmethod_ctx, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds,promptIds, 0, "meas_range_maximum", ref fl_meas_range_max);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         error = display_message( m_ddmethod_ctx,"\r\n        You have entered following \"RTD- Polynom Nickel\":\r\n        "+
@@ -805,7 +804,7 @@ public partial class CDDMethod
                                                     "\r\n        Coefficient C:                     "+__ddc__ToString((object)(fl_CNCoeff), "")+
                                                     "\r\n        Measurement range maximum value:   "+__ddc__ToString((object)(fl_meas_range_max), "")+
                                                     "\r\n        Measurement range minimum value:   "+__ddc__ToString((object)(fl_meas_range_min), "")+
-                                                    "\r\n        ", VarList,VarMemberList, 0);
+                                                    "\r\n        ", promptIds,promptMembers, 0);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         // These are the same items the copper branch writes. Only
@@ -840,7 +839,7 @@ public partial class CDDMethod
                         error = put_float_value( m_ddmethod_ctx, item_id_L[0], member_id_L[0], fl_meas_range_min);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        error = get_acknowledgement(m_ddmethod_ctx,"All \"RTD- Polynom Nickel\" data is set.\r\n        \r\n        ", VarList,VarMemberList, 0);
+                        error = get_acknowledgement(m_ddmethod_ctx,"All \"RTD- Polynom Nickel\" data is set.\r\n        \r\n        ", promptIds,promptMembers, 0);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                 } /* End of RTD sensor type */
@@ -1001,7 +1000,7 @@ public partial class CDDMethod
                                  "CAUTION:\r\n        "+
                                  "You have selected a 4-wire connection at sensor 1 terminals.\r\n        "+
                                  "Please check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        "+
-                                 "\r\n        ",VarList,VarMemberList,0);
+                                 "\r\n        ",promptIds,promptMembers,0);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
@@ -1031,7 +1030,7 @@ public partial class CDDMethod
                                "\r\n         "+
                                "CAUTION:\r\n        "+
                                "You have selected a OHM sensor type on sensor 2 trminals.\r\n        "+
-                               "Please check if there is no 4-wire connection used on sensor 1 terminals used.",VarList,VarMemberList,0);
+                               "Please check if there is no 4-wire connection used on sensor 1 terminals used.",promptIds,promptMembers,0);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
@@ -1043,12 +1042,12 @@ public partial class CDDMethod
                         do
                         {
                             error = edit_local_value( m_ddmethod_ctx, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ",
-                                                    VarList, VarList, 0, "two_wire_comp", ref sensor_limit );
+                                                    promptIds, promptIds, 0, "two_wire_comp", ref sensor_limit );
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             if (sensor_limit < -0.0000000001f || sensor_limit > 30.0f)
                             {
-                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", VarList,VarMemberList, 0);
+                                error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", promptIds,promptMembers, 0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }while(sensor_limit < -0.0000000001f || sensor_limit > 30.0f);
@@ -1098,7 +1097,7 @@ public partial class CDDMethod
                         item_id_L[0] = __ddc__item_id(610);
                         member_id_L[0] = (uint)0;
                         error = edit_local_value( m_ddmethod_ctx, "Enter sensor offset (Min: "+__ddc__ToString((object)(lGetLowLimit), "")+" Max: "+__ddc__ToString((object)(lGetHighLimit), "")+" "+__ddc__ToString((object)(string_ptr), "")+"):\r\n        ",
-                                                VarList, VarList, 0, "offset", ref sensor_offset);
+                                                promptIds, promptIds, 0, "offset", ref sensor_offset);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         // Both limits are inclusive. With Celsius, -10 and 10 are accepted and
@@ -1110,7 +1109,7 @@ public partial class CDDMethod
                                                     __ddc__ToString((object)(lGetHighLimit), "")+" "+
                                                     __ddc__ToString((object)(string_ptr), "")+
                                                     "):\r\n         Try again!\r\n        "
-                                                    , VarList,VarMemberList, 0);
+                                                    , promptIds,promptMembers, 0);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
 
@@ -1189,7 +1188,7 @@ public partial class CDDMethod
                         error = put_float_value( m_ddmethod_ctx, item_id_L[0], member_id_L[0], sensor_limit);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    error = display_message(m_ddmethod_ctx,"\r\n        Sending values...\r\n        ",VarList,VarMemberList,0);
+                    error = display_message(m_ddmethod_ctx,"\r\n        Sending values...\r\n        ",promptIds,promptMembers,0);
                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     // The values put above, and the coefficients put earlier, reach the device
@@ -1205,13 +1204,13 @@ public partial class CDDMethod
                     if ( old_mode != 0 )
                     {
                         error = select_from_menu( m_ddmethod_ctx,"Before the wizard execution the block was in auto mode. "+
-                        "Would you like to set the block back to auto mode?\r\n        ", VarList, VarMemberList, 0, "Yes;No", ref menu_selection);
+                        "Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref menu_selection);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         switch (menu_selection)
                         {
                             case 1:
-                                error = display_message(m_ddmethod_ctx,"\r\n        Reading actual mode....\r\n        ",VarList,VarMemberList, 0);
+                                error = display_message(m_ddmethod_ctx,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers, 0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 item_id_L[0] = __ddc__item_id(190);
@@ -1232,7 +1231,7 @@ public partial class CDDMethod
                                     error = put_unsigned_value(m_ddmethod_ctx,item_id_L[0], member_id_L[0], 8u);
                                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                    error = display_message( m_ddmethod_ctx,"\r\n        Sending auto mode to device...\r\n        ", VarList,VarMemberList, 0);
+                                    error = display_message( m_ddmethod_ctx,"\r\n        Sending auto mode to device...\r\n        ", promptIds,promptMembers, 0);
                                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                     error = send_value(m_ddmethod_ctx,item_id_L[0], member_id_L[0]);
@@ -1253,7 +1252,7 @@ public partial class CDDMethod
                                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                         one_used &= 255;
-                                        error = delayfor( m_ddmethod_ctx,1,"Checking device...\r\n        ",VarList,VarMemberList,0);
+                                        error = delayfor( m_ddmethod_ctx,1,"Checking device...\r\n        ",promptIds,promptMembers,0);
                                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     while ((one_used != 8) && (loopCnt < 15));
@@ -1265,7 +1264,7 @@ public partial class CDDMethod
                                     {
                                         error = get_acknowledgement(m_ddmethod_ctx,"Error:\r\n        "+
                                         "Block does not change to auto mode.\r\n        "+
-                                        "Routine will abort....",VarList,VarMemberList,0);
+                                        "Routine will abort....",promptIds,promptMembers,0);
                                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                         exit_menu= 1;
@@ -1273,14 +1272,14 @@ public partial class CDDMethod
                                     else
                                     {
                                         error =get_acknowledgement(m_ddmethod_ctx,"Completed:\r\n        "+
-                                        "Block is set to auto mode.\r\n        ",VarList,VarMemberList,0);
+                                        "Block is set to auto mode.\r\n        ",promptIds,promptMembers,0);
                                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                                 else
                                 {
                                     error = get_acknowledgement(m_ddmethod_ctx,"Completed:\r\n        "+
-                                       "Block was already in auto mode.\r\n        ",VarList,VarMemberList,0);
+                                       "Block was already in auto mode.\r\n        ",promptIds,promptMembers,0);
                                 }
                                 break;
                             case 2:
@@ -1293,7 +1292,7 @@ public partial class CDDMethod
                     }
                     if (exit_menu == 0)
                     {
-                        error = get_acknowledgement(m_ddmethod_ctx,"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",VarList,VarMemberList,0);
+                        error = get_acknowledgement(m_ddmethod_ctx,"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",promptIds,promptMembers,0);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     else
@@ -1303,7 +1302,7 @@ public partial class CDDMethod
                         // branch is reached when the user answers No to the return to auto mode,
                         // or when the auto-mode poll used up its 15 rounds.
                         exit_menu = 0;    /* in case of Cancel - continue with the rest */
-                        error = get_acknowledgement(m_ddmethod_ctx, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ",VarList,VarMemberList,0);
+                        error = get_acknowledgement(m_ddmethod_ctx, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ",promptIds,promptMembers,0);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                 }
@@ -1323,7 +1322,7 @@ public partial class CDDMethod
                 discard_on_exit( m_ddmethod_ctx );
                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                error = get_acknowledgement(m_ddmethod_ctx,"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",VarList,VarMemberList,0);
+                error = get_acknowledgement(m_ddmethod_ctx,"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",promptIds,promptMembers,0);
                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 if ( old_mode != 0 )
@@ -1331,13 +1330,13 @@ public partial class CDDMethod
                     // Same auto-mode return as after a download, offered here on the abort path
                     // because the out of service mode was already sent.
                     error = select_from_menu( m_ddmethod_ctx,"Before the wizard execution the block was in auto mode. "+
-                    "Would you like to set the block back to auto mode?\r\n        ", VarList, VarMemberList, 0, "Yes;No", ref menu_selection);
+                    "Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref menu_selection);
                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     switch (menu_selection)
                     {
                         case 1:
-                            error = display_message(m_ddmethod_ctx,"\r\n        Reading actual mode....\r\n        ",VarList,VarMemberList, 0);
+                            error = display_message(m_ddmethod_ctx,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers, 0);
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             item_id_L[0] = __ddc__item_id(190);
@@ -1356,7 +1355,7 @@ public partial class CDDMethod
                                 error = put_unsigned_value(m_ddmethod_ctx,item_id_L[0], member_id_L[0], 8u);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                                error = display_message( m_ddmethod_ctx,"\r\n        Sending auto mode to device...\r\n        ", VarList,VarMemberList, 0);
+                                error = display_message( m_ddmethod_ctx,"\r\n        Sending auto mode to device...\r\n        ", promptIds,promptMembers, 0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                 error = send_value(m_ddmethod_ctx,item_id_L[0], member_id_L[0]);
@@ -1375,7 +1374,7 @@ public partial class CDDMethod
                                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                     one_used &= 255;
-                                    error = delayfor( m_ddmethod_ctx,1,"Checking device...\r\n        ",VarList,VarMemberList,0);
+                                    error = delayfor( m_ddmethod_ctx,1,"Checking device...\r\n        ",promptIds,promptMembers,0);
                                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 while ((one_used != 8) && (loopCnt < 15));
@@ -1383,7 +1382,7 @@ public partial class CDDMethod
                                 {
                                     error = get_acknowledgement(m_ddmethod_ctx,"Error:\r\n        "+
                                     "Block does not change to auto mode.\r\n        "+
-                                    "Routine will abort....",VarList,VarMemberList,0);
+                                    "Routine will abort....",promptIds,promptMembers,0);
                                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                                     // exit_menu is set here as in the download path, but after
@@ -1393,14 +1392,14 @@ public partial class CDDMethod
                                 else
                                 {
                                     error =get_acknowledgement(m_ddmethod_ctx,"Completed:\r\n        "+
-                                    "Block is set to auto mode.\r\n        ",VarList,VarMemberList,0);
+                                    "Block is set to auto mode.\r\n        ",promptIds,promptMembers,0);
                                     if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                             }
                             else
                             {
                                 error = get_acknowledgement(m_ddmethod_ctx,"Completed:\r\n        "+
-                                   "Block was already in auto mode.\r\n        ",VarList,VarMemberList,0);
+                                   "Block was already in auto mode.\r\n        ",promptIds,promptMembers,0);
                             }
                             break;
                         // Declining leaves the block in out of service mode.

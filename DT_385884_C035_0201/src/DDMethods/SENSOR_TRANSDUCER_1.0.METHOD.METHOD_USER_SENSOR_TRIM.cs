@@ -26,8 +26,8 @@ public partial class CDDMethod
 				byte abortFlag = 0;
 				short attempts = 0;
 				byte changeModeFlag = 0;
-				uint[] callingLineNumber = new uint[1];
-				uint[] callingColumnNumber = new uint[1];
+				uint[] promptIds = new uint[1];
+				uint[] promptMembers = new uint[1];
 				uint[] ddItemID = new uint[1];
 				uint[] dDMemberID = new uint[1];
 				uint readOK = 0;
@@ -42,12 +42,12 @@ public partial class CDDMethod
 				float calValueDifference = 0;
 				byte initFlag = 0;
 				byte statusValue = 0;
-				callingLineNumber[0] = 0;
-				callingColumnNumber[0] = 0;
+				promptIds[0] = 0;
+				promptMembers[0] = 0;
 				changeModeFlag = 0;
 				abortFlag = 0;
 				unitsIndex = 0;
-				__ddc__return = get_acknowledgement(DDContext, "Welcome to the user trim wizard.  This wizard will guide you through the trim process of the sensor 1 measurement.\r\n        ", callingLineNumber, callingColumnNumber, 0);
+				__ddc__return = get_acknowledgement(DDContext, "Welcome to the user trim wizard.  This wizard will guide you through the trim process of the sensor 1 measurement.\r\n        ", promptIds, promptMembers, 0);
 				if (__ddc__return != 0)
 				{
 					method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -71,7 +71,7 @@ public partial class CDDMethod
 				// never offered at the end.
 				if (((uint)actual) != 128)
 				{
-					__ddc__return = select_from_menu(DDContext, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", callingLineNumber, callingColumnNumber, 0, "Yes;No", ref actual);
+					__ddc__return = select_from_menu(DDContext, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
 					if (__ddc__return != 0)
 					{
 						method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -81,7 +81,7 @@ public partial class CDDMethod
 					switch (actual)
 					{
 						case 1:
-							__ddc__return = display_message(DDContext, "\r\n        Reading actual mode....\r\n        ", callingLineNumber, callingColumnNumber, 0);
+							__ddc__return = display_message(DDContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 							if (__ddc__return != 0)
 							{
 								method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -112,7 +112,7 @@ public partial class CDDMethod
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								}
-								__ddc__return = display_message(DDContext, "Sending OOS mode to device...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+								__ddc__return = display_message(DDContext, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
 								if (__ddc__return != 0)
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -143,7 +143,7 @@ public partial class CDDMethod
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									}
 									readOK = (readOK & 255);
-									__ddc__return = delayfor(DDContext, 1, "Checking device...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+									__ddc__return = delayfor(DDContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 									if (__ddc__return != 0)
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -154,7 +154,7 @@ public partial class CDDMethod
 								// where the mode was read as 128.
 								if (attempts == 15)
 								{
-									__ddc__return = get_acknowledgement(DDContext, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", callingLineNumber, callingColumnNumber, 0);
+									__ddc__return = get_acknowledgement(DDContext, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 									if (__ddc__return != 0)
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -163,7 +163,7 @@ public partial class CDDMethod
 								}
 								else
 								{
-									__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block is set to out of service mode.\r\n        ", callingLineNumber, callingColumnNumber, 0);
+									__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0);
 									if (__ddc__return != 0)
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -172,7 +172,7 @@ public partial class CDDMethod
 							}
 							else
 							{
-								__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block was already in out of service mode.\r\n        ", callingLineNumber, callingColumnNumber, 0);
+								__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0);
 							}
 							// Set on every "Yes" path, including when the block was already OOS,
 							// so the end of the wizard offers to return to auto mode.
@@ -189,7 +189,7 @@ public partial class CDDMethod
 					// or the user accepted that. An abort from this point on runs item 124 as
 					// well.
 					add_abort_method(DDContext, __ddc__item_id(124));
-					__ddc__return = select_from_menu(DDContext, "User sensor trim routine will be started. Are you sure?", callingLineNumber, callingColumnNumber, 0, "Yes;No", ref actual);
+					__ddc__return = select_from_menu(DDContext, "User sensor trim routine will be started. Are you sure?", promptIds, promptMembers, 0, "Yes;No", ref actual);
 					if (__ddc__return != 0)
 					{
 						method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -266,7 +266,7 @@ public partial class CDDMethod
 					{
 						// The range shown is the EU_0 to EU_100 scale of item 196, the same limits
 						// that are checked after entry.
-						__ddc__return = get_acknowledgement(DDContext, "\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(euLow, "") + " to " + __ddc__ToString(euHigh, "") + " " + __ddc__ToString(unitString, "") + ":\r\n        Press NEXT when connected...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+						__ddc__return = get_acknowledgement(DDContext, "\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(euLow, "") + " to " + __ddc__ToString(euHigh, "") + " " + __ddc__ToString(unitString, "") + ":\r\n        Press NEXT when connected...\r\n        ", promptIds, promptMembers, 0);
 						if (__ddc__return != 0)
 						{
 							method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -277,7 +277,7 @@ public partial class CDDMethod
 						// The device value read just before this is shown as the default for
 						// editing. Only the local copy changes until put_float_value and
 						// send_all_values run.
-						__ddc__return = edit_local_value(DDContext, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(euLow, "") + " to " + __ddc__ToString(euHigh, "") + " " + __ddc__ToString(unitString, "") + ":\r\n        ", callingLineNumber, callingLineNumber, 0, "cal_value_low", ref calValueLow);
+						__ddc__return = edit_local_value(DDContext, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(euLow, "") + " to " + __ddc__ToString(euHigh, "") + " " + __ddc__ToString(unitString, "") + ":\r\n        ", promptIds, promptIds, 0, "cal_value_low", ref calValueLow);
 						if (__ddc__return != 0)
 						{
 							method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -286,7 +286,7 @@ public partial class CDDMethod
 						// euHigh passes here.
 						if (calValueLow < euLow)
 						{
-							__ddc__return = select_from_menu(DDContext, "\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", callingLineNumber, callingColumnNumber, 0, "Yes;No", ref actual);
+							__ddc__return = select_from_menu(DDContext, "\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
 							if (__ddc__return != 0)
 							{
 								method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -308,7 +308,7 @@ public partial class CDDMethod
 						else
 						{
 							initFlag = 0;
-							__ddc__return = display_message(DDContext, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+							__ddc__return = display_message(DDContext, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", promptIds, promptMembers, 0);
 							if (__ddc__return != 0)
 							{
 								method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -316,7 +316,7 @@ public partial class CDDMethod
 							// A 10 second wait lets the sensor settle on the new reference signal
 							// before item 195's status is read. The value is reread from the
 							// device with read_value and not taken from the cache.
-							__ddc__return = delayfor(DDContext, 10, "System is working, please wait...\r\n        \r\n        ", callingLineNumber, callingColumnNumber, 0);
+							__ddc__return = delayfor(DDContext, 10, "System is working, please wait...\r\n        \r\n        ", promptIds, promptMembers, 0);
 							if (__ddc__return != 0)
 							{
 								method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -328,7 +328,7 @@ public partial class CDDMethod
 							{
 								method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}
-							__ddc__return = delayfor(DDContext, 1, " ", callingLineNumber, callingColumnNumber, 0);
+							__ddc__return = delayfor(DDContext, 1, " ", promptIds, promptMembers, 0);
 							if (__ddc__return != 0)
 							{
 								method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -352,7 +352,7 @@ public partial class CDDMethod
 							}
 							if (statusValue == 0)
 							{
-								__ddc__return = select_from_menu(DDContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", callingLineNumber, callingColumnNumber, 0, "Yes;No", ref actual);
+								__ddc__return = select_from_menu(DDContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
 								if (__ddc__return != 0)
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -382,7 +382,7 @@ public partial class CDDMethod
 								}
 								// A 5 second pause after storing the low value locally and before
 								// it is sent with send_all_values.
-								__ddc__return = delayfor(DDContext, 5, " ", callingLineNumber, callingColumnNumber, 0);
+								__ddc__return = delayfor(DDContext, 5, " ", promptIds, promptMembers, 0);
 								if (__ddc__return != 0)
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -392,7 +392,7 @@ public partial class CDDMethod
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								}
-								__ddc__return = get_acknowledgement(DDContext, "Low trim point completed...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+								__ddc__return = get_acknowledgement(DDContext, "Low trim point completed...\r\n        ", promptIds, promptMembers, 0);
 								if (__ddc__return != 0)
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -418,7 +418,7 @@ public partial class CDDMethod
 					statusValue = 0;
 					do
 					{
-						__ddc__return = get_acknowledgement(DDContext, "\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(euLow, "") + " to " + __ddc__ToString(euHigh, "") + " " + __ddc__ToString(unitString, "") + ":\r\n        Press NEXT when connected...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+						__ddc__return = get_acknowledgement(DDContext, "\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(euLow, "") + " to " + __ddc__ToString(euHigh, "") + " " + __ddc__ToString(unitString, "") + ":\r\n        Press NEXT when connected...\r\n        ", promptIds, promptMembers, 0);
 						if (__ddc__return != 0)
 						{
 							method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -430,7 +430,7 @@ public partial class CDDMethod
 						{
 							method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
-						__ddc__return = edit_local_value(DDContext, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(euLow, "") + " to " + __ddc__ToString(euHigh, "") + " " + __ddc__ToString(unitString, "") + ":\r\n        ", callingLineNumber, callingLineNumber, 0, "cal_value_high", ref calValueHigh);
+						__ddc__return = edit_local_value(DDContext, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(euLow, "") + " to " + __ddc__ToString(euHigh, "") + " " + __ddc__ToString(unitString, "") + ":\r\n        ", promptIds, promptIds, 0, "cal_value_high", ref calValueHigh);
 						if (__ddc__return != 0)
 						{
 							method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -441,7 +441,7 @@ public partial class CDDMethod
 						// counts as too small.
 						if (!(calValueHigh - calValueLow >= calValueDifference))
 						{
-							__ddc__return = select_from_menu(DDContext, "\r\n        The span between the calibration poins is too low. Try again?\r\n        ", callingLineNumber, callingColumnNumber, 0, "Yes;No", ref actual);
+							__ddc__return = select_from_menu(DDContext, "\r\n        The span between the calibration poins is too low. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
 							if (__ddc__return != 0)
 							{
 								method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -463,7 +463,7 @@ public partial class CDDMethod
 							// floor through the span test.
 							if (calValueHigh > euHigh)
 							{
-								__ddc__return = select_from_menu(DDContext, "\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", callingLineNumber, callingColumnNumber, 0, "Yes;No", ref actual);
+								__ddc__return = select_from_menu(DDContext, "\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
 								if (__ddc__return != 0)
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -482,12 +482,12 @@ public partial class CDDMethod
 							else
 							{
 								initFlag = 0;
-								__ddc__return = display_message(DDContext, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+								__ddc__return = display_message(DDContext, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", promptIds, promptMembers, 0);
 								if (__ddc__return != 0)
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								}
-								__ddc__return = delayfor(DDContext, 10, "System is working, please wait...\r\n        \r\n        ", callingLineNumber, callingColumnNumber, 0);
+								__ddc__return = delayfor(DDContext, 10, "System is working, please wait...\r\n        \r\n        ", promptIds, promptMembers, 0);
 								if (__ddc__return != 0)
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -499,7 +499,7 @@ public partial class CDDMethod
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								}
-								__ddc__return = delayfor(DDContext, 1, " ", callingLineNumber, callingColumnNumber, 0);
+								__ddc__return = delayfor(DDContext, 1, " ", promptIds, promptMembers, 0);
 								if (__ddc__return != 0)
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -521,7 +521,7 @@ public partial class CDDMethod
 								}
 								if (statusValue == 0)
 								{
-									__ddc__return = select_from_menu(DDContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", callingLineNumber, callingColumnNumber, 0, "Yes;No", ref actual);
+									__ddc__return = select_from_menu(DDContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
 									if (__ddc__return != 0)
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -548,7 +548,7 @@ public partial class CDDMethod
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									}
-									__ddc__return = delayfor(DDContext, 5, " ", callingLineNumber, callingColumnNumber, 0);
+									__ddc__return = delayfor(DDContext, 5, " ", promptIds, promptMembers, 0);
 									if (__ddc__return != 0)
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -558,7 +558,7 @@ public partial class CDDMethod
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									}
-									__ddc__return = get_acknowledgement(DDContext, "High trim point completed...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+									__ddc__return = get_acknowledgement(DDContext, "High trim point completed...\r\n        ", promptIds, promptMembers, 0);
 									if (__ddc__return != 0)
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -605,13 +605,13 @@ public partial class CDDMethod
 						method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 					// The return code of this prompt is not checked.
-					__ddc__return = get_acknowledgement(DDContext, "\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ", callingLineNumber, callingColumnNumber, 0);
+					__ddc__return = get_acknowledgement(DDContext, "\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ", promptIds, promptMembers, 0);
 					// Auto mode is offered only if this wizard changed or confirmed the mode at
 					// the start. Answering "No" sets abortFlag, which leads to the
 					// completed-with-errors message instead of the reset.
 					if (changeModeFlag != 0)
 					{
-						__ddc__return = select_from_menu(DDContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", callingLineNumber, callingColumnNumber, 0, "Yes;No", ref actual);
+						__ddc__return = select_from_menu(DDContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
 						if (__ddc__return != 0)
 						{
 							method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -619,7 +619,7 @@ public partial class CDDMethod
 						switch (actual)
 						{
 							case 1:
-								__ddc__return = display_message(DDContext, "\r\n        Reading actual mode....\r\n        ", callingLineNumber, callingColumnNumber, 0);
+								__ddc__return = display_message(DDContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 								if (__ddc__return != 0)
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -647,7 +647,7 @@ public partial class CDDMethod
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									}
-									__ddc__return = display_message(DDContext, "\r\n        Sending auto mode to device...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+									__ddc__return = display_message(DDContext, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
 									if (__ddc__return != 0)
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -674,7 +674,7 @@ public partial class CDDMethod
 											method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										}
 										readOK = (readOK & 255);
-										__ddc__return = delayfor(DDContext, 1, "Checking device...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+										__ddc__return = delayfor(DDContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 										if (__ddc__return != 0)
 										{
 											method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -683,7 +683,7 @@ public partial class CDDMethod
 									while (!(readOK == 8 || attempts >= 15));
 									if (attempts == 15)
 									{
-										__ddc__return = get_acknowledgement(DDContext, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", callingLineNumber, callingColumnNumber, 0);
+										__ddc__return = get_acknowledgement(DDContext, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 										if (__ddc__return != 0)
 										{
 											method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -692,7 +692,7 @@ public partial class CDDMethod
 									}
 									else
 									{
-										__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block is set to auto mode.\r\n        ", callingLineNumber, callingColumnNumber, 0);
+										__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
 										if (__ddc__return != 0)
 										{
 											method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -701,7 +701,7 @@ public partial class CDDMethod
 								}
 								else
 								{
-									__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block was already in auto mode.\r\n        ", callingLineNumber, callingColumnNumber, 0);
+									__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
 								}
 								break;
 							case 2:
@@ -713,7 +713,7 @@ public partial class CDDMethod
 					}
 					if (abortFlag == 0)
 					{
-						__ddc__return = get_acknowledgement(DDContext, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", callingLineNumber, callingColumnNumber, 0);
+						__ddc__return = get_acknowledgement(DDContext, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
 						if (__ddc__return != 0)
 						{
 							method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -725,7 +725,7 @@ public partial class CDDMethod
 						// the factory trim reset below. The trim itself has already been sent to
 						// the device.
 						abortFlag = 0;
-						__ddc__return = get_acknowledgement(DDContext, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", callingLineNumber, callingColumnNumber, 0);
+						__ddc__return = get_acknowledgement(DDContext, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
 						if (__ddc__return != 0)
 						{
 							method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -761,7 +761,7 @@ public partial class CDDMethod
 					{
 						method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
-					__ddc__return = get_acknowledgement(DDContext, "------------------------------------------------------------\r\n         Method aborted! The Data has been reset to factory trim.\r\n        ------------------------------------------------------------\r\n        ", callingLineNumber, callingColumnNumber, 0);
+					__ddc__return = get_acknowledgement(DDContext, "------------------------------------------------------------\r\n         Method aborted! The Data has been reset to factory trim.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
 					if (__ddc__return != 0)
 					{
 						method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -771,7 +771,7 @@ public partial class CDDMethod
 					// auto mode.
 					if (changeModeFlag != 0)
 					{
-						__ddc__return = select_from_menu(DDContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", callingLineNumber, callingColumnNumber, 0, "Yes;No", ref actual);
+						__ddc__return = select_from_menu(DDContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
 						if (__ddc__return != 0)
 						{
 							method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -779,7 +779,7 @@ public partial class CDDMethod
 						switch (actual)
 						{
 							case 1:
-								__ddc__return = display_message(DDContext, "\r\n        Reading actual mode....\r\n        ", callingLineNumber, callingColumnNumber, 0);
+								__ddc__return = display_message(DDContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 								if (__ddc__return != 0)
 								{
 									method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -805,7 +805,7 @@ public partial class CDDMethod
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									}
-									__ddc__return = display_message(DDContext, "\r\n        Sending auto mode to device...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+									__ddc__return = display_message(DDContext, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
 									if (__ddc__return != 0)
 									{
 										method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -832,7 +832,7 @@ public partial class CDDMethod
 											method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 										}
 										readOK = (readOK & 255);
-										__ddc__return = delayfor(DDContext, 1, "Checking device...\r\n        ", callingLineNumber, callingColumnNumber, 0);
+										__ddc__return = delayfor(DDContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 										if (__ddc__return != 0)
 										{
 											method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -841,7 +841,7 @@ public partial class CDDMethod
 									while (!(readOK == 8 || attempts >= 15));
 									if (attempts == 15)
 									{
-										__ddc__return = get_acknowledgement(DDContext, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", callingLineNumber, callingColumnNumber, 0);
+										__ddc__return = get_acknowledgement(DDContext, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 										if (__ddc__return != 0)
 										{
 											method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -850,7 +850,7 @@ public partial class CDDMethod
 									}
 									else
 									{
-										__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block is set to auto mode.\r\n        ", callingLineNumber, callingColumnNumber, 0);
+										__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
 										if (__ddc__return != 0)
 										{
 											method_abort(DDContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -859,7 +859,7 @@ public partial class CDDMethod
 								}
 								else
 								{
-									__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block was already in auto mode.\r\n        ", callingLineNumber, callingColumnNumber, 0);
+									__ddc__return = get_acknowledgement(DDContext, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
 								}
 								break;
 							case 2:

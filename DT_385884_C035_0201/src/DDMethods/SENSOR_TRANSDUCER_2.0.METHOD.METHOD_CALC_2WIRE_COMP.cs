@@ -69,8 +69,8 @@ CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, eOnOfflineIdx O
         short n_Iterations = 0;
         byte n_SystemChanged = 0;
         UInt32 n_Valid_0x0000 = 0;
-        UInt32[] n_ReturnCodes_0x0000 = new UInt32[1];
-        UInt32[] n_CommStatus_0x0000 = new UInt32[1];
+        UInt32[] promptIds = new UInt32[1];
+        UInt32[] promptMembers = new UInt32[1];
         UInt32[] n_ls_item = new UInt32[1];
         UInt32[] n_ls_member = new UInt32[1];
         UInt32 n_AR_Mode_Uint = 0;
@@ -96,8 +96,8 @@ CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, eOnOfflineIdx O
 
         // These values start at 0, which means no abort, no unit system, no material and no mode
         // change. Each later branch tests against them.
-        n_ReturnCodes_0x0000[0] = 0;
-        n_CommStatus_0x0000[0] = 0;
+        promptIds[0] = 0;
+        promptMembers[0] = 0;
         n_Action = 0;
         n_Method_External = 0;
         n_Unit_Sys = 0;
@@ -106,7 +106,7 @@ CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, eOnOfflineIdx O
         // Method begin
         //
         n_RC = get_acknowledgement(M, "Welcome to the wire resistance calculation wizard. This wizard helps you to rate the resistance of sensor wiring if you are using a two wire connection.\r\n        ",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+promptIds, promptMembers, 0);
         // Every builtin call in this method is followed by the same check. Any nonzero return code
         // ends in method_abort with the same message.
         if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -131,7 +131,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
         {
 
             n_RC = select_from_menu(M, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+promptIds, promptMembers, 0,
 "Yes;No", ref n_Uint);
 
             if (n_RC != 0)
@@ -148,7 +148,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                     // out of service mode" path is taken.
                     n_RC = display_message(M,
  "\r\n        Reading actual mode....\r\n        ",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+promptIds, promptMembers, 0);
 
                     if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -184,7 +184,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
 
                         n_RC = display_message(M,
 "Sending OOS mode to device...\r\n        ",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+    promptIds, promptMembers, 0);
 
                         if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -223,7 +223,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
 
 
                             n_RC = delayfor(M, 1, "Checking device...\r\n        ",
-                                n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+                                promptIds, promptMembers, 0);
 
                             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -231,7 +231,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
                         if (n_Iterations == 15)
                         {
                             n_RC = get_acknowledgement(M, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+promptIds, promptMembers, 0);
 
                             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -240,7 +240,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
                         else
                         {
                             n_RC = get_acknowledgement(M, "Completed:\r\n        Block is set to out of service mode.\r\n        ",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+    promptIds, promptMembers, 0);
 
                             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -250,7 +250,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
 
 
                         n_RC = get_acknowledgement(M, "Completed:\r\n        Block was already in out of service mode.\r\n        ",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+promptIds, promptMembers, 0);
 
                     }
                     // This flag is set even when the block was already out of service, and even
@@ -271,7 +271,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
         if (n_Action == 0)
         {
             n_RC = select_from_menu(M, "\r\n        Select the unit system you want to use:\r\n        ",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+promptIds, promptMembers, 0,
 "European (mm^2 , m);US and UK (in^2 , ft);Abort wizard\r\n        ", ref n_Uint);
 
             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -293,7 +293,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
         if (n_Action == 0)
         {
             n_RC = select_from_menu(M, "Select wire material or kind of material constant:\r\n        ",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+promptIds, promptMembers, 0,
 "Copper @ 20°C (68°F);Silver @ 20°C (68°F);Material resistivity value;Material conductivity value;Abort wizard\r\n        ", ref n_Uint);
 
             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -325,7 +325,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
         if ((n_Unit_Sys == 1) && (n_Action == 0))
         {
             n_RC = select_from_menu(M, "How do you want to input your cable dimension?\r\n        ",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+promptIds, promptMembers, 0,
 "by AWG;by profile;by diameter;Abort wizard\r\n        ", ref n_Uint);
 
             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -352,7 +352,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                 //
                 // Edit/View local value
                 n_RC = edit_local_value(M, "\r\n        Enter the profile of the wires in [mm^2]:\r\n        ",
-    n_ReturnCodes_0x0000, n_ReturnCodes_0x0000, 0,
+    promptIds, promptIds, 0,
     "cable_area_metric", ref n_Cable_Area_Metric);
 
                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -364,7 +364,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                 if (n_Cable_Area_Metric <= 0)
                 {
                     n_RC = get_acknowledgement(M, "\r\n        You entered zero as cable profile value. Calculation can not be done. Method will abort!\r\n        ",
-                        n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+                        promptIds, promptMembers, 0);
 
                     if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -376,7 +376,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                 if ((n_Method_Local == 1) && (n_Action == 0))
                 {
                     n_RC = select_from_menu(M, "\r\n        Select your cabel size from the AWT Table:\r\n        ",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+    promptIds, promptMembers, 0,
     "20 AWG (26 x 0.160 , 0.523mm^2);22 AWG (19 x 0.160 , 0.382mm^2);24 AWG (10 x 0.160 , 0.201mm^2);26 AWG (19 x 0.102 , 0.155mm^2);28 AWG ( 7 x 0.127 , 0.087mm^2);30 AWG ( 7 x 0.102 , 0.057mm^2)", ref n_Uint);
 
                     if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -416,7 +416,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                         //
                         // Edit/View local value
                         n_RC = edit_local_value(M, "\r\n        Enter the diameter of the wires in [mm]:\r\n        ",
-        n_ReturnCodes_0x0000, n_ReturnCodes_0x0000, 0,
+        promptIds, promptIds, 0,
         "cable_diameter_metric", ref n_Cable_Diameter_Metric);
 
                         if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -426,7 +426,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                         if (n_Cable_Diameter_Metric <= 0)
                         {
                             n_RC = get_acknowledgement(M, "\r\n        You entered zero as cable diameter value. Calculation can not be done. Method will abort!\r\n        ",
-                                n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+                                promptIds, promptMembers, 0);
 
                             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -452,7 +452,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                 //
                 // Edit/View local value
                 n_RC = edit_local_value(M, "\r\n        Enter the cable length in [m] (one way):\r\n        ",
-    n_ReturnCodes_0x0000, n_ReturnCodes_0x0000, 0,
+    promptIds, promptIds, 0,
     "cable_length_metric", ref n_Cable_Length_Metric);
 
                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -480,7 +480,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                         //
                         // Edit/View local value
                         n_RC = edit_local_value(M, "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        ",
-        n_ReturnCodes_0x0000, n_ReturnCodes_0x0000, 0,
+        promptIds, promptIds, 0,
         "resistivity", ref n_Resistivity);
 
                         if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -496,7 +496,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                             //
                             // Edit/View local value
                             n_RC = edit_local_value(M, "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        ",
-            n_ReturnCodes_0x0000, n_ReturnCodes_0x0000, 0,
+            promptIds, promptIds, 0,
             "conductivity", ref n_Conductivity);
 
                             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -506,7 +506,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                             if (n_Conductivity == 0)
                             {
                                 n_RC = get_acknowledgement(M, "\r\n        You entered zero as conductivity value. Calculation can not be done. Method will abort!\r\n        ",
-                                    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+                                    promptIds, promptMembers, 0);
 
                                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -533,7 +533,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
             if ((n_Unit_Sys == 2) && (n_Action == 0))
             {
                 n_RC = select_from_menu(M, "How do you want to input your cable dimension?\r\n        ",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+promptIds, promptMembers, 0,
 "by AWG;by profile;by diameter;Abort wizard\r\n        ", ref n_Uint);
 
                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -558,7 +558,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                     //
                     // Edit/View local value
                     n_RC = edit_local_value(M, "\r\n        Enter the profile of the wires in [in^2]:\r\n        ",
-    n_ReturnCodes_0x0000, n_ReturnCodes_0x0000, 0,
+    promptIds, promptIds, 0,
     "cable_area_nautic", ref n_Cable_Area_Nautic);
 
                     if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -569,7 +569,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                     if (n_Cable_Area_Nautic <= 0)
                     {
                         n_RC = get_acknowledgement(M, "\r\n        You entered zero as cable profile value. Calculation can not be done. Method will abort!\r\n        ",
-                            n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+                            promptIds, promptMembers, 0);
 
                         if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -599,7 +599,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                     if ((n_Method_Local == 1) && (n_Action == 0))
                     {
                         n_RC = select_from_menu(M, "\r\n        Select your cabel size from the AWT Table:\r\n        ",
-        n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+        promptIds, promptMembers, 0,
         "20 AWG (26 x 0.160 , 0.523mm^2);22 AWG (19 x 0.160 , 0.382mm^2);24 AWG (10 x 0.160 , 0.201mm^2);26 AWG (19 x 0.102 , 0.155mm^2);28 AWG ( 7 x 0.127 , 0.087mm^2);30 AWG ( 7 x 0.102 , 0.057mm^2)", ref n_Uint);
 
                         if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -640,7 +640,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                             //
                             // Edit/View local value
                             n_RC = edit_local_value(M, "\r\n        Enter the diameter of the wires in [in]:\r\n        ",
-            n_ReturnCodes_0x0000, n_ReturnCodes_0x0000, 0,
+            promptIds, promptIds, 0,
             "cable_diameter_nautic", ref n_Cable_Diameter_Nautic);
 
                             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -649,7 +649,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                             if (n_Cable_Diameter_Nautic <= 0)
                             {
                                 n_RC = get_acknowledgement(M, "\r\n        You entered zero as cable diameter value. Calculation can not be done. Method will abort!\r\n        ",
-                                    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+                                    promptIds, promptMembers, 0);
 
                                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -679,7 +679,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                     //
                     // Edit/View local value
                     n_RC = edit_local_value(M, "\r\n        Enter the cable length in [ft] (one way):\r\n        ",
-    n_ReturnCodes_0x0000, n_ReturnCodes_0x0000, 0,
+    promptIds, promptIds, 0,
     "cable_length_nautic", ref n_Cable_Length_Nautic);
 
                     if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -706,7 +706,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                             //
                             // Edit/View local value
                             n_RC = edit_local_value(M, "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        ",
-            n_ReturnCodes_0x0000, n_ReturnCodes_0x0000, 0,
+            promptIds, promptIds, 0,
             "resistivity", ref n_Resistivity);
 
                             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -720,7 +720,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                                 //
                                 // Edit/View local value
                                 n_RC = edit_local_value(M, "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        ",
-            n_ReturnCodes_0x0000, n_ReturnCodes_0x0000, 0,
+            promptIds, promptIds, 0,
             "conductivity", ref n_Conductivity);
 
                                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -728,7 +728,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
                                 if (n_Conductivity == 0)
                                 {
                                     n_RC = get_acknowledgement(M, "\r\n        You entered zero as conductivity value. Calculation can not be done. Method will abort!\r\n        ",
-                                        n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+                                        promptIds, promptMembers, 0);
 
                                     if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -753,13 +753,13 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
             // The value shown here is before the 30 Ohm cap. The user may see a larger number than
             // the one offered for download.
             n_RC = get_acknowledgement(M, "\r\n        The wire resistance is " + __ddc__ToString((Object)n_Resistivity, "") + " Ohm (for the loop).\r\n        ",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+promptIds, promptMembers, 0);
             // The comparison is inclusive, so exactly 30 Ohm takes the normal path and is sent
             // unchanged.
             if (n_Resistivity <= 30)
             {
                 n_RC = select_from_menu(M, "\r\n        Do you like to send this value to the device as two wire compensation value?\r\n        ",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+    promptIds, promptMembers, 0,
     "Yes;No\r\n        ", ref n_Uint);
 
                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -793,7 +793,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
             else
             {
                 n_RC = select_from_menu(M, "\r\n        The calculated wire resistance is more than 30 Ohm. We recomment to use a 4-wire connection. Do you like to download the maximum compensation value (30 Ohm) to the device?.",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+    promptIds, promptMembers, 0,
     "Yes;No\r\n        ", ref n_Uint);
 
                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -828,7 +828,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
             if (n_SystemChanged != 0)
             {
                 n_RC = select_from_menu(M, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+    promptIds, promptMembers, 0,
     "Yes;No", ref n_Uint);
 
                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -838,7 +838,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
                     case 1:
                         n_RC = display_message(M,
      "\r\n        Reading actual mode....\r\n        ",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+    promptIds, promptMembers, 0);
 
                         if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -873,7 +873,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
 
                             n_RC = display_message(M,
     "\r\n        Sending auto mode to device...\r\n        ",
-        n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+        promptIds, promptMembers, 0);
 
                             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -907,7 +907,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
 
 
                                 n_RC = delayfor(M, 1, "Checking device...\r\n        ",
-                                    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+                                    promptIds, promptMembers, 0);
 
                                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -915,7 +915,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
                             if (n_Iterations == 15)
                             {
                                 n_RC = get_acknowledgement(M, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+    promptIds, promptMembers, 0);
 
                                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -924,7 +924,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
                             else
                             {
                                 n_RC = get_acknowledgement(M, "Completed:\r\n        Block is set to auto mode.\r\n        ",
-        n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+        promptIds, promptMembers, 0);
 
                                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -934,7 +934,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
 
 
                             n_RC = get_acknowledgement(M, "Completed:\r\n        Block was already in auto mode.\r\n        ",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+    promptIds, promptMembers, 0);
 
                         }
                         break;
@@ -951,7 +951,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
             if (n_Action == 0)
             {
                 n_RC = get_acknowledgement(M, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+    promptIds, promptMembers, 0);
 
                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -965,7 +965,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
                 // was modified." and offer the auto-mode restore a second time.
                 n_Action = 0;
                 n_RC = get_acknowledgement(M, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ",
-                    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+                    promptIds, promptMembers, 0);
 
                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -980,7 +980,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             n_RC = get_acknowledgement(M, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",
-n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+promptIds, promptMembers, 0);
 
             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -990,7 +990,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
             if (n_SystemChanged != 0)
             {
                 n_RC = select_from_menu(M, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0,
+    promptIds, promptMembers, 0,
     "Yes;No", ref n_Uint);
 
                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1001,7 +1001,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
                     case 1:
                         n_RC = display_message(M,
     "\r\n        Reading actual mode....\r\n        ",
-        n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+        promptIds, promptMembers, 0);
 
                         if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -1035,7 +1035,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
 
                             n_RC = display_message(M,
     "\r\n        Sending auto mode to device...\r\n        ",
-        n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+        promptIds, promptMembers, 0);
 
                             if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -1066,7 +1066,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
 
 
                                 n_RC = delayfor(M, 1, "Checking device...\r\n        ",
-                                    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+                                    promptIds, promptMembers, 0);
 
                                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -1074,7 +1074,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
                             if (n_Iterations == 15)
                             {
                                 n_RC = get_acknowledgement(M, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+    promptIds, promptMembers, 0);
 
                                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -1083,7 +1083,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
                             else
                             {
                                 n_RC = get_acknowledgement(M, "Completed:\r\n        Block is set to auto mode.\r\n        ",
-        n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+        promptIds, promptMembers, 0);
 
                                 if (n_RC != 0) method_abort(M, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -1093,7 +1093,7 @@ n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
 
 
                             n_RC = get_acknowledgement(M, "Completed:\r\n        Block was already in auto mode.\r\n        ",
-    n_ReturnCodes_0x0000, n_CommStatus_0x0000, 0);
+    promptIds, promptMembers, 0);
 
                         }
                         break;

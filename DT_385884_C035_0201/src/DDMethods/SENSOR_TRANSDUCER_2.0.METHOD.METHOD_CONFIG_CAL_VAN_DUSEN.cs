@@ -35,8 +35,8 @@ namespace DeviceDriver.DDMethods
       {
         // The builtins take ids as single-element arrays. Slot 0 is reloaded before each call that
         // uses it.
-        uint[] _20_ = new uint[1];
-        uint[] _20_comm_status = new uint[1];
+        uint[] promptIds = new uint[1];
+        uint[] promptMembers = new uint[1];
         uint[] _188_ = new uint[1];
         uint[] _4102_ = new uint[1];
         uint uActualMode = 0;
@@ -55,8 +55,8 @@ namespace DeviceDriver.DDMethods
         ushort sensorType = 0;
         ushort unscaledunit = 0;
         // choice
-        _20_[0] = (uint)0;
-        _20_comm_status[0] = 0;
+        promptIds[0] = (uint)0;
+        promptMembers[0] = 0;
         
         // Flags and values are reset at the start of each run so that no choice from an earlier
         // path decides later branches.
@@ -69,8 +69,8 @@ namespace DeviceDriver.DDMethods
         // invoke
         ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
           , "Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the Callendar Van Dusen sensor type.\r\n        "
-          , _20_
-          , _20_comm_status
+          , promptIds
+          , promptMembers
           , 0
           );
         
@@ -104,8 +104,8 @@ namespace DeviceDriver.DDMethods
           // invoke
           ifunctionreturnC035_0201 = select_from_menu(contextC035_0201
             , "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        "
-            , _20_
-            , _20_comm_status
+            , promptIds
+            , promptMembers
             , 0
             , "Yes;No"
             , ref varC035_0201
@@ -123,8 +123,8 @@ namespace DeviceDriver.DDMethods
               // invoke
               ifunctionreturnC035_0201 = display_message(contextC035_0201
                 , "\r\n        Reading actual mode....\r\n        "
-                , _20_
-                , _20_comm_status
+                , promptIds
+                , promptMembers
                 , 0
                 );
               
@@ -166,8 +166,8 @@ namespace DeviceDriver.DDMethods
                 // invoke
                 ifunctionreturnC035_0201 = display_message(contextC035_0201
                   , "Sending OOS mode to device...\r\n        "
-                  , _20_
-                  , _20_comm_status
+                  , promptIds
+                  , promptMembers
                   , 0
                   );
                 
@@ -214,8 +214,8 @@ namespace DeviceDriver.DDMethods
                   ifunctionreturnC035_0201 = delayfor(contextC035_0201
                     , (int)((uint)1)
                     , "Checking device...\r\n        "
-                    , _20_
-                    , _20_comm_status
+                    , promptIds
+                    , promptMembers
                     , 0
                     );
                   
@@ -232,8 +232,8 @@ namespace DeviceDriver.DDMethods
                   // invoke
                   ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                     , "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort...."
-                    , _20_
-                    , _20_comm_status
+                    , promptIds
+                    , promptMembers
                     , 0
                     );
                   
@@ -248,8 +248,8 @@ namespace DeviceDriver.DDMethods
                   // invoke
                   ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                     , "Completed:\r\n        Block is set to out of service mode.\r\n        "
-                    , _20_
-                    , _20_comm_status
+                    , promptIds
+                    , promptMembers
                     , 0
                     );
                   
@@ -263,8 +263,8 @@ namespace DeviceDriver.DDMethods
                 // invoke
                 ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                   , "Completed:\r\n        Block was already in out of service mode.\r\n        "
-                  , _20_
-                  , _20_comm_status
+                  , promptIds
+                  , promptMembers
                   , 0
                   );
               }
@@ -302,8 +302,8 @@ namespace DeviceDriver.DDMethods
             // invoke
             ifunctionreturnC035_0201 = select_from_menu(contextC035_0201
               , "The selected sensor type is not \"RTD- Callendar-Van Dusen\". Do you want to set the sensor type to \"RTD- Callendar-Van Dusen\".\r\n        Otherwise the wizard will abort.\r\n        "
-              , _20_
-              , _20_comm_status
+              , promptIds
+              , promptMembers
               , 0
               , "Yes;Abort wizard\r\n        "
               , ref varC035_0201
@@ -465,8 +465,8 @@ namespace DeviceDriver.DDMethods
               // invoke
               ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
                 , "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        "
-                , _20_
-                , _20_
+                , promptIds
+                , promptIds
                 , 0
                 , "cal_van_dusen_R0"
                 , ref fP_130
@@ -480,8 +480,8 @@ namespace DeviceDriver.DDMethods
                 // invoke
                 ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                   , "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        "
-                  , _20_
-                  , _20_comm_status
+                  , promptIds
+                  , promptMembers
                   , 0
                   );
                 
@@ -493,8 +493,8 @@ namespace DeviceDriver.DDMethods
             // invoke
             ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
               , "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        "
-              , _20_
-              , _20_
+              , promptIds
+              , promptIds
               , 0
               , "cal_van_dusen_A"
               , ref fP_60460
@@ -509,8 +509,8 @@ namespace DeviceDriver.DDMethods
               // invoke
               ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
                 , "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        "
-                , _20_
-                , _20_
+                , promptIds
+                , promptIds
                 , 0
                 , "cal_van_dusen_B"
                 , ref fP_60163
@@ -524,8 +524,8 @@ namespace DeviceDriver.DDMethods
                 // invoke
                 ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                   , "\r\n        Error:\r\n        Input invalid! Try again!\r\n        "
-                  , _20_
-                  , _20_comm_status
+                  , promptIds
+                  , promptMembers
                   , 0
                   );
                 
@@ -537,8 +537,8 @@ namespace DeviceDriver.DDMethods
             // invoke
             ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
               , "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        "
-              , _20_
-              , _20_
+              , promptIds
+              , promptIds
               , 0
               , "cal_van_dusen_C"
               , ref fP_60464
@@ -556,8 +556,8 @@ namespace DeviceDriver.DDMethods
               // invoke
               ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
               , "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        "
-                , _20_
-                , _20_
+                , promptIds
+                , promptIds
                 , 0
                 , "cal_van_dusen_R0"
                 , ref fP_130
@@ -571,8 +571,8 @@ namespace DeviceDriver.DDMethods
                 // invoke
                 ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                   , "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        "
-                  , _20_
-                  , _20_comm_status
+                  , promptIds
+                  , promptMembers
                   , 0
                   );
                 
@@ -584,8 +584,8 @@ namespace DeviceDriver.DDMethods
             // invoke
             ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
               , "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        "
-              , _20_
-              , _20_
+              , promptIds
+              , promptIds
               , 0
               , "flAlpha"
               , ref fP_60165
@@ -596,8 +596,8 @@ namespace DeviceDriver.DDMethods
             // invoke
             ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
               , "\r\n        Enter coefficient Delta:\r\n        "
-              , _20_
-              , _20_
+              , promptIds
+              , promptIds
               , 0
               , "flDelta"
               , ref fN_60463
@@ -612,8 +612,8 @@ namespace DeviceDriver.DDMethods
               // invoke
               ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
                 , "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        "
-                , _20_
-                , _20_
+                , promptIds
+                , promptIds
                 , 0
                 , "flBeta"
                 , ref fN_60464
@@ -627,8 +627,8 @@ namespace DeviceDriver.DDMethods
                 // invoke
                 ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                   , "\r\n        You entered an invalid value (you entered zero)\r\n        "
-                  , _20_
-                  , _20_comm_status
+                  , promptIds
+                  , promptMembers
                   , 0
                   );
                 
@@ -651,8 +651,8 @@ namespace DeviceDriver.DDMethods
             // invoke
             ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
               , "\r\n        Enter measurement range minimum value:\r\n        "
-              , _20_
-              , _20_
+              , promptIds
+              , promptIds
               , 0
               , "meas_range_minimum"
               , ref fMeasRangeMin
@@ -663,8 +663,8 @@ namespace DeviceDriver.DDMethods
             // invoke
             ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
               , "\r\n        Enter measurement range maximum value:\r\n        "
-              , _20_
-              , _20_
+              , promptIds
+              , promptIds
               , 0
               , "meas_range_maximum"
               , ref fMeasRangeMax
@@ -758,8 +758,8 @@ namespace DeviceDriver.DDMethods
                 // invoke
                 ifunctionreturnC035_0201 = display_message(contextC035_0201
                   , "All data has been sent to the device."
-                  , _20_
-                  , _20_comm_status
+                  , promptIds
+                  , promptMembers
                   , 0
                   );
                 break;
@@ -781,8 +781,8 @@ namespace DeviceDriver.DDMethods
                 // invoke
                 ifunctionreturnC035_0201 = select_from_menu(contextC035_0201
                   , "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        "
-                  , _20_
-                  , _20_comm_status
+                  , promptIds
+                  , promptMembers
                   , 0
                   , "Yes;No"
                   , ref varC035_0201
@@ -797,8 +797,8 @@ namespace DeviceDriver.DDMethods
                     // invoke
                     ifunctionreturnC035_0201 = display_message(contextC035_0201
                       , "\r\n        Reading actual mode....\r\n        "
-                      , _20_
-                      , _20_comm_status
+                      , promptIds
+                      , promptMembers
                       , 0
                       );
                     
@@ -837,8 +837,8 @@ namespace DeviceDriver.DDMethods
                       // invoke
                       ifunctionreturnC035_0201 = display_message(contextC035_0201
                         , "\r\n        Sending auto mode to device...\r\n        "
-                        , _20_
-                        , _20_comm_status
+                        , promptIds
+                        , promptMembers
                         , 0
                         );
                       
@@ -883,8 +883,8 @@ namespace DeviceDriver.DDMethods
                         ifunctionreturnC035_0201 = delayfor(contextC035_0201
                           , (int)((uint)1)
                           , "Checking device...\r\n        "
-                          , _20_
-                          , _20_comm_status
+                          , promptIds
+                          , promptMembers
                           , 0
                           );
                         
@@ -900,8 +900,8 @@ namespace DeviceDriver.DDMethods
                         // invoke
                         ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                           , "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort...."
-                          , _20_
-                          , _20_comm_status
+                          , promptIds
+                          , promptMembers
                           , 0
                           );
                         
@@ -916,8 +916,8 @@ namespace DeviceDriver.DDMethods
                         // invoke
                         ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                           , "Completed:\r\n        Block is set to auto mode.\r\n        "
-                          , _20_
-                          , _20_comm_status
+                          , promptIds
+                          , promptMembers
                           , 0
                           );
                         
@@ -931,8 +931,8 @@ namespace DeviceDriver.DDMethods
                       // invoke
                       ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                         , "Completed:\r\n        Block was already in auto mode.\r\n        "
-                        , _20_
-                        , _20_comm_status
+                        , promptIds
+                        , promptMembers
                         , 0
                         );
                     }
@@ -950,8 +950,8 @@ namespace DeviceDriver.DDMethods
               // invoke
               ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                 , "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        "
-                , _20_
-                , _20_comm_status
+                , promptIds
+                , promptMembers
                 , 0
                 );
               
@@ -973,8 +973,8 @@ namespace DeviceDriver.DDMethods
           // invoke
           ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
             , "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        "
-            , _20_
-            , _20_comm_status
+            , promptIds
+            , promptMembers
             , 0
             );
           
@@ -987,8 +987,8 @@ namespace DeviceDriver.DDMethods
             // invoke
             ifunctionreturnC035_0201 = select_from_menu(contextC035_0201
               , "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        "
-              , _20_
-              , _20_comm_status
+              , promptIds
+              , promptMembers
               , 0
               , "Yes;No"
               , ref varC035_0201
@@ -1003,8 +1003,8 @@ namespace DeviceDriver.DDMethods
                 // invoke
                 ifunctionreturnC035_0201 = display_message(contextC035_0201
                   , "\r\n        Reading actual mode....\r\n        "
-                  , _20_
-                  , _20_comm_status
+                  , promptIds
+                  , promptMembers
                   , 0
                   );
                 
@@ -1042,8 +1042,8 @@ namespace DeviceDriver.DDMethods
                   // invoke
                   ifunctionreturnC035_0201 = display_message(contextC035_0201
                     , "\r\n        Sending auto mode to device...\r\n        "
-                    , _20_
-                    , _20_comm_status
+                    , promptIds
+                    , promptMembers
                     , 0
                     );
                   
@@ -1087,8 +1087,8 @@ namespace DeviceDriver.DDMethods
                     ifunctionreturnC035_0201 = delayfor(contextC035_0201
                       , (int)((uint)1)
                       , "Checking device...\r\n        "
-                      , _20_
-                      , _20_comm_status
+                      , promptIds
+                      , promptMembers
                       , 0
                       );
                     
@@ -1104,8 +1104,8 @@ namespace DeviceDriver.DDMethods
                     // invoke
                     ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                       , "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort...."
-                      , _20_
-                      , _20_comm_status
+                      , promptIds
+                      , promptMembers
                       , 0
                       );
                     
@@ -1120,8 +1120,8 @@ namespace DeviceDriver.DDMethods
                     // invoke
                     ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                       , "Completed:\r\n        Block is set to auto mode.\r\n        "
-                      , _20_
-                      , _20_comm_status
+                      , promptIds
+                      , promptMembers
                       , 0
                       );
                     
@@ -1135,8 +1135,8 @@ namespace DeviceDriver.DDMethods
                   // invoke
                   ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
                     , "Completed:\r\n        Block was already in auto mode.\r\n        "
-                    , _20_
-                    , _20_comm_status
+                    , promptIds
+                    , promptMembers
                     , 0
                     );
                 }

@@ -28,8 +28,8 @@ namespace DeviceDriver.DDMethods
                 byte varCancel = new byte();
                 // Single-element arrays are used because the builtins take id lists. Only element
                 // 0 is ever used.
-                uint[] xf_msgNumber = new uint[1];
-                uint[] xf_ackNumber = new uint[1];
+                uint[] promptIds = new uint[1];
+                uint[] promptMembers = new uint[1];
                 ushort[] hxp_sw0 = { 0 };
                 uint hxq_action_curr_actual = 0;
                 uint hxq_action_curr_mode = 0;
@@ -43,8 +43,8 @@ namespace DeviceDriver.DDMethods
                 float poly_copper_B = 0.0F;
                 float poly_copper_C = 0.0F;
 
-                xf_msgNumber[0] = 0;
-                xf_ackNumber[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
 
                 /* if in target repeat again in and set a flag -> old mode will set back therefore */
                 byte changedActualMode = 0;
@@ -56,7 +56,7 @@ namespace DeviceDriver.DDMethods
                 // the end.
                 byte errorHappened = 0;
 
-                temp = get_acknowledgement(dd_ctx, "Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Copper\" sensor type.\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+                temp = get_acknowledgement(dd_ctx, "Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Copper\" sensor type.\r\n        ", promptIds, promptMembers, 0);
                 // Every builtin in this method returns 0 on success. Any other result goes to
                 // method_abort with the same message.
                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
@@ -72,13 +72,13 @@ namespace DeviceDriver.DDMethods
                 // 128 is the same value this method later writes to TARGET and waits for in
                 // ACTUAL. Any other value leads to the out-of-service prompt.
                 if (block_mode_actual[0] != 128) {
-                    temp = select_from_menu(dd_ctx, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", xf_msgNumber, xf_ackNumber, 0, "Yes;No", ref varCancel);
+                    temp = select_from_menu(dd_ctx, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref varCancel);
                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                     switch (varCancel) {
                         // Menu answers are 1-based in the order of the choice string, so 1 is
                         // "Yes" and 2 is "No".
                         case (byte)1:
-                            temp = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+                            temp = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                             if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                             tmpXfUsedLids[0] = __ddc__item_id(199);
                             tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -97,7 +97,7 @@ namespace DeviceDriver.DDMethods
                                 // whether the block followed.
                                 temp = put_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], 128);
                                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-                                temp = display_message(dd_ctx, "Sending OOS mode to device...\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+                                temp = display_message(dd_ctx, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                                 temp = send_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0]);
                                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
@@ -116,20 +116,20 @@ namespace DeviceDriver.DDMethods
                                     temp =  get_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], ref hxq_action_curr_mode);
                                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                                     hxq_action_curr_mode = (uint)(hxq_action_curr_mode & 255);
-                                    temp = delayfor(dd_ctx, 1, "Checking device...\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+                                    temp = delayfor(dd_ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                                     hxq_action_curr_actual = hxq_action_curr_mode;
                                 } while (!(hxq_action_curr_actual == 128 || (int)(repeatCount) >= 15)); // while
                                 if ((int)(repeatCount) == 15) {
-                                    temp = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", xf_msgNumber, xf_ackNumber, 0);
+                                    temp = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                                     errorHappened = (byte)1;
                                 }
                                 else {
-                                    temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+                                    temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0);
                                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                                 }
-                            } else temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in out of service mode.\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+                            } else temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0);
                         // The flag is set whenever the user agreed to out of service. This holds
                         // even if the block turned out to be in that mode already or the polling
                         // gave up. Both later sections use it to decide whether to offer the
@@ -154,7 +154,7 @@ namespace DeviceDriver.DDMethods
                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                     
                     if (hxp_sw0[0] != 65533) {
-                        temp = select_from_menu(dd_ctx, "The selected sensor type is not \"RTD- Polynomial Copper\". Do you want to set the sensor type to \"RTD- Polynomial Copper\".\r\n        Otherwise the wizard will abort.\r\n        ", xf_msgNumber, xf_ackNumber, (uint)0, "Yes;Abort wizard\r\n        ", ref varCancel);
+                        temp = select_from_menu(dd_ctx, "The selected sensor type is not \"RTD- Polynomial Copper\". Do you want to set the sensor type to \"RTD- Polynomial Copper\".\r\n        Otherwise the wizard will abort.\r\n        ", promptIds, promptMembers, (uint)0, "Yes;Abort wizard\r\n        ", ref varCancel);
                         if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 
 
@@ -225,33 +225,33 @@ namespace DeviceDriver.DDMethods
                     // R0 is asked again until it lies in 40.0 to 1050.0 inclusive. For example,
                     // 39.9 is rejected and 40.0 is accepted. The name string identifies the local
                     // variable that edit_local_value edits.
-                    temp = edit_local_value(dd_ctx, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", xf_msgNumber, xf_msgNumber, (uint)0, "poly_copper_R0", ref poly_copper_R0);
+                    temp = edit_local_value(dd_ctx, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, (uint)0, "poly_copper_R0", ref poly_copper_R0);
                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                     if (poly_copper_R0 < (float)40.0 || poly_copper_R0 > (float)1050.0) {
-                        temp = get_acknowledgement(dd_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+                        temp = get_acknowledgement(dd_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                         if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                     }// if
                 } while (poly_copper_R0 < (float)40.0 || poly_copper_R0 > (float)1050.0);  // while
                 
                 // Enter A
-                temp = edit_local_value(dd_ctx, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", xf_msgNumber, xf_msgNumber, (uint)0, "poly_copper_A", ref poly_copper_A);
+                temp = edit_local_value(dd_ctx, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, (uint)0, "poly_copper_A", ref poly_copper_A);
                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                 
                 // Enter B:
                 do{
                     // B is asked again only while it equals exactly 0. A tiny value such as 1E-30
                     // passes.
-                    temp = edit_local_value(dd_ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", xf_msgNumber, xf_msgNumber, (uint)0, "poly_copper_B", ref poly_copper_B);
+                    temp = edit_local_value(dd_ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, (uint)0, "poly_copper_B", ref poly_copper_B);
                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                     if (poly_copper_B == 0)
                     {
-                        temp = get_acknowledgement(dd_ctx, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+                        temp = get_acknowledgement(dd_ctx, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
                         if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                     } // if
                 } while(poly_copper_B == 0); // while
                 
                 // Enter C:
-                temp = edit_local_value(dd_ctx, "\r\n        Enter coefficient C:\r\n        ", xf_msgNumber, xf_msgNumber, (uint)0, "poly_copper_C", ref poly_copper_C);
+                temp = edit_local_value(dd_ctx, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, (uint)0, "poly_copper_C", ref poly_copper_C);
                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                 
                 
@@ -260,11 +260,11 @@ namespace DeviceDriver.DDMethods
                 if (errorHappened == 0) { 
                     // Minimum and maximum are taken as entered. Nothing here compares one with the
                     // other.
-                    temp = edit_local_value(dd_ctx, "\r\n        Enter measurement range minimum value:\r\n        ", xf_msgNumber, xf_msgNumber, (uint)0, "meas_range_minimum", ref min_value);
+                    temp = edit_local_value(dd_ctx, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, (uint)0, "meas_range_minimum", ref min_value);
                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 
                     // Enter Max Value:                
-                    temp = edit_local_value(dd_ctx, "\r\n        Enter measurement range maximum value:\r\n        ", xf_msgNumber, xf_msgNumber, (uint)0, "meas_range_maximum", ref max_value);
+                    temp = edit_local_value(dd_ctx, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, (uint)0, "meas_range_maximum", ref max_value);
                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 
 				    // The summary lists the maximum before the minimum, the same order in which
@@ -309,7 +309,7 @@ namespace DeviceDriver.DDMethods
 							temp = send_all_values(dd_ctx);
 							if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR 
 							
-							temp = display_message(dd_ctx, "All data has been sent to the device.", xf_msgNumber, xf_ackNumber, 0);
+							temp = display_message(dd_ctx, "All data has been sent to the device.", promptIds, promptMembers, 0);
 							break;
 						case 2 :
 							errorHappened = (byte)1;
@@ -321,12 +321,12 @@ namespace DeviceDriver.DDMethods
                         if (changedActualMode != 0) {             
                             // The mode read at the start is not kept. Whatever that mode was, this
                             // path only ever requests 8.
-                            temp =  select_from_menu(dd_ctx, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", xf_msgNumber, xf_ackNumber, 0, "Yes;No", ref varCancel);
+                            temp =  select_from_menu(dd_ctx, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref varCancel);
                             if(temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 
                             switch( (varCancel) ) {
 							    case 1:
-								    temp = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", xf_msgNumber, xf_ackNumber, (uint)0);
+								    temp = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, (uint)0);
 								    if (temp != 0) 
 									    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 								    tmpXfUsedLids[0] = __ddc__item_id(199);
@@ -348,7 +348,7 @@ namespace DeviceDriver.DDMethods
 									    if (temp != 0) 
 										    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 									    
-									    temp = display_message(dd_ctx, "\r\n        Sending auto mode to device...\r\n        ", xf_msgNumber, xf_ackNumber, (uint)0);
+									    temp = display_message(dd_ctx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, (uint)0);
 									    if (temp != 0) 
 										    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 									    temp = send_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0]);
@@ -369,23 +369,23 @@ namespace DeviceDriver.DDMethods
 										    if (temp != 0) 
 											    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 										    hxq_action_curr_mode = (uint)(hxq_action_curr_mode & (int)255);
-										    temp = delayfor(dd_ctx, 1, "Checking device...\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+										    temp = delayfor(dd_ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 										    if (temp != 0) 
 											    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 										    hxq_action_curr_actual = hxq_action_curr_mode;
 									    } while( !(hxq_action_curr_actual == 8 || repeatCount >= (byte)(15)) ); // while
 									    if ((int)(repeatCount) == 15) {
-										    temp = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", xf_msgNumber, xf_ackNumber, 0);
+										    temp = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 										    if (temp != 0) 
 											    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 										    errorHappened = 1;
 									    }
 									    else {
-										    temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+										    temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
 										    if (temp != 0) 
 											    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 									    } // if
-								    } else temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+								    } else temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
 								    break;
 							    case 2 :
 								    break;
@@ -393,7 +393,7 @@ namespace DeviceDriver.DDMethods
                         } // if
 						
                         // Method was executed successfully
-                        temp = get_acknowledgement(dd_ctx, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+                        temp = get_acknowledgement(dd_ctx, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                         if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                     } // if
                 } // if
@@ -406,16 +406,16 @@ namespace DeviceDriver.DDMethods
                     // exits.
                     discard_on_exit(dd_ctx);
                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-					temp = get_acknowledgement(dd_ctx, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", xf_msgNumber, xf_ackNumber, (uint)0);
+					temp = get_acknowledgement(dd_ctx, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, (uint)0);
 					if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 					// Reset mode to auto mode if needed
 					if (changedActualMode != 0) {
-						 temp =  select_from_menu(dd_ctx, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", xf_msgNumber, xf_ackNumber, 0, "Yes;No", ref varCancel);
+						 temp =  select_from_menu(dd_ctx, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref varCancel);
 						if(temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 
 						switch( (varCancel) ) {
 							case 1:
-								temp = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", xf_msgNumber, xf_ackNumber, (uint)0);
+								temp = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, (uint)0);
 								if (temp != 0) 
 									method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 								tmpXfUsedLids[0] = __ddc__item_id(199);
@@ -433,7 +433,7 @@ namespace DeviceDriver.DDMethods
 									if (temp != 0) 
 										method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 									
-									temp = display_message(dd_ctx, "\r\n        Sending auto mode to device...\r\n        ", xf_msgNumber, xf_ackNumber, (uint)0);
+									temp = display_message(dd_ctx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, (uint)0);
 									if (temp != 0) 
 										method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 									temp = send_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0]);
@@ -451,13 +451,13 @@ namespace DeviceDriver.DDMethods
 										if (temp != 0) 
 											method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 										hxq_action_curr_mode = (uint)(hxq_action_curr_mode & (int)255);
-										temp = delayfor(dd_ctx, 1, "Checking device...\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+										temp = delayfor(dd_ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 										if (temp != 0) 
 											method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 										hxq_action_curr_actual = hxq_action_curr_mode;
 									} while( !(hxq_action_curr_actual == 8 || repeatCount >= (byte)(15)) ); // while
 									if ((int)(repeatCount) == 15) {
-										temp = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", xf_msgNumber, xf_ackNumber, 0);
+										temp = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 										if (temp != 0) 
 											method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 										// Setting the flag here has no further effect, because
@@ -465,11 +465,11 @@ namespace DeviceDriver.DDMethods
 										errorHappened = 1;
 									}
 									else {
-										temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+										temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
 										if (temp != 0) 
 											method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 									} // if
-								} else temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", xf_msgNumber, xf_ackNumber, 0);
+								} else temp = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
 								break;
 							case 2 :
 								errorHappened = (byte)1;

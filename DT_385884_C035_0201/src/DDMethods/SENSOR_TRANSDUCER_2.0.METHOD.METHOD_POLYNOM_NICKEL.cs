@@ -68,8 +68,8 @@ namespace DeviceDriver
                     // 128 at start, no prompt appears and no return to auto is offered later.
                     byte bSetBackToAuto = 0;
                     UInt32 bin = 0;
-                    UInt32[] block_instantiated_on_start_1 = new UInt32[1] {0};
-                    UInt32[] menu_bits_1 = new UInt32[1] {0};
+                    UInt32[] promptIds = new UInt32[1] {0};
+                    UInt32[] promptMembers = new UInt32[1] {0};
                     // One-element scratch pair reused for every item: the item id in [0] of the
                     // first, the member id in [0] of the second. Each access sets both right
                     // before the call.
@@ -91,13 +91,13 @@ namespace DeviceDriver
                     float meas_range_maximum = 0;
                     float meas_range_minimum = 0;
 
-                    block_instantiated_on_start_1[0] =0;
-                    menu_bits_1[0] =0;
+                    promptIds[0] =0;
+                    promptMembers[0] =0;
                     bSetBackToAuto = 0;
                     bExitWizard = 0;
                     poly_nickel_B = 0;
                     poly_nickel_R0 = 0;
-                    zret = get_acknowledgement(ctxt,"Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Nickel\" sensor type.\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                    zret = get_acknowledgement(ctxt,"Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Nickel\" sensor type.\r\n        ", promptIds, promptMembers, 0);
                     if (zret != 0)
                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
@@ -112,7 +112,7 @@ namespace DeviceDriver
                     // for in ACTUAL. Any other reading prompts the user.
                     if(actual != 128)
                     {
-                        zret = select_from_menu(ctxt,"During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0, "Yes;No", ref actual);
+                        zret = select_from_menu(ctxt,"During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                         if (zret != 0)
                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // Menu choices are 1-based in the order of the option string: for
@@ -120,7 +120,7 @@ namespace DeviceDriver
                         switch(actual)
                         {
                             case 1:
-                                zret = display_message(ctxt,"\r\n        Reading actual mode....\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                zret = display_message(ctxt,"\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                 if (zret != 0)
                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 // The mode is read again after the prompt, so the decision uses
@@ -143,7 +143,7 @@ namespace DeviceDriver
                                     zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt32)128);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    zret = display_message(ctxt,"Sending OOS mode to device...\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                    zret = display_message(ctxt,"Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     zret = send_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0]);
@@ -169,7 +169,7 @@ namespace DeviceDriver
                                         // Only the low 8 bits of the mode are compared against
                                         // 128.
                                         actual_mode_used_member_flags_value = (UInt32)(actual_mode_used_member_flags_value & 0xff);
-                                        zret = delayfor(ctxt,1,"Checking device...\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                        zret = delayfor(ctxt,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
                                         if (zret != 0)
                                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -179,20 +179,20 @@ namespace DeviceDriver
                                     // configuration.
                                     if(nWaitLoop == 15)
                                     {
-                                        zret = get_acknowledgement(ctxt,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", block_instantiated_on_start_1, menu_bits_1, 0);
+                                        zret = get_acknowledgement(ctxt,"Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                         if (zret != 0)
                                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         bExitWizard = (byte)(1);
                                     }
                                     else
                                     {
-                                        zret = get_acknowledgement(ctxt,"Completed:\r\n        Block is set to out of service mode.\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                        zret = get_acknowledgement(ctxt,"Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0);
                                         if (zret != 0)
                                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                                 else
-                                    zret = get_acknowledgement(ctxt,"Completed:\r\n        Block was already in out of service mode.\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                    zret = get_acknowledgement(ctxt,"Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0);
                                 // Set for every Yes at the OOS prompt, whether the block was
                                 // switched here or already read OOS at the re-read.
                                 bSetBackToAuto = (byte)(1);
@@ -215,7 +215,7 @@ namespace DeviceDriver
                         // for "RTD- Polynomial Nickel". Any other value prompts to change it.
                         if(index_primary_value_unit_code != 65532)
                         {
-                            zret = select_from_menu(ctxt,"The selected sensor type is not \"RTD- Polynomial Nickel\". Do you want to set the sensor type to \"RTD- Polynomial Nickel\".\r\n        Otherwise the wizard will abort.\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0, "Yes;Abort wizard\r\n        ", ref actual);
+                            zret = select_from_menu(ctxt,"The selected sensor type is not \"RTD- Polynomial Nickel\". Do you want to set the sensor type to \"RTD- Polynomial Nickel\".\r\n        Otherwise the wizard will abort.\r\n        ", promptIds, promptMembers, 0, "Yes;Abort wizard\r\n        ", ref actual);
                             if (zret != 0)
                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             switch(actual)
@@ -286,12 +286,12 @@ namespace DeviceDriver
                         // accepted, 39.99 and 1050.01 bring the error and a new prompt.
                         do
                         {
-                            zret = edit_local_value(ctxt,"\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", block_instantiated_on_start_1, block_instantiated_on_start_1, 0, "poly_nickel_R0", ref poly_nickel_R0);
+                            zret = edit_local_value(ctxt,"\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "poly_nickel_R0", ref poly_nickel_R0);
                             if (zret != 0)
                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             if((poly_nickel_R0 < 40) || (poly_nickel_R0 > 1050))
                             {
-                                zret = get_acknowledgement(ctxt,"\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                zret = get_acknowledgement(ctxt,"\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                                 if (zret != 0)
                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -299,26 +299,26 @@ namespace DeviceDriver
                         while((poly_nickel_R0 < 40) || (poly_nickel_R0 > 1050));
                         // A is stored exactly as entered, with no range check. The prompt points
                         // out that scientific notation is accepted.
-                        zret = edit_local_value(ctxt,"\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", block_instantiated_on_start_1, block_instantiated_on_start_1, 0, "poly_nickel_A", ref poly_nickel_A);
+                        zret = edit_local_value(ctxt,"\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_nickel_A", ref poly_nickel_A);
                         if (zret != 0)
                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // Repeats while B is exactly zero. The float comparison accepts any
                         // nonzero value, however small, e.g. 1E-30.
                         do
                         {
-                            zret = edit_local_value(ctxt,"\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", block_instantiated_on_start_1, block_instantiated_on_start_1, 0, "poly_nickel_B", ref poly_nickel_B);
+                            zret = edit_local_value(ctxt,"\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_nickel_B", ref poly_nickel_B);
                             if (zret != 0)
                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             if(poly_nickel_B == 0)
                             {
-                                zret = get_acknowledgement(ctxt,"\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                zret = get_acknowledgement(ctxt,"\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
                                 if (zret != 0)
                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }
                         while(poly_nickel_B == 0);
                         // C is stored exactly as entered, with no range check.
-                        zret = edit_local_value(ctxt,"\r\n        Enter coefficient C:\r\n        ", block_instantiated_on_start_1, block_instantiated_on_start_1, 0, "poly_nickel_C", ref poly_nickel_C);
+                        zret = edit_local_value(ctxt,"\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_nickel_C", ref poly_nickel_C);
                         if (zret != 0)
                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -326,10 +326,10 @@ namespace DeviceDriver
                         {
                             // Minimum is asked before maximum, but the summary and the writes
                             // below handle maximum first.
-                            zret = edit_local_value(ctxt,"\r\n        Enter measurement range minimum value:\r\n        ", block_instantiated_on_start_1, block_instantiated_on_start_1, 0, "meas_range_minimum", ref meas_range_minimum);
+                            zret = edit_local_value(ctxt,"\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref meas_range_minimum);
                             if (zret != 0)
                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                            zret = edit_local_value(ctxt,"\r\n        Enter measurement range maximum value:\r\n        ", block_instantiated_on_start_1, block_instantiated_on_start_1, 0, "meas_range_maximum", ref meas_range_maximum);
+                            zret = edit_local_value(ctxt,"\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref meas_range_maximum);
                             if (zret != 0)
                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             // The summary shows the values held locally. Nothing from R0 onward
@@ -378,7 +378,7 @@ namespace DeviceDriver
                                     zret = send_all_values(ctxt);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    zret = display_message(ctxt,"All data has been sent to the device.", block_instantiated_on_start_1, menu_bits_1, 0);
+                                    zret = display_message(ctxt,"All data has been sent to the device.", promptIds, promptMembers, 0);
                                     break;
                                 case 2:
                                     // A No at the confirmation sets the exit flag. The
@@ -393,13 +393,13 @@ namespace DeviceDriver
                                 // to OOS, or confirmed it OOS, at the start.
                                 if(bSetBackToAuto != 0)
                                 {
-                                    zret = select_from_menu(ctxt,"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0, "Yes;No", ref actual);
+                                    zret = select_from_menu(ctxt,"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     switch(actual)
                                     {
                                         case 1:
-                                            zret = display_message(ctxt,"\r\n        Reading actual mode....\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                            zret = display_message(ctxt,"\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                             if (zret != 0)
                                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
@@ -419,7 +419,7 @@ namespace DeviceDriver
                                                 zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt32)8);
                                                 if (zret != 0)
                                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                                zret = display_message(ctxt,"\r\n        Sending auto mode to device...\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                                zret = display_message(ctxt,"\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                                                 if (zret != 0)
                                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 // Transmits only the TARGET member staged just
@@ -446,7 +446,7 @@ namespace DeviceDriver
                                                     if (zret != 0)
                                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                     actual_mode_used_member_flags_value = (UInt32)(actual_mode_used_member_flags_value & 0xff);
-                                                    zret = delayfor(ctxt,1,"Checking device...\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                                    zret = delayfor(ctxt,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
                                                     if (zret != 0)
                                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 }
@@ -455,20 +455,20 @@ namespace DeviceDriver
                                                 // here also makes the abort block near the end run.
                                                 if(nWaitLoop == 15)
                                                 {
-                                                    zret = get_acknowledgement(ctxt,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", block_instantiated_on_start_1, menu_bits_1, 0);
+                                                    zret = get_acknowledgement(ctxt,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                                     if (zret != 0)
                                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                     bExitWizard = (byte)(1);
                                                 }
                                                 else
                                                 {
-                                                    zret = get_acknowledgement(ctxt,"Completed:\r\n        Block is set to auto mode.\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                                    zret = get_acknowledgement(ctxt,"Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
                                                     if (zret != 0)
                                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 }
                                             }
                                             else
-                                                zret = get_acknowledgement(ctxt,"Completed:\r\n        Block was already in auto mode.\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                                zret = get_acknowledgement(ctxt,"Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
                                             break;
                                         case 2:
                                             break;
@@ -476,7 +476,7 @@ namespace DeviceDriver
                                 }
                                 // Shown whenever the data step did not set the exit flag, after
                                 // the return-to-auto step has finished.
-                                zret = get_acknowledgement(ctxt,"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                zret = get_acknowledgement(ctxt,"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                                 if (zret != 0)
                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -491,20 +491,20 @@ namespace DeviceDriver
                         discard_on_exit(ctxt);
                         if (zret != 0)
                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        zret = get_acknowledgement(ctxt,"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                        zret = get_acknowledgement(ctxt,"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                         if (zret != 0)
                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // Offers auto again on the abort path, so a block this run moved to OOS
                         // can still be returned to auto after a cancel.
                         if(bSetBackToAuto != 0)
                         {
-                            zret = select_from_menu(ctxt,"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0, "Yes;No", ref actual);
+                            zret = select_from_menu(ctxt,"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                             if (zret != 0)
                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             switch(actual)
                             {
                                 case 1:
-                                    zret = display_message(ctxt,"\r\n        Reading actual mode....\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                    zret = display_message(ctxt,"\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
@@ -526,7 +526,7 @@ namespace DeviceDriver
                                         zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt32)8);
                                         if (zret != 0)
                                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        zret = display_message(ctxt,"\r\n        Sending auto mode to device...\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                        zret = display_message(ctxt,"\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                                         if (zret != 0)
                                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         zret = send_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0]);
@@ -547,7 +547,7 @@ namespace DeviceDriver
                                             if (zret != 0)
                                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             actual_mode_used_member_flags_value = (UInt32)(actual_mode_used_member_flags_value & 0xff);
-                                            zret = delayfor(ctxt,1,"Checking device...\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                            zret = delayfor(ctxt,1,"Checking device...\r\n        ", promptIds, promptMembers, 0);
                                             if (zret != 0)
                                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
@@ -556,20 +556,20 @@ namespace DeviceDriver
                                         // the last step of the method.
                                         if(nWaitLoop == 15)
                                         {
-                                            zret = get_acknowledgement(ctxt,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", block_instantiated_on_start_1, menu_bits_1, 0);
+                                            zret = get_acknowledgement(ctxt,"Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                             if (zret != 0)
                                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             bExitWizard = (byte)(1);
                                         }
                                         else
                                         {
-                                            zret = get_acknowledgement(ctxt,"Completed:\r\n        Block is set to auto mode.\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                            zret = get_acknowledgement(ctxt,"Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
                                             if (zret != 0)
                                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                     }
                                     else
-                                        zret = get_acknowledgement(ctxt,"Completed:\r\n        Block was already in auto mode.\r\n        ", block_instantiated_on_start_1, menu_bits_1, 0);
+                                        zret = get_acknowledgement(ctxt,"Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
                                     break;
                                 case 2:
                                     bExitWizard = (byte)(1);

@@ -48,16 +48,16 @@ namespace DeviceDriver.DDMethods
         	    byte WasAbortionFlag = 0;
         	    UInt16 check_count = 0;
         	    byte old_mode = 0;
-        	    // The builtins take arrays, so single-element arrays are used. The abortion arrays
+        	    // The builtins take arrays, so single-element arrays are used. The prompt arrays
         	    // stay zero and are passed unchanged to every prompt.
-        	    UInt32[] abortion_value = new uint[1];
-        	    UInt32[] abortion_mask = new uint[1];
+        	    UInt32[] promptIds = new uint[1];
+        	    UInt32[] promptMembers = new uint[1];
         	    UInt32[] used_ids = new uint[1];
         	    UInt32[] used_member_ids = new uint[1];
         	    UInt32 temp_value = 0;
 
-        		abortion_value[0] = 0;
-        		abortion_mask[0] = 0;
+        		promptIds[0] = 0;
+        		promptMembers[0] = 0;
         		old_mode = 0;
         		WasAbortionFlag = 0;
         		used_ids[0] = __ddc__item_id(199);
@@ -73,13 +73,13 @@ namespace DeviceDriver.DDMethods
         		// A block whose ACTUAL mode already reads 128 skips the out-of-service prompt.
         		// old_mode then stays 0, so no return-to-auto prompt is offered at the end.
         		if (UserChoice != 128) {
-        			Result = select_from_menu(mc, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", abortion_value, abortion_mask, (UInt32)0, "Yes;No", ref UserChoice);
+        			Result = select_from_menu(mc, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", promptIds, promptMembers, (UInt32)0, "Yes;No", ref UserChoice);
         			if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         			// The menu items "Yes;No" map to 1 and 2. The switch has no default, so any
         			// other value leaves WasAbortionFlag at 0.
         			switch ((int)UserChoice) {
         				case 1: 
-        					Result = display_message(mc, "\r\n        Reading actual mode....\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        					Result = display_message(mc, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, (UInt32)0);
         					if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         					used_ids[0] = __ddc__item_id(199);
         					used_member_ids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL); 
@@ -95,7 +95,7 @@ namespace DeviceDriver.DDMethods
         						used_member_ids[0] = __ddc__member_id(eUsedMemberIds.TARGET); 
         						Result = put_unsigned_value(mc, used_ids[0], used_member_ids[0], 128);
         						if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-        						Result = display_message(mc, "Sending OOS mode to device...\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        						Result = display_message(mc, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, (UInt32)0);
         						if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         						// put_unsigned_value only stages the new TARGET value; send_value
         						// is the step that transmits it. Dropping it would make the poll
@@ -115,18 +115,18 @@ namespace DeviceDriver.DDMethods
         							Result = get_unsigned_value(mc, used_ids[0], used_member_ids[0], ref temp_value);
         							if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         							temp_value = 0xFF & temp_value;
-        							Result = delayfor(mc, (UInt32)1, "Checking device...\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        							Result = delayfor(mc, (UInt32)1, "Checking device...\r\n        ", promptIds, promptMembers, (UInt32)0);
         							if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         						} while (! (temp_value == 128) && check_count < 15);
         						if (check_count == 15) {
-        							Result = get_acknowledgement(mc, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", abortion_value, abortion_mask, (UInt32)0);
+        							Result = get_acknowledgement(mc, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, (UInt32)0);
         							if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         							WasAbortionFlag = 1;
         						} else {
-        							Result = get_acknowledgement(mc, "Completed:\r\n        Block is set to out of service mode.\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        							Result = get_acknowledgement(mc, "Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, (UInt32)0);
         							if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         						}
-        					} else Result = get_acknowledgement(mc, "Completed:\r\n        Block was already in out of service mode.\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        					} else Result = get_acknowledgement(mc, "Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, (UInt32)0);
         					// old_mode is set whenever the operator chose Yes here, including when
         					// the block was already out of service and when the switch timed out.
         					// Later it alone decides whether the return-to-auto prompt appears.
@@ -140,7 +140,7 @@ namespace DeviceDriver.DDMethods
         		// WasAbortionFlag is 0 here only if the out-of-service step was skipped or
         		// succeeded. The restore prompt is never shown after a decline or a timeout.
         		if (WasAbortionFlag == 0) {
-        			Result = select_from_menu(mc, "This method will restore the factory trim settings.\r\n        ", abortion_value, abortion_mask, (UInt32)0, "Yes;No", ref UserChoice);
+        			Result = select_from_menu(mc, "This method will restore the factory trim settings.\r\n        ", promptIds, promptMembers, (UInt32)0, "Yes;No", ref UserChoice);
         			if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         			switch ((int)UserChoice) {
         				case 1: 
@@ -161,16 +161,16 @@ namespace DeviceDriver.DDMethods
         			if (Result != 0) method_abort(mc,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
         			// The 10-unit wait gives the device time to apply the restore before the mode
         			// is changed back.
-        			Result = delayfor(mc, (UInt32)10, "\r\n        Restoring factory trim. Wait...\r\n        \r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        			Result = delayfor(mc, (UInt32)10, "\r\n        Restoring factory trim. Wait...\r\n        \r\n        ", promptIds, promptMembers, (UInt32)0);
         			if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         			// The trim is already written at this point. Declining auto mode or an
         			// auto-mode timeout only changes the final message, not the restore.
         			if (old_mode != 0) {
-        				Result = select_from_menu(mc, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", abortion_value, abortion_mask, (UInt32)0, "Yes;No", ref UserChoice);
+        				Result = select_from_menu(mc, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, (UInt32)0, "Yes;No", ref UserChoice);
         				if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         				switch ((int)UserChoice) {
         					case 1: 
-        						Result = display_message(mc, "\r\n        Reading actual mode....\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        						Result = display_message(mc, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, (UInt32)0);
         						if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         						used_ids[0] = __ddc__item_id(199);
         						used_member_ids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL); 
@@ -183,7 +183,7 @@ namespace DeviceDriver.DDMethods
         							used_member_ids[0] = __ddc__member_id(eUsedMemberIds.TARGET); 
         							Result = put_unsigned_value(mc, used_ids[0], used_member_ids[0], 8);
         							if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-        							Result = display_message(mc, "\r\n        Sending auto mode to device...\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        							Result = display_message(mc, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, (UInt32)0);
         							if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         							Result = send_value(mc, used_ids[0], used_member_ids[0]);
         							if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -197,18 +197,18 @@ namespace DeviceDriver.DDMethods
         								Result = get_unsigned_value(mc, used_ids[0], used_member_ids[0], ref temp_value);
         								if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         								temp_value = 0xFF & temp_value;
-        								Result = delayfor(mc, (UInt32)1, "Checking device...\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        								Result = delayfor(mc, (UInt32)1, "Checking device...\r\n        ", promptIds, promptMembers, (UInt32)0);
         								if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         							} while (! (temp_value == 8) && check_count < 15);
         							if (check_count == 15) {
-        								Result = get_acknowledgement(mc, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", abortion_value, abortion_mask, (UInt32)0);
+        								Result = get_acknowledgement(mc, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, (UInt32)0);
         								if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         								WasAbortionFlag = 1;
         							} else {
-        								Result = get_acknowledgement(mc, "Completed:\r\n        Block is set to auto mode.\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        								Result = get_acknowledgement(mc, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, (UInt32)0);
         								if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         							}
-        						} else Result = get_acknowledgement(mc, "Completed:\r\n        Block was already in auto mode.\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        						} else Result = get_acknowledgement(mc, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, (UInt32)0);
         						break;
         					case 2: 
         						WasAbortionFlag = 1;
@@ -216,7 +216,7 @@ namespace DeviceDriver.DDMethods
         				}
         			}
         			if (WasAbortionFlag == 0) {
-        				Result = get_acknowledgement(mc, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        				Result = get_acknowledgement(mc, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, (UInt32)0);
         				if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         			}
         			else
@@ -224,7 +224,7 @@ namespace DeviceDriver.DDMethods
         				// This branch is reached when the operator answered No to auto mode or
         				// when ACTUAL never reached 8 within 15 polls.
         				WasAbortionFlag = 0;
-        				Result = get_acknowledgement(mc, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        				Result = get_acknowledgement(mc, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, (UInt32)0);
         				if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         			}
         		}
@@ -234,17 +234,17 @@ namespace DeviceDriver.DDMethods
         			// every case item 710 was never sent.
         			discard_on_exit(mc);
         			if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-        			Result = get_acknowledgement(mc, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        			Result = get_acknowledgement(mc, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, (UInt32)0);
         			if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         			// old_mode is nonzero only if the out-of-service step ran, so the operator is
         			// offered auto mode even on the abort path.
         			if (old_mode != 0)
         			{
-        				Result = select_from_menu(mc, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", abortion_value, abortion_mask, (UInt32)0, "Yes;No", ref UserChoice);
+        				Result = select_from_menu(mc, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, (UInt32)0, "Yes;No", ref UserChoice);
         				if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         				switch ((int)UserChoice) {
         					case 1: 
-        						Result = display_message(mc, "\r\n        Reading actual mode....\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        						Result = display_message(mc, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, (UInt32)0);
         						if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         						used_ids[0] = __ddc__item_id(199);
         						used_member_ids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL); 
@@ -257,7 +257,7 @@ namespace DeviceDriver.DDMethods
         							used_member_ids[0] = __ddc__member_id(eUsedMemberIds.TARGET); 
         							Result = put_unsigned_value(mc, used_ids[0], used_member_ids[0], 8);
         							if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-        							Result = display_message(mc, "\r\n        Sending auto mode to device...\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        							Result = display_message(mc, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, (UInt32)0);
         							if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         							Result = send_value(mc, used_ids[0], used_member_ids[0]);
         							if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -271,18 +271,18 @@ namespace DeviceDriver.DDMethods
         								Result = get_unsigned_value(mc, used_ids[0], used_member_ids[0], ref temp_value);
         								if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         								temp_value = 0xFF & temp_value;
-        								Result = delayfor(mc, (UInt32)1, "Checking device...\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        								Result = delayfor(mc, (UInt32)1, "Checking device...\r\n        ", promptIds, promptMembers, (UInt32)0);
         								if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         							} while (! (temp_value == 8) && check_count < 15);
         							if (check_count == 15) {
-        								Result = get_acknowledgement(mc, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", abortion_value, abortion_mask, (UInt32)0);
+        								Result = get_acknowledgement(mc, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, (UInt32)0);
         								if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         								WasAbortionFlag = 1;
         							} else {
-        								Result = get_acknowledgement(mc, "Completed:\r\n        Block is set to auto mode.\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        								Result = get_acknowledgement(mc, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, (UInt32)0);
         								if (Result != 0) method_abort(mc, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         							}
-        						} else Result = get_acknowledgement(mc, "Completed:\r\n        Block was already in auto mode.\r\n        ", abortion_value, abortion_mask, (UInt32)0);
+        						} else Result = get_acknowledgement(mc, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, (UInt32)0);
         						break;
         					case 2: 
         						WasAbortionFlag = 1;

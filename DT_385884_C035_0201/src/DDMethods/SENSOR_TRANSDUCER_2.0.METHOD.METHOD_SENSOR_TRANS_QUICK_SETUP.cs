@@ -32,8 +32,8 @@ namespace DeviceDriver.DDMethods
                 short loop = 0;
                 byte wplock = 0;
 
-                uint[] response_code = {0};
-                uint[] trans_no = {0};
+                uint[] promptIds = {0};
+                uint[] promptMembers = {0};
 
                 uint[] lo00 = new uint[1];
                 uint[] lo01 = new uint[1];
@@ -91,8 +91,8 @@ namespace DeviceDriver.DDMethods
                 // sensor_unit_1 1001 is what the Celsius entry maps to. typ_of_sensor 128 is what
                 // the Pt100 IEC entry maps to. rtd_connection 3 is the 3-wire code. Millivolt and
                 // thermocouple selections never change rtd_connection, but it is still downloaded.
-                response_code[0] = 0;
-                trans_no[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
                 reset = 0;
                 retval = 0;
                 sensor_unit_1 = 1001;
@@ -121,7 +121,7 @@ namespace DeviceDriver.DDMethods
 
                 // The welcome text includes the wplock value read just above, so it must stay
                 // after that read.
-                status = get_acknowledgement(ctx, "Welcome to the setup wizard. This wizard will guide you through the configuration process of the sensor transducer block " + __ddc__ToString(wplock, "") + ".\r\n        ", response_code, trans_no, 0);
+                status = get_acknowledgement(ctx, "Welcome to the setup wizard. This wizard will guide you through the configuration process of the sensor transducer block " + __ddc__ToString(wplock, "") + ".\r\n        ", promptIds, promptMembers, 0);
                 if (status != 0)
                 {
                     method_abort(ctx, @"
@@ -160,7 +160,7 @@ namespace DeviceDriver.DDMethods
                     status = select_from_menu(ctx, @"During the wizard execution the block should be in out of service mode.
          Would you like to set the block to out of service mode (OOS)?
          Otherwise the wizard execution will be cancelled.
-        ", response_code, trans_no, 0, "Yes;No", ref act_blockmode);
+        ", promptIds, promptMembers, 0, "Yes;No", ref act_blockmode);
                     if (status != 0)
                     {
                         method_abort(ctx, @"
@@ -175,7 +175,7 @@ namespace DeviceDriver.DDMethods
                             //Auswahl OOS
                             status = display_message(ctx, @"
         Reading actual mode....
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -219,7 +219,7 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
                                 }
-                                status = display_message(ctx, "Sending OOS mode to device...\r\n        ", response_code, trans_no, 0);
+                                status = display_message(ctx, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -258,7 +258,7 @@ namespace DeviceDriver.DDMethods
         ");
                                     }
                                     item_id_array00 = item_id_array00 & 255;
-                                    status = delayfor(ctx, 1, "Checking device...\r\n        ", response_code, trans_no, 0);
+                                    status = delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -269,7 +269,7 @@ namespace DeviceDriver.DDMethods
                                 // if not in oos, then abort method
                                 if (loop == 15)
                                 {
-                                    status = get_acknowledgement(ctx, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", response_code, trans_no, 0);
+                                    status = get_acknowledgement(ctx, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -280,7 +280,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else
                                 {
-                                    status = get_acknowledgement(ctx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", response_code, trans_no, 0);
+                                    status = get_acknowledgement(ctx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -289,7 +289,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                 }
                             }
-                            else status = get_acknowledgement(ctx, "Completed:\r\n        Block was already in out of service mode.\r\n        ", response_code, trans_no, 0);
+                            else status = get_acknowledgement(ctx, "Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0);
                             // reset is set whether the switch was sent or the block was already
                             // OOS on the second read. It records that the wizard started with the
                             // block not in mode 128 and the user agreed to leave it. Only then is
@@ -557,7 +557,7 @@ namespace DeviceDriver.DDMethods
                             // variant. The sensor 2 variant does not offer 4-wire.
                             if ((rtd_connection == 4) && (retval == 0))
                             {
-                                status = get_acknowledgement(ctx, "\r\n        \r\n         CAUTION:\r\n        You have selected a 4-wire connection at sensor 1 terminals.\r\n        Please check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        \r\n        ", response_code, trans_no, 0);
+                                status = get_acknowledgement(ctx, "\r\n        \r\n         CAUTION:\r\n        You have selected a 4-wire connection at sensor 1 terminals.\r\n        Please check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        \r\n        ", promptIds, promptMembers, 0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -588,7 +588,7 @@ namespace DeviceDriver.DDMethods
                                     break;
                             }
                             //CAUTION
-                            status = get_acknowledgement(ctx, "\r\n        \r\n         CAUTION:\r\n        You have selected a RTD type as sensor 2.\r\n        Please check if there is no 4-wire connection used on sensor 1 terminals.\r\n        \r\n        ", response_code, trans_no, 0);
+                            status = get_acknowledgement(ctx, "\r\n        \r\n         CAUTION:\r\n        You have selected a RTD type as sensor 2.\r\n        Please check if there is no 4-wire connection used on sensor 1 terminals.\r\n        \r\n        ", promptIds, promptMembers, 0);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -602,7 +602,7 @@ namespace DeviceDriver.DDMethods
                         {
                             do
                             {
-                                status = edit_local_value(ctx, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", response_code, response_code, 0, "two_wire_comp", ref two_wire_compensation_loc);
+                                status = edit_local_value(ctx, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", promptIds, promptIds, 0, "two_wire_comp", ref two_wire_compensation_loc);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -618,7 +618,7 @@ namespace DeviceDriver.DDMethods
                                     status = get_acknowledgement(ctx, @"
         Error:
         Input out of valid range (Min: 0.00, Max: 30.00). Try again!
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -704,7 +704,7 @@ namespace DeviceDriver.DDMethods
                                 case 1:
                                     do
                                     {
-                                        status = edit_local_value(ctx, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", response_code, response_code, 0, "cal_van_dusen_R0", ref cal_van_dusen_R0);
+                                        status = edit_local_value(ctx, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref cal_van_dusen_R0);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
@@ -719,7 +719,7 @@ namespace DeviceDriver.DDMethods
                                             status = get_acknowledgement(ctx, @"
         Error:
         Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                             if (status != 0)
                                             {
                                                 method_abort(ctx, @"
@@ -730,7 +730,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     while ((cal_van_dusen_R0 < 40) || (cal_van_dusen_R0 > 1050));
 
-                                    status = edit_local_value(ctx, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", response_code, response_code, 0, "cal_van_dusen_A", ref cal_van_dusen_A);
+                                    status = edit_local_value(ctx, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_A", ref cal_van_dusen_A);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -739,7 +739,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     do
                                     {
-                                        status = edit_local_value(ctx, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", response_code, response_code, 0, "cal_van_dusen_B", ref cal_van_dusen_B);
+                                        status = edit_local_value(ctx, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_B", ref cal_van_dusen_B);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
@@ -753,7 +753,7 @@ namespace DeviceDriver.DDMethods
                                             status = get_acknowledgement(ctx, @"
         Error:
         Input invalid! Try again!
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                             if (status != 0)
                                             {
                                                 method_abort(ctx, @"
@@ -764,7 +764,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     while (cal_van_dusen_B == 0);
 
-                                    status = edit_local_value(ctx, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", response_code, response_code, 0, "cal_van_dusen_C", ref cal_van_dusen_C);
+                                    status = edit_local_value(ctx, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_C", ref cal_van_dusen_C);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -776,7 +776,7 @@ namespace DeviceDriver.DDMethods
                                 case 2: 	//Callendar Van Dusen: R0, Alpha, Delta, Beta
                                     do
                                     {
-                                        status = edit_local_value(ctx, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", response_code, response_code, 0, "cal_van_dusen_R0", ref cal_van_dusen_R0);
+                                        status = edit_local_value(ctx, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref cal_van_dusen_R0);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
@@ -788,7 +788,7 @@ namespace DeviceDriver.DDMethods
                                             status = get_acknowledgement(ctx, @"
         Error:
         Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                             if (status != 0)
                                             {
                                                 method_abort(ctx, @"
@@ -801,7 +801,7 @@ namespace DeviceDriver.DDMethods
 
                                     status = edit_local_value(ctx, @"Enter coefficient Alpha:
         (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)
-        ", response_code, response_code, 0, "flAlpha", ref loc_flAlpha);
+        ", promptIds, promptIds, 0, "flAlpha", ref loc_flAlpha);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -809,7 +809,7 @@ namespace DeviceDriver.DDMethods
         ");
                                     }
 
-                                    status = edit_local_value(ctx, "\r\n        Enter coefficient Delta:\r\n        ", response_code, response_code, 0, "flDelta", ref loc_flDelta);
+                                    status = edit_local_value(ctx, "\r\n        Enter coefficient Delta:\r\n        ", promptIds, promptIds, 0, "flDelta", ref loc_flDelta);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -819,7 +819,7 @@ namespace DeviceDriver.DDMethods
 
                                     do
                                     {
-                                        status = edit_local_value(ctx, "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ", response_code, response_code, 0, "flBeta", ref loc_flBeta);
+                                        status = edit_local_value(ctx, "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ", promptIds, promptIds, 0, "flBeta", ref loc_flBeta);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
@@ -830,7 +830,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                             status = get_acknowledgement(ctx, @"
         You entered an invalid value (you entered zero)
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                             if (status != 0)
                                             {
                                                 method_abort(ctx, @"
@@ -861,14 +861,14 @@ namespace DeviceDriver.DDMethods
 
                             if (retval == 0)
                             {
-                                status = edit_local_value(ctx, "\r\n        Enter measurement range minimum value:\r\n        ", response_code, response_code, 0, "meas_range_minimum", ref meas_range_minimum_value);
+                                status = edit_local_value(ctx, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref meas_range_minimum_value);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
                                 }
-                                status = edit_local_value(ctx, "\r\n        Enter measurement range maximum value:\r\n        ", response_code, response_code, 0, "meas_range_maximum", ref meas_range_maximum_temp);
+                                status = edit_local_value(ctx, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref meas_range_maximum_temp);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -878,7 +878,7 @@ namespace DeviceDriver.DDMethods
 
                                 // This only displays the entered or derived values. There is no
                                 // confirm step, and the writes follow at once.
-                                status = display_message(ctx, "\r\n        You have entered following Callendar- Van Dusen data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(cal_van_dusen_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(cal_van_dusen_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(cal_van_dusen_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(cal_van_dusen_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum_temp, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum_value, "") + "\r\n        ", response_code, trans_no, 0);
+                                status = display_message(ctx, "\r\n        You have entered following Callendar- Van Dusen data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(cal_van_dusen_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(cal_van_dusen_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(cal_van_dusen_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(cal_van_dusen_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum_temp, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum_value, "") + "\r\n        ", promptIds, promptMembers, 0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -949,7 +949,7 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
                                 }
-                                status = get_acknowledgement(ctx, "\r\n        All Callendar Van Dusen coefficients are set.\r\n        ", response_code, trans_no, 0);
+                                status = get_acknowledgement(ctx, "\r\n        All Callendar Van Dusen coefficients are set.\r\n        ", promptIds, promptMembers, 0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -963,7 +963,7 @@ namespace DeviceDriver.DDMethods
                             //"polynomial copper"
                             do
                             {
-                                status = edit_local_value(ctx, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", response_code, response_code, 0, "poly_copper_R0", ref loc_poly_copper_R0);
+                                status = edit_local_value(ctx, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "poly_copper_R0", ref loc_poly_copper_R0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -975,7 +975,7 @@ namespace DeviceDriver.DDMethods
                                     status = get_acknowledgement(ctx, @"
         Error:
         Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -986,7 +986,7 @@ namespace DeviceDriver.DDMethods
                             }
                             while ((loc_poly_copper_R0 < 40) || (loc_poly_copper_R0 > 1050));
 
-                            status = edit_local_value(ctx, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", response_code, response_code, 0, "poly_copper_A", ref loc_poly_copper_A);
+                            status = edit_local_value(ctx, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_copper_A", ref loc_poly_copper_A);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -995,7 +995,7 @@ namespace DeviceDriver.DDMethods
                             }
                             do
                             {
-                                status = edit_local_value(ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", response_code, response_code, 0, "poly_copper_B", ref loc_poly_copper_B);
+                                status = edit_local_value(ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_copper_B", ref loc_poly_copper_B);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -1007,7 +1007,7 @@ namespace DeviceDriver.DDMethods
                                     status = get_acknowledgement(ctx, @"
         Error:
         Input invalid! Try again!
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -1018,7 +1018,7 @@ namespace DeviceDriver.DDMethods
                             }
                             while (loc_poly_copper_B == 0);
 
-                            status = edit_local_value(ctx, "\r\n        Enter coefficient C:\r\n        ", response_code, response_code, 0, "poly_copper_C", ref loc_poly_copper_C);
+                            status = edit_local_value(ctx, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_copper_C", ref loc_poly_copper_C);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1027,14 +1027,14 @@ namespace DeviceDriver.DDMethods
                             }
 
 
-                            status = edit_local_value(ctx, "\r\n        Enter measurement range minimum value:\r\n        ", response_code, response_code, 0, "meas_range_minimum", ref meas_range_minimum_value);
+                            status = edit_local_value(ctx, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref meas_range_minimum_value);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
                             }
-                            status = edit_local_value(ctx, "\r\n        Enter measurement range maximum value:\r\n        ", response_code, response_code, 0, "meas_range_maximum", ref meas_range_maximum_temp);
+                            status = edit_local_value(ctx, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref meas_range_maximum_temp);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1042,7 +1042,7 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            status = display_message(ctx, "\r\n        You have entered following \"RTD- Polynom Copper\":\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(loc_poly_copper_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(loc_poly_copper_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(loc_poly_copper_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(loc_poly_copper_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum_temp, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum_value, "") + "\r\n        ", response_code, trans_no, 0);
+                            status = display_message(ctx, "\r\n        You have entered following \"RTD- Polynom Copper\":\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(loc_poly_copper_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(loc_poly_copper_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(loc_poly_copper_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(loc_poly_copper_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum_temp, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum_value, "") + "\r\n        ", promptIds, promptMembers, 0);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1112,7 +1112,7 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
                             }
-                            status = get_acknowledgement(ctx, "All \"Polynom Copper\" data is set.\r\n        \r\n        ", response_code, trans_no, 0);
+                            status = get_acknowledgement(ctx, "All \"Polynom Copper\" data is set.\r\n        \r\n        ", promptIds, promptMembers, 0);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1126,7 +1126,7 @@ namespace DeviceDriver.DDMethods
                             //"polynomial nickel"
                             do
                             {
-                                status = edit_local_value(ctx, "\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", response_code, response_code, 0, "poly_nickel_R0", ref loc_poly_nickel_R0);
+                                status = edit_local_value(ctx, "\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "poly_nickel_R0", ref loc_poly_nickel_R0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -1138,7 +1138,7 @@ namespace DeviceDriver.DDMethods
                                     status = get_acknowledgement(ctx, @"
         Error:
         Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -1149,7 +1149,7 @@ namespace DeviceDriver.DDMethods
                             }
                             while ((loc_poly_nickel_R0 < 40) || (loc_poly_nickel_R0 > 1050));
 
-                            status = edit_local_value(ctx, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", response_code, response_code, 0, "poly_nickel_A", ref loc_poly_nickel_A);
+                            status = edit_local_value(ctx, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_nickel_A", ref loc_poly_nickel_A);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1158,7 +1158,7 @@ namespace DeviceDriver.DDMethods
                             }
                             do
                             {
-                                status = edit_local_value(ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", response_code, response_code, 0, "poly_nickel_B", ref loc_poly_nickel_B);
+                                status = edit_local_value(ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_nickel_B", ref loc_poly_nickel_B);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -1170,7 +1170,7 @@ namespace DeviceDriver.DDMethods
                                     status = get_acknowledgement(ctx, @"
         Error:
         Input invalid! Try again!
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -1181,7 +1181,7 @@ namespace DeviceDriver.DDMethods
                             }
                             while (loc_poly_nickel_B == 0);
 
-                            status = edit_local_value(ctx, "\r\n        Enter coefficient C:\r\n        ", response_code, response_code, 0, "poly_nickel_C", ref loc_poly_nickel_C);
+                            status = edit_local_value(ctx, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_nickel_C", ref loc_poly_nickel_C);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1190,14 +1190,14 @@ namespace DeviceDriver.DDMethods
                             }
 
 
-                            status = edit_local_value(ctx, "\r\n        Enter measurement range minimum value:\r\n        ", response_code, response_code, 0, "meas_range_minimum", ref meas_range_minimum_value);
+                            status = edit_local_value(ctx, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref meas_range_minimum_value);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
                             }
-                            status = edit_local_value(ctx, "\r\n        Enter measurement range maximum value:\r\n        ", response_code, response_code, 0, "meas_range_maximum", ref meas_range_maximum_temp);
+                            status = edit_local_value(ctx, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref meas_range_maximum_temp);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1205,7 +1205,7 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            status = display_message(ctx, "\r\n        You have entered following \"RTD- Polynom Nickel\":\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(loc_poly_nickel_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(loc_poly_nickel_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(loc_poly_nickel_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(loc_poly_nickel_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum_temp, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum_value, "") + "\r\n        ", response_code, trans_no, 0);
+                            status = display_message(ctx, "\r\n        You have entered following \"RTD- Polynom Nickel\":\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(loc_poly_nickel_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(loc_poly_nickel_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(loc_poly_nickel_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(loc_poly_nickel_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum_temp, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum_value, "") + "\r\n        ", promptIds, promptMembers, 0);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1274,7 +1274,7 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
                             }
-                            status = get_acknowledgement(ctx, "All \"RTD- Polynom Nickel\" data is set.\r\n        \r\n        ", response_code, trans_no, 0);
+                            status = get_acknowledgement(ctx, "All \"RTD- Polynom Nickel\" data is set.\r\n        \r\n        ", promptIds, promptMembers, 0);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1435,7 +1435,7 @@ namespace DeviceDriver.DDMethods
                             }
                             if ((rtd_connection == 4) && (retval == 0))
                             {
-                                status = get_acknowledgement(ctx, "\r\n        \r\n         CAUTION:\r\n        You have selected a 4-wire connection at sensor 1 terminals.\r\n        Please check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        \r\n        ", response_code, trans_no, 0);
+                                status = get_acknowledgement(ctx, "\r\n        \r\n         CAUTION:\r\n        You have selected a 4-wire connection at sensor 1 terminals.\r\n        Please check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        \r\n        ", promptIds, promptMembers, 0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -1470,7 +1470,7 @@ namespace DeviceDriver.DDMethods
                             if (retval== 0) {
                                 // The caution is shown only when a connection type was chosen,
                                 // unlike the same caution in the RTD branch.
-                                status = get_acknowledgement(ctx, "\r\n        \r\n         CAUTION:\r\n        You have selected a OHM sensor type on sensor 2 trminals.\r\n        Please check if there is no 4-wire connection used on sensor 1 terminals used.", response_code, trans_no, 0);
+                                status = get_acknowledgement(ctx, "\r\n        \r\n         CAUTION:\r\n        You have selected a OHM sensor type on sensor 2 trminals.\r\n        Please check if there is no 4-wire connection used on sensor 1 terminals used.", promptIds, promptMembers, 0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -1487,7 +1487,7 @@ namespace DeviceDriver.DDMethods
                         {
                             do
                             {
-                                status = edit_local_value(ctx, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", response_code, response_code, 0, "two_wire_comp", ref two_wire_compensation_loc);
+                                status = edit_local_value(ctx, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", promptIds, promptIds, 0, "two_wire_comp", ref two_wire_compensation_loc);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -1499,7 +1499,7 @@ namespace DeviceDriver.DDMethods
                                     status = get_acknowledgement(ctx, @"
         Error:
         Input out of valid range (Min: 0.00, Max: 30.00). Try again!
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -1560,7 +1560,7 @@ namespace DeviceDriver.DDMethods
                             //"sensor_offset"
                             lo00[0] = __ddc__item_id(700);
                             lo01[0] = 0;
-                            status = edit_local_value(ctx, "Enter sensor offset (Min: " + __ddc__ToString(offset_temp_1, "") + " Max: " + __ddc__ToString(offset_temp_3, "") + " " + __ddc__ToString(unit_string, "") + "):\r\n        ", response_code, response_code, 0, "offset", ref sensor_offset);
+                            status = edit_local_value(ctx, "Enter sensor offset (Min: " + __ddc__ToString(offset_temp_1, "") + " Max: " + __ddc__ToString(offset_temp_3, "") + " " + __ddc__ToString(unit_string, "") + "):\r\n        ", promptIds, promptIds, 0, "offset", ref sensor_offset);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1575,7 +1575,7 @@ namespace DeviceDriver.DDMethods
         Error:
         Input out of valid range (Min: " + __ddc__ToString(offset_temp_1, "") + " Max: " + __ddc__ToString(offset_temp_3, "") + " " + __ddc__ToString(unit_string, "") + @"):
          Try again!
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -1713,7 +1713,7 @@ namespace DeviceDriver.DDMethods
                             }
                         }
 
-                        status = display_message(ctx, "\r\n        Sending values...\r\n        ", response_code, trans_no, 0);
+                        status = display_message(ctx, "\r\n        Sending values...\r\n        ", promptIds, promptMembers, 0);
                         if (status != 0)
                         {
                             method_abort(ctx, @"
@@ -1742,7 +1742,7 @@ namespace DeviceDriver.DDMethods
                         if (reset != 0)
                         {
                             status = select_from_menu(ctx, @"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?
-        ", response_code, trans_no, 0, "Yes;No", ref act_blockmode);
+        ", promptIds, promptMembers, 0, "Yes;No", ref act_blockmode);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1756,7 +1756,7 @@ namespace DeviceDriver.DDMethods
                                     //Auswahl auto
                                     status = display_message(ctx, @"
         Reading actual mode....
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -1797,7 +1797,7 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
                                         }
-                                        status = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", response_code, trans_no, 0);
+                                        status = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
@@ -1836,7 +1836,7 @@ namespace DeviceDriver.DDMethods
         ");
                                             }
                                             item_id_array00 = item_id_array00 & 255;
-                                            status = delayfor(ctx, 1, "Checking device...\r\n        ", response_code, trans_no, 0);
+                                            status = delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                             if (status != 0)
                                             {
                                                 method_abort(ctx, @"
@@ -1847,7 +1847,7 @@ namespace DeviceDriver.DDMethods
                                         // if not in auto, then abort method
                                         if (loop == 15)
                                         {
-                                            status = get_acknowledgement(ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", response_code, trans_no, 0);
+                                            status = get_acknowledgement(ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                             if (status != 0)
                                             {
                                                 // Nothing after this point reads the retval set
@@ -1861,7 +1861,7 @@ namespace DeviceDriver.DDMethods
                                         }
                                         else
                                         {
-                                            status = get_acknowledgement(ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", response_code, trans_no, 0);
+                                            status = get_acknowledgement(ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
                                             if (status != 0)
                                             {
                                                 method_abort(ctx, @"
@@ -1870,7 +1870,7 @@ namespace DeviceDriver.DDMethods
                                             }
                                         }
                                     }
-                                    else status = get_acknowledgement(ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", response_code, trans_no, 0);
+                                    else status = get_acknowledgement(ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
                                     break;
                                 case 2:
                                     //Auswahl cancel
@@ -1883,7 +1883,7 @@ namespace DeviceDriver.DDMethods
 
                         if (retval == 0)
                         {
-                            status = get_acknowledgement(ctx, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", response_code, trans_no, 0);
+                            status = get_acknowledgement(ctx, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1898,7 +1898,7 @@ namespace DeviceDriver.DDMethods
                             // send_all_values. retval is nonzero here in two cases: the return to
                             // auto timed out, or the user answered No at the auto prompt.
                             retval = 0;
-                            status = get_acknowledgement(ctx, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", response_code, trans_no, 0);
+                            status = get_acknowledgement(ctx, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1926,7 +1926,7 @@ namespace DeviceDriver.DDMethods
         ");
                     }
 
-                    status = get_acknowledgement(ctx, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", response_code, trans_no, 0);
+                    status = get_acknowledgement(ctx, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                     if (status != 0)
                     {
                         method_abort(ctx, @"
@@ -1941,7 +1941,7 @@ namespace DeviceDriver.DDMethods
                         // set after the polling block. In that case the user is offered the return
                         // to auto here even though OOS was never confirmed.
                         status = select_from_menu(ctx, @"Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?
-        ", response_code, trans_no, 0, "Yes;No", ref act_blockmode);
+        ", promptIds, promptMembers, 0, "Yes;No", ref act_blockmode);
                         if (status != 0)
                         {
                             method_abort(ctx, @"
@@ -1955,7 +1955,7 @@ namespace DeviceDriver.DDMethods
                                 //Auswahl auto
                                 status = display_message(ctx, @"
         Reading actual mode....
-        ", response_code, trans_no, 0);
+        ", promptIds, promptMembers, 0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -1993,7 +1993,7 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
                                     }
-                                    status = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", response_code, trans_no, 0);
+                                    status = display_message(ctx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -2029,7 +2029,7 @@ namespace DeviceDriver.DDMethods
         ");
                                         }
                                         item_id_array00 = item_id_array00 & 255;
-                                        status = delayfor(ctx, 1, "Checking device...\r\n        ", response_code, trans_no, 0);
+                                        status = delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
@@ -2040,7 +2040,7 @@ namespace DeviceDriver.DDMethods
                                     // if not in auto, then abort method
                                     if (loop == 15)
                                     {
-                                        status = get_acknowledgement(ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", response_code, trans_no, 0);
+                                        status = get_acknowledgement(ctx, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
@@ -2051,7 +2051,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     else
                                     {
-                                        status = get_acknowledgement(ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", response_code, trans_no, 0);
+                                        status = get_acknowledgement(ctx, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
@@ -2060,7 +2060,7 @@ namespace DeviceDriver.DDMethods
                                         }
                                     }
                                 }
-                                else status = get_acknowledgement(ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", response_code, trans_no, 0);
+                                else status = get_acknowledgement(ctx, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
                                 break;
                             case 2:
                                 //"Auswahl cancel"

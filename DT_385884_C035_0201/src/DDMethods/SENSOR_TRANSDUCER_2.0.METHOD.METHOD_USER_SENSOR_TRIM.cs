@@ -49,8 +49,8 @@ namespace DeviceDriver.DDMethods
                 Byte backtoauto = 0;
                 Int16 imodecount = 0;
                 Byte baborted = 0;
-                UInt32[] iTitle_AccessRef = new UInt32[1];
-                UInt32[] iTitle_MemberRef = new UInt32[1];
+                UInt32[] promptIds = new UInt32[1];
+                UInt32[] promptMembers = new UInt32[1];
                 UInt32[] iUninteruptable = new UInt32[1];
                 UInt32[] iAbortable = new UInt32[1];
                 UInt32 iMethodItemID = 0; 
@@ -70,12 +70,12 @@ namespace DeviceDriver.DDMethods
                 Byte retrim = 0;
                 Byte signal_detect = 0;
 
-                iTitle_AccessRef[0] = 0;
-                iTitle_MemberRef[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
                 backtoauto = 0;
                 baborted = 0;
                 unit_index = 0;
-                result = get_acknowledgement(_MethodContext, "Welcome to the user trim wizard.  This wizard will guide you through the trim process of the sensor 1 measurement.\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = get_acknowledgement(_MethodContext, "Welcome to the user trim wizard.  This wizard will guide you through the trim process of the sensor 1 measurement.\r\n        ", promptIds, promptMembers, 0);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
     item_id[0] = __ddc__item_id(199);
@@ -88,7 +88,7 @@ namespace DeviceDriver.DDMethods
     // the wizard never offers to restore auto mode at the end.
     if(bmode_actual != 128)
     {
-        result = select_from_menu(_MethodContext, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0, "Yes;No", ref bmode_actual );
+        result = select_from_menu(_MethodContext, "During the wizard execution the block should be in out of service mode.\r\n         Would you like to set the block to out of service mode (OOS)?\r\n         Otherwise the wizard execution will be cancelled.\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual );
         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
         // bmode_actual now holds the menu choice, not a mode: 1 is Yes and 2 is No. Any other
@@ -96,7 +96,7 @@ namespace DeviceDriver.DDMethods
         switch(bmode_actual)
         {
         case 1 :     
-            result = display_message(_MethodContext, "\r\n        Reading actual mode....\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+            result = display_message(_MethodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             item_id[0] = __ddc__item_id(199);
@@ -114,7 +114,7 @@ namespace DeviceDriver.DDMethods
                 result = put_unsigned_value(_MethodContext, item_id[0], member_id[0], 128);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                result = display_message(_MethodContext, "Sending OOS mode to device...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = display_message(_MethodContext, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 result = send_value(_MethodContext, item_id[0], member_id[0]);
@@ -134,7 +134,7 @@ namespace DeviceDriver.DDMethods
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     umode_actual &= 255;
-                    result = delayfor(_MethodContext, 1, "Checking device...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                    result = delayfor(_MethodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
                 while((umode_actual != 128)&&(imodecount < 15) );
@@ -143,21 +143,21 @@ namespace DeviceDriver.DDMethods
                 // 128 exactly on the fifteenth read is also treated as not switched.
                 if(imodecount == 15) 
                 {
-                    result = get_acknowledgement(_MethodContext, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", iTitle_AccessRef, iTitle_MemberRef, 0);
+                    result = get_acknowledgement(_MethodContext, "Error:\r\n        Block does not change to out of service mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     baborted = 1;
                 }
                 else
                 {
-                    result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block is set to out of service mode.\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                    result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block is set to out of service mode.\r\n        ", promptIds, promptMembers, 0);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }     
             }
             else 
             {
                 // The result of this prompt is not checked before the flag is set.
-                result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block was already in out of service mode.\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block was already in out of service mode.\r\n        ", promptIds, promptMembers, 0);
             }
             // The flag is set even when the switch to out of service failed. A later abort still
             // offers to restore auto mode.
@@ -178,7 +178,7 @@ namespace DeviceDriver.DDMethods
         // The abort method is registered only after the block is out of service, so a cancel from
         // here on goes through item 143.
         add_abort_method(_MethodContext, __ddc__item_id(143)); // enter new abort method
-        result = select_from_menu(_MethodContext, "User sensor trim routine will be started. Are you sure?", iTitle_AccessRef, iTitle_MemberRef, 0, "Yes;No", ref bmode_actual);
+        result = select_from_menu(_MethodContext, "User sensor trim routine will be started. Are you sure?", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
         // A choice other than 1 or 2 falls through, and the trim continues.
@@ -243,7 +243,7 @@ namespace DeviceDriver.DDMethods
 
     do
     {
-        result = get_acknowledgement(_MethodContext, "\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        Press NEXT when connected...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+        result = get_acknowledgement(_MethodContext, "\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        Press NEXT when connected...\r\n        ", promptIds, promptMembers, 0);
         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         // Reading minimum stored calibration point
         item_id[0] = __ddc__item_id(707);
@@ -253,14 +253,14 @@ namespace DeviceDriver.DDMethods
         // 707 at 288.
         result = get_float_value(_MethodContext, item_id[0], member_id[0], ref fsensor_value_high);
 
-        result = edit_local_value(_MethodContext, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        ", iTitle_AccessRef, iTitle_AccessRef, 0, "cal_value_low", ref fsensor_value_high);
+        result = edit_local_value(_MethodContext, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        ", promptIds, promptIds, 0, "cal_value_low", ref fsensor_value_high);
         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
         // Only the lower limit is checked for the low point. A low point above EU_100 still passes
         // here and is caught only by the span check against the high point.
         if(fsensor_value_high < fEU_0) //Sensorrange check
         {
-            result = select_from_menu(_MethodContext, "\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0, "Yes;No", ref bmode_actual);
+            result = select_from_menu(_MethodContext, "\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         
             switch(bmode_actual)
@@ -273,11 +273,11 @@ namespace DeviceDriver.DDMethods
         else //Sensorrange check
         { 
             retrim = 0;
-            result = display_message(_MethodContext, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+            result = display_message(_MethodContext, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", promptIds, promptMembers, 0);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             // This waits for the connected reference signal before the sensor status is sampled.
-            result = delayfor(_MethodContext, 10, "System is working, please wait...\r\n        \r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+            result = delayfor(_MethodContext, 10, "System is working, please wait...\r\n        \r\n        ", promptIds, promptMembers, 0);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             // The status is read again from the device after the 10-unit delay, so the check sees
@@ -286,7 +286,7 @@ namespace DeviceDriver.DDMethods
             member_id[0] =  __ddc__member_id(CDDMethod.eUsedMemberIds.STATUS);
             result = read_value(_MethodContext, item_id[0], member_id[0]);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-            result = delayfor(_MethodContext, 1, " ", iTitle_AccessRef, iTitle_MemberRef, 0);
+            result = delayfor(_MethodContext, 1, " ", promptIds, promptMembers, 0);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
         
             item_id[0] = __ddc__item_id(204);
@@ -300,7 +300,7 @@ namespace DeviceDriver.DDMethods
 
             if(signal_detect == 0)
             {
-                result = select_from_menu(_MethodContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0, "Yes;No", ref bmode_actual);
+                result = select_from_menu(_MethodContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             
                 switch(bmode_actual)
@@ -321,13 +321,13 @@ namespace DeviceDriver.DDMethods
 
                 // The delay between the put and send_all_values is kept the same at both trim
                 // points.
-                result = delayfor(_MethodContext, 5, " ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = delayfor(_MethodContext, 5, " ", promptIds, promptMembers, 0);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 result = send_all_values(_MethodContext);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                result = get_acknowledgement(_MethodContext, "Low trim point completed...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = get_acknowledgement(_MethodContext, "Low trim point completed...\r\n        ", promptIds, promptMembers, 0);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 retrim = 0;
@@ -349,7 +349,7 @@ namespace DeviceDriver.DDMethods
 
         do
         {
-            result = get_acknowledgement(_MethodContext, "\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        Press NEXT when connected...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+            result = get_acknowledgement(_MethodContext, "\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        Press NEXT when connected...\r\n        ", promptIds, promptMembers, 0);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             item_id[0] = __ddc__item_id(706);
@@ -359,7 +359,7 @@ namespace DeviceDriver.DDMethods
             result = get_float_value(_MethodContext, item_id[0], member_id[0], ref fsensor_value_low);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-            result = edit_local_value(_MethodContext, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        ", iTitle_AccessRef, iTitle_AccessRef, 0, "cal_value_high", ref fsensor_value_low);
+            result = edit_local_value(_MethodContext, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        ", promptIds, promptIds, 0, "cal_value_high", ref fsensor_value_low);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             // The inverted >= also rejects NaN entries, because every comparison with NaN is
@@ -367,7 +367,7 @@ namespace DeviceDriver.DDMethods
             // high point of 5 gives 5 < 10 and the user is asked to retry.
             if(!((fsensor_value_low - fsensor_value_high) >= fmin_span)) 
             {
-                result = select_from_menu(_MethodContext, "\r\n        The span between the calibration poins is too low. Try again?\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0, "Yes;No", ref bmode_actual);
+                result = select_from_menu(_MethodContext, "\r\n        The span between the calibration poins is too low. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 switch(bmode_actual)
@@ -379,7 +379,7 @@ namespace DeviceDriver.DDMethods
             }
             else if(fsensor_value_low > fEU_100)
             {
-                result = select_from_menu(_MethodContext, "\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0, "Yes;No", ref bmode_actual);
+                result = select_from_menu(_MethodContext, "\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 switch(bmode_actual)
@@ -393,10 +393,10 @@ namespace DeviceDriver.DDMethods
             {
                 retrim = 0;
 
-                result = display_message(_MethodContext, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = display_message(_MethodContext, "\r\n        Detecting input signal on sensor 1 terminals...\r\n        ", promptIds, promptMembers, 0);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                result = delayfor(_MethodContext, 10, "System is working, please wait...\r\n        \r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = delayfor(_MethodContext, 10, "System is working, please wait...\r\n        \r\n        ", promptIds, promptMembers, 0);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 item_id[0] = __ddc__item_id(204);
@@ -404,7 +404,7 @@ namespace DeviceDriver.DDMethods
                 result = read_value(_MethodContext, item_id[0], member_id[0]);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                result = delayfor(_MethodContext, 1, " ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = delayfor(_MethodContext, 1, " ", promptIds, promptMembers, 0);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 item_id[0] = __ddc__item_id(204);
@@ -416,7 +416,7 @@ namespace DeviceDriver.DDMethods
 
                 if(signal_detect == 0)
                 {
-                    result = select_from_menu(_MethodContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0, "Yes;No", ref bmode_actual);
+                    result = select_from_menu(_MethodContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             
                     switch(bmode_actual)
@@ -433,13 +433,13 @@ namespace DeviceDriver.DDMethods
                     result = put_float_value(_MethodContext, item_id[0], member_id[0], fsensor_value_low);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    result = delayfor(_MethodContext, 5, " ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                    result = delayfor(_MethodContext, 5, " ", promptIds, promptMembers, 0);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     result = send_all_values(_MethodContext);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    result = get_acknowledgement(_MethodContext, "High trim point completed...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                    result = get_acknowledgement(_MethodContext, "High trim point completed...\r\n        ", promptIds, promptMembers, 0);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     retrim = 0;
@@ -475,18 +475,18 @@ namespace DeviceDriver.DDMethods
 
             // The result of this prompt is not checked. The next assignment to result overwrites
             // it.
-            result = get_acknowledgement(_MethodContext, "\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+            result = get_acknowledgement(_MethodContext, "\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ", promptIds, promptMembers, 0);
     
             // Auto mode is offered only when the wizard itself moved the block out of service.
             if(backtoauto != 0)    
             {
-                result = select_from_menu(_MethodContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0, "Yes;No", ref bmode_actual);
+                result = select_from_menu(_MethodContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 switch(bmode_actual)
                 {
                 case 1 :     
-                    result = display_message(_MethodContext, "\r\n        Reading actual mode....\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                    result = display_message(_MethodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     item_id[0] = __ddc__item_id(199);
@@ -503,7 +503,7 @@ namespace DeviceDriver.DDMethods
                         result = put_unsigned_value(_MethodContext, item_id[0], member_id[0], 8);
                         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                        result = display_message(_MethodContext, "\r\n        Sending auto mode to device...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                        result = display_message(_MethodContext, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         result = send_value(_MethodContext, item_id[0], member_id[0]);
@@ -523,7 +523,7 @@ namespace DeviceDriver.DDMethods
                             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             umode_actual &= 255;
-                            result = delayfor(_MethodContext, 1, "Checking device...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                            result = delayfor(_MethodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         while((umode_actual != 8 )&&(imodecount < 15) );
@@ -532,19 +532,19 @@ namespace DeviceDriver.DDMethods
                         // error branch and sets baborted.
                         if(imodecount == 15) 
                         {
-                            result = get_acknowledgement(_MethodContext, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", iTitle_AccessRef, iTitle_MemberRef, 0);
+                            result = get_acknowledgement(_MethodContext, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             baborted = 1;
                         }
                         else
                         {
-                            result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block is set to auto mode.\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                            result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
                             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }     
                     }
                     else 
                     {
-                        result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block was already in auto mode.\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                        result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
                     }
                     break;
                 // Declining the return to auto also sets baborted. The user then sees the error
@@ -558,7 +558,7 @@ namespace DeviceDriver.DDMethods
 
             if(baborted == 0)
             {
-                result = get_acknowledgement(_MethodContext, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = get_acknowledgement(_MethodContext, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             }
             else
@@ -567,7 +567,7 @@ namespace DeviceDriver.DDMethods
                 // Clearing the flag here keeps the block below from resetting the new calibration
                 // to factory trim.
                 baborted = 0;
-                result = get_acknowledgement(_MethodContext, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = get_acknowledgement(_MethodContext, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             };                                 
         }; // if
@@ -590,20 +590,20 @@ namespace DeviceDriver.DDMethods
         // here.
         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-        result = get_acknowledgement(_MethodContext, "------------------------------------------------------------\r\n         Method aborted! The Data has been reset to factory trim.\r\n        ------------------------------------------------------------\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+        result = get_acknowledgement(_MethodContext, "------------------------------------------------------------\r\n         Method aborted! The Data has been reset to factory trim.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
         // After an abort, auto mode is offered again under the same condition as on success. Here,
         // baborted changing no longer affects anything that follows.
         if(backtoauto != 0)    
         {
-            result = select_from_menu(_MethodContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0, "Yes;No", ref bmode_actual);
+            result = select_from_menu(_MethodContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             switch(bmode_actual)
             {
             case 1 :     
-                result = display_message(_MethodContext, "\r\n        Reading actual mode....\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                result = display_message(_MethodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 item_id[0] = __ddc__item_id(199);
@@ -619,7 +619,7 @@ namespace DeviceDriver.DDMethods
                     result = put_unsigned_value(_MethodContext, item_id[0], member_id[0], 8);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    result = display_message(_MethodContext, "\r\n        Sending auto mode to device...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                    result = display_message(_MethodContext, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     result = send_value(_MethodContext, item_id[0], member_id[0]);
@@ -639,27 +639,27 @@ namespace DeviceDriver.DDMethods
                         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         umode_actual &= 255;
-                        result = delayfor(_MethodContext, 1, "Checking device...\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                        result = delayfor(_MethodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     while((umode_actual != 8 )&&(imodecount < 15) );
 
                     if(imodecount == 15) 
                     {
-                        result = get_acknowledgement(_MethodContext, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", iTitle_AccessRef, iTitle_MemberRef, 0);
+                        result = get_acknowledgement(_MethodContext, "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         baborted = 1;
                     }
                     else
                     {
-                        result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block is set to auto mode.\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                        result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block is set to auto mode.\r\n        ", promptIds, promptMembers, 0);
                         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }     
                 }
                 else 
                 {
-                    result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block was already in auto mode.\r\n        ", iTitle_AccessRef, iTitle_MemberRef, 0);
+                    result = get_acknowledgement(_MethodContext, "Completed:\r\n        Block was already in auto mode.\r\n        ", promptIds, promptMembers, 0);
                 }
                 break;
             case 2 :  
