@@ -24,10 +24,9 @@ namespace DeviceDriver.DDMethods {
                 // then is the user offered the switch back to auto mode at the end.
                 byte stopMethodFlg = 0;
                 short ct = 0;
-                // Despite its name, this is the general cancel flag. It is set to 1 when the mode
-                // change times out, or when the user picks No or Abort in any menu. Every later
-                // stage runs only while it is still 0.
-                byte oosFlg = 0;
+                // Set to 1 when the mode change times out, or when the user picks No or Abort in
+                // any menu. Every later stage runs only while it is still 0.
+                byte cancelled = 0;
                 uint DISPL_NUMID = 0;
                 uint[] promptIds = new uint[1];
                 uint[] promptMembers = new uint[1];
@@ -46,7 +45,7 @@ namespace DeviceDriver.DDMethods {
                 byte returnOption = 0;
                 promptIds[0] = 0;
                 promptMembers[0] = 0;
-                oosFlg = (byte)(0);
+                cancelled = (byte)(0);
                 stopMethodFlg = (byte)(0);
                 ActDispVal = (byte)(0);
                 // The ret check after this call also catches a cancel from the user on the first
@@ -147,14 +146,14 @@ namespace DeviceDriver.DDMethods {
                             } while ( (DISPLAY_SEQUENCING_TIME_NUMID != 0x80) 
                                     && ((int)(ct) < 15) );
                             // A counter that reached 15 is taken as a timeout, and the rest of the
-                            // wizard is then cancelled through oosFlg.
+                            // wizard is then skipped by setting cancelled.
                             if ( ((int)(ct) == 15) ) {
                                 ret = get_acknowledgement(pCtx, "Error:\r\n        Block does not change to out of service mode.\r\n " +
                                         "       Routine will abort....", promptIds, promptMembers, 0);
                                 if ( (ret != 0) ) {
                                     method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                oosFlg = (byte)(1);
+                                cancelled = (byte)(1);
                             }
                             else {
                                 ret = get_acknowledgement(pCtx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", 
@@ -175,13 +174,13 @@ namespace DeviceDriver.DDMethods {
                     case 2:
                         // Answering No cancels the wizard, because configuring requires the block
                         // to be out of service.
-                        oosFlg = (byte)(1);
+                        cancelled = (byte)(1);
                         break;
                     default:
                         break;
                     }
                 }
-                if ( (oosFlg == 0) ) {
+                if ( (cancelled == 0) ) {
                     ret = select_from_menu(pCtx, "\r\n        How many values do you want to display?\r\n        ", promptIds, promptMembers, 
                             0, "1;2;3;Abort method\r\n        ", ref BlockMode);
                     if ( (ret != 0) ) {
@@ -198,13 +197,13 @@ namespace DeviceDriver.DDMethods {
                         ActDispVal = (byte)(3);
                         break;
                     case 4:
-                        oosFlg = (byte)(1);
+                        cancelled = (byte)(1);
                         break;
                     default:
                         break;
                     }
                 }
-                if ( (oosFlg == 0) ) {
+                if ( (cancelled == 0) ) {
                     // Staging 0 for all three channel sources first means any channel the user
                     // does not configure below is downloaded with source 0.
                     iiVarIds[0] = __ddc__item_id(0x30A);
@@ -359,13 +358,13 @@ namespace DeviceDriver.DDMethods {
                     case 2:
                         // Answering No to the download goes to the abort branch, which discards
                         // the staged edits.
-                        oosFlg = (byte)(1);
+                        cancelled = (byte)(1);
                         break;
                     default:
                         break;
                     }
                 }
-                if ( (oosFlg == 0) ) {
+                if ( (cancelled == 0) ) {
                     // The switch back to auto is offered only if this run took the block out of
                     // service.
                     if ( (stopMethodFlg != 0) ) {
@@ -437,7 +436,7 @@ namespace DeviceDriver.DDMethods {
                                     // A timeout here sends the run to the "completed with errors"
                                     // message instead of the success message. The configuration
                                     // itself has already been downloaded by this point.
-                                    oosFlg = (byte)(1);
+                                    cancelled = (byte)(1);
                                 }
                                 else {
                                     ret = get_acknowledgement(pCtx, "Completed:\r\n        Block is set to auto mode.\r\n        ", 
@@ -454,14 +453,14 @@ namespace DeviceDriver.DDMethods {
                             break;
                         case 2:
                             // Declining auto mode also leads to the "completed with errors"
-                            // message, because that branch depends only on oosFlg.
-                            oosFlg = (byte)(1);
+                            // message, because that branch depends only on cancelled.
+                            cancelled = (byte)(1);
                             break;
                         default:
                             break;
                         }
                     }
-                    if ( (oosFlg == 0) ) {
+                    if ( (cancelled == 0) ) {
                         ret = get_acknowledgement(pCtx, "------------------------------------------------------------\r\n    " +
                                     "     Method successfully completed!\r\n        ------------------------------------------------------------\r\n " +
                                     "       ", promptIds, promptMembers, 0);
@@ -471,7 +470,7 @@ namespace DeviceDriver.DDMethods {
                     }
                     else {
                         // The flag is cleared before the final message is shown.
-                        oosFlg = (byte)(0);
+                        cancelled = (byte)(0);
                         ret = get_acknowledgement(pCtx, "------------------------------------------------------------\r\n    " +
                                     "     Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n  " +
                                     "      ", promptIds, promptMembers, 0);
@@ -559,7 +558,7 @@ namespace DeviceDriver.DDMethods {
                                     if ( (ret != 0) ) {
                                         method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    oosFlg = (byte)(1);
+                                    cancelled = (byte)(1);
                                 }
                                 else {
                                     ret = get_acknowledgement(pCtx, "Completed:\r\n        Block is set to auto mode.\r\n        ", 
@@ -575,7 +574,7 @@ namespace DeviceDriver.DDMethods {
                             }
                             break;
                         case 2:
-                            oosFlg = (byte)(1);
+                            cancelled = (byte)(1);
                             break;
                         default:
                             break;
@@ -621,7 +620,7 @@ namespace DeviceDriver.DDMethods {
                 int ret = 0;
                 byte stopMethodFlg = 0;
                 short ct = 0;
-                byte oosFlg = 0;
+                byte cancelled = 0;
                 uint DISPL_NUMID = 0;
                 uint[] promptIds = new uint[1];
                 uint[] promptMembers = new uint[1];
@@ -637,7 +636,7 @@ namespace DeviceDriver.DDMethods {
                 promptIds[0] = 0;
                 promptMembers[0] = 0;
                 stopMethodFlg = (byte)(0);
-                oosFlg = (byte)(0);
+                cancelled = (byte)(0);
                 // The return value of this acknowledgement is checked before the next call.
                 ret = get_acknowledgement(pCtx, "Press NEXT to set this block to out of service (OOS) mode", promptIds, promptMembers, 0);
                 if ( (ret != 0) ) {
@@ -705,9 +704,9 @@ namespace DeviceDriver.DDMethods {
                         if ( (ret != 0) ) {
                             method_abort(pCtx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                        // oosFlg is set on timeout, but no later step in this method reads it. The
-                        // only result the user sees is the error acknowledgement.
-                        oosFlg = (byte)(1);
+                        // cancelled is set on timeout, but no later step in this method reads it.
+                        // The only result the user sees is the error acknowledgement.
+                        cancelled = (byte)(1);
                     }
                     else {
                         ret = get_acknowledgement(pCtx, "Completed:\r\n        Block is set to out of service mode.\r\n        ", 

@@ -30,18 +30,18 @@ namespace DeviceDriver.DDMethods
     	byte	l_del_var = 0;
     	int	l_return_int = 0;
     	byte	l_trim_fault = 0;
-    	Int16	l_del_uint16 = 0;
+    	Int16	l_count = 0;
     	byte   l_orig_mode = 0;
     	uint   l_restore_factory_command = 0;
     	UInt32[] promptIds = new UInt32[1];
     	UInt32[] promptMembers = new UInt32[1];
     	UInt32[] l_del_fltPt_a = new UInt32[1];
     	UInt32[] l_del_double_a = new UInt32[1];
-    	UInt32 l_del_uint = 0;
-    	UInt32 l_del_uint_tmp = 0;
+    	UInt32 l_item_id = 0;
+    	UInt32 l_member_id = 0;
     	UInt32[] l_start_index_a = new UInt32[2];
     	UInt32[] l_chunk_size_a = new UInt32[2];
-    	UInt32 l_del_float = 0;
+    	UInt32 l_actual_mode = 0;
     	UInt32 l_del_double = 0;
     	UInt32 l_read_loop_count = 0;
     #endregion Local Variables
@@ -60,13 +60,13 @@ namespace DeviceDriver.DDMethods
     		 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
     	// Writes 103 to item 620 locally and then sends it. The write must come first because
     	// send_value transfers what has been put into the method's value cache.
-    	l_del_uint = __ddc__item_id(620);
-    	l_del_uint_tmp = 0;
-    	l_return_int= put_unsigned_value(Context,l_del_uint,l_del_uint_tmp ,103);
+    	l_item_id = __ddc__item_id(620);
+    	l_member_id = 0;
+    	l_return_int= put_unsigned_value(Context,l_item_id,l_member_id ,103);
     	if(l_return_int!= 0)
     		method_abort (Context,
     		 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-    	l_return_int= send_value(Context,l_del_uint, l_del_uint_tmp);
+    	l_return_int= send_value(Context,l_item_id, l_member_id);
     	if(l_return_int!= 0)
     		method_abort (Context,
     		 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -100,9 +100,9 @@ namespace DeviceDriver.DDMethods
     				if(l_return_int!= 0)
     					method_abort (Context,
     					 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-    				l_del_uint = __ddc__item_id(190);
-    				l_del_uint_tmp = __ddc__member_id(eUsedMemberIds.ACTUAL);
-    				l_return_int= get_unsigned_value(Context, l_del_uint, l_del_uint_tmp, ref l_del_var);
+    				l_item_id = __ddc__item_id(190);
+    				l_member_id = __ddc__member_id(eUsedMemberIds.ACTUAL);
+    				l_return_int= get_unsigned_value(Context, l_item_id, l_member_id, ref l_del_var);
     				if(l_return_int!= 0)
     					method_abort (Context,
     					 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -117,9 +117,9 @@ namespace DeviceDriver.DDMethods
     				// ACTUAL differs, so a block already in that mode gets no write.
     				if(l_del_var != (byte)8)
     				{
-    					l_del_uint = __ddc__item_id(190);
-    					l_del_uint_tmp = __ddc__member_id(eUsedMemberIds.TARGET);
-    					l_return_int= put_unsigned_value(Context,l_del_uint,l_del_uint_tmp ,8);
+    					l_item_id = __ddc__item_id(190);
+    					l_member_id = __ddc__member_id(eUsedMemberIds.TARGET);
+    					l_return_int= put_unsigned_value(Context,l_item_id,l_member_id ,8);
     					if(l_return_int!= 0)
     						method_abort (Context,
     						 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
@@ -130,39 +130,39 @@ namespace DeviceDriver.DDMethods
     					if(l_return_int!= 0)
     						method_abort (Context,
     						 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-    					l_return_int= send_value(Context,l_del_uint, l_del_uint_tmp);
+    					l_return_int= send_value(Context,l_item_id, l_member_id);
     					if(l_return_int!= 0)
     						method_abort (Context,
     						 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-    					l_del_uint16 = 0;
+    					l_count = 0;
     					// Polls the ACTUAL mode up to 15 times with a delay of 1 between reads,
     					// stopping early once ACTUAL reads back 8 (the value written to TARGET).
     					do {
-    						l_del_uint16 = (Int16)((Int16) (l_del_uint16) + 1);
-    						l_del_uint = __ddc__item_id(190);
-    						l_del_uint_tmp = __ddc__member_id(eUsedMemberIds.ACTUAL);
-    						l_return_int= read_value(Context,l_del_uint, l_del_uint_tmp);
+    						l_count = (Int16)((Int16) (l_count) + 1);
+    						l_item_id = __ddc__item_id(190);
+    						l_member_id = __ddc__member_id(eUsedMemberIds.ACTUAL);
+    						l_return_int= read_value(Context,l_item_id, l_member_id);
     						if(l_return_int!= 0)
     							method_abort (Context,
     							 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
     						// ACTUAL is read from the device before it is fetched, so each pass
     						// checks the device's current mode rather than a cached value.
-    						l_return_int= get_unsigned_value(Context, l_del_uint, l_del_uint_tmp, ref l_del_float);
+    						l_return_int= get_unsigned_value(Context, l_item_id, l_member_id, ref l_actual_mode);
     						if(l_return_int!= 0)
     							method_abort (Context,
     							 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-    						l_del_float &= (uint)255;
+    						l_actual_mode &= (uint)255;
     						l_return_int= delayfor(Context, 1,
     						 "Checking device...\r\n        "
     						, promptIds,promptMembers,0);
     						if(l_return_int!= 0)
     							method_abort (Context,
     							 "\r\n        Buildin Error. Try to check write lock.\r\n        " );
-    					} while ((l_del_float != (uint)8) && ((Int16) (l_del_uint16) < (Int16) (15)));
+    					} while ((l_actual_mode != (uint)8) && ((Int16) (l_count) < (Int16) (15)));
     					// The counter equals 15 only when all 15 polls ran. A match that arrives
     					// on the 15th poll also leaves it at 15, so that case is reported as a
     					// failure too.
-    					if((Int16) (l_del_uint16) == (Int16)(15))
+    					if((Int16) (l_count) == (Int16)(15))
     					{
     						l_return_int= get_acknowledgement(Context,
     						 "Error:\r\n        Block does not change to auto mode.\r\n        Routine will abort...."
@@ -244,17 +244,17 @@ namespace DeviceDriver.DDMethods
     #endregion Local Variables
 
     	UInt32 units_index = 0;
-      byte  changed = 0;
+      byte  dataset_state = 0;
       
-      // Item 1763 acts as a one-byte changed flag. The unit is copied only when it reads exactly
+      // Item 1763 is the data set state. The unit is copied only when it reads exactly
       // 1, and any other value makes the method do nothing.
       del_ret = get_unsigned_value (Context,
       							__ddc__item_id (1763),
       							0,	/* member id */
-      							ref  changed); 
+      							ref  dataset_state); 
 
       
-      if (changed == 1){
+      if (dataset_state == 1){
         del_ret = get_unsigned_value (Context,
                   							__ddc__item_id (598),  /*+ PV_UNIT +*/
                   							0,	/* member id */

@@ -25,12 +25,12 @@ namespace DeviceDriver.DDMethods
 			System.UInt32 v_VIEW_XD_SENSOR = 0;
 			System.UInt32 v_SENSOR_TYPE = 0;
 			System.UInt32 v_XD_SCALE_UNITS_INDEX = 0;
-			System.Byte v_EDIT_DISPLAY_PRESENT = 0;
+			System.Byte dataset_state = 0;
 			try
 			{
 				// The return codes of these reads are not checked, so a failed read leaves the
 				// variable at its initial 0.
-				ret = get_unsigned_value(context, __ddc__item_id(1763), 0, ref v_EDIT_DISPLAY_PRESENT);
+				ret = get_unsigned_value(context, __ddc__item_id(1763), 0, ref dataset_state);
 				ret = get_unsigned_value(context, __ddc__item_id(605), 0, ref v_VIEW_XD_SENSOR);
 				ret = get_unsigned_value(context, __ddc__item_id(694), 0, ref v_SENSOR_TYPE);
 				ret = get_unsigned_value(context, __ddc__item_id(598), 0, ref v_Local_1);
@@ -83,7 +83,7 @@ namespace DeviceDriver.DDMethods
 							save_on_exit(context);
 							// Values are sent only when item 1763 reads exactly 1. Any other value
 							// skips the send but keeps the save above.
-							if (v_EDIT_DISPLAY_PRESENT == 1)
+							if (dataset_state == 1)
 								send_all_values(context);
 							break;
 					}
@@ -124,10 +124,10 @@ namespace DeviceDriver.DDMethods
 
 			int ret = 0;
 			float v_CON_TEMP_MAX = 0;
-			System.Byte v_EDIT_DISPLAY_PRESENT = 0;
+			System.Byte dataset_state = 0;
 			try
 			{
-				ret = get_unsigned_value(context, __ddc__item_id(1763), 0, ref v_EDIT_DISPLAY_PRESENT);
+				ret = get_unsigned_value(context, __ddc__item_id(1763), 0, ref dataset_state);
 				ret = get_float_value(context, __ddc__item_id(628), 0, ref v_CON_TEMP_MAX);
 				// The CVD upper limit becomes EU_100 of item 196. The polynomial handlers write
 				// the same members, so the most recent edit of either kind sets the range.
@@ -140,7 +140,7 @@ namespace DeviceDriver.DDMethods
 				save_on_exit(context);
 				// save_on_exit above runs whatever the edit-display flag is. Only send_all_values
 				// depends on item 1763 being 1.
-				if (v_EDIT_DISPLAY_PRESENT == 1)
+				if (dataset_state == 1)
 					send_all_values(context);
 			}
 			catch (System.Threading.ThreadAbortException exc)
@@ -171,10 +171,10 @@ namespace DeviceDriver.DDMethods
 
 			int ret = 0;
 			float v_CON_TEMP_MIN = 0;
-			System.Byte v_EDIT_DISPLAY_PRESENT = 0;
+			System.Byte dataset_state = 0;
 			try
 			{
-				ret = get_unsigned_value(context, __ddc__item_id(1763), 0, ref v_EDIT_DISPLAY_PRESENT);
+				ret = get_unsigned_value(context, __ddc__item_id(1763), 0, ref dataset_state);
 				ret = get_float_value(context, __ddc__item_id(629), 0, ref v_CON_TEMP_MIN);
 				// The CVD lower limit becomes EU_0 of item 196, the member the polynomial
 				// lower-limit handler also writes.
@@ -185,7 +185,7 @@ namespace DeviceDriver.DDMethods
 				// result of another variable changed after the
 				// call of _POST_EDIT_ !!!!!!!!!!!!!!!!!!!!!!!!!!
 				save_on_exit(context);
-				if (v_EDIT_DISPLAY_PRESENT == 1)
+				if (dataset_state == 1)
 					send_all_values(context);
 			}
 			catch (System.Threading.ThreadAbortException exc)
@@ -216,10 +216,10 @@ namespace DeviceDriver.DDMethods
 
 			int ret = 0;
 			float v_POLY_TEMP_MAX = 0;
-			System.Byte v_EDIT_DISPLAY_PRESENT = 0;
+			System.Byte dataset_state = 0;
 			try
 			{
-				ret = get_unsigned_value(context, __ddc__item_id(1763), 0, ref v_EDIT_DISPLAY_PRESENT);
+				ret = get_unsigned_value(context, __ddc__item_id(1763), 0, ref dataset_state);
 				ret = get_float_value(context, __ddc__item_id(634), 0, ref v_POLY_TEMP_MAX);
 				// The polynomial upper limit goes to the same EU_100 member as the CVD upper
 				// limit.
@@ -230,7 +230,7 @@ namespace DeviceDriver.DDMethods
 				// result of another variable changed after the
 				// call of _POST_EDIT_ !!!!!!!!!!!!!!!!!!!!!!!!!!
 				save_on_exit(context);
-				if (v_EDIT_DISPLAY_PRESENT == 1)
+				if (dataset_state == 1)
 					send_all_values(context);
 			}
 			catch (System.Threading.ThreadAbortException exc)
@@ -261,10 +261,10 @@ namespace DeviceDriver.DDMethods
 
 			int ret = 0;
 			float v_POLY_TEMP_MIN = 0;
-			System.Byte v_EDIT_DISPLAY_PRESENT = 0;
+			System.Byte dataset_state = 0;
 			try
 			{
-				ret = get_unsigned_value(context, __ddc__item_id(1763), 0, ref v_EDIT_DISPLAY_PRESENT);
+				ret = get_unsigned_value(context, __ddc__item_id(1763), 0, ref dataset_state);
 				ret = get_float_value(context, __ddc__item_id(635), 0, ref v_POLY_TEMP_MIN);
 				// The polynomial lower limit goes to the same EU_0 member as the CVD lower limit.
 				ret = put_float_value(context, __ddc__item_id(196), __ddc__member_id(eUsedMemberIds.EU_0), v_POLY_TEMP_MIN);
@@ -274,7 +274,7 @@ namespace DeviceDriver.DDMethods
 				// result of another variable changed after the
 				// call of _POST_EDIT_ !!!!!!!!!!!!!!!!!!!!!!!!!!
 				save_on_exit(context);
-				if (v_EDIT_DISPLAY_PRESENT == 1)
+				if (dataset_state == 1)
 					send_all_values(context);
 			}
 			catch (System.Threading.ThreadAbortException exc)

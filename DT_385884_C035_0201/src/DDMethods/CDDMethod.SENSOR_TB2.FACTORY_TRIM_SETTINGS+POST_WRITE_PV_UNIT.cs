@@ -152,12 +152,12 @@ namespace DeviceDriver.DDMethods {
 			try	   {	
 				int intReturnCode = 0;
 				uint RC_UnitIdx = 0;
-				byte intInterfaceStatus = 0;
+				byte dataset_state = 0;
 				
 				// The PV unit is copied only when this status reads 1; any other value leaves the
 				// PV unit as it is.
-				intReturnCode = get_unsigned_value(ddmc,  __ddc__item_id(1763),  0,  ref intInterfaceStatus);// READ_BACK_PENDING
-				if (intInterfaceStatus == 1)
+				intReturnCode = get_unsigned_value(ddmc,  __ddc__item_id(1763),  0,  ref dataset_state);// DATASETSTATE
+				if (dataset_state == 1)
 				{
 					intReturnCode = get_unsigned_value(ddmc,  __ddc__item_id(0x2B0),  0,  ref RC_UnitIdx);// UNIT
 				// The unit index just read is copied into the UNITS_INDEX member of the PV record

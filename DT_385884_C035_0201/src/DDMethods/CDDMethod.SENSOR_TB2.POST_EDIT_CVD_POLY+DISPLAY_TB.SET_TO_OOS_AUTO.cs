@@ -22,10 +22,10 @@ namespace DeviceDriver.DDMethods
 			{
 				int _return = 0;
 				float bypass = 0;
-				byte rv = 0;
+				byte dataset_state = 0;
 				// Only a value of exactly 1 here triggers send_all_values after the save; any
 				// other value leaves the edit saved but unsent.
-				_return = get_unsigned_value(dd_context, __ddc__item_id(1763), 0, ref rv);
+				_return = get_unsigned_value(dd_context, __ddc__item_id(1763), 0, ref dataset_state);
 				_return = get_float_value(dd_context, __ddc__item_id(718), 0, ref bypass);
 				// Copies the edited upper limit into member EU_100 of item 205. The MIN variants
 				// write EU_0 instead, so each edit touches only its own end of the scale.
@@ -33,7 +33,7 @@ namespace DeviceDriver.DDMethods
 				// Saving comes before the optional send, so the edit is saved whether or not
 				// values are sent.
 				save_on_exit(dd_context);
-				if (rv == 1)
+				if (dataset_state == 1)
 				{
 					send_all_values(dd_context);
 				}
@@ -77,12 +77,12 @@ namespace DeviceDriver.DDMethods
 			{
 				int _return = 0;
 				float bypass = 0;
-				byte rv = 0;
-				_return = get_unsigned_value(dd_context, __ddc__item_id(1763), 0, ref rv);
+				byte dataset_state = 0;
+				_return = get_unsigned_value(dd_context, __ddc__item_id(1763), 0, ref dataset_state);
 				_return = get_float_value(dd_context, __ddc__item_id(719), 0, ref bypass);
 				_return = put_float_value(dd_context, __ddc__item_id(205), __ddc__member_id(eUsedMemberIds.EU_0), bypass);
 				save_on_exit(dd_context);
-				if (rv == 1)
+				if (dataset_state == 1)
 				{
 					send_all_values(dd_context);
 				}
@@ -118,12 +118,12 @@ namespace DeviceDriver.DDMethods
 			{
 				int _return = 0;
 				float bypass = 0;
-				byte rv = 0;
-				_return = get_unsigned_value(dd_context, __ddc__item_id(1763), 0, ref rv);
+				byte dataset_state = 0;
+				_return = get_unsigned_value(dd_context, __ddc__item_id(1763), 0, ref dataset_state);
 				_return = get_float_value(dd_context, __ddc__item_id(724), 0, ref bypass);
 				_return = put_float_value(dd_context, __ddc__item_id(205), __ddc__member_id(eUsedMemberIds.EU_100), bypass);
 				save_on_exit(dd_context);
-				if (rv == 1)
+				if (dataset_state == 1)
 				{
 					send_all_values(dd_context);
 				}
@@ -159,12 +159,12 @@ namespace DeviceDriver.DDMethods
 			{
 				int _return = 0;
 				float bypass = 0;
-				byte rv = 0;
-				_return = get_unsigned_value(dd_context, __ddc__item_id(1763), 0, ref rv);
+				byte dataset_state = 0;
+				_return = get_unsigned_value(dd_context, __ddc__item_id(1763), 0, ref dataset_state);
 				_return = get_float_value(dd_context, __ddc__item_id(725), 0, ref bypass);
 				_return = put_float_value(dd_context, __ddc__item_id(205), __ddc__member_id(eUsedMemberIds.EU_0), bypass);
 				save_on_exit(dd_context);
-				if (rv == 1)
+				if (dataset_state == 1)
 				{
 					send_all_values(dd_context);
 				}

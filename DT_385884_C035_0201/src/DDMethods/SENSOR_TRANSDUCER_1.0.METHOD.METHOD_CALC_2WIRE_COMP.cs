@@ -48,7 +48,7 @@ namespace DeviceDriver.DDMethods
                 UInt32 __ddc__local_sensor_2_wire_comp_var = 0;
                 UInt32 __ddc__c_help_83881_param_0 = 0;
                 UInt32 __ddc__index = 0;
-                Byte send_ok = 0;
+                Byte aborted = 0;
                 Single __ddc__local_conductivity = 0;
                 Single __ddc__local_resistivity = 0;
                 Single __ddc__local_cable_diameter_metric = 0;
@@ -96,7 +96,7 @@ namespace DeviceDriver.DDMethods
                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
 
                     // A selection other than 1 or 2 falls to default. No OOS change is made,
-                    // send_ok stays 0 and the wizard continues with the unit menu.
+                    // aborted stays 0 and the wizard continues with the unit menu.
                     switch (z_u8_inValue)
                     {
                         case 1://ja
@@ -186,7 +186,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     while ((__ddc__local_block_mode != 128) && (__ddc__local_timer < 15));
                                     // A counter of 15 means the loop ran out its bound, and this
-                                    // is treated as failure. send_ok is set, and the rest of the
+                                    // is treated as failure. aborted is set, and the rest of the
                                     // wizard then falls through to the abort block.
                                     if (__ddc__local_timer == 15)
                                     {
@@ -195,7 +195,7 @@ namespace DeviceDriver.DDMethods
                                                                  promptIds, promptMembers, 0);
                                         if (rc != 0)
                                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
-                                        send_ok = 1;
+                                        aborted = 1;
                                     }
                                     else
                                     {
@@ -222,7 +222,7 @@ namespace DeviceDriver.DDMethods
                             {
                                 // Declining OOS cancels the wizard. __ddc__local_oos_set stays 0,
                                 // so no restore of auto mode is offered.
-                                send_ok = 1;
+                                aborted = 1;
                             }
 
                             break;
@@ -232,9 +232,9 @@ namespace DeviceDriver.DDMethods
                     }
 
                 }
-                // Every later step checks send_ok. Once any step sets it to 1, meaning cancel, all
+                // Every later step checks aborted. Once any step sets it to 1, meaning cancel, all
                 // remaining input and calculation is skipped.
-                if (send_ok == 0)
+                if (aborted == 0)
                 {
                     rc = select_from_menu(cddContext, "\r\n        Select the unit system you want to use:\r\n        "
                                           , promptIds, promptMembers, 0,
@@ -257,7 +257,7 @@ namespace DeviceDriver.DDMethods
                             break;
                         case 3:
                             {
-                                send_ok = 1;
+                                aborted = 1;
                             }
 
                             break;
@@ -268,7 +268,7 @@ namespace DeviceDriver.DDMethods
                 }
                 // The material is chosen before the dimensions. Resistivity or conductivity values
                 // are only asked for after the length has been entered.
-                if (send_ok == 0)
+                if (aborted == 0)
                 {
                     rc = select_from_menu(cddContext, "Select wire material or kind of material constant:\r\n        "
                                           , promptIds, promptMembers, 0,
@@ -304,7 +304,7 @@ namespace DeviceDriver.DDMethods
                             break;
                         case 5:
                             {
-                                send_ok = 1;
+                                aborted = 1;
                             }
 
                             break;
@@ -312,7 +312,7 @@ namespace DeviceDriver.DDMethods
                 }
                 // Unit system 1 works entirely in m and mm^2. Unit system 2 converts to those
                 // units before using the same material formulas.
-                if ((__ddc__local_unit_system == 1) && (send_ok == 0))
+                if ((__ddc__local_unit_system == 1) && (aborted == 0))
                 {
                     rc = select_from_menu(cddContext, "How do you want to input your cable dimension?\r\n        "
                                           , promptIds, promptMembers, 0,
@@ -341,12 +341,12 @@ namespace DeviceDriver.DDMethods
                             break;
                         case 4:
                             {
-                                send_ok = 1;
+                                aborted = 1;
                             }
 
                             break;
                     }
-                    if ((__ddc__local_selected_awg == 2) && (send_ok == 0))
+                    if ((__ddc__local_selected_awg == 2) && (aborted == 0))
                     {
                         rc = edit_local_value(cddContext, "\r\n        Enter the profile of the wires in [mm^2]:\r\n        "
                                               , promptIds, promptIds, 0,
@@ -363,11 +363,11 @@ namespace DeviceDriver.DDMethods
                                                      promptIds, promptMembers, 0);
                             if (rc != 0)
                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
-                            send_ok = 1;
+                            aborted = 1;
                         }
 
                     }
-                    else if ((__ddc__local_selected_awg == 1) && (send_ok == 0))
+                    else if ((__ddc__local_selected_awg == 1) && (aborted == 0))
                     {
 
                         rc = select_from_menu(cddContext, "\r\n        Select your cabel size from the AWT Table:\r\n        "
@@ -379,7 +379,7 @@ namespace DeviceDriver.DDMethods
                         switch (z_u8_inValue)
                         {
                             default:
-                                send_ok = 1;
+                                aborted = 1;
                                 break;
                             case 1:
                                 {
@@ -421,7 +421,7 @@ namespace DeviceDriver.DDMethods
                                 break;
                         }
                     }
-                    else if ((__ddc__local_selected_awg == 3) && (send_ok == 0))
+                    else if ((__ddc__local_selected_awg == 3) && (aborted == 0))
                     {
                         rc = edit_local_value(cddContext, "\r\n        Enter the diameter of the wires in [mm]:\r\n        "
                                               , promptIds, promptIds, 0,
@@ -436,7 +436,7 @@ namespace DeviceDriver.DDMethods
                                                      promptIds, promptMembers, 0);
                             if (rc != 0)
                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
-                            send_ok = 1;
+                            aborted = 1;
                         }
                         else
                         {
@@ -448,7 +448,7 @@ namespace DeviceDriver.DDMethods
                         }
 
                     }
-                    if (send_ok == 0)
+                    if (aborted == 0)
                     {
                         // The length is taken one way and is not range-checked. Zero gives zero
                         // resistance, which goes on to the 0.0005 offset.
@@ -459,19 +459,19 @@ namespace DeviceDriver.DDMethods
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
 
                     }
-                    if ((__ddc__local_cable_material == 1) && (send_ok == 0))
+                    if ((__ddc__local_cable_material == 1) && (aborted == 0))
                     {
                         // Copper uses a fixed resistivity of 0.01786 Ohm*mm^2/m. The formula is R
                         // = L * rho / A. Example: 100 m and 0.5 mm^2 give 3.572 Ohm one way.
                         __ddc__local_wire_resistance = (((__ddc__local_cable_length_metric) * (0.01786F)) / (__ddc__local_cable_area_metric));
                     }
-                    else if ((__ddc__local_cable_material == 2) && (send_ok == 0))
+                    else if ((__ddc__local_cable_material == 2) && (aborted == 0))
                     {
                         // Silver uses a fixed resistivity of 0.016 Ohm*mm^2/m. Example: 100 m and
                         // 0.5 mm^2 give 3.2 Ohm one way.
                         __ddc__local_wire_resistance = (((__ddc__local_cable_length_metric) * (0.016F)) / (__ddc__local_cable_area_metric));
                     }
-                    else if ((__ddc__local_cable_material == 3) && (send_ok == 0))
+                    else if ((__ddc__local_cable_material == 3) && (aborted == 0))
                     {
                         rc = edit_local_value(cddContext, "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        "
                                               , promptIds, promptIds, 0,
@@ -483,7 +483,7 @@ namespace DeviceDriver.DDMethods
                         __ddc__local_wire_resistance =
                             ((__ddc__local_cable_length_metric) * (__ddc__local_resistivity)) / (__ddc__local_cable_area_metric);
                     }
-                    else if ((__ddc__local_cable_material == 4) && (send_ok == 0))
+                    else if ((__ddc__local_cable_material == 4) && (aborted == 0))
                     {
                         rc = edit_local_value(cddContext, "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        "
                                               , promptIds, promptIds, 0,
@@ -499,14 +499,14 @@ namespace DeviceDriver.DDMethods
                                                      promptIds, promptMembers, 0);
                             if (rc != 0)
                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
-                            send_ok = 1;
+                            aborted = 1;
                         }
-                        if (send_ok == 0)
+                        if (aborted == 0)
                             __ddc__local_wire_resistance = (__ddc__local_cable_length_metric) / ((__ddc__local_conductivity) * (__ddc__local_cable_area_metric));
                     }
 
                 }
-                else if ((__ddc__local_unit_system == 2) && (send_ok == 0))
+                else if ((__ddc__local_unit_system == 2) && (aborted == 0))
                 {
                     rc = select_from_menu(cddContext,
                                           "How do you want to input your cable dimension?\r\n        ",
@@ -537,12 +537,12 @@ namespace DeviceDriver.DDMethods
                             break;
                         case 4:
                             {
-                                send_ok = 1;
+                                aborted = 1;
                             }
 
                             break;
                     }
-                    if ((__ddc__local_selected_awg == 2) && (send_ok == 0))
+                    if ((__ddc__local_selected_awg == 2) && (aborted == 0))
                     {
                         rc =
                             edit_local_value(cddContext,
@@ -561,7 +561,7 @@ namespace DeviceDriver.DDMethods
                                                      promptIds, promptMembers, 0);
                             if (rc != 0)
                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
-                            send_ok = 1;
+                            aborted = 1;
                         }
                         else
                         {
@@ -574,7 +574,7 @@ namespace DeviceDriver.DDMethods
                         }
 
                     }
-                    else if ((__ddc__local_selected_awg == 1) && (send_ok == 0))
+                    else if ((__ddc__local_selected_awg == 1) && (aborted == 0))
                     {
                         rc = select_from_menu(cddContext,
                                               "\r\n        Select your cabel size from the AWT Table:\r\n        ",
@@ -586,7 +586,7 @@ namespace DeviceDriver.DDMethods
                         switch (z_u8_inValue)
                         {
                             default:
-                                send_ok = 1;
+                                aborted = 1;
                                 break;
                             case 1:
                                 {
@@ -626,7 +626,7 @@ namespace DeviceDriver.DDMethods
                                 break;
                         }
                     }
-                    else if ((__ddc__local_selected_awg == 3) && (send_ok == 0))
+                    else if ((__ddc__local_selected_awg == 3) && (aborted == 0))
                     {
                         rc = edit_local_value(cddContext,
                                               "\r\n        Enter the diameter of the wires in [in]:\r\n        ",
@@ -641,10 +641,10 @@ namespace DeviceDriver.DDMethods
                                                      promptIds, promptMembers, 0);
                             if (rc != 0)
                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
-                            send_ok = 1;
+                            aborted = 1;
                         }
                         // This runs even when the diameter was rejected above. Everything after it
-                        // is gated on send_ok, so the value is only used for the diameter accepted
+                        // is gated on aborted, so the value is only used for the diameter accepted
                         // by the check.
                         __ddc__local_hexagon_root = (__ddc__local_cable_diameter_nautic) / (2);
 
@@ -660,7 +660,7 @@ namespace DeviceDriver.DDMethods
                         __ddc__local_hexagon_double_radius = (__ddc__local_hexagon_root) * (25.4F);
                         __ddc__local_cable_area_metric = ((((__ddc__local_hexagon_double_radius) * (__ddc__local_hexagon_double_radius)) * 3.1415F));
                     }
-                    if (send_ok == 0)
+                    if (aborted == 0)
                     {
                         rc = edit_local_value(cddContext, "\r\n        Enter the cable length in [ft] (one way):\r\n        "
                                               , promptIds, promptIds, 0,
@@ -671,7 +671,7 @@ namespace DeviceDriver.DDMethods
                         // in metres and mm^2. Example: 100 ft * 0.3048 = 30.48 m.
                         __ddc__local_cable_length_metric = ((__ddc__local_cable_length_nautic) * (0.3048F));
                     }
-                    if (send_ok == 0)
+                    if (aborted == 0)
                     switch (__ddc__local_cable_material)
                     {
                         case 1:
@@ -721,16 +721,16 @@ namespace DeviceDriver.DDMethods
                                                              promptIds, promptMembers, 0);
                                     if (rc != 0)
                                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
-                                    send_ok = 1;
+                                    aborted = 1;
                                 }
-                                if (send_ok == 0)
+                                if (aborted == 0)
                                     __ddc__local_wire_resistance = (__ddc__local_cable_length_metric) / ((__ddc__local_conductivity) * (__ddc__local_cable_area_metric));
                             }
 
                             break;
                     }
                 }
-                if (send_ok == 0)
+                if (aborted == 0)
                 {
                     // Lengths are entered one way, so the single-conductor resistance is doubled
                     // to cover both wires of the loop. Example: 100 m of 0.5 mm^2 copper gives
@@ -903,7 +903,7 @@ namespace DeviceDriver.DDMethods
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                         }
                                         while ((__ddc__local_block_mode != 8) && (__ddc__local_timer < 15));
-                                        // A timeout here sets send_ok, which turns the final
+                                        // A timeout here sets aborted, which turns the final
                                         // message into "completed with errors".
                                         if (__ddc__local_timer == 15)
                                         {
@@ -912,7 +912,7 @@ namespace DeviceDriver.DDMethods
                                                                      promptIds, promptMembers, 0);
                                             if (rc != 0)
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
-                                            send_ok = 1;
+                                            aborted = 1;
                                         }
                                         else
                                         {
@@ -932,12 +932,12 @@ namespace DeviceDriver.DDMethods
                                 }
 
                                 break;
-                            // Declining the restore also sets send_ok. The user then sees the
+                            // Declining the restore also sets aborted. The user then sees the
                             // "completed with errors" message, even though the compensation value
                             // may have been written.
                             case 2://nein
                                 {
-                                    send_ok = 1;
+                                    aborted = 1;
                                 }
 
                                 break;
@@ -948,9 +948,9 @@ namespace DeviceDriver.DDMethods
 
                     }
 
-                    // send_ok here reflects only the restore step, because all earlier failures
+                    // aborted here reflects only the restore step, because all earlier failures
                     // already skipped this block.
-                    if (send_ok == 0)
+                    if (aborted == 0)
                     {
                         rc = get_acknowledgement(cddContext,
                                                  "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",
@@ -960,12 +960,12 @@ namespace DeviceDriver.DDMethods
                     }
                     else
                     {
-                        // send_ok can only be set at this point if restoring auto mode was
+                        // aborted can only be set at this point if restoring auto mode was
                         // declined or timed out after the result step. It is cleared here so that
                         // the discard-and-abort block below does not run as well. That block would
                         // otherwise discard the values and report that nothing in the device was
                         // modified, even though values may already have been sent.
-                        send_ok = 0;
+                        aborted = 0;
                         rc =
                             get_acknowledgement(cddContext,
                                                 "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to auto mode\r\n        ------------------------------------------------------------\r\n        ",
@@ -974,9 +974,9 @@ namespace DeviceDriver.DDMethods
                             method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                     }
                 }
-                if (send_ok != 0)
+                if (aborted != 0)
                 {
-                    // A nonzero send_ok means the wizard was cancelled or a check failed before
+                    // A nonzero aborted means the wizard was cancelled or a check failed before
                     // the result step. Local edits are discarded on exit so that staged values are
                     // not written. The rc tested next is still the value from the last call before
                     // this block, because discard_on_exit's result is not assigned.
@@ -991,7 +991,7 @@ namespace DeviceDriver.DDMethods
                         method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " );//abort-mechanism
                     // This is the same restore dialog as in the success path. It is offered after
                     // an abort only if the user agreed to OOS earlier. Values set here only affect
-                    // the final state of send_ok.
+                    // the final state of aborted.
                     if (__ddc__local_oos_set != 0)
                     {
                         rc = select_from_menu(cddContext, "Before the wizard execution the block was in auto mode. Would you like to set the block back to auto mode?\r\n        "
@@ -1073,7 +1073,7 @@ namespace DeviceDriver.DDMethods
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
                                         }
                                         while ((__ddc__local_block_mode != 8) && (__ddc__local_timer < 15));
-                                        // Setting send_ok here has no further effect, because the
+                                        // Setting aborted here has no further effect, because the
                                         // final messages have already been shown.
                                         if (__ddc__local_timer == 15)
                                         {
@@ -1082,7 +1082,7 @@ namespace DeviceDriver.DDMethods
                                                                      promptIds, promptMembers, 0);
                                             if (rc != 0)
                                                 method_abort(cddContext, "\r\n        Buildin Error. Try to check write lock.\r\n        " ); //abort-mechanism
-                                            send_ok = 1;
+                                            aborted = 1;
                                         }
                                         else
                                         {
@@ -1104,7 +1104,7 @@ namespace DeviceDriver.DDMethods
                                 break;
                             case 2://nein
                                 {
-                                    send_ok = 1;
+                                    aborted = 1;
                                 }
 
                                 break;

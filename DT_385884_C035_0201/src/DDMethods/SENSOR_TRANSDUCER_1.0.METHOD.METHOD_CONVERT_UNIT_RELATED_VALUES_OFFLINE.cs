@@ -53,19 +53,19 @@ namespace DeviceDriver.DDMethods
                 int rounded = 0;
                 // Only a value of 1 triggers the conversion of item 835. Every other value leaves
                 // 835 untouched.
-                byte cal_unit = 0;
-                byte locked_cal_units = 0;
+                byte transducer_number = 0;
+                byte dataset_state = 0;
                 uint selected_unit = 0;
                 uint default_unit = 0;
 
                 // This check comes first. A nonzero value skips the whole block: no value is
                 // converted, item 570 is not rewritten, and save_on_exit is not called.
-                errorCode = get_unsigned_value(lWentU, __ddc__item_id(1763), 0u, ref locked_cal_units);
-                if (locked_cal_units == 0)
+                errorCode = get_unsigned_value(lWentU, __ddc__item_id(1763), 0u, ref dataset_state);
+                if (dataset_state == 0)
                 {
-                    // These three reads happen only when units are not locked. Items 643, 598 and
-                    // 570 are not read at all otherwise.
-                    errorCode = get_unsigned_value(lWentU, __ddc__item_id(643), 0u, ref cal_unit);
+                    // These three reads happen only when the data set state is 0. Items 643, 598
+                    // and 570 are not read at all otherwise.
+                    errorCode = get_unsigned_value(lWentU, __ddc__item_id(643), 0u, ref transducer_number);
                     errorCode = get_unsigned_value(lWentU, __ddc__item_id(598), 0u, ref selected_unit);
                     // Item 570 holds the unit the stored values are currently in, so it is the
                     // source of every conversion below. Item 598 is the target.
@@ -153,9 +153,9 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
                                     // Item 835 is treated like 610, as a size with no offset, and
-                                    // only when cal_unit is 1. Between Kelvin and Celsius it is
-                                    // just re-rounded to two decimals.
-                                    if (cal_unit == 1)
+                                    // only when transducer_number is 1. Between Kelvin and Celsius
+                                    // it is just re-rounded to two decimals.
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         ledd_temp *= 100f; rounded = (ledd_temp >= 0f) ? (int)(ledd_temp + 0.5f) : (int)(ledd_temp - 0.5f); ledd_temp = rounded / 100f;
@@ -217,7 +217,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         // 835 is scaled by 1.8 with no offset, like 610. Example:
@@ -283,7 +283,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         ledd_temp *= 1.8f;
@@ -353,7 +353,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         ledd_temp *= 100f; rounded = (ledd_temp >= 0f) ? (int)(ledd_temp + 0.5f) : (int)(ledd_temp - 0.5f); ledd_temp = rounded / 100f;
@@ -414,7 +414,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         // 835 scales by 1.8 with no offset. Example: 1.25 becomes
@@ -477,7 +477,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         ledd_temp *= 1.8f;
@@ -548,7 +548,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         // 835 divides by 1.8 with no offset. Example: 4.5 becomes
@@ -613,7 +613,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         ledd_temp /= 1.8f;
@@ -673,7 +673,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         // 835 is only re-rounded, for the same reason.
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
@@ -742,7 +742,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         // Example: 9 becomes 5.
@@ -806,7 +806,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         // Example: 3.6 becomes 2.
@@ -867,7 +867,7 @@ namespace DeviceDriver.DDMethods
                                     errorCode = put_float_value(lWentU, __ddc__item_id(854), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(855), 0u, 0f);
                                     errorCode = put_float_value(lWentU, __ddc__item_id(856), 0u, 0f);
-                                    if (cal_unit == 1)
+                                    if (transducer_number == 1)
                                     {
                                         errorCode = get_float_value(lWentU, __ddc__item_id(835), 0u, ref ledd_temp);
                                         // 835 is only re-rounded, for the same reason as 610.

@@ -23,8 +23,8 @@ namespace DeviceDriver.DDMethods
           uint selection1 = 0;
           uint selection2 = 0;
           uint selection3 = 0;
-          byte editFlag = 0;
-          result = get_unsigned_value(context, __ddc__item_id(1763), 0U, ref editFlag);
+          byte dataset_state = 0;
+          result = get_unsigned_value(context, __ddc__item_id(1763), 0U, ref dataset_state);
           result = get_unsigned_value(context, __ddc__item_id(604), 0U, ref sensorType);
           result = get_unsigned_value(context, __ddc__item_id(598), 0U, ref units);
           // These five codes count as temperature units. Only 1000, 1002 and 1003 are converted by
@@ -111,9 +111,9 @@ namespace DeviceDriver.DDMethods
               result = put_unsigned_value(context, __ddc__item_id(685), 0U, 0U);
             }
           }
-          // Default ranges are written only when the edit flag is 0. A sensor type without a case
-          // here keeps its existing range.
-          if (editFlag == (byte) 0)
+          // Default ranges are written only when the data set state is 0. A sensor type without a
+          // case here keeps its existing range.
+          if (dataset_state == (byte) 0)
           {
             switch (sensorType)
             {
@@ -299,10 +299,10 @@ namespace DeviceDriver.DDMethods
             if (selection3 == 8U || selection3 == 16U)
               result = put_unsigned_value(context, __ddc__item_id(790), 0U, 0U);
           }
-          // Changes are always saved. They are sent to the device only when the edit flag is
+          // Changes are always saved. They are sent to the device only when the data set state is
           // exactly 1.
           save_on_exit(context);
-          if ((int) editFlag == 1)
+          if ((int) dataset_state == 1)
             send_on_exit(context);
         }
         catch (System.Threading.ThreadAbortException ex)

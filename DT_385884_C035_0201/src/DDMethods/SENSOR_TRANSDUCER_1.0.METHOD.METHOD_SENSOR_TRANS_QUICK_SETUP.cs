@@ -52,14 +52,14 @@ public partial class CDDMethod
             ushort ch_sensor_spec_type = 0;
             sbyte[] string_ptr = new sbyte[256];
             float lGetLowLimit = 0, lGetHighLimit = 0;
-            float primaryvalue_sensor2 = 0, sensor_offset = 0, sensor_limit = 0;
+            float primaryvalue_sensor2 = 0, sensor_offset = 0, two_wire_comp = 0;
             float fl_ATCoeff = 0, fl_BTCoeff = 0, fl_CTCoeff = 0, fl_RoTCoeff = 0;
             float flAlpha = 0, flBeta = 0, flDelta = 0;
             float fl_AUcoeff = 0, fl_BUcoeff = 0, fl_CUcoeff = 0, fl_RoUcoeff = 0;
             float fl_ANCoeff = 0, fl_BNCoeff = 0, fl_CNCoeff = 0, fl_RoNCoeff = 0;
             float fl_meas_range_max = 0, fl_meas_range_min = 0;
             sbyte cWillUse4w = 0;
-            byte std_prim = 0;
+            byte transducer_number = 0;
             byte menu_selection = 0;
 
             /* code section of the method */
@@ -74,24 +74,24 @@ public partial class CDDMethod
             sh_primary_value_type = 0;
             ch_sensor_spec_type = 128;      /* Pt100 IEC */
             ch_sensor_config_index = 3;     /* 3 wire */
-            // sensor_offset and sensor_limit start at 0. They are always written when a sensor is
+            // sensor_offset and two_wire_comp start at 0. They are always written when a sensor is
             // chosen, so a path without the 2-wire question writes 0 Ohm compensation.
             sensor_offset = 0;
             primaryvalue_sensor2 = 0;
-            sensor_limit = 0;
+            two_wire_comp = 0;
             cWillUse4w = (sbyte) 0;
 
-            // std_prim from item 643 is shown in the welcome text and controls two things later.
-            // It picks the order of the primary value menu and whether 4-wire is offered for RTD
-            // and resistance sensors.
+            // transducer_number from item 643 is shown in the welcome text and controls two things
+            // later. It picks the order of the primary value menu and whether 4-wire is offered for
+            // RTD and resistance sensors.
             item_id_L[0] = __ddc__item_id(643);
             member_id_L[0] = (uint)0;
-            error = get_unsigned_value(m_ddmethod_ctx,item_id_L[0], member_id_L[0], ref std_prim);
+            error = get_unsigned_value(m_ddmethod_ctx,item_id_L[0], member_id_L[0], ref transducer_number);
             // Every device and dialog call is followed by this same check. A nonzero status goes
             // to method_abort with the same message throughout.
             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-            error = get_acknowledgement(m_ddmethod_ctx,"Welcome to the setup wizard. This wizard will guide you through the configuration process of the sensor transducer block " + __ddc__ToString((object)(std_prim), "") + ".\r\n        ",promptIds,promptMembers, 0);
+            error = get_acknowledgement(m_ddmethod_ctx,"Welcome to the setup wizard. This wizard will guide you through the configuration process of the sensor transducer block " + __ddc__ToString((object)(transducer_number), "") + ".\r\n        ",promptIds,promptMembers, 0);
             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             item_id_L[0] = __ddc__item_id(190);
@@ -235,10 +235,10 @@ public partial class CDDMethod
             if (exit_menu == 0 && ch_sensor_spec_index != 4)
             {
                 // Both menus below map their positions to the same codes 0, 1, 128, 192, 193, 220
-                // and 222. Only the sensor numbering in the menu text is swapped when std_prim is
-                // not 1. A code therefore means the sensor listed first or second in its menu, not
-                // a fixed sensor number.
-                if ( std_prim == 1 )
+                // and 222. Only the sensor numbering in the menu text is swapped when
+                // transducer_number is not 1. A code therefore means the sensor listed first or
+                // second in its menu, not a fixed sensor number.
+                if ( transducer_number == 1 )
                 {
                     error = select_from_menu( m_ddmethod_ctx,"\r\n        Select Primary value type:\r\n        ", item_id_L,member_id_L, 0,
                             "PV = Sensor value 1 (SV1);PV = Sensor value 2 (SV2);"+
@@ -362,10 +362,10 @@ public partial class CDDMethod
                 *------------------------------------------------------------------*/
                 if (sensor1_type == 1)
                 {
-                    // Only when std_prim is 1 does the wiring menu offer 4-wire. The other branch
-                    // lists 2-wire and 3-wire only, so its positions map 1 to 2-wire and 2 to
-                    // 3-wire, with Abort at position 3.
-                    if (std_prim == 1) /* if Sensor type of the selected block */
+                    // Only when transducer_number is 1 does the wiring menu offer 4-wire. The other
+                    // branch lists 2-wire and 3-wire only, so its positions map 1 to 2-wire and 2
+                    // to 3-wire, with Abort at position 3.
+                    if (transducer_number == 1) /* if Sensor type of the selected block */
                     {
                         error = select_from_menu( m_ddmethod_ctx,"Select type of sensor connection:\r\n        ", item_id_L,member_id_L, 0,
                         "2-wire;3-wire;4-wire;Abort wizard\r\n        ", ref menu_selection);
@@ -431,25 +431,25 @@ public partial class CDDMethod
                     }
 
                     // The compensation resistance is asked only for 2-wire connections. For 3-wire
-                    // and 4-wire, sensor_limit keeps its starting 0 and that is what is written
+                    // and 4-wire, two_wire_comp keeps its starting 0 and that is what is written
                     // later.
                     if (exit_menu == 0 && ch_sensor_config_index == 2)
                     {
                         do
                         {
                             error = edit_local_value( m_ddmethod_ctx, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ",
-                                                    promptIds, promptIds, 0, "two_wire_comp", ref sensor_limit );
+                                                    promptIds, promptIds, 0, "two_wire_comp", ref two_wire_comp );
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                             // Accepted range is 0 to 30 Ohm. The lower bound sits a hair below
                             // zero so that an entry of exactly 0.00 passes. The prompt repeats
                             // until the value is in range.
-                            if (sensor_limit < -0.0000000001f || sensor_limit > 30.0f)
+                            if (two_wire_comp < -0.0000000001f || two_wire_comp > 30.0f)
                             {
                                 error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", promptIds,promptMembers, 0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                        }while(sensor_limit < -0.0000000001f || sensor_limit > 30.0f);
+                        }while(two_wire_comp < -0.0000000001f || two_wire_comp > 30.0f);
                     }
 
                     /* Type of RTD */
@@ -971,8 +971,8 @@ public partial class CDDMethod
                 if (exit_menu == 0)
                 {
                     // The wiring rules here repeat those of the RTD path: 4-wire only when
-                    // std_prim is 1, and a caution either way.
-                    if ( std_prim == 1 )   /* if Sensor type of the selected block */
+                    // transducer_number is 1, and a caution either way.
+                    if ( transducer_number == 1 )   /* if Sensor type of the selected block */
                     {
                         error = select_from_menu( m_ddmethod_ctx,"Select type of sensor connection:\r\n        ", item_id_L,member_id_L, 0,
                         "2-wire;3-wire;4-wire;Abort wizard\r\n        ", ref menu_selection);
@@ -1035,22 +1035,22 @@ public partial class CDDMethod
                         }
                     }
 
-                    // The 2-wire compensation shares sensor_limit and its 0 to 30 Ohm rule with
+                    // The 2-wire compensation shares two_wire_comp and its 0 to 30 Ohm rule with
                     // the RTD path.
                     if(ch_sensor_config_index == 2)
                     {
                         do
                         {
                             error = edit_local_value( m_ddmethod_ctx, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ",
-                                                    promptIds, promptIds, 0, "two_wire_comp", ref sensor_limit );
+                                                    promptIds, promptIds, 0, "two_wire_comp", ref two_wire_comp );
                             if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                            if (sensor_limit < -0.0000000001f || sensor_limit > 30.0f)
+                            if (two_wire_comp < -0.0000000001f || two_wire_comp > 30.0f)
                             {
                                 error = get_acknowledgement(m_ddmethod_ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", promptIds,promptMembers, 0);
                                 if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                        }while(sensor_limit < -0.0000000001f || sensor_limit > 30.0f);
+                        }while(two_wire_comp < -0.0000000001f || two_wire_comp > 30.0f);
                     }
                 }
             }
@@ -1183,9 +1183,9 @@ public partial class CDDMethod
 
                         item_id_L[0] = __ddc__item_id(611);
                         member_id_L[0] = (uint)0;
-                        // sensor_limit is written for every sensor choice. It is the 2-wire
+                        // two_wire_comp is written for every sensor choice. It is the 2-wire
                         // compensation or 0 when no 2-wire value was asked.
-                        error = put_float_value( m_ddmethod_ctx, item_id_L[0], member_id_L[0], sensor_limit);
+                        error = put_float_value( m_ddmethod_ctx, item_id_L[0], member_id_L[0], two_wire_comp);
                         if (error != 0) method_abort(m_ddmethod_ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     error = display_message(m_ddmethod_ctx,"\r\n        Sending values...\r\n        ",promptIds,promptMembers,0);

@@ -40,13 +40,13 @@ namespace DeviceDriver.DDMethods
         uint[] _188_ = new uint[1];
         uint[] _4102_ = new uint[1];
         uint uActualMode = 0;
-        float fP_130 = 0 ;
-        float fP_60460 = 0 ;
-        float fP_60163 = 0 ;
-        float fP_60464 = 0 ;
-        float fP_60165 = 0 ;
-        float fN_60463 = 0 ;
-        float fN_60464 = 0 ;
+        float cal_van_dusen_R0 = 0 ;
+        float cal_van_dusen_A = 0 ;
+        float cal_van_dusen_B = 0 ;
+        float cal_van_dusen_C = 0 ;
+        float flAlpha = 0 ;
+        float flDelta = 0 ;
+        float flBeta = 0 ;
         float fMeasRangeMin = 0 ;
         float fMeasRangeMax = 0 ;
         // 3 matches neither coefficient branch at 420 or 511. Unless the menu yields 1 or 2, no
@@ -62,8 +62,8 @@ namespace DeviceDriver.DDMethods
         // path decides later branches.
         byOldModeIsAuto = 0;
         bAbort = 0;
-        fP_130 = 0;
-        fP_60163 = 0;
+        cal_van_dusen_R0 = 0;
+        cal_van_dusen_B = 0;
         // assignm.
         byCoeffType = 3;
         // invoke
@@ -469,13 +469,13 @@ namespace DeviceDriver.DDMethods
                 , promptIds
                 , 0
                 , "cal_van_dusen_R0"
-                , ref fP_130
+                , ref cal_van_dusen_R0
                 );
               
               if (ifunctionreturnC035_0201 != 0)
               method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               // choice
-              if (fP_130 < 40 || fP_130 > 1050)
+              if (cal_van_dusen_R0 < 40 || cal_van_dusen_R0 > 1050)
               {
                 // invoke
                 ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
@@ -489,7 +489,7 @@ namespace DeviceDriver.DDMethods
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               }
             }
-            while (fP_130 < 40 || fP_130 > 1050);
+            while (cal_van_dusen_R0 < 40 || cal_van_dusen_R0 > 1050);
             // invoke
             ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
               , "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        "
@@ -497,7 +497,7 @@ namespace DeviceDriver.DDMethods
               , promptIds
               , 0
               , "cal_van_dusen_A"
-              , ref fP_60460
+              , ref cal_van_dusen_A
               );
             
             if (ifunctionreturnC035_0201 != 0)
@@ -513,13 +513,13 @@ namespace DeviceDriver.DDMethods
                 , promptIds
                 , 0
                 , "cal_van_dusen_B"
-                , ref fP_60163
+                , ref cal_van_dusen_B
                 );
               
               if (ifunctionreturnC035_0201 != 0)
               method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               // choice
-              if (fP_60163 == 0)
+              if (cal_van_dusen_B == 0)
               {
                 // invoke
                 ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
@@ -533,7 +533,7 @@ namespace DeviceDriver.DDMethods
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               }
             }
-            while (!(fP_60163 != 0));
+            while (!(cal_van_dusen_B != 0));
             // invoke
             ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
               , "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        "
@@ -541,7 +541,7 @@ namespace DeviceDriver.DDMethods
               , promptIds
               , 0
               , "cal_van_dusen_C"
-              , ref fP_60464
+              , ref cal_van_dusen_C
               );
             
             if (ifunctionreturnC035_0201 != 0)
@@ -560,13 +560,13 @@ namespace DeviceDriver.DDMethods
                 , promptIds
                 , 0
                 , "cal_van_dusen_R0"
-                , ref fP_130
+                , ref cal_van_dusen_R0
                 );
               
               if (ifunctionreturnC035_0201 != 0)
               method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               // choice
-              if (fP_130 < 40 || fP_130 > 1050)
+              if (cal_van_dusen_R0 < 40 || cal_van_dusen_R0 > 1050)
               {
                 // invoke
                 ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
@@ -580,7 +580,7 @@ namespace DeviceDriver.DDMethods
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               }
             }
-            while (fP_130 < 40 || fP_130 > 1050);
+            while (cal_van_dusen_R0 < 40 || cal_van_dusen_R0 > 1050);
             // invoke
             ifunctionreturnC035_0201 = edit_local_value(contextC035_0201
               , "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        "
@@ -588,7 +588,7 @@ namespace DeviceDriver.DDMethods
               , promptIds
               , 0
               , "flAlpha"
-              , ref fP_60165
+              , ref flAlpha
               );
             
             if (ifunctionreturnC035_0201 != 0)
@@ -600,7 +600,7 @@ namespace DeviceDriver.DDMethods
               , promptIds
               , 0
               , "flDelta"
-              , ref fN_60463
+              , ref flDelta
               );
             
             if (ifunctionreturnC035_0201 != 0)
@@ -616,13 +616,13 @@ namespace DeviceDriver.DDMethods
                 , promptIds
                 , 0
                 , "flBeta"
-                , ref fN_60464
+                , ref flBeta
                 );
               
               if (ifunctionreturnC035_0201 != 0)
               method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               // choice
-              if (fN_60464 == 0)
+              if (flBeta == 0)
               {
                 // invoke
                 ifunctionreturnC035_0201 = get_acknowledgement(contextC035_0201
@@ -636,13 +636,13 @@ namespace DeviceDriver.DDMethods
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               }
             }
-            while (!(fN_60464 != 0));
+            while (!(flBeta != 0));
             // calculatn.
-            fP_60460 = fP_60165 + fP_60165 * fN_60463 / 100.0f;
+            cal_van_dusen_A = flAlpha + flAlpha * flDelta / 100.0f;
             // calculatn.
-            fP_60163 = -(fP_60165 * fN_60463) / 10000.0f;
+            cal_van_dusen_B = -(flAlpha * flDelta) / 10000.0f;
             // calculatn.
-            fP_60464 = -(fP_60165 * fN_60464) / 100000000.0f;
+            cal_van_dusen_C = -(flAlpha * flBeta) / 100000000.0f;
           }
 
           // choice
@@ -674,7 +674,7 @@ namespace DeviceDriver.DDMethods
             method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
             // invoke
             ifunctionreturnC035_0201 = select_from_menu(contextC035_0201
-              , "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(fP_130, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(fP_60460, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(fP_60163, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(fP_60464, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(fMeasRangeMax, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(fMeasRangeMin, "") + "\r\n        Do you want to write this data to the device?\r\n        "
+              , "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(cal_van_dusen_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(cal_van_dusen_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(cal_van_dusen_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(cal_van_dusen_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(fMeasRangeMax, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(fMeasRangeMin, "") + "\r\n        Do you want to write this data to the device?\r\n        "
               , _188_
               , _4102_
               , 0
@@ -695,7 +695,7 @@ namespace DeviceDriver.DDMethods
                 _4102_[0] = (uint)0;
                 ifunctionreturnC035_0201 = put_float_value(contextC035_0201, _188_[0]
                   , _4102_[0]
-                  , fP_130
+                  , cal_van_dusen_R0
                   );
                 
                 if (ifunctionreturnC035_0201 != 0)
@@ -705,7 +705,7 @@ namespace DeviceDriver.DDMethods
                 _4102_[0] = (uint)0;
                 ifunctionreturnC035_0201 = put_float_value(contextC035_0201, _188_[0]
                   , _4102_[0]
-                  , fP_60460
+                  , cal_van_dusen_A
                   );
                 
                 if (ifunctionreturnC035_0201 != 0)
@@ -715,7 +715,7 @@ namespace DeviceDriver.DDMethods
                 _4102_[0] = (uint)0;
                 ifunctionreturnC035_0201 = put_float_value(contextC035_0201, _188_[0]
                   , _4102_[0]
-                  , fP_60163
+                  , cal_van_dusen_B
                   );
                 
                 if (ifunctionreturnC035_0201 != 0)
@@ -725,7 +725,7 @@ namespace DeviceDriver.DDMethods
                 _4102_[0] = (uint)0;
                 ifunctionreturnC035_0201 = put_float_value(contextC035_0201, _188_[0]
                   , _4102_[0]
-                  , fP_60464
+                  , cal_van_dusen_C
                   );
                 
                 if (ifunctionreturnC035_0201 != 0)

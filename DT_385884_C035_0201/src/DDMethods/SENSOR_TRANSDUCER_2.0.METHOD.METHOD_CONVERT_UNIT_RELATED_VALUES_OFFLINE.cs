@@ -31,23 +31,23 @@ namespace DeviceDriver.DDMethods
                     // into it, converts, rounds and writes it back before the next item is read,
                     // so no item's result feeds another.
                     float tmp_float_val = 0;
-                    byte dummy_flag_data = 0;
+                    byte transducer_number = 0;
                     // num2dig holds the scaled and truncated integer between the two halves of
                     // each rounding step.
                     int num2dig = 0;
                     uint old_temp_unit = 0;
                     uint new_temp_unit = 0;
-                    byte IW_dummy_7_54_1_46640_rel = 0;
+                    byte dataset_state = 0;
                     
                     // The whole method depends on item 1763 reading 0. Any other value skips all
                     // conversion, the unit write and save_on_exit, and the method ends without an
                     // error.
-                    Ret = get_unsigned_value(pthis, __ddc__item_id(1763), ((uint)(0)), ref IW_dummy_7_54_1_46640_rel);
-                    if ((IW_dummy_7_54_1_46640_rel == 0))
+                    Ret = get_unsigned_value(pthis, __ddc__item_id(1763), ((uint)(0)), ref dataset_state);
+                    if ((dataset_state == 0))
                     {
                         // This byte is read once and tested in every case. Item 835 is converted
                         // only when it equals exactly 1.
-                        Ret = get_unsigned_value(pthis, __ddc__item_id(733), ((uint)(0)), ref dummy_flag_data);
+                        Ret = get_unsigned_value(pthis, __ddc__item_id(733), ((uint)(0)), ref transducer_number);
                         // The target code is always read. For source codes 1281 and 1243 it is
                         // replaced with 1001 before the final write.
                         Ret = get_unsigned_value(pthis, __ddc__item_id(688), ((uint)(0)), ref new_temp_unit);
@@ -301,7 +301,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
                                         // Only the value 1 in item 733 enables this block. A value
                                         // of 0 or any other byte leaves item 835 unchanged.
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             // Item 835 is converted like item 700: scale only, and
                                             // here the scale is 1, so the value is only re-rounded
@@ -519,7 +519,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             // Item 835 takes only the 1.8 factor. Example: 2.5
@@ -714,7 +714,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             // Example: 10 gives 18.
@@ -917,7 +917,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             // Item 835 passes through unscaled here and is only
@@ -1118,7 +1118,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             // Example: 0.5 gives 0.9.
@@ -1319,7 +1319,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             // Example: 1.25 gives 2.25.
@@ -1541,7 +1541,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             // Example: 1 gives 0.5556, written as 0.56.
@@ -1745,7 +1745,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             // Example: -1.8 gives -1 through the negative branch.
@@ -1938,7 +1938,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             // Item 835 keeps its value here and is only re-rounded
@@ -2133,7 +2133,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             // Example: 1 gives 0.5556, written as 0.56.
@@ -2336,7 +2336,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             // Example: 0.9 gives 0.5.
@@ -2525,7 +2525,7 @@ namespace DeviceDriver.DDMethods
                                         Ret = put_float_value(pthis, __ddc__item_id(854), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(855), ((uint)(0)), tmp_float_val);
                                         Ret = put_float_value(pthis, __ddc__item_id(856), ((uint)(0)), tmp_float_val);
-                                        if ((dummy_flag_data == 1))
+                                        if ((transducer_number == 1))
                                         {
                                             Ret = get_float_value(pthis, __ddc__item_id(835), ((uint)(0)), ref tmp_float_val);
                                             tmp_float_val = tmp_float_val;

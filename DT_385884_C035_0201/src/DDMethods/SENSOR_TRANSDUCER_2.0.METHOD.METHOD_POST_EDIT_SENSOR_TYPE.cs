@@ -32,7 +32,7 @@ namespace DeviceDriver.DDMethods
             uint item_778_value = 0;
             uint item_784_value = 0;
             uint item_790_value = 0;
-            byte var_edited = 0;
+            byte dataset_state = 0;
 
             // create a method execution context
             CDDMethodContext method_context = new CDDMethodContext((CProducerConsumer)me, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.METHOD_POST_EDIT_SENSOR_TYPE");
@@ -40,7 +40,7 @@ namespace DeviceDriver.DDMethods
             // execute method
             try
             {
-                ret_code = get_unsigned_value(method_context, __ddc__item_id(1763), 0, ref var_edited); //var_edited 0 after first confirmation
+                ret_code = get_unsigned_value(method_context, __ddc__item_id(1763), 0, ref dataset_state); //dataset_state
                 ret_code = get_unsigned_value(method_context, __ddc__item_id(694), 0, ref sensor_type); //sensor_type
                 ret_code = get_unsigned_value(method_context, __ddc__item_id(688), 0, ref pv_unit);
 
@@ -174,9 +174,8 @@ namespace DeviceDriver.DDMethods
 
                 #region Range LSL - PL
 
-                // Defaults are written only on the first confirmation, so a user's later range or
-                // coefficient edits are not overwritten when the method runs again.
-                if (var_edited == 0)
+                // Defaults are written only while the data set state is 0.
+                if (dataset_state == 0)
                 {
                     bool set_range = true;
                     double lower_limit = 0;
@@ -373,9 +372,9 @@ namespace DeviceDriver.DDMethods
                 #endregion // Reset selections
 
                 // The configuration is always saved on normal completion, but only sent when
-                // var_edited is exactly 1. Other values neither send nor set the defaults above.
+                // dataset_state is exactly 1. Other values neither send nor set the defaults above.
                 save_on_exit(method_context);
-                if (var_edited == 1) send_on_exit(method_context);
+                if (dataset_state == 1) send_on_exit(method_context);
             }
             catch (ThreadAbortException e)
             {

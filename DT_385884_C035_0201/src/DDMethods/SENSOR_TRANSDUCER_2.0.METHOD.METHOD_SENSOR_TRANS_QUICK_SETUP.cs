@@ -30,7 +30,7 @@ namespace DeviceDriver.DDMethods
                 byte retval = 0;
                 byte reset = 0;
                 short loop = 0;
-                byte wplock = 0;
+                byte transducer_number = 0;
 
                 uint[] promptIds = {0};
                 uint[] promptMembers = {0};
@@ -108,10 +108,11 @@ namespace DeviceDriver.DDMethods
                 lo00[0] = __ddc__item_id(733);
                 lo01[0] = 0;
 
-                // Item 733 is read into wplock. The value appears in the welcome text and decides
-                // which menu variants are offered below. A value of 1 gives the menus that list
-                // sensor 1 first and allow 4-wire; any other value gives the sensor 2 variants.
-                status = get_unsigned_value(ctx, lo00[0], lo01[0], ref wplock);
+                // Item 733 is read into transducer_number. The value appears in the welcome text
+                // and decides which menu variants are offered below. A value of 1 gives the menus
+                // that list sensor 1 first and allow 4-wire; any other value gives the sensor 2
+                // variants.
+                status = get_unsigned_value(ctx, lo00[0], lo01[0], ref transducer_number);
                 if (status != 0)
                 {
                     method_abort(ctx, @"
@@ -119,9 +120,9 @@ namespace DeviceDriver.DDMethods
         ");
                 }
 
-                // The welcome text includes the wplock value read just above, so it must stay
-                // after that read.
-                status = get_acknowledgement(ctx, "Welcome to the setup wizard. This wizard will guide you through the configuration process of the sensor transducer block " + __ddc__ToString(wplock, "") + ".\r\n        ", promptIds, promptMembers, 0);
+                // The welcome text includes the transducer_number value read just above, so it must
+                // stay after that read.
+                status = get_acknowledgement(ctx, "Welcome to the setup wizard. This wizard will guide you through the configuration process of the sensor transducer block " + __ddc__ToString(transducer_number, "") + ".\r\n        ", promptIds, promptMembers, 0);
                 if (status != 0)
                 {
                     method_abort(ctx, @"
@@ -348,7 +349,7 @@ namespace DeviceDriver.DDMethods
                 // primary_value_type then stays 0, but it is not downloaded for that type.
                 if ((retval == 0) && (sensor_measuring_type != 4)) //if "DI or frequency", then skip select primary value
                 {
-                    if (wplock == 1)
+                    if (transducer_number == 1)
                     {
                         //portwarter as sensor 1
                         status = select_from_menu(ctx, @"
@@ -530,7 +531,7 @@ namespace DeviceDriver.DDMethods
                     {
                          //RTD
                         
-                        if (wplock == 1)
+                        if (transducer_number == 1)
                         {
                             status = select_from_menu(ctx, @"Select type of sensor connection:
         ", lo00, lo01, 0, @"2-wire;3-wire;4-wire;Abort wizard
@@ -1409,7 +1410,7 @@ namespace DeviceDriver.DDMethods
 
                     if (retval == 0)
                     {
-                        if (wplock == 1)
+                        if (transducer_number == 1)
                         {
                             //portwaerter sensor 1
                             status = select_from_menu(ctx, @"Select type of sensor connection:

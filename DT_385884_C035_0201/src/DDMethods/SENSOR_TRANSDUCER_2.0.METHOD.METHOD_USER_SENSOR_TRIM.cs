@@ -64,8 +64,8 @@ namespace DeviceDriver.DDMethods
                 float fEU_0 = 0;
                 float fEU_100 = 0;
                 sbyte[] string_value = new sbyte[256];
-                float fsensor_value_high = 0;
-                float fsensor_value_low = 0;
+                float cal_value_low = 0;
+                float cal_value_high = 0;
                 float fmin_span = 0;
                 Byte retrim = 0;
                 Byte signal_detect = 0;
@@ -237,7 +237,7 @@ namespace DeviceDriver.DDMethods
     result = get_float_value(_MethodContext, item_id[0], member_id[0], ref fmin_span);
     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
     // This value is replaced by the read at 232 before it is used.
-    fsensor_value_high = -10000;
+    cal_value_low = -10000;
 
     retrim = 0; signal_detect = 0;
 
@@ -248,17 +248,16 @@ namespace DeviceDriver.DDMethods
         // Reading minimum stored calibration point
         item_id[0] = __ddc__item_id(707);
         member_id[0] =  0;
-        // Despite its name, fsensor_value_high holds the low trim point through this whole loop.
         // The stored value from item 707 preloads the edit field, and the entry is written back to
         // 707 at 288.
-        result = get_float_value(_MethodContext, item_id[0], member_id[0], ref fsensor_value_high);
+        result = get_float_value(_MethodContext, item_id[0], member_id[0], ref cal_value_low);
 
-        result = edit_local_value(_MethodContext, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        ", promptIds, promptIds, 0, "cal_value_low", ref fsensor_value_high);
+        result = edit_local_value(_MethodContext, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        ", promptIds, promptIds, 0, "cal_value_low", ref cal_value_low);
         if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
         // Only the lower limit is checked for the low point. A low point above EU_100 still passes
         // here and is caught only by the span check against the high point.
-        if(fsensor_value_high < fEU_0) //Sensorrange check
+        if(cal_value_low < fEU_0) //Sensorrange check
         {
             result = select_from_menu(_MethodContext, "\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -316,7 +315,7 @@ namespace DeviceDriver.DDMethods
                 member_id[0] =  0;
                 // The point is stored only after range and signal checks pass. A retry loops back
                 // without writing anything.
-                result = put_float_value(_MethodContext, item_id[0], member_id[0], fsensor_value_high);
+                result = put_float_value(_MethodContext, item_id[0], member_id[0], cal_value_low);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 // The delay between the put and send_all_values is kept the same at both trim
@@ -342,7 +341,7 @@ namespace DeviceDriver.DDMethods
     if(baborted == 0)
     {
         // This starting value is replaced by the read at 323 before it is compared.
-        fsensor_value_low = 10000;
+        cal_value_high = 10000;
 
         retrim = 0;
         signal_detect = 0;
@@ -354,18 +353,17 @@ namespace DeviceDriver.DDMethods
 
             item_id[0] = __ddc__item_id(706);
             member_id[0] =  0;
-            // Despite its name, fsensor_value_low holds the high trim point. It is preloaded from
-            // item 706 and written back there at 394.
-            result = get_float_value(_MethodContext, item_id[0], member_id[0], ref fsensor_value_low);
+            // cal_value_high is preloaded from item 706 and written back there at 394.
+            result = get_float_value(_MethodContext, item_id[0], member_id[0], ref cal_value_high);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-            result = edit_local_value(_MethodContext, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        ", promptIds, promptIds, 0, "cal_value_high", ref fsensor_value_low);
+            result = edit_local_value(_MethodContext, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(fEU_0, "") + " to " + __ddc__ToString(fEU_100, "") + " " + __ddc__ToString(string_value, "") + ":\r\n        ", promptIds, promptIds, 0, "cal_value_high", ref cal_value_high);
             if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             // The inverted >= also rejects NaN entries, because every comparison with NaN is
             // false. Example: low 0, high 100, min span 10 gives 100 >= 10 and the check passes. A
             // high point of 5 gives 5 < 10 and the user is asked to retry.
-            if(!((fsensor_value_low - fsensor_value_high) >= fmin_span)) 
+            if(!((cal_value_high - cal_value_low) >= fmin_span)) 
             {
                 result = select_from_menu(_MethodContext, "\r\n        The span between the calibration poins is too low. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -377,7 +375,7 @@ namespace DeviceDriver.DDMethods
 
                 } ; //case
             }
-            else if(fsensor_value_low > fEU_100)
+            else if(cal_value_high > fEU_100)
             {
                 result = select_from_menu(_MethodContext, "\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref bmode_actual);
                 if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -430,7 +428,7 @@ namespace DeviceDriver.DDMethods
                 {
                     item_id[0] = __ddc__item_id(706);
                     member_id[0] =  (UInt32)0;
-                    result = put_float_value(_MethodContext, item_id[0], member_id[0], fsensor_value_low);
+                    result = put_float_value(_MethodContext, item_id[0], member_id[0], cal_value_high);
                     if(result != 0) method_abort(_MethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     result = delayfor(_MethodContext, 5, " ", promptIds, promptMembers, 0);
