@@ -28,8 +28,8 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD1_method_set_to
 	uint outval=0;
 	uint[] promptIds = new uint[1]; promptIds[0] = 0;
 	uint[] promptMembers = new uint[1]; promptMembers[0] = 0;
-	uint[] vl1 = new uint[1];
-	uint[] el1 = new uint[1];
+	uint[] itemIds = new uint[1];
+	uint[] memberIds = new uint[1];
 	uint retval=0;
 	uint outwidth=0;
 	uint[] _selection_itemarray = new uint[2]; 
@@ -44,8 +44,8 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD1_method_set_to
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	rc = display_message(ctx,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers,0);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-	vl1[0]=__ddc__item_id(177); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-	rc=get_unsigned_value(ctx,vl1[0],el1[0],ref selection);
+	itemIds[0]=__ddc__item_id(177); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+	rc=get_unsigned_value(ctx,itemIds[0],memberIds[0],ref selection);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	selection &= 0xff;
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -54,14 +54,14 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD1_method_set_to
 	if (selection!=0x80) {
 		// The write goes to the TARGET member of the same item, while the success check reads
 		// ACTUAL. The two must keep the same item id.
-		vl1[0]=__ddc__item_id(177); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
+		itemIds[0]=__ddc__item_id(177); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
 		// put_unsigned_value only stages the value. send_value below is the call that transfers
 		// it, so the message in between appears before the device is touched.
-		rc=put_unsigned_value(ctx,vl1[0],el1[0],0x80);
+		rc=put_unsigned_value(ctx,itemIds[0],memberIds[0],0x80);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		rc = display_message(ctx,"Sending OOS mode to device...\r\n        ",promptIds,promptMembers,0);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-		rc=send_value(ctx,vl1[0],el1[0]);
+		rc=send_value(ctx,itemIds[0],memberIds[0]);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		Count=0;
 		// The block reports its new mode only after it processes the target, so ACTUAL is read
@@ -70,10 +70,10 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD1_method_set_to
 		// below runs.
 		do {
 			Count = (Int16) (Count + 1);
-			vl1[0]=__ddc__item_id(177); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-			rc=read_value(ctx,vl1[0],el1[0]);
+			itemIds[0]=__ddc__item_id(177); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+			rc=read_value(ctx,itemIds[0],memberIds[0]);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-			rc=get_unsigned_value(ctx,vl1[0],el1[0],ref actualMode);
+			rc=get_unsigned_value(ctx,itemIds[0],memberIds[0],ref actualMode);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			// Only the low byte is compared. A raw value of 0x180 becomes 0x80 and counts as
 			// reached.
@@ -136,8 +136,8 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD2_method_set_to
 	uint outval=0;
 	uint[] promptIds = new uint[1]; promptIds[0] = 0;
 	uint[] promptMembers = new uint[1]; promptMembers[0] = 0;
-	uint[] vl1 = new uint[1];
-	uint[] el1 = new uint[1];
+	uint[] itemIds = new uint[1];
+	uint[] memberIds = new uint[1];
 	uint retval=0;
 	uint outwidth=0;
 	uint[] _selection_itemarray = new uint[2]; 
@@ -152,8 +152,8 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD2_method_set_to
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		rc=display_message(ctx,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers,0);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-		vl1[0]=__ddc__item_id(177); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-		rc=get_unsigned_value(ctx,vl1[0],el1[0],ref selection);
+		itemIds[0]=__ddc__item_id(177); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+		rc=get_unsigned_value(ctx,itemIds[0],memberIds[0],ref selection);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		selection &= 0xff;
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -161,22 +161,22 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD2_method_set_to
 		// condition. Changing only one of them makes the routine loop for the full 15 reads or
 		// report a false result.
 		if (selection!=0x08) {
-			vl1[0]=__ddc__item_id(177); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
-			rc=put_unsigned_value(ctx,vl1[0],el1[0],0x08);
+			itemIds[0]=__ddc__item_id(177); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
+			rc=put_unsigned_value(ctx,itemIds[0],memberIds[0],0x08);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			rc = display_message(ctx,"\r\n        Sending auto mode to device...\r\n        ",promptIds,promptMembers,0);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-			rc=send_value(ctx,vl1[0],el1[0]);
+			rc=send_value(ctx,itemIds[0],memberIds[0]);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			Count=0;
 			// The loop polls ACTUAL up to 15 times, with one delayfor step after each read. It
 			// stops early on the first read whose low byte is 0x08.
 			do {
 				Count = (Int16) (Count + 1);
-				vl1[0]=__ddc__item_id(177); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-				rc=read_value(ctx,vl1[0],el1[0]);
+				itemIds[0]=__ddc__item_id(177); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+				rc=read_value(ctx,itemIds[0],memberIds[0]);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-				rc=get_unsigned_value(ctx,vl1[0],el1[0],ref actualMode);
+				rc=get_unsigned_value(ctx,itemIds[0],memberIds[0],ref actualMode);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				actualMode = actualMode & 0xff;
 				rc = delayfor(ctx,1,"Checking device...\r\n        ",promptIds,promptMembers,0);
@@ -231,8 +231,8 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD3_method_restar
 	uint outval=0;
 	uint[] promptIds = new uint[1]; promptIds[0] = 0;
 	uint[] promptMembers = new uint[1]; promptMembers[0] = 0;
-	uint[] vl1 = new uint[1];
-	uint[] el1 = new uint[1];
+	uint[] itemIds = new uint[1];
+	uint[] memberIds = new uint[1];
 	uint retval=0;
 	uint outwidth=0;
 	uint[] _selection_itemarray = new uint[2]; 
@@ -246,10 +246,10 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD3_method_restar
 	Exit = 0;
 	reset = 1;
 	Exit = 0;
-	// Both menus and the final write use vl1 and el1, which are set only here. The reset code is
-	// therefore written to item 461, member 0.
-	vl1[0]=__ddc__item_id(461); el1[0]=0;
-	rc=select_from_menu(ctx,"\r\n        Select the kind of reset / restart:\r\n        ",vl1,el1,0, "Run;Resource;Defaults;Processor;Factory;Order Configuration;Default Blocks;Abort wizard\r\n        ",ref selection);
+	// Both menus and the final write use itemIds and memberIds, which are set only here. The reset
+	// code is therefore written to item 461, member 0.
+	itemIds[0]=__ddc__item_id(461); memberIds[0]=0;
+	rc=select_from_menu(ctx,"\r\n        Select the kind of reset / restart:\r\n        ",itemIds,memberIds,0, "Run;Resource;Defaults;Processor;Factory;Order Configuration;Default Blocks;Abort wizard\r\n        ",ref selection);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	// Menu choices 1 to 5 map directly to reset codes 1 to 5. Both 6 and 11 map to code 6.
 	switch (selection)
@@ -283,16 +283,16 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD3_method_restar
 	if (Exit==0)
 	{
 		// The second menu reuses selection, so its value now means Yes=1 and No=2.
-		rc=select_from_menu(ctx,"\r\n        You decided to do a restart of the device.\r\n        Depending on the kind of restart\r\n        you selected the configuration of the device will get lost.\r\n        Are you sure?\r\n        ",vl1,el1,0, "Yes;No",ref selection);
+		rc=select_from_menu(ctx,"\r\n        You decided to do a restart of the device.\r\n        Depending on the kind of restart\r\n        you selected the configuration of the device will get lost.\r\n        Are you sure?\r\n        ",itemIds,memberIds,0, "Yes;No",ref selection);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		switch (selection)
 		{
 		case 1:
 			// The write happens only on Yes. For No, or any other value, the method ends without
 			// touching the device.
-			rc=put_unsigned_value(ctx,vl1[0],el1[0],reset);
+			rc=put_unsigned_value(ctx,itemIds[0],memberIds[0],reset);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-			rc=send_value(ctx,vl1[0],el1[0]);
+			rc=send_value(ctx,itemIds[0],memberIds[0]);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			break;
 		case 2:
@@ -410,8 +410,8 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD1_method_set_t
 	uint outval=0;
 	uint[] promptIds = new uint[1]; promptIds[0] = 0;
 	uint[] promptMembers = new uint[1]; promptMembers[0] = 0;
-	uint[] vl1 = new uint[1];
-	uint[] el1 = new uint[1];
+	uint[] itemIds = new uint[1];
+	uint[] memberIds = new uint[1];
 	uint retval=0;
 	uint outwidth=0;
 	uint[] _selection_itemarray = new uint[2]; 
@@ -428,28 +428,28 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD1_method_set_t
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	// This is the same sequence as the resource block OOS routine, but applied to item 190. All
 	// ACTUAL and TARGET accesses in this method must use that same id.
-	vl1[0]=__ddc__item_id(190); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-	rc=get_unsigned_value(ctx,vl1[0],el1[0],ref selection);
+	itemIds[0]=__ddc__item_id(190); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+	rc=get_unsigned_value(ctx,itemIds[0],memberIds[0],ref selection);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	selection &= 0xff;
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 	if (selection!=0x80) {
-		vl1[0]=__ddc__item_id(190); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
-		rc=put_unsigned_value(ctx,vl1[0],el1[0],0x80);
+		itemIds[0]=__ddc__item_id(190); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
+		rc=put_unsigned_value(ctx,itemIds[0],memberIds[0],0x80);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		rc = display_message(ctx,"Sending OOS mode to device...\r\n        ",promptIds,promptMembers,0);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-		rc=send_value(ctx,vl1[0],el1[0]);
+		rc=send_value(ctx,itemIds[0],memberIds[0]);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		Count=0;
 		// The loop polls ACTUAL at most 15 times, with a delayfor step after each read. It exits
 		// early once the low byte equals 0x80.
 		do {
 			Count = (Int16) (Count + 1);
-			vl1[0]=__ddc__item_id(190); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-			rc=read_value(ctx,vl1[0],el1[0]);
+			itemIds[0]=__ddc__item_id(190); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+			rc=read_value(ctx,itemIds[0],memberIds[0]);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-			rc=get_unsigned_value(ctx,vl1[0],el1[0],ref actualMode);
+			rc=get_unsigned_value(ctx,itemIds[0],memberIds[0],ref actualMode);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			// The mask keeps the low byte, so higher bits in the raw value cannot stop a match.
 			actualMode = actualMode & 0xff;
@@ -504,8 +504,8 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD2_method_set_t
 	uint outval=0;
 	uint[] promptIds = new uint[1]; promptIds[0] = 0;
 	uint[] promptMembers = new uint[1]; promptMembers[0] = 0;
-	uint[] vl1 = new uint[1];
-	uint[] el1 = new uint[1];
+	uint[] itemIds = new uint[1];
+	uint[] memberIds = new uint[1];
 	uint retval=0;
 	uint outwidth=0;
 	uint[] _selection_itemarray = new uint[2]; 
@@ -522,29 +522,29 @@ internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD2_method_set_t
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		// For this block the mode item is 190, not 177. The initial read, the TARGET write and the
 		// polling all use it.
-		vl1[0]=__ddc__item_id(190); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-		rc=get_unsigned_value(ctx,vl1[0],el1[0],ref selection);
+		itemIds[0]=__ddc__item_id(190); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+		rc=get_unsigned_value(ctx,itemIds[0],memberIds[0],ref selection);
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		selection &= 0xff;
 		if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 		// If the block is already at 0x08, the routine skips the write and only confirms.
 		if (selection!=0x08) {
-			vl1[0]=__ddc__item_id(190); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
-			rc=put_unsigned_value(ctx,vl1[0],el1[0],0x08);
+			itemIds[0]=__ddc__item_id(190); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
+			rc=put_unsigned_value(ctx,itemIds[0],memberIds[0],0x08);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			rc = display_message(ctx,"\r\n        Sending auto mode to device...\r\n        ",promptIds,promptMembers,0);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-			rc=send_value(ctx,vl1[0],el1[0]);
+			rc=send_value(ctx,itemIds[0],memberIds[0]);
 			if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 			Count=0;
 			// The loop polls up to 15 reads, each followed by a delayfor step, and stops as soon
 			// as the low byte of ACTUAL is 0x08.
 			do {
 				Count = (Int16) (Count + 1);
-				vl1[0]=__ddc__item_id(190); el1[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-				rc=read_value(ctx,vl1[0],el1[0]);
+				itemIds[0]=__ddc__item_id(190); memberIds[0]=__ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+				rc=read_value(ctx,itemIds[0],memberIds[0]);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-				rc=get_unsigned_value(ctx,vl1[0],el1[0],ref actualMode);
+				rc=get_unsigned_value(ctx,itemIds[0],memberIds[0],ref actualMode);
 				if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				actualMode = actualMode & 0xff;
 				rc = delayfor(ctx,1,"Checking device...\r\n        ",promptIds,promptMembers,0);

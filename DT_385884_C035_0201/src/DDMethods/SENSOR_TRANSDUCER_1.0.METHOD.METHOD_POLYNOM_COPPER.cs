@@ -29,8 +29,8 @@ namespace DeviceDriver.DDMethods
 			uint remainInOosMode = 0; // enumerated
 			uint[] promptIds = new uint[1]; // uint[1]
 			uint[] promptMembers = new uint[1]; // uint[1]
-			uint[] update_param = new uint[1]; // uint[1]
-			uint[] required_param = new uint[1]; // uint[1]
+			uint[] itemIds = new uint[1]; // uint[1]
+			uint[] memberIds = new uint[1]; // uint[1]
 			uint update_item_id = 0; // item_id
 			uint original_units_index = 0; // enumerated
 			uint[] mode_retry_param = new uint[2]; // uint[2]
@@ -74,11 +74,11 @@ namespace DeviceDriver.DDMethods
 				"\r\n        Buildin Error. Try to check write lock.\r\n        "
 				);
 				}	
-			update_param[0L] = __ddc__item_id( 190 );
-			required_param[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+			itemIds[0L] = __ddc__item_id( 190 );
+			memberIds[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 			
 //get_unsigned_value of Mode_Block.ACTUAL
-			r_ = get_unsigned_value(CDT_, update_param[0L], required_param[0L], ref local_mode);
+			r_ = get_unsigned_value(CDT_, itemIds[0L], memberIds[0L], ref local_mode);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -136,11 +136,11 @@ namespace DeviceDriver.DDMethods
 				"\r\n        Buildin Error. Try to check write lock.\r\n        "
 				);
 				}	
-			update_param[0L] = __ddc__item_id( 190 );
-			required_param[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+			itemIds[0L] = __ddc__item_id( 190 );
+			memberIds[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 			
 //get_unsigned_value of Mode_Block.ACTUAL
-			r_ = get_unsigned_value(CDT_, update_param[0L], required_param[0L], ref local_mode);
+			r_ = get_unsigned_value(CDT_, itemIds[0L], memberIds[0L], ref local_mode);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -156,11 +156,11 @@ namespace DeviceDriver.DDMethods
 				}	
 					if ((128L != (byte) (local_mode)))
 					{
-					update_param[0L] = __ddc__item_id( 190 );
-					required_param[0L] = __ddc__member_id(eUsedMemberIds.TARGET);
+					itemIds[0L] = __ddc__item_id( 190 );
+					memberIds[0L] = __ddc__member_id(eUsedMemberIds.TARGET);
 					
 //put_unsigned_value of Mode_Block.TARGET
-			r_ = put_unsigned_value(CDT_, update_param[0L], required_param[0L], 128u);
+			r_ = put_unsigned_value(CDT_, itemIds[0L], memberIds[0L], 128u);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -184,7 +184,7 @@ namespace DeviceDriver.DDMethods
 				}	
 					
 //send_value
-					r_ = send_value(CDT_, update_param[0L], required_param[0L]);
+					r_ = send_value(CDT_, itemIds[0L], memberIds[0L]);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -197,15 +197,15 @@ namespace DeviceDriver.DDMethods
 					do
 					{
 					stepCount = (short)(1L + stepCount);
-					update_param[0L] = __ddc__item_id( 190 );
+					itemIds[0L] = __ddc__item_id( 190 );
 				
 //Check if object actual mode is not out of service
 
-				required_param[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+				memberIds[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
 
 //read_value of Mode_Block.ACTUAL
-					r_ = read_value(CDT_, update_param[0L], required_param[0L]);
+					r_ = read_value(CDT_, itemIds[0L], memberIds[0L]);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -214,7 +214,7 @@ namespace DeviceDriver.DDMethods
 				}	
 					
 //get_unsigned_value of Mode_Block.ACTUAL
-			r_ = get_unsigned_value(CDT_, update_param[0L], required_param[0L], ref remainInOosMode);
+			r_ = get_unsigned_value(CDT_, itemIds[0L], memberIds[0L], ref remainInOosMode);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -312,11 +312,11 @@ namespace DeviceDriver.DDMethods
 
 			if (0L == IsExit)
 				{
-					update_param[0L] = __ddc__item_id( 604 );
-					required_param[0L] = 0u;
+					itemIds[0L] = __ddc__item_id( 604 );
+					memberIds[0L] = 0u;
 					
 //get_unsigned_value of Sensor_Transducer_Block.SENSOR_TRANSDUCER_TYPE
-			r_ = get_unsigned_value(CDT_, update_param[0L], required_param[0L], ref sen_trans_type_value);
+			r_ = get_unsigned_value(CDT_, itemIds[0L], memberIds[0L], ref sen_trans_type_value);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -348,11 +348,11 @@ namespace DeviceDriver.DDMethods
 					{
 					case 1:
 						sen_trans_type_value = 65533;
-						update_param[0L] = __ddc__item_id( 604 );
-						required_param[0L] = 0u;
+						itemIds[0L] = __ddc__item_id( 604 );
+						memberIds[0L] = 0u;
 						
 //put_unsigned_value of Sensor_Transducer_Block.SENSOR_TRANSDUCER_TYPE
-			r_ = put_unsigned_value(CDT_, update_param[0L], required_param[0L], sen_trans_type_value);
+			r_ = put_unsigned_value(CDT_, itemIds[0L], memberIds[0L], sen_trans_type_value);
 	
 						break;
 					case 2:
@@ -373,8 +373,8 @@ namespace DeviceDriver.DDMethods
 			r_ = select_from_menu(
 			CDT_, 
 			"Select unit: (primary value unit & sensor value unit) \r\n        ", 
-			update_param, 
-			required_param, 
+			itemIds, 
+			memberIds, 
 			0, "Celsius (deg C);Fahrenheit (deg F);Rankine (deg R);Kelvin (K);Abort wizard\r\n        ", ref local_mode);
 			if (r_ != 0)
 				{
@@ -406,21 +406,21 @@ namespace DeviceDriver.DDMethods
 			// "Abort wizard" sets IsExit and skips both.
 			if (0L == IsExit)
 			{
-			update_param[0L] = __ddc__item_id( 196 );
-			required_param[0L] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
+			itemIds[0L] = __ddc__item_id( 196 );
+			memberIds[0L] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
 //put_unsigned_value of Sensor_Transducer_Block.PRIMARY_VALUE_RANGE.UNITS_INDEX
-			r_ = put_unsigned_value(CDT_, update_param[0L], required_param[0L], units_index_new_value);
+			r_ = put_unsigned_value(CDT_, itemIds[0L], memberIds[0L], units_index_new_value);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
 				"\r\n        Buildin Error. Try to check write lock.\r\n        "
 				);
 				}	
-						update_param[0L] = __ddc__item_id( 598 );
-						required_param[0L] = 0u;
+						itemIds[0L] = __ddc__item_id( 598 );
+						memberIds[0L] = 0u;
 						
 //put_unsigned_value of Sensor_Transducer_Block.SENSOR_VALUE.UNIT_INDEX
-			r_ = put_unsigned_value(CDT_, update_param[0L], required_param[0L], units_index_new_value);
+			r_ = put_unsigned_value(CDT_, itemIds[0L], memberIds[0L], units_index_new_value);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -627,7 +627,7 @@ namespace DeviceDriver.DDMethods
        + "\r\n        Coefficient C:                     " + __ddc__ToString(poly_copper_C_value, "")
        + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum_new_value, "")
        + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum_new_value, "")
-       + "\r\n        Do you want to write this data to the device?\r\n        ", update_param, required_param, 0, "Yes;No", ref local_mode);
+       + "\r\n        Do you want to write this data to the device?\r\n        ", itemIds, memberIds, 0, "Yes;No", ref local_mode);
 
 			if (r_ != 0)
 				{
@@ -641,10 +641,10 @@ namespace DeviceDriver.DDMethods
 							{
 							case 1:
 								update_item_id = __ddc__item_id( 633 );
-								update_param[0L] = 0u;
+								itemIds[0L] = 0u;
 								
 //put_float_value of Sensor_Transducer_Block.THERM_RTD_POLY_OHMS_R0
-			r_ = put_float_value(CDT_, update_item_id, update_param[0L], poly_copper_R0_value);
+			r_ = put_float_value(CDT_, update_item_id, itemIds[0L], poly_copper_R0_value);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -652,10 +652,10 @@ namespace DeviceDriver.DDMethods
 				);
 				}	
 								update_item_id = __ddc__item_id( 630 );
-								update_param[0L] = 0u;
+								itemIds[0L] = 0u;
 								
 //put_float_value of Sensor_Transducer_Block.THERM_RTD_POLY_CONST_A
-			r_ = put_float_value(CDT_, update_item_id, update_param[0L], poly_copper_A_value);
+			r_ = put_float_value(CDT_, update_item_id, itemIds[0L], poly_copper_A_value);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -663,10 +663,10 @@ namespace DeviceDriver.DDMethods
 				);
 				}	
 								update_item_id = __ddc__item_id( 631 );
-								update_param[0L] = 0u;
+								itemIds[0L] = 0u;
 								
 //put_float_value of Sensor_Transducer_Block.THERM_RTD_POLY_CONST_B
-			r_ = put_float_value(CDT_, update_item_id, update_param[0L], poly_copper_B_value);
+			r_ = put_float_value(CDT_, update_item_id, itemIds[0L], poly_copper_B_value);
 					if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -674,10 +674,10 @@ namespace DeviceDriver.DDMethods
 				);
 				}	
 								update_item_id = __ddc__item_id( 632 );
-								update_param[0L] = 0u;
+								itemIds[0L] = 0u;
 								
 //put_float_value of Sensor_Transducer_Block.THERM_RTD_POLY_CONST_C
-			r_ = put_float_value(CDT_, update_item_id, update_param[0L], poly_copper_C_value);
+			r_ = put_float_value(CDT_, update_item_id, itemIds[0L], poly_copper_C_value);
 					if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -688,10 +688,10 @@ namespace DeviceDriver.DDMethods
 								// The maximum goes to EU_100 and the minimum to EU_0, while the
 								// summary shows the maximum first.
 								update_item_id = __ddc__item_id( 634 );
-								update_param[0L] = 0u;
+								itemIds[0L] = 0u;
 								
 //put_float_value of Sensor_Transducer_Block.RANGE_MAIN.EU_100
-			r_ = put_float_value(CDT_, update_item_id, update_param[0L], meas_range_maximum_new_value);
+			r_ = put_float_value(CDT_, update_item_id, itemIds[0L], meas_range_maximum_new_value);
 					if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -700,10 +700,10 @@ namespace DeviceDriver.DDMethods
 				}	
 								
 								update_item_id = __ddc__item_id( 635 );
-								update_param[0L] = 0u;
+								itemIds[0L] = 0u;
 								
 //put_float_value of Sensor_Transducer_Block.RANGE_MAIN.EU_0
-			r_ = put_float_value(CDT_, update_item_id, update_param[0L], meas_range_minimum_new_value);
+			r_ = put_float_value(CDT_, update_item_id, itemIds[0L], meas_range_minimum_new_value);
 						if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -776,11 +776,11 @@ namespace DeviceDriver.DDMethods
 				"\r\n        Buildin Error. Try to check write lock.\r\n        "
 				);
 				}	
-					update_param[0L] = __ddc__item_id( 190 );
-					required_param[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+					itemIds[0L] = __ddc__item_id( 190 );
+					memberIds[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 					
 //get_unsigned_value of Mode_Block.ACTUAL
-			r_ = get_unsigned_value(CDT_, update_param[0L], required_param[0L], ref local_mode);
+			r_ = get_unsigned_value(CDT_, itemIds[0L], memberIds[0L], ref local_mode);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -798,11 +798,11 @@ namespace DeviceDriver.DDMethods
 					// write TARGET, send it, then poll ACTUAL up to 15 times.
 					if ((8L != (byte) (local_mode)))
 						{
-						update_param[0L] = __ddc__item_id( 190 );
-						required_param[0L] = __ddc__member_id(eUsedMemberIds.TARGET);
+						itemIds[0L] = __ddc__item_id( 190 );
+						memberIds[0L] = __ddc__member_id(eUsedMemberIds.TARGET);
 						
 //put_unsigned_value of Mode_Block.TARGET
-			r_ = put_unsigned_value(CDT_, update_param[0L], required_param[0L], 8u);
+			r_ = put_unsigned_value(CDT_, itemIds[0L], memberIds[0L], 8u);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -827,7 +827,7 @@ namespace DeviceDriver.DDMethods
 				}	
 						
 //send_value
-						r_ = send_value(CDT_, update_param[0L], required_param[0L]);
+						r_ = send_value(CDT_, itemIds[0L], memberIds[0L]);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -838,14 +838,14 @@ namespace DeviceDriver.DDMethods
 						do
 						{
 						stepCount = (short)(1L + stepCount);
-						update_param[0L] = __ddc__item_id( 190 );
+						itemIds[0L] = __ddc__item_id( 190 );
 						
 //Check if object actual mode is not in auto
 
-						required_param[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+						memberIds[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 						
 //read_value of Mode_Block.ACTUAL
-						r_ = read_value(CDT_, update_param[0L], required_param[0L]);
+						r_ = read_value(CDT_, itemIds[0L], memberIds[0L]);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -854,7 +854,7 @@ namespace DeviceDriver.DDMethods
 				}	
 						
 //get_unsigned_value of Mode_Block.ACTUAL
-			r_ = get_unsigned_value(CDT_, update_param[0L], required_param[0L], ref remainInOosMode);
+			r_ = get_unsigned_value(CDT_, itemIds[0L], memberIds[0L], ref remainInOosMode);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -1035,11 +1035,11 @@ namespace DeviceDriver.DDMethods
 				"\r\n        Buildin Error. Try to check write lock.\r\n        "
 				);
 				}	
-							update_param[0L] = __ddc__item_id( 190 );
-							required_param[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+							itemIds[0L] = __ddc__item_id( 190 );
+							memberIds[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 							
 //get_unsigned_value of Mode_Block.ACTUAL
-			r_ = get_unsigned_value(CDT_, update_param[0L], required_param[0L], ref local_mode);
+			r_ = get_unsigned_value(CDT_, itemIds[0L], memberIds[0L], ref local_mode);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -1055,11 +1055,11 @@ namespace DeviceDriver.DDMethods
 				}	
 							if ((8L != (byte) (local_mode)))
 								{
-								update_param[0L] = __ddc__item_id( 190 );
-								required_param[0L] = __ddc__member_id(eUsedMemberIds.TARGET);
+								itemIds[0L] = __ddc__item_id( 190 );
+								memberIds[0L] = __ddc__member_id(eUsedMemberIds.TARGET);
 								
 //put_unsigned_value of Mode_Block.TARGET
-			r_ = put_unsigned_value(CDT_, update_param[0L], required_param[0L], 8u);
+			r_ = put_unsigned_value(CDT_, itemIds[0L], memberIds[0L], 8u);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -1084,7 +1084,7 @@ namespace DeviceDriver.DDMethods
 				}	
 								
 //send_value
-								r_ = send_value(CDT_, update_param[0L], required_param[0L]);
+								r_ = send_value(CDT_, itemIds[0L], memberIds[0L]);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -1095,15 +1095,15 @@ namespace DeviceDriver.DDMethods
 								do
 									{
 									stepCount = (short)(1L + stepCount);
-									update_param[0L] = __ddc__item_id( 190 );
+									itemIds[0L] = __ddc__item_id( 190 );
 						
 //Check if object actual mode is not in auto
 									
-									required_param[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+									memberIds[0L] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
 									
 //read_value of Mode_Block.ACTUAL
-						r_ = read_value(CDT_, update_param[0L], required_param[0L]);
+						r_ = read_value(CDT_, itemIds[0L], memberIds[0L]);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 
@@ -1112,7 +1112,7 @@ namespace DeviceDriver.DDMethods
 				}	
 							
 //get_unsigned_value of Mode_Block.ACTUAL
-			r_ = get_unsigned_value(CDT_, update_param[0L], required_param[0L], ref remainInOosMode);
+			r_ = get_unsigned_value(CDT_, itemIds[0L], memberIds[0L], ref remainInOosMode);
 	if (r_ != 0)
 				{
 				method_abort(CDT_, 

@@ -37,8 +37,8 @@ namespace DeviceDriver.DDMethods
         // uses it.
         uint[] promptIds = new uint[1];
         uint[] promptMembers = new uint[1];
-        uint[] _188_ = new uint[1];
-        uint[] _4102_ = new uint[1];
+        uint[] itemIds = new uint[1];
+        uint[] memberIds = new uint[1];
         uint uActualMode = 0;
         float cal_van_dusen_R0 = 0 ;
         float cal_van_dusen_A = 0 ;
@@ -81,10 +81,10 @@ namespace DeviceDriver.DDMethods
 
         // invoke
         //------------------READ ACTUAL MODE----------
-        _188_[0] = (uint)__ddc__item_id(199);
-        _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
-        ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, _188_[0]
-          , _4102_[0]
+        itemIds[0] = (uint)__ddc__item_id(199);
+        memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
+        ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, itemIds[0]
+          , memberIds[0]
           , ref varC035_0201
           );
         
@@ -132,10 +132,10 @@ namespace DeviceDriver.DDMethods
               method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
               //------------------READ ACTUAL MODE----------
-              _188_[0] = (uint)__ddc__item_id(199);
-              _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
-              ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, _188_[0]
-                , _4102_[0]
+              itemIds[0] = (uint)__ddc__item_id(199);
+              memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
+              ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, itemIds[0]
+                , memberIds[0]
                 , ref varC035_0201
                 );
               
@@ -154,10 +154,10 @@ namespace DeviceDriver.DDMethods
               {
                 // invoke
                 //------------------WRITE TARGET_MODE----------
-                _188_[0] = (uint)__ddc__item_id(199);
-                _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.TARGET);
-                ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, _188_[0]
-                  , _4102_[0]
+                itemIds[0] = (uint)__ddc__item_id(199);
+                memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.TARGET);
+                ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, itemIds[0]
+                  , memberIds[0]
                   , 128
                   );
                 
@@ -175,8 +175,8 @@ namespace DeviceDriver.DDMethods
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 //-----sending TARGET_MODE value to device----------
                 ifunctionreturnC035_0201 = send_value(contextC035_0201
-                  , _188_[0]
-                  , _4102_[0]
+                  , itemIds[0]
+                  , memberIds[0]
                   );
                 
                 if (ifunctionreturnC035_0201 != 0)
@@ -191,18 +191,18 @@ namespace DeviceDriver.DDMethods
                   // assignm.
                   iCheckLoop += 1;
                   //-------------READ ACTUAL MODE----------
-                  _188_[0] = (uint)__ddc__item_id(199);
-                  _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
+                  itemIds[0] = (uint)__ddc__item_id(199);
+                  memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
                   // read_value comes before get_unsigned_value so each pass sees what the device
                   // reports now, not the value held since the last read.
-                  ifunctionreturnC035_0201 = read_value(contextC035_0201, _188_[0]
-                    , _4102_[0]
+                  ifunctionreturnC035_0201 = read_value(contextC035_0201, itemIds[0]
+                    , memberIds[0]
                     );
                   
                   if (ifunctionreturnC035_0201 != 0)
                   method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                  ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, _188_[0]
-                    , _4102_[0]
+                  ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, itemIds[0]
+                    , memberIds[0]
                     , ref uActualMode
                     );
                   
@@ -286,12 +286,12 @@ namespace DeviceDriver.DDMethods
           // invoke
           //Callendar Van Dusen Hart Device 
           //------------------READ SENSOR TYPE INDEX---------------
-          _188_[0] = (uint)__ddc__item_id(694);
+          itemIds[0] = (uint)__ddc__item_id(694);
           // Plain items are addressed with member id 0. Record members take their id from
           // __ddc__member_id.
-          _4102_[0] = (uint)0;
-          ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, _188_[0]
-            , _4102_[0]
+          memberIds[0] = (uint)0;
+          ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, itemIds[0]
+            , memberIds[0]
             , ref sensorType);
           
           if (ifunctionreturnC035_0201 != 0)
@@ -321,13 +321,13 @@ namespace DeviceDriver.DDMethods
                 sensorType = 65531;
                 
                 //------------------WRITE _SENSOR_TYPE_INDEX---------------
-                _188_[0] = (uint)__ddc__item_id(694);
-                _4102_[0] = (uint)0;
+                itemIds[0] = (uint)__ddc__item_id(694);
+                memberIds[0] = (uint)0;
                 // This only places the sensor type in the method's local values. It goes to the
                 // device with the send_all_values at 377, so aborting at the unit menu leaves it
                 // unsent.
-                ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, _188_[0]
-                  , _4102_[0]
+                ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, itemIds[0]
+                  , memberIds[0]
                   , sensorType
                   );
                 break;
@@ -347,8 +347,8 @@ namespace DeviceDriver.DDMethods
           // invoke
           ifunctionreturnC035_0201 = select_from_menu(contextC035_0201
             , "Select unit: (primary value unit & sensor value unit) \r\n        "
-            , _188_
-            , _4102_
+            , itemIds
+            , memberIds
             , 0
             , "Celsius (deg C);Fahrenheit (deg F);Rankine (deg R);Kelvin (K);Abort wizard\r\n        "
             , ref varC035_0201
@@ -388,13 +388,13 @@ namespace DeviceDriver.DDMethods
           if (bAbort == 0)
           {
             //-----------WRITE UNIT INDEX------------
-            _188_[0] = (uint)__ddc__item_id(205);
+            itemIds[0] = (uint)__ddc__item_id(205);
             // The same unit code goes to two items, one as a record member and one as a plain
             // item. The menu text says it sets both the primary value unit and the sensor value
             // unit.
-            _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.UNITS_INDEX);
-            ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, _188_[0]
-              , _4102_[0]
+            memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.UNITS_INDEX);
+            ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, itemIds[0]
+              , memberIds[0]
               , unscaledunit
               );
             
@@ -402,10 +402,10 @@ namespace DeviceDriver.DDMethods
             method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
             //------------WRITE UNIT INDEX--------------------
-            _188_[0] = (uint)__ddc__item_id(688);
-            _4102_[0] = (uint)0;
-            ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, _188_[0]
-              , _4102_[0]
+            itemIds[0] = (uint)__ddc__item_id(688);
+            memberIds[0] = (uint)0;
+            ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, itemIds[0]
+              , memberIds[0]
               , unscaledunit
               );
             
@@ -425,8 +425,8 @@ namespace DeviceDriver.DDMethods
           // invoke
           ifunctionreturnC035_0201 = select_from_menu(contextC035_0201
             , "Select coefficient type:\r\n        "
-            , _188_
-            , _4102_
+            , itemIds
+            , memberIds
             , 0
             , "R0, A, B, C;R0, Alpha, Delta, Beta;Abort wizard\r\n        "
             , ref varC035_0201
@@ -675,8 +675,8 @@ namespace DeviceDriver.DDMethods
             // invoke
             ifunctionreturnC035_0201 = select_from_menu(contextC035_0201
               , "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(cal_van_dusen_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(cal_van_dusen_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(cal_van_dusen_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(cal_van_dusen_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(fMeasRangeMax, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(fMeasRangeMin, "") + "\r\n        Do you want to write this data to the device?\r\n        "
-              , _188_
-              , _4102_
+              , itemIds
+              , memberIds
               , 0
               , "Yes;No"
               , ref varC035_0201
@@ -691,60 +691,60 @@ namespace DeviceDriver.DDMethods
             {
               case 1:
                 //----------WRITE COEFFICIENT R0 TO DEVICE-----
-                _188_[0] = (uint)__ddc__item_id(717);
-                _4102_[0] = (uint)0;
-                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, _188_[0]
-                  , _4102_[0]
+                itemIds[0] = (uint)__ddc__item_id(717);
+                memberIds[0] = (uint)0;
+                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, itemIds[0]
+                  , memberIds[0]
                   , cal_van_dusen_R0
                   );
                 
                 if (ifunctionreturnC035_0201 != 0)
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 //--------WRITE COEFFICIENT A TO DEVICE-----
-                _188_[0] = (uint)__ddc__item_id(714);
-                _4102_[0] = (uint)0;
-                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, _188_[0]
-                  , _4102_[0]
+                itemIds[0] = (uint)__ddc__item_id(714);
+                memberIds[0] = (uint)0;
+                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, itemIds[0]
+                  , memberIds[0]
                   , cal_van_dusen_A
                   );
                 
                 if (ifunctionreturnC035_0201 != 0)
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 //----------WRITE COEFFICIENT B TO DEVICE---
-                _188_[0] = (uint)__ddc__item_id(715);
-                _4102_[0] = (uint)0;
-                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, _188_[0]
-                  , _4102_[0]
+                itemIds[0] = (uint)__ddc__item_id(715);
+                memberIds[0] = (uint)0;
+                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, itemIds[0]
+                  , memberIds[0]
                   , cal_van_dusen_B
                   );
                 
                 if (ifunctionreturnC035_0201 != 0)
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 //-------WRITE COEFFICIENT C TO DEVICE----
-                _188_[0] = (uint)__ddc__item_id(716);
-                _4102_[0] = (uint)0;
-                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, _188_[0]
-                  , _4102_[0]
+                itemIds[0] = (uint)__ddc__item_id(716);
+                memberIds[0] = (uint)0;
+                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, itemIds[0]
+                  , memberIds[0]
                   , cal_van_dusen_C
                   );
                 
                 if (ifunctionreturnC035_0201 != 0)
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 //-------WRITE MEASURING RANGE MAX TO DEVICE---
-                _188_[0] = (uint)__ddc__item_id(718);
-                _4102_[0] = (uint)0;
-                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, _188_[0]
-                  , _4102_[0]
+                itemIds[0] = (uint)__ddc__item_id(718);
+                memberIds[0] = (uint)0;
+                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, itemIds[0]
+                  , memberIds[0]
                   , fMeasRangeMax
                   );
                 
                 if (ifunctionreturnC035_0201 != 0)
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 // ------WRITE MEASURING RANGE MIN to DEVICE---
-                _188_[0] = (uint)__ddc__item_id(719);
-                _4102_[0] = (uint)0;
-                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, _188_[0]
-                  , _4102_[0]
+                itemIds[0] = (uint)__ddc__item_id(719);
+                memberIds[0] = (uint)0;
+                ifunctionreturnC035_0201 = put_float_value(contextC035_0201, itemIds[0]
+                  , memberIds[0]
                   , fMeasRangeMin
                   );
                 
@@ -806,10 +806,10 @@ namespace DeviceDriver.DDMethods
                     method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     //-------------READ ACTUAL MODE----------
-                    _188_[0] = (uint)__ddc__item_id(199);
-                    _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
-                    ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, _188_[0]
-                      , _4102_[0]
+                    itemIds[0] = (uint)__ddc__item_id(199);
+                    memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
+                    ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, itemIds[0]
+                      , memberIds[0]
                       , ref varC035_0201
                       );
                     
@@ -825,10 +825,10 @@ namespace DeviceDriver.DDMethods
                     {
                       // invoke
                       //--------------WRITE TARGET_MODE TO AUTO----
-                      _188_[0] = (uint)__ddc__item_id(199);
-                      _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.TARGET);
-                      ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, _188_[0]
-                        , _4102_[0]
+                      itemIds[0] = (uint)__ddc__item_id(199);
+                      memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.TARGET);
+                      ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, itemIds[0]
+                        , memberIds[0]
                         , 8
                         );
                       
@@ -846,8 +846,8 @@ namespace DeviceDriver.DDMethods
                       method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                       //----------SEND TARGET_MODE TO AUTO-----
                       ifunctionreturnC035_0201 = send_value(contextC035_0201
-                        , _188_[0]
-                        , _4102_[0]
+                        , itemIds[0]
+                        , memberIds[0]
                         );
                       
                       if (ifunctionreturnC035_0201 != 0)
@@ -862,16 +862,16 @@ namespace DeviceDriver.DDMethods
                         // assignm.
                         iCheckLoop += 1;
                         //-------------READ ACTUAL MODE----------
-                        _188_[0] = (uint)__ddc__item_id(199);
-                        _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
-                        ifunctionreturnC035_0201 = read_value(contextC035_0201, _188_[0]
-                          , _4102_[0]
+                        itemIds[0] = (uint)__ddc__item_id(199);
+                        memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
+                        ifunctionreturnC035_0201 = read_value(contextC035_0201, itemIds[0]
+                          , memberIds[0]
                           );
                         
                         if (ifunctionreturnC035_0201 != 0)
                         method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, _188_[0]
-                          , _4102_[0]
+                        ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, itemIds[0]
+                          , memberIds[0]
                           , ref uActualMode
                           );
                         
@@ -1012,10 +1012,10 @@ namespace DeviceDriver.DDMethods
                 method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 //-------------READ ACTUAL MODE----------
-                _188_[0] = (uint)__ddc__item_id(199);
-                _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
-                ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, _188_[0]
-                  , _4102_[0]
+                itemIds[0] = (uint)__ddc__item_id(199);
+                memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
+                ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, itemIds[0]
+                  , memberIds[0]
                   , ref varC035_0201
                   );
                 
@@ -1030,10 +1030,10 @@ namespace DeviceDriver.DDMethods
                 if (varC035_0201 != 8)
                 {
                   //--------------WRITE TARGET_MODE TO AUTO----
-                  _188_[0] = (uint)__ddc__item_id(199);
-                  _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.TARGET);
-                  ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, _188_[0]
-                    , _4102_[0]
+                  itemIds[0] = (uint)__ddc__item_id(199);
+                  memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.TARGET);
+                  ifunctionreturnC035_0201 = put_unsigned_value(contextC035_0201, itemIds[0]
+                    , memberIds[0]
                     , 8
                     );
                   
@@ -1051,8 +1051,8 @@ namespace DeviceDriver.DDMethods
                   method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                   //----------SEND TARGET_MODE TO AUTO-----
                   ifunctionreturnC035_0201 = send_value(contextC035_0201
-                    , _188_[0]
-                    , _4102_[0]
+                    , itemIds[0]
+                    , memberIds[0]
                     );
                   
                   if (ifunctionreturnC035_0201 != 0)
@@ -1066,16 +1066,16 @@ namespace DeviceDriver.DDMethods
                     // assignm.
                     iCheckLoop += 1;
                     //-------------READ ACTUAL MODE----------
-                    _188_[0] = (uint)__ddc__item_id(199);
-                    _4102_[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
-                    ifunctionreturnC035_0201 = read_value(contextC035_0201, _188_[0]
-                      , _4102_[0]
+                    itemIds[0] = (uint)__ddc__item_id(199);
+                    memberIds[0] = (uint)__ddc__member_id(eUsedMemberIds.ACTUAL);
+                    ifunctionreturnC035_0201 = read_value(contextC035_0201, itemIds[0]
+                      , memberIds[0]
                       );
                     
                     if (ifunctionreturnC035_0201 != 0)
                     method_abort(contextC035_0201, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, _188_[0]
-                      , _4102_[0]
+                    ifunctionreturnC035_0201 = get_unsigned_value(contextC035_0201, itemIds[0]
+                      , memberIds[0]
                       , ref uActualMode
                       );
                     

@@ -73,8 +73,8 @@ namespace DeviceDriver
                     // One-element scratch pair reused for every item: the item id in [0] of the
                     // first, the member id in [0] of the second. Each access sets both right
                     // before the call.
-                    UInt32[] arrIdx_unit_index = new UInt32[1];
-                    UInt32[] arrElem_unit_index = new UInt32[1];
+                    UInt32[] itemIds = new UInt32[1];
+                    UInt32[] memberIds = new UInt32[1];
                     UInt32 actual_mode_used_member_flags_value = 0;
                     UInt32 target_mode_used_member_flags_value = 0;
                     UInt32[] choice_actual_value = new UInt32[2] {0, 0};
@@ -100,9 +100,9 @@ namespace DeviceDriver
                     zret = get_acknowledgement(ctxt,"Welcome to the setup wizard. This wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Nickel\" sensor type.\r\n        ", promptIds, promptMembers, 0);
                     if (zret != 0)
                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
-                    arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
-                    zret = get_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], ref actual);
+                    itemIds[0] = __ddc__item_id((UInt16)199 );
+                    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
+                    zret = get_unsigned_value(ctxt,itemIds[0],memberIds[0], ref actual);
                     if (zret != 0)
                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     actual = (byte)(actual & 0xff);
@@ -125,9 +125,9 @@ namespace DeviceDriver
                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 // The mode is read again after the prompt, so the decision uses
                                 // the mode at this point rather than the first reading.
-                                arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
-                                arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
-                                zret = get_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], ref actual);
+                                itemIds[0] = __ddc__item_id((UInt16)199 );
+                                memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
+                                zret = get_unsigned_value(ctxt,itemIds[0],memberIds[0], ref actual);
                                 if (zret != 0)
                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 actual = (byte)(actual & 0xff);
@@ -135,18 +135,18 @@ namespace DeviceDriver
                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 if(actual != 128)
                                 {
-                                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
-                                    arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.TARGET );
+                                    itemIds[0] = __ddc__item_id((UInt16)199 );
+                                    memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET );
                                     // put_unsigned_value only stages the new TARGET. send_value
                                     // below transmits just this member, and the device applies it
                                     // before the polling loop sees 128.
-                                    zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt32)128);
+                                    zret = put_unsigned_value(ctxt,itemIds[0],memberIds[0], (UInt32)128);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     zret = display_message(ctxt,"Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    zret = send_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0]);
+                                    zret = send_value(ctxt,itemIds[0],memberIds[0]);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     // Polls for up to 15 passes with one delayfor(1) per pass. A
@@ -155,15 +155,15 @@ namespace DeviceDriver
                                     do
                                     {
                                         nWaitLoop++;
-                                        arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
-                                        arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
+                                        itemIds[0] = __ddc__item_id((UInt16)199 );
+                                        memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
                                         // read_value fetches ACTUAL from the device. Without it,
                                         // get_unsigned_value would keep returning the locally held
                                         // value and the loop could never see the change.
-                                        zret = read_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0]);
+                                        zret = read_value(ctxt,itemIds[0],memberIds[0]);
                                         if (zret != 0)
                                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        zret = get_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], ref actual_mode_used_member_flags_value);
+                                        zret = get_unsigned_value(ctxt,itemIds[0],memberIds[0], ref actual_mode_used_member_flags_value);
                                         if (zret != 0)
                                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         // Only the low 8 bits of the mode are compared against
@@ -206,9 +206,9 @@ namespace DeviceDriver
                     }
                     if(bExitWizard == 0)
                     {
-                        arrIdx_unit_index[0] = __ddc__item_id((UInt16)694 );
-                        arrElem_unit_index[0] = 0;
-                        zret = get_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], ref  index_primary_value_unit_code);
+                        itemIds[0] = __ddc__item_id((UInt16)694 );
+                        memberIds[0] = 0;
+                        zret = get_unsigned_value(ctxt,itemIds[0],memberIds[0], ref  index_primary_value_unit_code);
                         if (zret != 0)
                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // 65532 is the sensor-type code (item 694, element 0) this routine writes
@@ -224,11 +224,11 @@ namespace DeviceDriver
                                     // The local copy is updated as well, so the value passed to
                                     // put matches the code tested above.
                                     index_primary_value_unit_code = (UInt16)65532;
-                                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)694 );
-                                    arrElem_unit_index[0] = 0;
+                                    itemIds[0] = __ddc__item_id((UInt16)694 );
+                                    memberIds[0] = 0;
                                     // Only staged here. It reaches the device with the
                                     // send_all_values call after the unit is staged.
-                                    zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt16)(index_primary_value_unit_code));
+                                    zret = put_unsigned_value(ctxt,itemIds[0],memberIds[0], (UInt16)(index_primary_value_unit_code));
                                     break;
                                 case 2:
                                     bExitWizard = (byte)(1);
@@ -240,7 +240,7 @@ namespace DeviceDriver
                     {
                         // Entries 1 to 4 are units. "Abort wizard" (5), or any other choice, takes
                         // the default branch.
-                        zret = select_from_menu(ctxt,"Select unit: (primary value unit & sensor value unit) \r\n        ", arrIdx_unit_index, arrElem_unit_index, 0, "Celsius (deg C);Fahrenheit (deg F);Rankine (deg R);Kelvin (K);Abort wizard\r\n        ", ref actual);
+                        zret = select_from_menu(ctxt,"Select unit: (primary value unit & sensor value unit) \r\n        ", itemIds, memberIds, 0, "Celsius (deg C);Fahrenheit (deg F);Rankine (deg R);Kelvin (K);Abort wizard\r\n        ", ref actual);
                         if (zret != 0)
                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch(actual)
@@ -267,14 +267,14 @@ namespace DeviceDriver
                         // 688, matching "primary value unit & sensor value unit" in the prompt.
                         if(bExitWizard == 0)
                         {
-                            arrIdx_unit_index[0] = __ddc__item_id((UInt16)205 );
-                            arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX );
-                            zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt16)(index_unit_value));
+                            itemIds[0] = __ddc__item_id((UInt16)205 );
+                            memberIds[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX );
+                            zret = put_unsigned_value(ctxt,itemIds[0],memberIds[0], (UInt16)(index_unit_value));
                             if (zret != 0)
                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                            arrIdx_unit_index[0] = __ddc__item_id((UInt16)688 );
-                            arrElem_unit_index[0] = 0;
-                            zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt16)(index_unit_value));
+                            itemIds[0] = __ddc__item_id((UInt16)688 );
+                            memberIds[0] = 0;
+                            zret = put_unsigned_value(ctxt,itemIds[0],memberIds[0], (UInt16)(index_unit_value));
                             if (zret != 0)
                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             // Transmits everything staged so far, including the sensor type put above,
@@ -334,7 +334,7 @@ namespace DeviceDriver
                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             // The summary shows the values held locally. Nothing from R0 onward
                             // has been staged yet, so a No here sends none of them.
-                            zret = select_from_menu(ctxt,"\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(poly_nickel_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(poly_nickel_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(poly_nickel_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(poly_nickel_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum, "") + "\r\n        Do you want to write this data to the device?\r\n        ", arrIdx_unit_index, arrElem_unit_index, 0, "Yes;No", ref actual);
+                            zret = select_from_menu(ctxt,"\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(poly_nickel_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(poly_nickel_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(poly_nickel_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(poly_nickel_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum, "") + "\r\n        Do you want to write this data to the device?\r\n        ", itemIds, memberIds, 0, "Yes;No", ref actual);
                             if (zret != 0)
                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             switch(actual)
@@ -343,36 +343,36 @@ namespace DeviceDriver
                                     // Item ids per value: 723 R0, 720 A, 721 B, 722 C, 724
                                     // maximum, 725 minimum. All six are staged first and then sent
                                     // together by one send_all_values.
-                                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)723 );
-                                    arrElem_unit_index[0] = 0;
-                                    zret = put_float_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], poly_nickel_R0);
+                                    itemIds[0] = __ddc__item_id((UInt16)723 );
+                                    memberIds[0] = 0;
+                                    zret = put_float_value(ctxt,itemIds[0],memberIds[0], poly_nickel_R0);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)720 );
-                                    arrElem_unit_index[0] = 0;
-                                    zret = put_float_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], poly_nickel_A);
+                                    itemIds[0] = __ddc__item_id((UInt16)720 );
+                                    memberIds[0] = 0;
+                                    zret = put_float_value(ctxt,itemIds[0],memberIds[0], poly_nickel_A);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)721 );
-                                    arrElem_unit_index[0] = 0;
-                                    zret = put_float_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], poly_nickel_B);
+                                    itemIds[0] = __ddc__item_id((UInt16)721 );
+                                    memberIds[0] = 0;
+                                    zret = put_float_value(ctxt,itemIds[0],memberIds[0], poly_nickel_B);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)722 );
-                                    arrElem_unit_index[0] = 0;
-                                    zret = put_float_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], poly_nickel_C);
+                                    itemIds[0] = __ddc__item_id((UInt16)722 );
+                                    memberIds[0] = 0;
+                                    zret = put_float_value(ctxt,itemIds[0],memberIds[0], poly_nickel_C);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)724 );
-                                    arrElem_unit_index[0] = 0;
+                                    itemIds[0] = __ddc__item_id((UInt16)724 );
+                                    memberIds[0] = 0;
                                     // Maximum goes to 724 and minimum to 725. Swapping these two
                                     // writes would invert the measuring range.
-                                    zret = put_float_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], meas_range_maximum);
+                                    zret = put_float_value(ctxt,itemIds[0],memberIds[0], meas_range_maximum);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)725 );
-                                    arrElem_unit_index[0] = 0;
-                                    zret = put_float_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], meas_range_minimum);
+                                    itemIds[0] = __ddc__item_id((UInt16)725 );
+                                    memberIds[0] = 0;
+                                    zret = put_float_value(ctxt,itemIds[0],memberIds[0], meas_range_minimum);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     zret = send_all_values(ctxt);
@@ -402,9 +402,9 @@ namespace DeviceDriver
                                             zret = display_message(ctxt,"\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                             if (zret != 0)
                                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                            arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
-                                            arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
-                                            zret = get_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], ref actual);
+                                            itemIds[0] = __ddc__item_id((UInt16)199 );
+                                            memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
+                                            zret = get_unsigned_value(ctxt,itemIds[0],memberIds[0], ref actual);
                                             if (zret != 0)
                                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             actual = (byte)(actual & 0xff);
@@ -414,9 +414,9 @@ namespace DeviceDriver
                                             // auto mode and then waits for in ACTUAL.
                                             if(actual != 8)
                                             {
-                                                arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
-                                                arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.TARGET );
-                                                zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt32)8);
+                                                itemIds[0] = __ddc__item_id((UInt16)199 );
+                                                memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET );
+                                                zret = put_unsigned_value(ctxt,itemIds[0],memberIds[0], (UInt32)8);
                                                 if (zret != 0)
                                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 zret = display_message(ctxt,"\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
@@ -424,7 +424,7 @@ namespace DeviceDriver
                                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 // Transmits only the TARGET member staged just
                                                 // above.
-                                                zret = send_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0]);
+                                                zret = send_value(ctxt,itemIds[0],memberIds[0]);
                                                 if (zret != 0)
                                                     method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 // Same polling scheme as for OOS: up to 15 passes of
@@ -434,15 +434,15 @@ namespace DeviceDriver
                                                 do
                                                 {
                                                     nWaitLoop++;
-                                                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
-                                                    arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
+                                                    itemIds[0] = __ddc__item_id((UInt16)199 );
+                                                    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
                                                     // Fetches ACTUAL from the device on each pass, so
                                                     // the comparison sees the live mode rather than a
                                                     // held copy.
-                                                    zret = read_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0]);
+                                                    zret = read_value(ctxt,itemIds[0],memberIds[0]);
                                                     if (zret != 0)
                                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                                    zret = get_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], ref actual_mode_used_member_flags_value);
+                                                    zret = get_unsigned_value(ctxt,itemIds[0],memberIds[0], ref actual_mode_used_member_flags_value);
                                                     if (zret != 0)
                                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                     actual_mode_used_member_flags_value = (UInt32)(actual_mode_used_member_flags_value & 0xff);
@@ -507,11 +507,11 @@ namespace DeviceDriver
                                     zret = display_message(ctxt,"\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
-                                    arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
+                                    itemIds[0] = __ddc__item_id((UInt16)199 );
+                                    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
                                     // Reads the held ACTUAL value without read_value first, as in
                                     // the main path.
-                                    zret = get_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], ref actual);
+                                    zret = get_unsigned_value(ctxt,itemIds[0],memberIds[0], ref actual);
                                     if (zret != 0)
                                         method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     actual = (byte)(actual & 0xff);
@@ -521,15 +521,15 @@ namespace DeviceDriver
                                     // TARGET and ACTUAL is polled until it reads 8.
                                     if(actual != 8)
                                     {
-                                        arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
-                                        arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.TARGET );
-                                        zret = put_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], (UInt32)8);
+                                        itemIds[0] = __ddc__item_id((UInt16)199 );
+                                        memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET );
+                                        zret = put_unsigned_value(ctxt,itemIds[0],memberIds[0], (UInt32)8);
                                         if (zret != 0)
                                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         zret = display_message(ctxt,"\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, 0);
                                         if (zret != 0)
                                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        zret = send_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0]);
+                                        zret = send_value(ctxt,itemIds[0],memberIds[0]);
                                         if (zret != 0)
                                             method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         // Up to 15 passes of read_value, get, mask and
@@ -538,12 +538,12 @@ namespace DeviceDriver
                                         do
                                         {
                                             nWaitLoop++;
-                                            arrIdx_unit_index[0] = __ddc__item_id((UInt16)199 );
-                                            arrElem_unit_index[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
-                                            zret = read_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0]);
+                                            itemIds[0] = __ddc__item_id((UInt16)199 );
+                                            memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL );
+                                            zret = read_value(ctxt,itemIds[0],memberIds[0]);
                                             if (zret != 0)
                                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                            zret = get_unsigned_value(ctxt,arrIdx_unit_index[0],arrElem_unit_index[0], ref actual_mode_used_member_flags_value);
+                                            zret = get_unsigned_value(ctxt,itemIds[0],memberIds[0], ref actual_mode_used_member_flags_value);
                                             if (zret != 0)
                                                 method_abort(ctxt,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             actual_mode_used_member_flags_value = (UInt32)(actual_mode_used_member_flags_value & 0xff);
