@@ -42,8 +42,8 @@ namespace DeviceDriver.DDMethods
         short     iRetryCount = 0;
         byte      iwrkTiVBeginEnd = 0;
         uint      hartStatus = 0;
-        uint[]    wrkTiVTextLine1Handle = new uint[1];
-        uint[]    wrkTiVTextLine2Handle = new uint[1];
+        uint[]    promptIds = new uint[1];
+        uint[]    promptMembers = new uint[1];
         uint[]    wrkParamHandle = new uint[1];
         uint[]    wrkMemberHandle = new uint[1];
         uint      responseCode = 0;
@@ -58,8 +58,8 @@ namespace DeviceDriver.DDMethods
         //        Method start
         //-----------------------------------------------------------------
 
-        wrkTiVTextLine1Handle[0] = (uint)0;
-        wrkTiVTextLine2Handle[0] = (uint)0;
+        promptIds[0] = (uint)0;
+        promptMembers[0] = (uint)0;
 
         iwrkTiVBeginEnd = 0;
         Error = (byte)0;
@@ -71,7 +71,7 @@ namespace DeviceDriver.DDMethods
         // to ABORT this method.
         
 
-        iReturnCode = get_acknowledgement(methodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+        iReturnCode = get_acknowledgement(methodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode", promptIds, promptMembers, (uint)0);
 
         if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -80,7 +80,7 @@ namespace DeviceDriver.DDMethods
         // 
         // Display a message. The user will choose ABORT or NEXT to
         // continue the method execution.
-        iReturnCode = display_message(methodContext, "\r\n        Reading actual mode....\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+        iReturnCode = display_message(methodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, (uint)0);
 
         // A nonzero return from any host call ends the method through method_abort, so later steps
         // only run after every earlier call has succeeded.
@@ -124,7 +124,7 @@ namespace DeviceDriver.DDMethods
           // 
           // Display a message. The user will choose ABORT or NEXT to
           // continue the method execution.
-          iReturnCode = display_message(methodContext, "Sending OOS Mode to device...\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+          iReturnCode = display_message(methodContext, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, (uint)0);
 
           if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -170,7 +170,7 @@ namespace DeviceDriver.DDMethods
             // Instruction Delay API call
             // 
             // Provides delay with a popup message
-            iReturnCode = delayfor (methodContext, 1, "Checking device...\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+            iReturnCode = delayfor (methodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, (uint)0);
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
           } while(!((outActualStatus == (uint)128) || (((short)iRetryCount == (short)15))));
@@ -186,7 +186,7 @@ namespace DeviceDriver.DDMethods
             // to ABORT this method.
             
 
-            iReturnCode = get_acknowledgement(methodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+            iReturnCode = get_acknowledgement(methodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, (uint)0);
 
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -203,7 +203,7 @@ namespace DeviceDriver.DDMethods
             // to ABORT this method.
             
 
-            iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+            iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, (uint)0);
 
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -219,7 +219,7 @@ namespace DeviceDriver.DDMethods
           // to ABORT this method.
           
 
-          iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+          iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, (uint)0);
 
 
           // End of Pre-Edit Actions
@@ -279,8 +279,8 @@ namespace DeviceDriver.DDMethods
         short     iRetryCount = 0;
         byte      iwrkTiVBeginEnd = 0;
         uint      hartStatus = 0;
-        uint[]    wrkTiVTextLine1Handle = new uint[1];
-        uint[]    wrkTiVTextLine2Handle = new uint[1];
+        uint[]    promptIds = new uint[1];
+        uint[]    promptMembers = new uint[1];
         uint[]    wrkParamHandle = new uint[1];
         uint[]    wrkMemberHandle = new uint[1];
         uint      responseCode = 0;
@@ -295,8 +295,8 @@ namespace DeviceDriver.DDMethods
         //        Method start
         //-----------------------------------------------------------------
 
-        wrkTiVTextLine1Handle[0] = (uint)0;
-        wrkTiVTextLine2Handle[0] = (uint)0;
+        promptIds[0] = (uint)0;
+        promptMembers[0] = (uint)0;
 
         iwrkTiVBeginEnd = 0;
         Error = (byte)0;
@@ -308,7 +308,7 @@ namespace DeviceDriver.DDMethods
         // to ABORT this method.
         
 
-        iReturnCode = get_acknowledgement(methodContext, "Press NEXT to set this Block to Auto Mode", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+        iReturnCode = get_acknowledgement(methodContext, "Press NEXT to set this Block to Auto Mode", promptIds, promptMembers, (uint)0);
 
         if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -317,7 +317,7 @@ namespace DeviceDriver.DDMethods
         // 
         // Display a message. The user will choose ABORT or NEXT to
         // continue the method execution.
-        iReturnCode = display_message(methodContext, "\r\n        Reading actual mode....\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+        iReturnCode = display_message(methodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, (uint)0);
 
         if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -356,7 +356,7 @@ namespace DeviceDriver.DDMethods
           // 
           // Display a message. The user will choose ABORT or NEXT to
           // continue the method execution.
-          iReturnCode = display_message(methodContext, "\r\n        Sending Auto Mode to device...\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+          iReturnCode = display_message(methodContext, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, (uint)0);
 
           if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -400,7 +400,7 @@ namespace DeviceDriver.DDMethods
             // Instruction Delay API call
             // 
             // Provides delay with a popup message
-            iReturnCode = delayfor (methodContext, 1, "Checking device...\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+            iReturnCode = delayfor (methodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, (uint)0);
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
           } while(!((outActualStatus == (uint)8) || (((short)iRetryCount == (short)15))));
@@ -416,7 +416,7 @@ namespace DeviceDriver.DDMethods
             // to ABORT this method.
             
 
-            iReturnCode = get_acknowledgement(methodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+            iReturnCode = get_acknowledgement(methodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, (uint)0);
 
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -431,7 +431,7 @@ namespace DeviceDriver.DDMethods
             // to ABORT this method.
             
 
-            iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+            iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, (uint)0);
 
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -447,7 +447,7 @@ namespace DeviceDriver.DDMethods
           // to ABORT this method.
           
 
-          iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+          iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, (uint)0);
 
 
           // End of Pre-Edit Actions
@@ -501,8 +501,8 @@ namespace DeviceDriver.DDMethods
         short     iRetryCount = 0;
         byte      iwrkTiVBeginEnd = 0;
         uint      hartStatus = 0;
-        uint[]    wrkTiVTextLine1Handle = new uint[1];
-        uint[]    wrkTiVTextLine2Handle = new uint[1];
+        uint[]    promptIds = new uint[1];
+        uint[]    promptMembers = new uint[1];
         uint[]    wrkParamHandle = new uint[1];
         uint[]    wrkMemberHandle = new uint[1];
         uint      responseCode = 0;
@@ -524,8 +524,8 @@ namespace DeviceDriver.DDMethods
         //        Method start
         //-----------------------------------------------------------------
 
-        wrkTiVTextLine1Handle[0] = (uint)0;
-        wrkTiVTextLine2Handle[0] = (uint)0;
+        promptIds[0] = (uint)0;
+        promptMembers[0] = (uint)0;
 
         iwrkTiVBeginEnd = 0;
         Error = (byte)0;
@@ -551,7 +551,7 @@ namespace DeviceDriver.DDMethods
           // to ABORT this method.
           
 
-          iReturnCode = get_acknowledgement(methodContext, "Welcome to the RTT30 configuration wizard for the Sensor Drift Monitoring functionality. This Wizard will guide you through the configuration process.\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+          iReturnCode = get_acknowledgement(methodContext, "Welcome to the RTT30 configuration wizard for the Sensor Drift Monitoring functionality. This Wizard will guide you through the configuration process.\r\n        ", promptIds, promptMembers, (uint)0);
 
           if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -695,7 +695,7 @@ namespace DeviceDriver.DDMethods
             // rejected input.
             wrkTiVVarFloat = unchecked (wrkFloat);
 
-            iReturnCode = edit_local_value (methodContext, "\r\n        Enter the value for Sensor Drift Limit (0.1...999).", wrkTiVTextLine1Handle, wrkTiVTextLine1Handle, 0, "sensor_drift_limit", ref wrkTiVVarFloat); 
+            iReturnCode = edit_local_value (methodContext, "\r\n        Enter the value for Sensor Drift Limit (0.1...999).", promptIds, promptIds, 0, "sensor_drift_limit", ref wrkTiVVarFloat); 
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -713,7 +713,7 @@ namespace DeviceDriver.DDMethods
               if (((wrkTiVVarFloat < 0.1f) || (wrkTiVVarFloat > 1798.2f)))
               {
 
-                iReturnCode = get_acknowledgement(methodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 0.10, Max: 1798.20). Try again!\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+                iReturnCode = get_acknowledgement(methodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 0.10, Max: 1798.20). Try again!\r\n        ", promptIds, promptMembers, (uint)0);
 
                 if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               }
@@ -728,7 +728,7 @@ namespace DeviceDriver.DDMethods
               if (((wrkTiVVarFloat < 0.1f) || (wrkTiVVarFloat > 999f)))
               {
 
-                iReturnCode = get_acknowledgement(methodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 0.10, Max: 999.00). Try again!\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+                iReturnCode = get_acknowledgement(methodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 0.10, Max: 999.00). Try again!\r\n        ", promptIds, promptMembers, (uint)0);
 
                 if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               }
@@ -845,7 +845,7 @@ namespace DeviceDriver.DDMethods
           // to ABORT this method.
           
 
-          iReturnCode = get_acknowledgement(methodContext, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+          iReturnCode = get_acknowledgement(methodContext, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, (uint)0);
 
 
           if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -875,7 +875,7 @@ namespace DeviceDriver.DDMethods
           // to ABORT this method.
           
 
-          iReturnCode = get_acknowledgement(methodContext, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+          iReturnCode = get_acknowledgement(methodContext, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, (uint)0);
 
 
           if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");

@@ -30,8 +30,8 @@ namespace DeviceDriver.DDMethods
      Int16 __device_retries000001 = new Int16();
      byte __check_mode_auto000001 = new byte();
      uint __Var_RetVal000001 = 0;
-     uint[] option_0 = new uint[1];
-     uint[] cancelopt_0 = new uint[1];
+     uint[] promptIds = new uint[1];
+     uint[] promptMembers = new uint[1];
      uint[] item_id_0 = new uint[1];
      uint[] member_id_0 = new uint[1];
      uint __ScratchPadVariable_BOOLEAN_000001 = 0;
@@ -42,20 +42,20 @@ namespace DeviceDriver.DDMethods
      uint __ScratchPadVariable_UNSIGNED_000001 = 0;
      uint __ScratchPadVariable_UNSIGNED_000002 = 0;
 
-     option_0[0] = 0;
-     cancelopt_0[0] = 0;
+     promptIds[0] = 0;
+     promptMembers[0] = 0;
 
      __check_mode_auto000001 = 0;
      __error_return000001 = 0;
 
      // A nonzero return from any builtin ends the method through method_abort, and that abort is
      // caught by the handlers below.
-     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Auto Mode",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Auto Mode",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
         );
-     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -91,7 +91,7 @@ namespace DeviceDriver.DDMethods
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
            );
-        __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Sending Auto Mode to device...\r\n        ",  option_0,  cancelopt_0, 0);
+        __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Sending Auto Mode to device...\r\n        ",  promptIds,  promptMembers, 0);
         if ( __iRetVal000001 != 0 )
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -128,7 +128,7 @@ namespace DeviceDriver.DDMethods
             // Only the low byte of the value is compared with the target mode. For example, 0x108
             // becomes 8 here.
             __ScratchPadVariable_INTEGER_000001 &= 255;
-            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -138,7 +138,7 @@ namespace DeviceDriver.DDMethods
         // matched 8, and the success branch below runs.
         if ( __device_retries000001 == 15 )
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -149,7 +149,7 @@ namespace DeviceDriver.DDMethods
         }
         else
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Auto Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Auto Mode.\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -160,7 +160,7 @@ namespace DeviceDriver.DDMethods
      {
       // The return value is not checked here, so a failure of this final prompt does not cause an
       // abort.
-      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Auto Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Auto Mode.\r\n        ",  promptIds,  promptMembers, 0);
      }
    }
    catch(System.Threading.ThreadAbortException taex)
@@ -203,8 +203,8 @@ namespace DeviceDriver.DDMethods
      Int16 __device_retries000001 = new Int16();
      byte __check_mode_oos000001 = new byte();
      uint __Var_RetVal000001 = 0;
-     uint[] option_0 = new uint[1];
-     uint[] cancelopt_0 = new uint[1];
+     uint[] promptIds = new uint[1];
+     uint[] promptMembers = new uint[1];
      uint[] item_id_0 = new uint[1];
      uint[] member_id_0 = new uint[1];
      uint __ScratchPadVariable_BOOLEAN_000001 = 0;
@@ -215,18 +215,18 @@ namespace DeviceDriver.DDMethods
      uint __ScratchPadVariable_UNSIGNED_000001 = 0;
      uint __ScratchPadVariable_UNSIGNED_000002 = 0;
 
-     option_0[0] = 0;
-     cancelopt_0[0] = 0;
+     promptIds[0] = 0;
+     promptMembers[0] = 0;
 
      __check_mode_oos000001 = 0;
      __error_return000001 = 0;
 
-     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Out Of Service (OOS) Mode",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Out Of Service (OOS) Mode",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
         );
-     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -259,7 +259,7 @@ namespace DeviceDriver.DDMethods
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
            );
-        __iRetVal000001 = display_message ( ddmctx__,  "Sending OOS Mode to device...\r\n        ",  option_0,  cancelopt_0, 0);
+        __iRetVal000001 = display_message ( ddmctx__,  "Sending OOS Mode to device...\r\n        ",  promptIds,  promptMembers, 0);
         if ( __iRetVal000001 != 0 )
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -289,7 +289,7 @@ namespace DeviceDriver.DDMethods
                );
             // Only the low byte of ACTUAL is compared with 128.
             __ScratchPadVariable_INTEGER_000001 &= 255;
-            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -299,7 +299,7 @@ namespace DeviceDriver.DDMethods
         // count means ACTUAL matched 128.
         if ( __device_retries000001 == 15 )
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -308,7 +308,7 @@ namespace DeviceDriver.DDMethods
         }
         else
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -317,7 +317,7 @@ namespace DeviceDriver.DDMethods
      }
      else
      {
-      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",  promptIds,  promptMembers, 0);
      }
    }
    catch(System.Threading.ThreadAbortException taex)
@@ -353,8 +353,8 @@ namespace DeviceDriver.DDMethods
      Int16 __device_retries000001 = new Int16();
      byte __check_mode_auto000001 = new byte();
      uint __Var_RetVal000001 = 0;
-     uint[] option_0 = new uint[1];
-     uint[] cancelopt_0 = new uint[1];
+     uint[] promptIds = new uint[1];
+     uint[] promptMembers = new uint[1];
      uint[] item_id_0 = new uint[1];
      uint[] member_id_0 = new uint[1];
      uint __ScratchPadVariable_BOOLEAN_000001 = 0;
@@ -365,20 +365,20 @@ namespace DeviceDriver.DDMethods
      uint __ScratchPadVariable_UNSIGNED_000001 = 0;
      uint __ScratchPadVariable_UNSIGNED_000002 = 0;
 
-     option_0[0] = 0;
-     cancelopt_0[0] = 0;
+     promptIds[0] = 0;
+     promptMembers[0] = 0;
 
      __check_mode_auto000001 = 0;
      __error_return000001 = 0;
 
      // Each nonzero builtin result triggers method_abort, and that abort leads to the rethrow
      // after cleanup.
-     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Auto Mode",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Auto Mode",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
         );
-     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -408,7 +408,7 @@ namespace DeviceDriver.DDMethods
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
            );
-        __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Sending Auto Mode to device...\r\n        ",  option_0,  cancelopt_0, 0);
+        __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Sending Auto Mode to device...\r\n        ",  promptIds,  promptMembers, 0);
         if ( __iRetVal000001 != 0 )
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -437,7 +437,7 @@ namespace DeviceDriver.DDMethods
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
                );
             __ScratchPadVariable_INTEGER_000001 &= 255;
-            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -447,7 +447,7 @@ namespace DeviceDriver.DDMethods
         // the success prompt.
         if ( __device_retries000001 == 15 )
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -456,7 +456,7 @@ namespace DeviceDriver.DDMethods
         }
         else
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Auto Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Auto Mode.\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -465,7 +465,7 @@ namespace DeviceDriver.DDMethods
      }
      else
      {
-      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Auto Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Auto Mode.\r\n        ",  promptIds,  promptMembers, 0);
      }
    }
    catch(System.Threading.ThreadAbortException taex)
@@ -501,8 +501,8 @@ namespace DeviceDriver.DDMethods
      Int16 __device_retries000001 = new Int16();
      byte __check_mode_oos000001 = new byte();
      uint __Var_RetVal000001 = 0;
-     uint[] option_0 = new uint[1];
-     uint[] cancelopt_0 = new uint[1];
+     uint[] promptIds = new uint[1];
+     uint[] promptMembers = new uint[1];
      uint[] item_id_0 = new uint[1];
      uint[] member_id_0 = new uint[1];
      uint __ScratchPadVariable_BOOLEAN_000001 = 0;
@@ -513,18 +513,18 @@ namespace DeviceDriver.DDMethods
      uint __ScratchPadVariable_UNSIGNED_000001 = 0;
      uint __ScratchPadVariable_UNSIGNED_000002 = 0;
 
-     option_0[0] = 0;
-     cancelopt_0[0] = 0;
+     promptIds[0] = 0;
+     promptMembers[0] = 0;
 
      __check_mode_oos000001 = 0;
      __error_return000001 = 0;
 
-     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Out Of Service (OOS) Mode",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Out Of Service (OOS) Mode",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
         );
-     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -554,7 +554,7 @@ namespace DeviceDriver.DDMethods
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
            );
-        __iRetVal000001 = display_message ( ddmctx__,  "Sending OOS Mode to device...\r\n        ",  option_0,  cancelopt_0, 0);
+        __iRetVal000001 = display_message ( ddmctx__,  "Sending OOS Mode to device...\r\n        ",  promptIds,  promptMembers, 0);
         if ( __iRetVal000001 != 0 )
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -582,7 +582,7 @@ namespace DeviceDriver.DDMethods
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
                );
             __ScratchPadVariable_INTEGER_000001 &= 255;
-            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -591,7 +591,7 @@ namespace DeviceDriver.DDMethods
         // A counter of 15 marks the timeout path. An earlier stop means the mode change was seen.
         if ( __device_retries000001 == 15 )
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -600,7 +600,7 @@ namespace DeviceDriver.DDMethods
         }
         else
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -609,7 +609,7 @@ namespace DeviceDriver.DDMethods
      }
      else
      {
-      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",  promptIds,  promptMembers, 0);
      }
    }
    catch(System.Threading.ThreadAbortException taex)
@@ -644,8 +644,8 @@ namespace DeviceDriver.DDMethods
      Int16 __device_retries000001 = new Int16();
      byte __check_mode_auto000001 = new byte();
      uint __Var_RetVal000001 = 0;
-     uint[] option_0 = new uint[1];
-     uint[] cancelopt_0 = new uint[1];
+     uint[] promptIds = new uint[1];
+     uint[] promptMembers = new uint[1];
      uint[] item_id_0 = new uint[1];
      uint[] member_id_0 = new uint[1];
      uint __ScratchPadVariable_BOOLEAN_000001 = 0;
@@ -656,18 +656,18 @@ namespace DeviceDriver.DDMethods
      uint __ScratchPadVariable_UNSIGNED_000001 = 0;
      uint __ScratchPadVariable_UNSIGNED_000002 = 0;
 
-     option_0[0] = 0;
-     cancelopt_0[0] = 0;
+     promptIds[0] = 0;
+     promptMembers[0] = 0;
 
      __check_mode_auto000001 = 0;
      __error_return000001 = 0;
 
-     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Auto Mode",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Auto Mode",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
         );
-     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -697,7 +697,7 @@ namespace DeviceDriver.DDMethods
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
            );
-        __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Sending Auto Mode to device...\r\n        ",  option_0,  cancelopt_0, 0);
+        __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Sending Auto Mode to device...\r\n        ",  promptIds,  promptMembers, 0);
         if ( __iRetVal000001 != 0 )
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -726,7 +726,7 @@ namespace DeviceDriver.DDMethods
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
                );
             __ScratchPadVariable_INTEGER_000001 &= 255;
-            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -735,7 +735,7 @@ namespace DeviceDriver.DDMethods
         // The counter equals 15 only on timeout, and that case shows the failure prompt.
         if ( __device_retries000001 == 15 )
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -744,7 +744,7 @@ namespace DeviceDriver.DDMethods
         }
         else
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Auto Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Auto Mode.\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -753,7 +753,7 @@ namespace DeviceDriver.DDMethods
      }
      else
      {
-      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Auto Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Auto Mode.\r\n        ",  promptIds,  promptMembers, 0);
      }
    }
    catch(System.Threading.ThreadAbortException taex)
@@ -789,8 +789,8 @@ namespace DeviceDriver.DDMethods
      Int16 __device_retries000001 = new Int16();
      byte __check_mode_oos000001 = new byte();
      uint __Var_RetVal000001 = 0;
-     uint[] option_0 = new uint[1];
-     uint[] cancelopt_0 = new uint[1];
+     uint[] promptIds = new uint[1];
+     uint[] promptMembers = new uint[1];
      uint[] item_id_0 = new uint[1];
      uint[] member_id_0 = new uint[1];
      uint __ScratchPadVariable_BOOLEAN_000001 = 0;
@@ -801,18 +801,18 @@ namespace DeviceDriver.DDMethods
      uint __ScratchPadVariable_UNSIGNED_000001 = 0;
      uint __ScratchPadVariable_UNSIGNED_000002 = 0;
 
-     option_0[0] = 0;
-     cancelopt_0[0] = 0;
+     promptIds[0] = 0;
+     promptMembers[0] = 0;
 
      __check_mode_oos000001 = 0;
      __error_return000001 = 0;
 
-     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Out Of Service (OOS) Mode",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Press NEXT to set this Block to Out Of Service (OOS) Mode",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
         );
-     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  option_0,  cancelopt_0, 0);
+     __iRetVal000001 = display_message ( ddmctx__,  "\r\n        Reading actual mode....\r\n        ",  promptIds,  promptMembers, 0);
      if ( __iRetVal000001 != 0 )
          method_abort( ddmctx__,
         "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -842,7 +842,7 @@ namespace DeviceDriver.DDMethods
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
            );
-        __iRetVal000001 = display_message ( ddmctx__,  "Sending OOS Mode to device...\r\n        ",  option_0,  cancelopt_0, 0);
+        __iRetVal000001 = display_message ( ddmctx__,  "Sending OOS Mode to device...\r\n        ",  promptIds,  promptMembers, 0);
         if ( __iRetVal000001 != 0 )
             method_abort( ddmctx__,
            "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -871,7 +871,7 @@ namespace DeviceDriver.DDMethods
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
                );
             __ScratchPadVariable_INTEGER_000001 &= 255;
-            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = delayfor ( ddmctx__, 1,  "Checking device...\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -880,7 +880,7 @@ namespace DeviceDriver.DDMethods
         // A count of 15 means the loop hit its limit without seeing 128 before then.
         if ( __device_retries000001 == 15 )
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -889,7 +889,7 @@ namespace DeviceDriver.DDMethods
         }
         else
         {
-            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+            __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",  promptIds,  promptMembers, 0);
             if ( __iRetVal000001 != 0 )
                 method_abort( ddmctx__,
                "\r\n        Buildin Error. Try to check write lock.\r\n        "
@@ -898,7 +898,7 @@ namespace DeviceDriver.DDMethods
      }
      else
      {
-      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",  option_0,  cancelopt_0, 0);
+      __iRetVal000001 = get_acknowledgement ( ddmctx__,  "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",  promptIds,  promptMembers, 0);
      }
    }
    catch(System.Threading.ThreadAbortException taex)

@@ -37,8 +37,8 @@ namespace DeviceDriver.DDMethods
 
 		/* HART Common Tables */
 		uint	__mtd_cnt_HART_devstatus = 0;
-		uint[]	__mtd_prmpt_HART_devstatus = new uint[1];
-		uint[]	__mtd_resp_cds_HART_devstatus = new uint[1];
+		uint[]	promptIds = new uint[1];
+		uint[]	promptMembers = new uint[1];
 		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
 		uint[]	__mtd_member_id_HART_devstatus = new uint[1];
 		uint	__mtd_i_HART_devstatus;
@@ -52,15 +52,15 @@ namespace DeviceDriver.DDMethods
 
 					/* END: Local Variable Section */
 
-					__mtd_prmpt_HART_devstatus[0] = 0;
-					__mtd_resp_cds_HART_devstatus[0] = 0;
+					promptIds[0] = 0;
+					promptMembers[0] = 0;
 
 					count = 0;
 					aborted = 0;
 
-					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Out Of Service (OOS) Mode", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Out Of Service (OOS) Mode", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(169);
 					__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -80,7 +80,7 @@ namespace DeviceDriver.DDMethods
 						// back afterwards to confirm the change.
 						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], 128);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						rc = display_message(ctxt, "Sending OOS Mode to device...\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+						rc = display_message(ctxt, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 						 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						rc = send_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -102,26 +102,26 @@ namespace DeviceDriver.DDMethods
 							// The mask reduces the reading to its low byte, as was done for the
 							// first read.
 							__mtd_cnt_HART_devstatus &= 255;
-							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						} while (__mtd_cnt_HART_devstatus != 128 && n < 15);
 						// n reaches 15 only when the poll limit was hit, so this branch reports
 						// that the mode did not change.
 						if (n == 15)
 						{
-							rc = get_acknowledgement(ctxt, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+							rc = get_acknowledgement(ctxt, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							aborted = 1;
 						}
 						else
 						{
-							rc = get_acknowledgement(ctxt, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0);
+							rc = get_acknowledgement(ctxt, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
 					}
 					else
 					{
-						rc = get_acknowledgement(ctxt, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0);
+						rc = get_acknowledgement(ctxt, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
 					}
 				}
 			}
@@ -173,8 +173,8 @@ namespace DeviceDriver.DDMethods
 
 		/* HART Common Tables */
 		uint	__mtd_cnt_HART_devstatus = 0;
-		uint[]	__mtd_prmpt_HART_devstatus = new uint[1];
-		uint[]	__mtd_resp_cds_HART_devstatus = new uint[1];
+		uint[]	promptIds = new uint[1];
+		uint[]	promptMembers = new uint[1];
 		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
 		uint[]	__mtd_member_id_HART_devstatus = new uint[1];
 		uint	__mtd_i_HART_devstatus;
@@ -188,15 +188,15 @@ namespace DeviceDriver.DDMethods
 
 					/* END: Local Variable Section */
 
-					__mtd_prmpt_HART_devstatus[0] = 0;
-					__mtd_resp_cds_HART_devstatus[0] = 0;
+					promptIds[0] = 0;
+					promptMembers[0] = 0;
 
 					count = 0;
 					aborted = 0;
 
-					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Auto Mode", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Auto Mode", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(169);
 					__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -212,7 +212,7 @@ namespace DeviceDriver.DDMethods
 						__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], 8);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						rc = display_message(ctxt, "\r\n        Sending Auto Mode to device...\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+						rc = display_message(ctxt, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 						 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						rc = send_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -231,7 +231,7 @@ namespace DeviceDriver.DDMethods
 							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref __mtd_cnt_HART_devstatus);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							__mtd_cnt_HART_devstatus &= 255;
-							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						} while (__mtd_cnt_HART_devstatus != 8 && n < 15);
 						// Reached only when the poll limit ran out without the actual mode reading
@@ -239,19 +239,19 @@ namespace DeviceDriver.DDMethods
 						if (n == 15)
 
 						{
-							rc = get_acknowledgement(ctxt, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+							rc = get_acknowledgement(ctxt, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							aborted = 1;
 						}
 						else
 						{
-							rc = get_acknowledgement(ctxt, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0);
+							rc = get_acknowledgement(ctxt, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
 					}
 					else
 					{
-						rc = get_acknowledgement(ctxt, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0);
+						rc = get_acknowledgement(ctxt, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 					}
 				}
 			}
@@ -297,8 +297,8 @@ namespace DeviceDriver.DDMethods
 
 		/* HART Common Tables */
 		uint	__mtd_cnt_HART_devstatus = 0;
-		uint[]	__mtd_prmpt_HART_devstatus = new uint[1];
-		uint[]	__mtd_resp_cds_HART_devstatus = new uint[1];
+		uint[]	promptIds = new uint[1];
+		uint[]	promptMembers = new uint[1];
 		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
 		uint[]	__mtd_member_id_HART_devstatus = new uint[1];
 		uint	__mtd_i_HART_devstatus;
@@ -314,8 +314,8 @@ namespace DeviceDriver.DDMethods
 					byte		cancel;
 					/* END: Local Variable Section */
 
-					__mtd_prmpt_HART_devstatus[0] = 0;
-					__mtd_resp_cds_HART_devstatus[0] = 0;
+					promptIds[0] = 0;
+					promptMembers[0] = 0;
 
 					count = 0;
 					aborted = 0;
@@ -536,8 +536,8 @@ namespace DeviceDriver.DDMethods
 
 		/* HART Common Tables */
 		uint	__mtd_cnt_HART_devstatus = 0;
-		uint[]	__mtd_prmpt_HART_devstatus = new uint[1];
-		uint[]	__mtd_resp_cds_HART_devstatus = new uint[1];
+		uint[]	promptIds = new uint[1];
+		uint[]	promptMembers = new uint[1];
 		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
 		uint[]	__mtd_member_id_HART_devstatus = new uint[1];
 		uint	__mtd_i_HART_devstatus;
@@ -551,15 +551,15 @@ namespace DeviceDriver.DDMethods
 
 					/* END: Local Variable Section */
 
-					__mtd_prmpt_HART_devstatus[0] = 0;
-					__mtd_resp_cds_HART_devstatus[0] = 0;
+					promptIds[0] = 0;
+					promptMembers[0] = 0;
 
 					count = 0;
 					aborted = 0;
 
-					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Out Of Service (OOS) Mode", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Out Of Service (OOS) Mode", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(177);
 					__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -575,7 +575,7 @@ namespace DeviceDriver.DDMethods
 						__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], 128);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						rc = display_message(ctxt, "Sending OOS Mode to device...\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+						rc = display_message(ctxt, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 						 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						rc = send_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -594,25 +594,25 @@ namespace DeviceDriver.DDMethods
 							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref __mtd_cnt_HART_devstatus);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							__mtd_cnt_HART_devstatus &= 255;
-							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						} while (__mtd_cnt_HART_devstatus != 128 && n < 15);
 						// n equals 15 only when the poll limit was exhausted.
 						if (n == 15)
 						{
-							rc = get_acknowledgement(ctxt, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+							rc = get_acknowledgement(ctxt, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							aborted = 1;
 						}
 						else
 						{
-							rc = get_acknowledgement(ctxt, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0);
+							rc = get_acknowledgement(ctxt, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
 					}
 					else
 					{
-						rc = get_acknowledgement(ctxt, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0);
+						rc = get_acknowledgement(ctxt, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
 					}
 				}
 			}
@@ -657,8 +657,8 @@ namespace DeviceDriver.DDMethods
 
 		/* HART Common Tables */
 		uint	__mtd_cnt_HART_devstatus = 0;
-		uint[]	__mtd_prmpt_HART_devstatus = new uint[1];
-		uint[]	__mtd_resp_cds_HART_devstatus = new uint[1];
+		uint[]	promptIds = new uint[1];
+		uint[]	promptMembers = new uint[1];
 		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
 		uint[]	__mtd_member_id_HART_devstatus = new uint[1];
 		uint	__mtd_i_HART_devstatus;
@@ -672,15 +672,15 @@ namespace DeviceDriver.DDMethods
 
 					/* END: Local Variable Section */
 
-					__mtd_prmpt_HART_devstatus[0] = 0;
-					__mtd_resp_cds_HART_devstatus[0] = 0;
+					promptIds[0] = 0;
+					promptMembers[0] = 0;
 
 					count = 0;
 					aborted = 0;
 
-					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Auto Mode", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+					rc = get_acknowledgement(ctxt, "Press NEXT to set this Block to Auto Mode", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(177);
 					__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
@@ -696,7 +696,7 @@ namespace DeviceDriver.DDMethods
 						__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], 8);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						rc = display_message(ctxt, "\r\n        Sending Auto Mode to device...\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+						rc = display_message(ctxt, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 						 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						rc = send_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -714,25 +714,25 @@ namespace DeviceDriver.DDMethods
 							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref __mtd_cnt_HART_devstatus);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							__mtd_cnt_HART_devstatus &= 255;
-							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						} while (__mtd_cnt_HART_devstatus != 8 && n < 15);
 						// Reached only when all 15 polls ran without the actual mode reading 8.
 						if (n == 15)
 						{
-							rc = get_acknowledgement(ctxt, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0); if (rc != 0)
+							rc = get_acknowledgement(ctxt, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							aborted = 1;
 						}
 						else
 						{
-							rc = get_acknowledgement(ctxt, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0);
+							rc = get_acknowledgement(ctxt, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
 					}
 					else
 					{
-						rc = get_acknowledgement(ctxt, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", __mtd_prmpt_HART_devstatus, __mtd_resp_cds_HART_devstatus, 0);
+						rc = get_acknowledgement(ctxt, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 					}
 				}
 			}

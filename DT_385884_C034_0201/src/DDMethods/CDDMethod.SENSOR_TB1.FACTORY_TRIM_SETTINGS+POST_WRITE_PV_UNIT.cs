@@ -23,8 +23,8 @@ namespace DeviceDriver.DDMethods
         short q = 0;
         byte at_least_fail = 0;
         uint uivar0 = 0;
-        uint[] abortbutton = new uint[1];
-        uint[] backbutton = new uint[1];
+        uint[] promptMembers = new uint[1];
+        uint[] promptIds = new uint[1];
         uint[] save_odd_potbutton = new uint[1];
         uint[] restore_fact_potbutton = new uint[1];
         uint uidx71 = 0;
@@ -34,13 +34,13 @@ namespace DeviceDriver.DDMethods
         uint actual_mode = 0;
         uint storage_type = 0;
 
-        abortbutton[0] = 0;
-        backbutton[0] = 0;
+        promptMembers[0] = 0;
+        promptIds[0] = 0;
         current_mode = 0;
         at_least_fail = 0;
 
         err_result =  
-          get_acknowledgement(ctx,"Executing abort wizard\r\n        \r\n        Restoring factory settings...\r\n        \r\n        ",backbutton,abortbutton,0);
+          get_acknowledgement(ctx,"Executing abort wizard\r\n        \r\n        Restoring factory settings...\r\n        \r\n        ",promptIds,promptMembers,0);
 
         // Each nonzero result aborts through method_abort, and every failure shows the same
         // write-lock message.
@@ -61,7 +61,7 @@ namespace DeviceDriver.DDMethods
         if (err_result != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
         err_result =  
-          get_acknowledgement(ctx,"\r\n        Factory settings restored.\r\n        ",backbutton,abortbutton,0);
+          get_acknowledgement(ctx,"\r\n        Factory settings restored.\r\n        ",promptIds,promptMembers,0);
 
         if (err_result != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -70,7 +70,7 @@ namespace DeviceDriver.DDMethods
         if (current_mode != 0)
         {
           err_result =  
-            select_from_menu(ctx,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",backbutton,abortbutton,0,"Yes;No",ref selection);
+            select_from_menu(ctx,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",promptIds,promptMembers,0,"Yes;No",ref selection);
 
           if (err_result != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -79,7 +79,7 @@ namespace DeviceDriver.DDMethods
             case 1:
             { // Yes
               err_result =  
-                display_message(ctx,"\r\n        Reading actual mode....\r\n        ",backbutton,abortbutton,0);
+                display_message(ctx,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers,0);
 
               if (err_result != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               uidx71 = __ddc__item_id(177 /* BLOCK_MODE*/);
@@ -104,7 +104,7 @@ namespace DeviceDriver.DDMethods
                 if (err_result != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 err_result =  
-                  display_message(ctx,"\r\n        Sending Auto Mode to device...\r\n        ",backbutton,abortbutton,0);
+                  display_message(ctx,"\r\n        Sending Auto Mode to device...\r\n        ",promptIds,promptMembers,0);
 
                 if (err_result != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -137,7 +137,7 @@ namespace DeviceDriver.DDMethods
                   actual_mode = Convert.ToUInt32(actual_mode & 0xFF);
 
                   err_result =  
-                    delayfor(ctx,1/* 1 Second*/,"Checking device...\r\n        ",backbutton,abortbutton,0);
+                    delayfor(ctx,1/* 1 Second*/,"Checking device...\r\n        ",promptIds,promptMembers,0);
 
                   if (err_result != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
@@ -155,7 +155,7 @@ namespace DeviceDriver.DDMethods
                 if (q == 15 /* 15*/)
                 {
                   err_result =  
-                    get_acknowledgement(ctx,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",backbutton,abortbutton,0);
+                    get_acknowledgement(ctx,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",promptIds,promptMembers,0);
 
                   if (err_result != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                   // at_least_fail is set but never read afterwards, so a failed switch to Auto
@@ -165,7 +165,7 @@ namespace DeviceDriver.DDMethods
                 else
                 {
                   err_result =  
-                    get_acknowledgement(ctx,"Completed:\r\n        Block is set to Auto Mode.\r\n        ",backbutton,abortbutton,0);
+                    get_acknowledgement(ctx,"Completed:\r\n        Block is set to Auto Mode.\r\n        ",promptIds,promptMembers,0);
 
                   if (err_result != 0) method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
@@ -173,7 +173,7 @@ namespace DeviceDriver.DDMethods
               else
               {
                 err_result =  
-                  get_acknowledgement(ctx,"Completed:\r\n        Block was already in Auto Mode.\r\n        ",backbutton,abortbutton,0);
+                  get_acknowledgement(ctx,"Completed:\r\n        Block was already in Auto Mode.\r\n        ",promptIds,promptMembers,0);
               }
             }
               break;

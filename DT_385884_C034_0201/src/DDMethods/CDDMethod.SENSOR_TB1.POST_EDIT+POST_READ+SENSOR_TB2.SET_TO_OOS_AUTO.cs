@@ -402,8 +402,8 @@ namespace DeviceDriver.DDMethods
 				short iRetry = 0;
 				byte aborted = 0;
 				uint y = 0;
-				uint[] response_code = new uint[1] { 0 };
-				uint[] transaction_no = new uint[1] { 0 };
+				uint[] promptIds = new uint[1] { 0 };
+				uint[] promptMembers = new uint[1] { 0 };
 				uint[] ddid_list = new uint[1] { 0 };
 				uint[] ddmid_list = new uint[1] { 0 };
 				uint tmp = 0;
@@ -414,16 +414,16 @@ namespace DeviceDriver.DDMethods
 				uint i = 0;
 				uint mode_value = 0;
 
-				response_code[0] = 0;
-				transaction_no[0] = 0;
+				promptIds[0] = 0;
+				promptMembers[0] = 0;
 				aborted  = 0;
 				i2  = 0;
 
 				// The user must acknowledge before anything is read or written. Cancelling aborts
 				// inside get_acknowledgement; a nonzero return leads to method_abort.
-				dummy  = get_acknowledgement(context0,"Press NEXT to set this Block to Out Of Service (OOS) Mode" , response_code, transaction_no, 0); 
+				dummy  = get_acknowledgement(context0,"Press NEXT to set this Block to Out Of Service (OOS) Mode" , promptIds, promptMembers, 0); 
 				if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-				dummy  = display_message(context0,"\r\n        Reading actual mode....\r\n        " , response_code, transaction_no, 0);
+				dummy  = display_message(context0,"\r\n        Reading actual mode....\r\n        " , promptIds, promptMembers, 0);
 				if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 				ddid_list[0]  = __ddc__item_id(186);
@@ -446,7 +446,7 @@ namespace DeviceDriver.DDMethods
 					dummy  =  put_unsigned_value(context0,ddid_list[0],ddmid_list[0],128); 
 					if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-					dummy  =  display_message(context0,"Sending OOS Mode to device...\r\n        " , response_code, transaction_no, 0);
+					dummy  =  display_message(context0,"Sending OOS Mode to device...\r\n        " , promptIds, promptMembers, 0);
 					if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 					// Must come after put_unsigned_value, or the device would get the old target
@@ -476,7 +476,7 @@ namespace DeviceDriver.DDMethods
 						// Only the low byte of the read value is compared with 128, so higher bits
 						// in the returned word do not affect the check.
 						actual  =  (byte) (actual & 0x000000FF);
-						dummy  =  delayfor(context0,1,"Checking device...\r\n        " , response_code, transaction_no, 0);
+						dummy  =  delayfor(context0,1,"Checking device...\r\n        " , promptIds, promptMembers, 0);
 						if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}while(( actual != 128)  &&  (iRetry < 15));
 
@@ -486,19 +486,19 @@ namespace DeviceDriver.DDMethods
 					{
 						// The failure message still has to be acknowledged. The method then
 						// returns normally and does not go through the abort path.
-						dummy = get_acknowledgement(context0,"Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", response_code, transaction_no, 0);
+						dummy = get_acknowledgement(context0,"Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 						if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						aborted  = 1;
 					}
 					else
 					{
-						dummy = get_acknowledgement(context0,"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        " , response_code, transaction_no, 0);
+						dummy = get_acknowledgement(context0,"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        " , promptIds, promptMembers, 0);
 						if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 				}
 				else
 				{
-					dummy = get_acknowledgement(context0,"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        " , response_code, transaction_no, 0);
+					dummy = get_acknowledgement(context0,"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        " , promptIds, promptMembers, 0);
 				}
 			}
 			catch(System.Threading.ThreadAbortException exc)
@@ -541,8 +541,8 @@ namespace DeviceDriver.DDMethods
 				short iRetry = 0;
 				byte aborted = 0;
 				uint y = 0;
-				uint[] response_code = new uint[1] { 0 };
-				uint[] transaction_no = new uint[1] { 0 };
+				uint[] promptIds = new uint[1] { 0 };
+				uint[] promptMembers = new uint[1] { 0 };
 				uint[] ddid_list = new uint[1] { 0 };
 				uint[] ddmid_list = new uint[1] { 0 };
 				uint tmp = 0;
@@ -553,17 +553,17 @@ namespace DeviceDriver.DDMethods
 				uint i = 0;
 				uint mode_value = 0;
 
-				response_code[0] = 0;
-				transaction_no[0] = 0;
+				promptIds[0] = 0;
+				promptMembers[0] = 0;
 				aborted  = 0;
 				i2  = 0;
 
 				// The return from the acknowledgement is checked here, so a refusal aborts before
 				// the mode is read.
-				dummy  = get_acknowledgement(context0,"Press NEXT to set this Block to Auto Mode" , response_code, transaction_no, 0);
+				dummy  = get_acknowledgement(context0,"Press NEXT to set this Block to Auto Mode" , promptIds, promptMembers, 0);
 				if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-				dummy = display_message(context0,"\r\n        Reading actual mode....\r\n        ", response_code, transaction_no, 0 );
+				dummy = display_message(context0,"\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0 );
 				if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 				ddid_list[0]  = __ddc__item_id(186);
@@ -582,7 +582,7 @@ namespace DeviceDriver.DDMethods
 					dummy  = put_unsigned_value(context0,ddid_list[0],ddmid_list[0],8); 
 					if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					
-					dummy  = display_message(context0,"\r\n        Sending Auto Mode to device...\r\n        ", response_code, transaction_no, 0);
+					dummy  = display_message(context0,"\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
 					if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
 					// This must follow the local put, so the device receives 8 and not the
@@ -607,7 +607,7 @@ namespace DeviceDriver.DDMethods
 						// Only the low byte counts, matching how iVar is masked before the first
 						// check.
 						actual  =  (byte) (actual & 0x000000FF);
-						dummy  = delayfor(context0,1,"Checking device...\r\n        ", response_code, transaction_no, 0 );
+						dummy  = delayfor(context0,1,"Checking device...\r\n        ", promptIds, promptMembers, 0 );
 						if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}while(( actual != 8)  &&  (iRetry < 15) );
 
@@ -615,19 +615,19 @@ namespace DeviceDriver.DDMethods
 					// the counter.
 					if(actual != 8)
 					{
-						dummy = get_acknowledgement(context0,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", response_code, transaction_no, 0);
+						dummy = get_acknowledgement(context0,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 						if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						aborted  = 1;
 					}
 					else
 					{
-						dummy = get_acknowledgement(context0,"Completed:\r\n        Block is set to Auto Mode.\r\n        ", response_code, transaction_no, 0);
+						dummy = get_acknowledgement(context0,"Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 						if(dummy != 0)	method_abort(context0,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 				}
 				else
 				{
-					dummy = get_acknowledgement(context0,"Completed:\r\n        Block was already in Auto Mode.\r\n        ", response_code, transaction_no, 0);
+					dummy = get_acknowledgement(context0,"Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 				}
 			}
 			catch(System.Threading.ThreadAbortException exc)

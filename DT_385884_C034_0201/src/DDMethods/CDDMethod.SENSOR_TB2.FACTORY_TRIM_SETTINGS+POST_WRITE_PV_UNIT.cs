@@ -16,8 +16,8 @@ namespace DeviceDriver.DDMethods
                 short iRetrysUntilFailure = 0;
                 byte bModeChanged = 0;
                 uint oModeValue = 0;
-                uint[] iARi_ButtanNo = new uint[1];
-                uint[] iARi_ResponceCode = new uint[1];
+                uint[] promptIds = new uint[1];
+                uint[] promptMembers = new uint[1];
                 uint[] iARi_ItemId = new uint[1];
                 uint[] iARi_MemberId = new uint[1];
                 uint DDmodeValue = 0;
@@ -27,11 +27,11 @@ namespace DeviceDriver.DDMethods
                 uint gFFProtocol_D = 0;
                 uint gFFProtocol_KHB = 0;
                 uint uiBlkMode = 0;
-                iARi_ButtanNo[0] = 0;
-                iARi_ResponceCode[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
                 bModeChanged = 0;
                 bDoTriggerBlockBackToAutoMode = 0;
-                istatus = get_acknowledgement(ctx, "Executing abort wizard\r\n        \r\n        Restoring factory settings...\r\n        \r\n        ", iARi_ButtanNo, iARi_ResponceCode, 0);
+                istatus = get_acknowledgement(ctx, "Executing abort wizard\r\n        \r\n        Restoring factory settings...\r\n        \r\n        ", promptIds, promptMembers, 0);
                 if (istatus != 0)
                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 iARi_ItemId[0] = __ddc__item_id(651);
@@ -44,14 +44,14 @@ namespace DeviceDriver.DDMethods
                 istatus = send_value(ctx, iARi_ItemId[0], iARi_MemberId[0]);
                 if (istatus != 0)
                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                istatus = get_acknowledgement(ctx, "\r\n        Factory settings restored.\r\n        ", iARi_ButtanNo, iARi_ResponceCode, 0);
+                istatus = get_acknowledgement(ctx, "\r\n        Factory settings restored.\r\n        ", promptIds, promptMembers, 0);
                 if (istatus != 0)
                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 // bModeChanged is set to 0 above and never changes in this method, so this whole
                 // block, including the return to Auto Mode, never runs as written.
                 if (bModeChanged != 0)
                 {
-                    istatus = select_from_menu(ctx, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", iARi_ButtanNo, iARi_ResponceCode, 0, "Yes;No", ref eVal);
+                    istatus = select_from_menu(ctx, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref eVal);
                     if (istatus != 0)
                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // Choice 0x01 is "Yes" and 0x02 is "No". Any other value falls through the
@@ -59,7 +59,7 @@ namespace DeviceDriver.DDMethods
                     switch (eVal)
                     {
                         case 0x01:
-                            istatus = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", iARi_ButtanNo, iARi_ResponceCode, 0);
+                            istatus = display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                             if (istatus != 0)
                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             iARi_ItemId[0] = __ddc__item_id(0xba);
@@ -88,7 +88,7 @@ namespace DeviceDriver.DDMethods
                                 istatus = put_unsigned_value(ctx, iARi_ItemId[0], iARi_MemberId[0], 8);
                                 if (istatus != 0)
                                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                istatus = display_message(ctx, "\r\n        Sending Auto Mode to device...\r\n        ", iARi_ButtanNo, iARi_ResponceCode, 0);
+                                istatus = display_message(ctx, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                 if (istatus != 0)
                                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 istatus = send_value(ctx, iARi_ItemId[0], iARi_MemberId[0]);
@@ -117,7 +117,7 @@ namespace DeviceDriver.DDMethods
                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     oModeValue = 0xff & oModeValue;
-                                    istatus = delayfor(ctx, 0x01, "Checking device...\r\n        ", iARi_ButtanNo, iARi_ResponceCode, 0);
+                                    istatus = delayfor(ctx, 0x01, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                     if (istatus != 0)
                                     {
                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -129,14 +129,14 @@ namespace DeviceDriver.DDMethods
                                 // counter is already 15.
                                 if (iRetrysUntilFailure == 15)
                                 {
-                                    istatus = get_acknowledgement(ctx, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", iARi_ButtanNo, iARi_ResponceCode, 0);
+                                    istatus = get_acknowledgement(ctx, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                     if (istatus != 0)
                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     bDoTriggerBlockBackToAutoMode = 1;
                                 }
                                 else
                                 {
-                                    istatus = get_acknowledgement(ctx, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", iARi_ButtanNo, iARi_ResponceCode, 0);
+                                    istatus = get_acknowledgement(ctx, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                     if (istatus != 0)
                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -145,7 +145,7 @@ namespace DeviceDriver.DDMethods
                             {
                                 // The status of this call is not checked, unlike the other
                                 // acknowledgements.
-                                istatus = get_acknowledgement(ctx, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", iARi_ButtanNo, iARi_ResponceCode, 0);
+                                istatus = get_acknowledgement(ctx, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                             }
                             break;
 

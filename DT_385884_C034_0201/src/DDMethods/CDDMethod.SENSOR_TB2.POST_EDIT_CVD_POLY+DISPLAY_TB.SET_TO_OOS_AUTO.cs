@@ -225,8 +225,8 @@ namespace DeviceDriver.DDMethods
 				short used_NumberOfTries = 0;
 				byte used_SetToOOSFailed = 0;
 				uint used_ActualBlockMode = 0U;
-				uint[] used_TabSymbolId = new uint[1];
-				uint[] used_DefinitionEntryId = new uint[1];
+				uint[] promptIds = new uint[1];
+				uint[] promptMembers = new uint[1];
 				uint[] used_VariableSymbolId = new uint[1];
 				uint[] used_MemberSymbolId = new uint[1];
 				uint used_OOS_Value = 0U;
@@ -236,16 +236,16 @@ namespace DeviceDriver.DDMethods
 				uint local_ActualBlockMode = 0U;
 				uint used_helper_Actual_BlockValue1 = 0U;
 				uint local_Cancel_Edit = 0U;
-				used_TabSymbolId[0] = 0U;
-				used_DefinitionEntryId[0] = 0U;
+				promptIds[0] = 0U;
+				promptMembers[0] = 0U;
 				used_MethodAbortCodeFunction = 0;
 				used_SetToOOSFailed = 0;
-				GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode", used_TabSymbolId, used_DefinitionEntryId, 0);
+				GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode", promptIds, promptMembers, 0);
 				if (GetReturnCodeFunction != 0)
 				{
 					method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				}
-				GetReturnCodeFunction = display_message(dDMethodContext, "\r\n        Reading actual mode....\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
+				GetReturnCodeFunction = display_message(dDMethodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 				if (GetReturnCodeFunction != 0)
 				{
 					// method_abort is expected to end the method through an exception, which the
@@ -277,7 +277,7 @@ namespace DeviceDriver.DDMethods
 					{
 						method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
-					GetReturnCodeFunction = display_message(dDMethodContext, "Sending OOS Mode to device...\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
+					GetReturnCodeFunction = display_message(dDMethodContext, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0);
 					if (GetReturnCodeFunction != 0)
 					{
 						method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -312,7 +312,7 @@ namespace DeviceDriver.DDMethods
 						// Only the low byte of the mode is compared, so higher bits reported by
 						// the device do not prevent a match with 128.
 						local_ActualBlockMode &= 255U;
-						GetReturnCodeFunction = delayfor(dDMethodContext, 1, "Checking device...\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
+						GetReturnCodeFunction = delayfor(dDMethodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 						if (GetReturnCodeFunction != 0)
 						{
 							method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -324,7 +324,7 @@ namespace DeviceDriver.DDMethods
 					// failure even though the device reached the mode.
 					if ((int) used_NumberOfTries == 15)
 					{
-						GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", used_TabSymbolId, used_DefinitionEntryId, 0);
+						GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 						if (GetReturnCodeFunction != 0)
 						{
 							method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -333,7 +333,7 @@ namespace DeviceDriver.DDMethods
 					}
 					else
 					{
-						GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
+						GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
 						if (GetReturnCodeFunction != 0)
 						{
 							method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -344,7 +344,7 @@ namespace DeviceDriver.DDMethods
 				{
 					// The return code of this final acknowledgement is not checked, so a failure
 					// here does not abort the method.
-					GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
+					GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
 				}
 			}
 			catch (ThreadAbortException ex)
@@ -387,8 +387,8 @@ namespace DeviceDriver.DDMethods
 				short used_NumberOfTries = 0;
 				byte used_SetToAutoFailed = 0;
 				uint used_ActualBlockMode = 0U;
-				uint[] used_TabSymbolId = new uint[1];
-				uint[] used_DefinitionEntryId = new uint[1];
+				uint[] promptIds = new uint[1];
+				uint[] promptMembers = new uint[1];
 				uint[] used_VariableSymbolId = new uint[1];
 				uint[] used_MemberSymbolId = new uint[1];
 				uint used_OOS_Value = 0U;
@@ -398,16 +398,16 @@ namespace DeviceDriver.DDMethods
 				uint local_ActualBlockMode = 0U;
 				uint used_helper_Actual_BlockValue1 = 0U;
 				uint local_Cancel_Edit = 0U;
-				used_TabSymbolId[0] = 0U;
-				used_DefinitionEntryId[0] = 0U;
+				promptIds[0] = 0U;
+				promptMembers[0] = 0U;
 				used_MethodAbortCodeFunction = 0;
 				used_SetToAutoFailed = 0;
-				GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Press NEXT to set this Block to Auto Mode", used_TabSymbolId, used_DefinitionEntryId, 0);
+				GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Press NEXT to set this Block to Auto Mode", promptIds, promptMembers, 0);
 				if (GetReturnCodeFunction != 0)
 				{
 					method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 				}
-				GetReturnCodeFunction = display_message(dDMethodContext, "\r\n        Reading actual mode....\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
+				GetReturnCodeFunction = display_message(dDMethodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 				if (GetReturnCodeFunction != 0)
 				{
 					method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -434,7 +434,7 @@ namespace DeviceDriver.DDMethods
 					{
 						method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
-					GetReturnCodeFunction = display_message(dDMethodContext, "\r\n        Sending Auto Mode to device...\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
+					GetReturnCodeFunction = display_message(dDMethodContext, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
 					if (GetReturnCodeFunction != 0)
 					{
 						method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -467,7 +467,7 @@ namespace DeviceDriver.DDMethods
 						// Masks to the low byte before comparing with 8, so extra high bits do not
 						// block confirmation.
 						local_ActualBlockMode &= 255U;
-						GetReturnCodeFunction = delayfor(dDMethodContext, 1, "Checking device...\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
+						GetReturnCodeFunction = delayfor(dDMethodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 						if (GetReturnCodeFunction != 0)
 						{
 							method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -478,7 +478,7 @@ namespace DeviceDriver.DDMethods
 					// fifteenth read is still reported as not changing mode.
 					if ((int) used_NumberOfTries == 15)
 					{
-						GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", used_TabSymbolId, used_DefinitionEntryId, 0);
+						GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 						if (GetReturnCodeFunction != 0)
 						{
 							method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -487,7 +487,7 @@ namespace DeviceDriver.DDMethods
 					}
 					else
 					{
-						GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
+						GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 						if (GetReturnCodeFunction != 0)
 						{
 							method_abort(dDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -496,7 +496,7 @@ namespace DeviceDriver.DDMethods
 				}
 				else
 				{
-					GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", used_TabSymbolId, used_DefinitionEntryId, 0);
+					GetReturnCodeFunction = get_acknowledgement(dDMethodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 				}
 			}
 			catch (ThreadAbortException ex)

@@ -43,10 +43,10 @@ namespace DeviceDriver.DDMethods
                     byte abort_routine = 0;
                     Int16 INT_TMP_0 = 0;
                     byte BOOL_mode_set = 0;
-                    // The response-code and status arrays hold one element because the dialog
+                    // The prompt id and member arrays hold one element because the dialog
                     // calls take arrays.
-                    uint[] rsp_code = new uint[1];
-                    uint[] status_bit = new uint[1];
+                    uint[] promptIds = new uint[1];
+                    uint[] promptMembers = new uint[1];
                     // item_ids and item_mem_ids are single-slot buffers reused for every access.
                     // Each call sets both slots first, so a stale member id never carries over to
                     // the next item.
@@ -56,8 +56,8 @@ namespace DeviceDriver.DDMethods
                     byte BYTE_no_of_outputs = 0;
                     byte BYTE_channel = 0;
 
-                    rsp_code[0] = 0;
-                    status_bit[0] = 0;
+                    promptIds[0] = 0;
+                    promptMembers[0] = 0;
 
                     // BOOL_mode_set is 1 only when the user agreed here to the Out Of Service
                     // prompt. That later decides whether the Auto mode restore is offered.
@@ -69,7 +69,7 @@ namespace DeviceDriver.DDMethods
 
                     retval = get_acknowledgement(PDDMC,
                                                  "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration process of the Display Transducer Block.\r\n        ",
-                                                 rsp_code, status_bit, 0);
+                                                 promptIds, promptMembers, 0);
                     if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // The first mode check uses the cached value and sends no read to the device.
                     // If the block is already Out Of Service, the prompt is skipped and
@@ -90,12 +90,12 @@ namespace DeviceDriver.DDMethods
                         // changes nothing.
                         retval = select_from_menu(PDDMC,
                                                   "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ",
-                                                  rsp_code, status_bit, 0, "Yes;No", ref ByteTmp_0);
+                                                  promptIds, promptMembers, 0, "Yes;No", ref ByteTmp_0);
                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (ByteTmp_0)
                         {
                             case 1:
-                                retval = display_message(PDDMC, "\r\n        Reading actual mode....\r\n        ", rsp_code, status_bit, 0);
+                                retval = display_message(PDDMC, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                 if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 // The mode is checked again after the user answers, so a block
                                 // that is already Out Of Service gets no second write.
@@ -120,8 +120,8 @@ namespace DeviceDriver.DDMethods
                                                                 item_mem_ids[0],
                                                                 OOS_MODE);
                                     if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    retval = display_message(PDDMC, "Sending OOS Mode to device...\r\n        ", rsp_code,
-                                        status_bit, 0);
+                                    retval = display_message(PDDMC, "Sending OOS Mode to device...\r\n        ", promptIds,
+                                        promptMembers, 0);
                                     if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     retval = send_value(PDDMC, item_ids[0], item_mem_ids[0]);
                                     if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -144,7 +144,7 @@ namespace DeviceDriver.DDMethods
                                                                     ref actual_mode);
                                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         actual_mode = actual_mode & 0xFF;
-                                        retval = delayfor(PDDMC, 1, "Checking device...\r\n        ", rsp_code, status_bit,
+                                        retval = delayfor(PDDMC, 1, "Checking device...\r\n        ", promptIds, promptMembers,
                                             0);
                                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     } while (actual_mode != OOS_MODE && INT_TMP_0 < 15);
@@ -155,7 +155,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         retval = get_acknowledgement(PDDMC,
                                                                      "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",
-                                                                     rsp_code, status_bit, 0);
+                                                                     promptIds, promptMembers, 0);
                                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         abort_routine = 1;
                                     }
@@ -163,14 +163,14 @@ namespace DeviceDriver.DDMethods
                                     {
                                         retval = get_acknowledgement(PDDMC,
                                                                      "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",
-                                                                     rsp_code, status_bit, 0);
+                                                                     promptIds, promptMembers, 0);
                                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                                 else {
                                     retval = get_acknowledgement(PDDMC,
                                                                  "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",
-                                                                 rsp_code, status_bit, 0);
+                                                                 promptIds, promptMembers, 0);
                                 }
                                 // This is set both when the block was switched and when it was
                                 // already Out Of Service, so the restore question is asked in both
@@ -191,8 +191,8 @@ namespace DeviceDriver.DDMethods
                         // and choice 7 aborts. If an unexpected answer leaves BYTE_no_of_outputs
                         // at 0, no channel is edited, but the download question is still asked.
                         retval = select_from_menu(PDDMC,
-                                                  "\r\n        How many values do you want to display?\r\n        ", rsp_code,
-                                                  status_bit, 0, "1;2;3;4;5;6;Abort method\r\n        ", ref ByteTmp_0);
+                                                  "\r\n        How many values do you want to display?\r\n        ", promptIds,
+                                                  promptMembers, 0, "1;2;3;4;5;6;Abort method\r\n        ", ref ByteTmp_0);
                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (ByteTmp_0)
                         {
@@ -518,7 +518,7 @@ namespace DeviceDriver.DDMethods
                         switch (ByteTmp_0)
                         {
                             case 1:
-                                retval = display_message(PDDMC, "\r\n        Sending values...\r\n        ", rsp_code, status_bit,
+                                retval = display_message(PDDMC, "\r\n        Sending values...\r\n        ", promptIds, promptMembers,
                                     0);
                                 if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 // send_all_values also sends the source values cleared to 0 above,
@@ -541,13 +541,13 @@ namespace DeviceDriver.DDMethods
                         if (BOOL_mode_set != 0)
                         {
                             retval = select_from_menu(PDDMC,
-                                                      "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", rsp_code,
-                                                      status_bit, 0, "Yes;No", ref ByteTmp_0);
+                                                      "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds,
+                                                      promptMembers, 0, "Yes;No", ref ByteTmp_0);
                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             switch (ByteTmp_0)
                             {
                                 case 1:
-                                    retval = display_message(PDDMC, "\r\n        Reading actual mode....\r\n        ", rsp_code, status_bit,
+                                    retval = display_message(PDDMC, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers,
                                         0);
                                     if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     // This read uses the cached mode, just like the first check.
@@ -574,8 +574,8 @@ namespace DeviceDriver.DDMethods
                                                                     item_mem_ids[0],
                                                                     AUTO_MODE);
                                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        retval = display_message(PDDMC, "\r\n        Sending Auto Mode to device...\r\n        ", rsp_code,
-                                            status_bit, 0);
+                                        retval = display_message(PDDMC, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds,
+                                            promptMembers, 0);
                                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         retval = send_value(PDDMC, item_ids[0], item_mem_ids[0]);
                                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -591,7 +591,7 @@ namespace DeviceDriver.DDMethods
                                                                         ref actual_mode);
                                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             actual_mode = actual_mode & 0xFF;
-                                            retval = delayfor(PDDMC, 1, "Checking device...\r\n        ", rsp_code, status_bit,
+                                            retval = delayfor(PDDMC, 1, "Checking device...\r\n        ", promptIds, promptMembers,
                                                 0);
                                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         } while (actual_mode != AUTO_MODE && INT_TMP_0 < 15);
@@ -602,7 +602,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                             retval = get_acknowledgement(PDDMC,
                                                                          "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",
-                                                                         rsp_code, status_bit, 0);
+                                                                         promptIds, promptMembers, 0);
                                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             abort_routine = 1;
                                         }
@@ -610,14 +610,14 @@ namespace DeviceDriver.DDMethods
                                         {
                                             retval = get_acknowledgement(PDDMC,
                                                                          "Completed:\r\n        Block is set to Auto Mode.\r\n        ",
-                                                                         rsp_code, status_bit, 0);
+                                                                         promptIds, promptMembers, 0);
                                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                     }
                                     else {
                                         retval = get_acknowledgement(PDDMC,
                                                                      "Completed:\r\n        Block was already in Auto Mode.\r\n        ",
-                                                                     rsp_code, status_bit, 0);
+                                                                     promptIds, promptMembers, 0);
                                     }
                                     break;
                                 // Declining leaves the block Out Of Service and still reports
@@ -630,7 +630,7 @@ namespace DeviceDriver.DDMethods
                         {
                             retval = get_acknowledgement(PDDMC,
                                                          "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",
-                                                         rsp_code, status_bit, 0);
+                                                         promptIds, promptMembers, 0);
                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         else
@@ -640,7 +640,7 @@ namespace DeviceDriver.DDMethods
                             abort_routine = 0;
                             retval = get_acknowledgement(PDDMC,
                                                          "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ",
-                                                         rsp_code, status_bit, 0);
+                                                         promptIds, promptMembers, 0);
                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
@@ -652,7 +652,7 @@ namespace DeviceDriver.DDMethods
                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         retval = get_acknowledgement(PDDMC,
                                                      "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",
-                                                     rsp_code, status_bit, 0);
+                                                     promptIds, promptMembers, 0);
                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // The aborted path still offers to restore Auto mode. This matters because
                         // the block may already have been switched to Out Of Service before the
@@ -660,13 +660,13 @@ namespace DeviceDriver.DDMethods
                         if (BOOL_mode_set != 0)
                         {
                             retval = select_from_menu(PDDMC,
-                                                      "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", rsp_code,
-                                                      status_bit, 0, "Yes;No", ref ByteTmp_0);
+                                                      "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds,
+                                                      promptMembers, 0, "Yes;No", ref ByteTmp_0);
                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             switch (ByteTmp_0)
                             {
                                 case 1:
-                                    retval = display_message(PDDMC, "\r\n        Reading actual mode....\r\n        ", rsp_code, status_bit,
+                                    retval = display_message(PDDMC, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers,
                                         0);
                                     if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     item_ids[0] = __ddc__item_id(195);
@@ -687,8 +687,8 @@ namespace DeviceDriver.DDMethods
                                                                     item_mem_ids[0],
                                                                     AUTO_MODE);
                                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                        retval = display_message(PDDMC, "\r\n        Sending Auto Mode to device...\r\n        ", rsp_code,
-                                            status_bit, 0);
+                                        retval = display_message(PDDMC, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds,
+                                            promptMembers, 0);
                                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         retval = send_value(PDDMC, item_ids[0], item_mem_ids[0]);
                                         if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -704,7 +704,7 @@ namespace DeviceDriver.DDMethods
                                                                         ref actual_mode);
                                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             actual_mode = actual_mode & 0xFF;
-                                            retval = delayfor(PDDMC, 1, "Checking device...\r\n        ", rsp_code, status_bit,
+                                            retval = delayfor(PDDMC, 1, "Checking device...\r\n        ", promptIds, promptMembers,
                                                 0);
                                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         } while (actual_mode != AUTO_MODE && INT_TMP_0 < 15);
@@ -712,7 +712,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                             retval = get_acknowledgement(PDDMC,
                                                                          "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",
-                                                                         rsp_code, status_bit, 0);
+                                                                         promptIds, promptMembers, 0);
                                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             // On this path abort_routine is not read again, so a
                                             // timeout only shows the error message.
@@ -722,14 +722,14 @@ namespace DeviceDriver.DDMethods
                                         {
                                             retval = get_acknowledgement(PDDMC,
                                                                          "Completed:\r\n        Block is set to Auto Mode.\r\n        ",
-                                                                         rsp_code, status_bit, 0);
+                                                                         promptIds, promptMembers, 0);
                                             if (retval != 0) method_abort(PDDMC, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                     }
                                     else {
                                         retval = get_acknowledgement(PDDMC,
                                                                      "Completed:\r\n        Block was already in Auto Mode.\r\n        ",
-                                                                     rsp_code, status_bit, 0);
+                                                                     promptIds, promptMembers, 0);
                                     }
                                     break;
                                 case 2:

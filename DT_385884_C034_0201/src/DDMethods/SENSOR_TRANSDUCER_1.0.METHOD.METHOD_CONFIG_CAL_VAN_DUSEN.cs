@@ -30,8 +30,8 @@ namespace DeviceDriver.DDMethods
         uint response_code=0;  //integer 
         uint[] item_id= new uint[1] {0};  //uint parameter for functions which accept arrays
         uint[] subindex= new uint[1] {0};   //uint parameter for functions which accept arrays
-        uint[] list_index= new uint[1];  //uint parameter for functions which accept arrays
-        uint[] attr_subindex= new uint[1];  //uint parameter for functions which accept arrays
+        uint[] promptIds= new uint[1];  //uint parameter for functions which accept arrays
+        uint[] promptMembers= new uint[1];  //uint parameter for functions which accept arrays
         uint Select=0;  //integer 
         uint next=0;  //integer 
         uint[] unit_id= new uint[2] {0,0};  //uint parameter for functions which accept arrays
@@ -51,8 +51,8 @@ namespace DeviceDriver.DDMethods
         float delta=0;  //float 
         float beta=0;  //float 
         sbyte selectedType=0;  //signed char 
-        list_index[0] = 0;
-        attr_subindex[0] = 0;
+        promptIds[0] = 0;
+        promptMembers[0] = 0;
         loop_end = 0;
         out_of_service_set = 0;
         cal_van_dusen_B = 0;
@@ -64,7 +64,7 @@ namespace DeviceDriver.DDMethods
           parameters for a measurement that uses the Callendar Van Dusen sensor
           type.
         */
-        rtn_code = get_acknowledgement(DDMethodContext,"Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the Callendar Van Dusen sensor type.\r\n        ",list_index,attr_subindex, 0);
+        rtn_code = get_acknowledgement(DDMethodContext,"Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the Callendar Van Dusen sensor type.\r\n        ",promptIds,promptMembers, 0);
         if (rtn_code != 0)
         {
             /* Buildin Error. Try to check write lock.
@@ -97,7 +97,7 @@ namespace DeviceDriver.DDMethods
              Would you like to set the block to Out Of Service Mode (OOS)?
              Otherwise the wizard execution will be canceled.
             */
-            rtn_code = select_from_menu(DDMethodContext,"During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ",list_index,attr_subindex, 0,"Yes;No",ref mode);
+            rtn_code = select_from_menu(DDMethodContext,"During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ",promptIds,promptMembers, 0,"Yes;No",ref mode);
             if (rtn_code != 0)
             {
                 /* Buildin Error. Try to check write lock.
@@ -111,7 +111,7 @@ namespace DeviceDriver.DDMethods
             case 1:  //Yes
                 /* Reading actual mode....
                 */
-                rtn_code = display_message(DDMethodContext,"\r\n        Reading actual mode....\r\n        ",list_index,attr_subindex, 0);
+                rtn_code = display_message(DDMethodContext,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers, 0);
                 if (rtn_code != 0)
                 {
                     /* Buildin Error. Try to check write lock.
@@ -145,7 +145,7 @@ namespace DeviceDriver.DDMethods
                         */
                         method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    rtn_code = display_message(DDMethodContext,"Sending OOS Mode to device...\r\n        ",list_index,attr_subindex, 0);
+                    rtn_code = display_message(DDMethodContext,"Sending OOS Mode to device...\r\n        ",promptIds,promptMembers, 0);
                     if (rtn_code != 0)
                     {
                         /* Buildin Error. Try to check write lock.
@@ -182,7 +182,7 @@ namespace DeviceDriver.DDMethods
                             method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         read_mode = read_mode & 255;
-                        rtn_code = delayfor(DDMethodContext,1,"Checking device...\r\n        ",list_index,attr_subindex, 0);
+                        rtn_code = delayfor(DDMethodContext,1,"Checking device...\r\n        ",promptIds,promptMembers, 0);
                         if (rtn_code != 0)
                         {
                             /* Buildin Error. Try to check write lock.
@@ -194,7 +194,7 @@ namespace DeviceDriver.DDMethods
                     // 128.
                     if (counter == 15)
                     {
-                        rtn_code = get_acknowledgement(DDMethodContext,"Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",list_index,attr_subindex, 0);
+                        rtn_code = get_acknowledgement(DDMethodContext,"Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",promptIds,promptMembers, 0);
                         if (rtn_code != 0)
                         {
                             /* Buildin Error. Try to check write lock.
@@ -208,7 +208,7 @@ namespace DeviceDriver.DDMethods
                     }
                     else
                     {
-                        rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",list_index,attr_subindex, 0);
+                        rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",promptIds,promptMembers, 0);
                         if (rtn_code != 0)
                         {
                             /* Buildin Error. Try to check write lock.
@@ -219,7 +219,7 @@ namespace DeviceDriver.DDMethods
                 }
                 else
                 {
-                    rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",list_index,attr_subindex, 0);
+                    rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",promptIds,promptMembers, 0);
                 }
                 // loop_end marks that the user agreed to Out Of Service. It controls whether the
                 // user is later offered a return to Auto mode, on both the success path and the
@@ -253,7 +253,7 @@ namespace DeviceDriver.DDMethods
                 /*The selected sensor type is not "RTD- Callendar-Van Dusen". Do you want to set the sensor type to "RTD- Callendar-Van Dusen".
                 Otherwise the wizard will abort.
                 */
-                rtn_code = select_from_menu(DDMethodContext,"The selected sensor type is not \"RTD- Callendar-Van Dusen\". Do you want to set the sensor type to \"RTD- Callendar-Van Dusen\".\r\n        Otherwise the wizard will abort.\r\n        ",list_index,attr_subindex, 0,"Yes;Abort wizard\r\n        ",ref mode);
+                rtn_code = select_from_menu(DDMethodContext,"The selected sensor type is not \"RTD- Callendar-Van Dusen\". Do you want to set the sensor type to \"RTD- Callendar-Van Dusen\".\r\n        Otherwise the wizard will abort.\r\n        ",promptIds,promptMembers, 0,"Yes;Abort wizard\r\n        ",ref mode);
                 if (rtn_code != 0)
                 {
                     /* Buildin Error. Try to check write lock.
@@ -378,7 +378,7 @@ namespace DeviceDriver.DDMethods
 
                 do {
                     /*Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):*/
-                    rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ",list_index,list_index, 0,"cal_van_dusen_R0",ref R0);
+                    rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ",promptIds,promptIds, 0,"cal_van_dusen_R0",ref R0);
                     if (rtn_code != 0)
                     {
                         /* Buildin Error. Try to check write lock.
@@ -389,7 +389,7 @@ namespace DeviceDriver.DDMethods
                     // it does.
                     if ((R0 < 40 || R0 > 1050))
                     {
-                        rtn_code = get_acknowledgement(DDMethodContext,"\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ",list_index,attr_subindex, 0);
+                        rtn_code = get_acknowledgement(DDMethodContext,"\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ",promptIds,promptMembers, 0);
                         if (rtn_code != 0)
                         {
                             /* Buildin Error. Try to check write lock.
@@ -401,7 +401,7 @@ namespace DeviceDriver.DDMethods
                 /*Enter Callendar Van Dusen coefficient A:
                   (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)
                 */
-                rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ",list_index,list_index, 0,"cal_van_dusen_A",ref cal_van_dusen_A);
+                rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ",promptIds,promptIds, 0,"cal_van_dusen_A",ref cal_van_dusen_A);
                 if (rtn_code != 0)
                 {
                     /* Buildin Error. Try to check write lock.
@@ -414,7 +414,7 @@ namespace DeviceDriver.DDMethods
                     /*Enter Callendar Van Dusen coefficient B:
                      (do not enter zero):
                     */
-                    rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ",list_index,list_index, 0,"cal_van_dusen_B",ref cal_van_dusen_B);
+                    rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ",promptIds,promptIds, 0,"cal_van_dusen_B",ref cal_van_dusen_B);
                     if (rtn_code != 0)
                     {
                         /* Buildin Error. Try to check write lock.
@@ -423,7 +423,7 @@ namespace DeviceDriver.DDMethods
                     }
                     if ((cal_van_dusen_B == 0))
                     {
-                        rtn_code = get_acknowledgement(DDMethodContext,"\r\n        Error:\r\n        Input invalid! Try again!\r\n        ",list_index,attr_subindex, 0);
+                        rtn_code = get_acknowledgement(DDMethodContext,"\r\n        Error:\r\n        Input invalid! Try again!\r\n        ",promptIds,promptMembers, 0);
                         if (rtn_code != 0)
                         {
                             /* Buildin Error. Try to check write lock.
@@ -433,7 +433,7 @@ namespace DeviceDriver.DDMethods
                     }
                 } while ((cal_van_dusen_B == 0));
                 /*Enter Callendar Van Dusen coefficient C:*/
-                rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ",list_index,list_index, 0,"cal_van_dusen_C",ref cal_van_dusen_C);
+                rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ",promptIds,promptIds, 0,"cal_van_dusen_C",ref cal_van_dusen_C);
                 if (rtn_code != 0)
                 {
                     /* Buildin Error. Try to check write lock.
@@ -447,7 +447,7 @@ namespace DeviceDriver.DDMethods
 
                 do {
                     /*Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):*/
-                    rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ",list_index,list_index, 0,"cal_van_dusen_R0",ref R0);
+                    rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ",promptIds,promptIds, 0,"cal_van_dusen_R0",ref R0);
                     if (rtn_code != 0)
                     {
                         /* Buildin Error. Try to check write lock.
@@ -456,7 +456,7 @@ namespace DeviceDriver.DDMethods
                     }
                     if ((R0 < 40 || R0 > 1050))
                     {
-                        rtn_code = get_acknowledgement(DDMethodContext,"\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ",list_index,attr_subindex, 0);
+                        rtn_code = get_acknowledgement(DDMethodContext,"\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ",promptIds,promptMembers, 0);
                         if (rtn_code != 0)
                         {
                             /* Buildin Error. Try to check write lock.
@@ -468,7 +468,7 @@ namespace DeviceDriver.DDMethods
                 /*Enter coefficient Alpha:
                   (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)
                 */
-                rtn_code = edit_local_value(DDMethodContext,"Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ",list_index,list_index, 0,"flAlpha",ref alpha);
+                rtn_code = edit_local_value(DDMethodContext,"Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ",promptIds,promptIds, 0,"flAlpha",ref alpha);
                 if (rtn_code != 0)
                 {
                     /* Buildin Error. Try to check write lock.
@@ -476,7 +476,7 @@ namespace DeviceDriver.DDMethods
                     method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
                 /*Enter coefficient Delta:*/
-                rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter coefficient Delta:\r\n        ",list_index,list_index, 0,"flDelta",ref delta);
+                rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter coefficient Delta:\r\n        ",promptIds,promptIds, 0,"flDelta",ref delta);
                 if (rtn_code != 0)
                 {
                     /* Buildin Error. Try to check write lock.
@@ -487,7 +487,7 @@ namespace DeviceDriver.DDMethods
                 // Beta must be nonzero, so C derived from it is nonzero whenever alpha is nonzero.
                 do {
                     /*Enter coefficient Beta: (do not enter zero)*/
-                    rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ",list_index,list_index, 0,"flBeta",ref beta);
+                    rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ",promptIds,promptIds, 0,"flBeta",ref beta);
                     if (rtn_code != 0)
                     {
                         /* Buildin Error. Try to check write lock.
@@ -496,7 +496,7 @@ namespace DeviceDriver.DDMethods
                     }
                     if ((beta == 0))
                     {
-                        rtn_code = get_acknowledgement(DDMethodContext,"\r\n        You entered an invalid value (you entered zero)\r\n        ",list_index,attr_subindex, 0);
+                        rtn_code = get_acknowledgement(DDMethodContext,"\r\n        You entered an invalid value (you entered zero)\r\n        ",promptIds,promptMembers, 0);
                         if (rtn_code != 0)
                         {
                             /* Buildin Error. Try to check write lock.
@@ -518,7 +518,7 @@ namespace DeviceDriver.DDMethods
             if ((out_of_service_set == 0))
             {
                 /*Enter measurement range minimum value:*/
-                rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter measurement range minimum value:\r\n        ",list_index,list_index, 0,"meas_range_minimum",ref meas_range_min);
+                rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter measurement range minimum value:\r\n        ",promptIds,promptIds, 0,"meas_range_minimum",ref meas_range_min);
                 if (rtn_code != 0)
                 {
                     /* Buildin Error. Try to check write lock.
@@ -526,7 +526,7 @@ namespace DeviceDriver.DDMethods
                     method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
                 /*Enter measurement range maximum value:*/
-                rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter measurement range maximum value:\r\n        ",list_index,list_index, 0,"meas_range_maximum",ref meas_range_max);
+                rtn_code = edit_local_value(DDMethodContext,"\r\n        Enter measurement range maximum value:\r\n        ",promptIds,promptIds, 0,"meas_range_maximum",ref meas_range_max);
                 if (rtn_code != 0)
                 {
                     /* Buildin Error. Try to check write lock.
@@ -619,7 +619,7 @@ namespace DeviceDriver.DDMethods
                         method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     /*All data has been sent to the device.*/
-                    rtn_code = display_message(DDMethodContext,"All data has been sent to the device.",list_index,attr_subindex, 0);
+                    rtn_code = display_message(DDMethodContext,"All data has been sent to the device.",promptIds,promptMembers, 0);
                     break;
                 case 2:  //No
                     // Declining the write follows the abort path, which discards the staged
@@ -635,7 +635,7 @@ namespace DeviceDriver.DDMethods
                     {
                         /*Restores the Block to Auto Mode.
                         */
-                        rtn_code = select_from_menu(DDMethodContext,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",list_index,attr_subindex, 0,"Yes;No",ref mode);
+                        rtn_code = select_from_menu(DDMethodContext,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",promptIds,promptMembers, 0,"Yes;No",ref mode);
                         if (rtn_code != 0)
                         {
                             /* Buildin Error. Try to check write lock.
@@ -647,7 +647,7 @@ namespace DeviceDriver.DDMethods
                         case 1:  //Yes
                             /* Reading actual mode....
                             */
-                            rtn_code = display_message(DDMethodContext,"\r\n        Reading actual mode....\r\n        ",list_index,attr_subindex, 0);
+                            rtn_code = display_message(DDMethodContext,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers, 0);
                             if (rtn_code != 0)
                             {
                                 /* Buildin Error. Try to check write lock.
@@ -682,7 +682,7 @@ namespace DeviceDriver.DDMethods
                                     */
                                     method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                rtn_code = display_message(DDMethodContext,"\r\n        Sending Auto Mode to device...\r\n        ",list_index,attr_subindex, 0);
+                                rtn_code = display_message(DDMethodContext,"\r\n        Sending Auto Mode to device...\r\n        ",promptIds,promptMembers, 0);
                                 if (rtn_code != 0)
                                 {
                                     /* Buildin Error. Try to check write lock.
@@ -720,7 +720,7 @@ namespace DeviceDriver.DDMethods
                                         method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     read_mode = read_mode & 255;
-                                    rtn_code = delayfor(DDMethodContext,1,"Checking device...\r\n        ",list_index,attr_subindex, 0);
+                                    rtn_code = delayfor(DDMethodContext,1,"Checking device...\r\n        ",promptIds,promptMembers, 0);
                                     if (rtn_code != 0)
                                     {
                                         /* Buildin Error. Try to check write lock.
@@ -730,7 +730,7 @@ namespace DeviceDriver.DDMethods
                                 } while (!((read_mode == 8 || counter == 15)));
                                 if (counter == 15)
                                 {
-                                    rtn_code = get_acknowledgement(DDMethodContext,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",list_index,attr_subindex, 0);
+                                    rtn_code = get_acknowledgement(DDMethodContext,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",promptIds,promptMembers, 0);
                                     if (rtn_code != 0)
                                     {
                                         /* Buildin Error. Try to check write lock.
@@ -744,7 +744,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else
                                 {
-                                    rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block is set to Auto Mode.\r\n        ",list_index,attr_subindex, 0);
+                                    rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block is set to Auto Mode.\r\n        ",promptIds,promptMembers, 0);
                                     if (rtn_code != 0)
                                     {
                                         /* Buildin Error. Try to check write lock.
@@ -755,7 +755,7 @@ namespace DeviceDriver.DDMethods
                             }
                             else
                             {
-                                rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block was already in Auto Mode.\r\n        ",list_index,attr_subindex, 0);
+                                rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block was already in Auto Mode.\r\n        ",promptIds,promptMembers, 0);
                             }
                             break;
                         case 2:  //No
@@ -764,7 +764,7 @@ namespace DeviceDriver.DDMethods
                             break;
                         }
                     }
-                    rtn_code = get_acknowledgement(DDMethodContext,"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",list_index,attr_subindex, 0);
+                    rtn_code = get_acknowledgement(DDMethodContext,"------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",promptIds,promptMembers, 0);
                     if (rtn_code != 0)
                     {
                         /* Buildin Error. Try to check write lock.
@@ -786,7 +786,7 @@ namespace DeviceDriver.DDMethods
                 */
                 method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
             }
-            rtn_code = get_acknowledgement(DDMethodContext,"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",list_index,attr_subindex, 0);
+            rtn_code = get_acknowledgement(DDMethodContext,"------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",promptIds,promptMembers, 0);
             if (rtn_code != 0)
             {
                 /* Buildin Error. Try to check write lock.
@@ -799,7 +799,7 @@ namespace DeviceDriver.DDMethods
             {
                 /*Restores the Block to Auto Mode.
                 */
-                rtn_code = select_from_menu(DDMethodContext,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",list_index,attr_subindex, 0,"Yes;No",ref mode);
+                rtn_code = select_from_menu(DDMethodContext,"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",promptIds,promptMembers, 0,"Yes;No",ref mode);
                 if (rtn_code != 0)
                 {
                     /* Buildin Error. Try to check write lock.
@@ -811,7 +811,7 @@ namespace DeviceDriver.DDMethods
                 case 1:  //Yes
                     /* Reading actual mode....
                     */
-                    rtn_code = display_message(DDMethodContext,"\r\n        Reading actual mode....\r\n        ",list_index,attr_subindex, 0);
+                    rtn_code = display_message(DDMethodContext,"\r\n        Reading actual mode....\r\n        ",promptIds,promptMembers, 0);
                     if (rtn_code != 0)
                     {
                         /* Buildin Error. Try to check write lock.
@@ -845,7 +845,7 @@ namespace DeviceDriver.DDMethods
                             */
                             method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
-                        rtn_code = display_message(DDMethodContext,"\r\n        Sending Auto Mode to device...\r\n        ",list_index,attr_subindex, 0);
+                        rtn_code = display_message(DDMethodContext,"\r\n        Sending Auto Mode to device...\r\n        ",promptIds,promptMembers, 0);
                         if (rtn_code != 0)
                         {
                             /* Buildin Error. Try to check write lock.
@@ -880,7 +880,7 @@ namespace DeviceDriver.DDMethods
                                 method_abort(DDMethodContext,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             read_mode = read_mode & 255;
-                            rtn_code = delayfor(DDMethodContext,1,"Checking device...\r\n        ",list_index,attr_subindex, 0);
+                            rtn_code = delayfor(DDMethodContext,1,"Checking device...\r\n        ",promptIds,promptMembers, 0);
                             if (rtn_code != 0)
                             {
                                 /* Buildin Error. Try to check write lock.
@@ -890,7 +890,7 @@ namespace DeviceDriver.DDMethods
                         } while (!((read_mode == 8 || counter == 15)));
                         if (counter == 15)
                         {
-                            rtn_code = get_acknowledgement(DDMethodContext,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",list_index,attr_subindex, 0);
+                            rtn_code = get_acknowledgement(DDMethodContext,"Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",promptIds,promptMembers, 0);
                             if (rtn_code != 0)
                             {
                                 /* Buildin Error. Try to check write lock.
@@ -901,7 +901,7 @@ namespace DeviceDriver.DDMethods
                         }
                         else
                         {
-                            rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block is set to Auto Mode.\r\n        ",list_index,attr_subindex, 0);
+                            rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block is set to Auto Mode.\r\n        ",promptIds,promptMembers, 0);
                             if (rtn_code != 0)
                             {
                                 /* Buildin Error. Try to check write lock.
@@ -912,7 +912,7 @@ namespace DeviceDriver.DDMethods
                     }
                     else
                     {
-                        rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block was already in Auto Mode.\r\n        ",list_index,attr_subindex, 0);
+                        rtn_code = get_acknowledgement(DDMethodContext,"Completed:\r\n        Block was already in Auto Mode.\r\n        ",promptIds,promptMembers, 0);
                     }
                     break;
                 case 2:  //No

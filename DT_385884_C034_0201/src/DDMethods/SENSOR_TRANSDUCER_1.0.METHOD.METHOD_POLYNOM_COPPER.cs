@@ -18,8 +18,8 @@ namespace DeviceDriver.DDMethods {
                     System.Int32 r_code=0;
                     System.Int16 wtimer=0;
                     System.UInt32 v_b1=0;
-                    System.UInt32[] v_ab1=new System.UInt32[1];
-                    System.UInt32[] v_ab0=new System.UInt32[1];
+                    System.UInt32[] promptIds=new System.UInt32[1];
+                    System.UInt32[] promptMembers=new System.UInt32[1];
                     System.UInt32[] item_ids=new System.UInt32[1];
                     System.UInt32[] member_ids=new System.UInt32[1];
                     System.UInt32 v_mode_act=0;
@@ -32,10 +32,10 @@ namespace DeviceDriver.DDMethods {
                     System.Single v_poly_copper_C=0.0f;
                     System.Single v_meas_range_maximum=0.0f;
                     System.Single v_meas_range_minimum=0.0f;
-                    // v_ab1 and v_ab0 are the one-element id lists passed to the prompt builtins.
+                    // promptIds and promptMembers are the one-element id lists passed to the prompt builtins.
                     // Their zero entries mean the prompts reference no device variables.
-                    v_ab1[0] = ((System.UInt32)(0));
-                    v_ab0[0] = ((System.UInt32)(0));
+                    promptIds[0] = ((System.UInt32)(0));
+                    promptMembers[0] = ((System.UInt32)(0));
                     // v_mode_chk becomes 1 only when the user accepted the switch to Out Of
                     // Service. The Auto Mode restore offer later depends on it.
                     v_mode_chk = ((System.UInt32)(0));
@@ -46,7 +46,7 @@ namespace DeviceDriver.DDMethods {
                     v_poly_copper_R0 = 0.0F;
                     r_code = ((int)(get_acknowledgement(ctx, 
                         "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Copper\" sensor type.\r\n        " +
-                        "", v_ab1, v_ab0, 0)));
+                        "", promptIds, promptMembers, 0)));
                     if ((0 != r_code)) {
                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
@@ -73,7 +73,7 @@ namespace DeviceDriver.DDMethods {
                         // the mode just read: 1 = Yes, 2 = No.
                         r_code = ((int)(select_from_menu(ctx, 
                             "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        " +
-                            "", v_ab1, v_ab0, 0, "Yes;No", ref v_mode)));
+                            "", promptIds, promptMembers, 0, "Yes;No", ref v_mode)));
                         if ((0 != r_code)) {
                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -81,7 +81,7 @@ namespace DeviceDriver.DDMethods {
                         // the wizard continues without the mode switch.
                         switch (v_mode) {
                             case 1:
-                                r_code = ((int)(display_message(ctx, "\r\n        Reading actual mode....\r\n        ", v_ab1, v_ab0, 0)));
+                                r_code = ((int)(display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0)));
                                 if ((0 != r_code)) {
                                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -107,7 +107,7 @@ namespace DeviceDriver.DDMethods {
                                     if ((0 != r_code)) {
                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    r_code = ((int)(display_message(ctx, "Sending OOS Mode to device...\r\n        ", v_ab1, v_ab0, 0)));
+                                    r_code = ((int)(display_message(ctx, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0)));
                                     if ((0 != r_code)) {
                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -136,8 +136,8 @@ namespace DeviceDriver.DDMethods {
                                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         v_mode_act = ((System.UInt32)((v_mode_act & 255)));
-                                        r_code = ((int)(delayfor(ctx, 1, "Checking device...\r\n        ", v_ab1, 
-                                            v_ab0, 0)));
+                                        r_code = ((int)(delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, 
+                                            promptMembers, 0)));
                                         if ((0 != r_code)) {
                                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
@@ -149,7 +149,7 @@ namespace DeviceDriver.DDMethods {
                                     // reason too, and this branch still reports a failure.
                                     if ((wtimer == 15)) {
                                         r_code = ((int)(get_acknowledgement(ctx, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", 
-                                            v_ab1, v_ab0, 0)));
+                                            promptIds, promptMembers, 0)));
                                         if ((0 != r_code)) {
                                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
@@ -158,7 +158,7 @@ namespace DeviceDriver.DDMethods {
                                         v_b1 = ((System.UInt32)(1));
                                     }
                                     else {
-                                        r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", v_ab1, v_ab0, 0)));
+                                        r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0)));
                                         if ((0 != r_code)) {
                                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
@@ -167,7 +167,7 @@ namespace DeviceDriver.DDMethods {
                                 else {
                                     // This acknowledgement's return code is not checked, unlike
                                     // the other prompts.
-                                    r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", v_ab1, v_ab0, 0)));
+                                    r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0)));
                                 }
                                 // v_mode_chk is set for both outcomes of Yes, including a timeout.
                                 // The final abort path may then still offer to restore Auto Mode.
@@ -192,7 +192,7 @@ namespace DeviceDriver.DDMethods {
                         if ((65533 != v_SensorType)) {
                             r_code = ((int)(select_from_menu(ctx, 
                                 "The selected sensor type is not \"RTD- Polynomial Copper\". Do you want to set the sensor type to \"RTD- Polynomial Copper\".\r\n     " +
-                                "   Otherwise the wizard will abort.\r\n        ", v_ab1, v_ab0, 0, "Yes;Abort wizard\r\n        ", ref v_mode)));
+                                "   Otherwise the wizard will abort.\r\n        ", promptIds, promptMembers, 0, "Yes;Abort wizard\r\n        ", ref v_mode)));
                             if ((0 != r_code)) {
                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -270,7 +270,7 @@ namespace DeviceDriver.DDMethods {
                             // edit_local_value edits the method-local variable named by the
                             // string. The float passed by ref receives the result.
                             r_code = ((int)(edit_local_value(ctx, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        " +
-                                "", v_ab1, v_ab1, 0, "poly_copper_R0", ref v_poly_copper_R0)));
+                                "", promptIds, promptIds, 0, "poly_copper_R0", ref v_poly_copper_R0)));
                             if ((0 != r_code)) {
                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -279,7 +279,7 @@ namespace DeviceDriver.DDMethods {
                             if (((40.0F > v_poly_copper_R0) 
                                         || (1050.0F < v_poly_copper_R0))) {
                                 r_code = ((int)(get_acknowledgement(ctx, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!" +
-                                    "\r\n        ", v_ab1, v_ab0, 0)));
+                                    "\r\n        ", promptIds, promptMembers, 0)));
                                 if ((0 != r_code)) {
                                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -291,20 +291,20 @@ namespace DeviceDriver.DDMethods {
                         // including zero, is kept.
                         r_code = ((int)(edit_local_value(ctx, 
                             "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. \'-5.775E-07\'.)" +
-                            "\r\n        ", v_ab1, v_ab1, 0, "poly_copper_A", ref v_poly_copper_A)));
+                            "\r\n        ", promptIds, promptIds, 0, "poly_copper_A", ref v_poly_copper_A)));
                         if ((0 != r_code)) {
                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         // B is asked for again until it is nonzero. Only exactly 0.0 is rejected,
                         // so a tiny value such as 1E-30 is accepted.
                         do {
-                            r_code = ((int)(edit_local_value(ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", v_ab1, 
-                                v_ab1, 0, "poly_copper_B", ref v_poly_copper_B)));
+                            r_code = ((int)(edit_local_value(ctx, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, 
+                                promptIds, 0, "poly_copper_B", ref v_poly_copper_B)));
                             if ((0 != r_code)) {
                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             if ((0.0F == v_poly_copper_B)) {
-                                r_code = ((int)(get_acknowledgement(ctx, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", v_ab1, v_ab0, 0)));
+                                r_code = ((int)(get_acknowledgement(ctx, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0)));
                                 if ((0 != r_code)) {
                                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -312,7 +312,7 @@ namespace DeviceDriver.DDMethods {
                         }
                         while ((0.0F == v_poly_copper_B));
                         // Coefficient C, like A, is taken without validation.
-                        r_code = ((int)(edit_local_value(ctx, "\r\n        Enter coefficient C:\r\n        ", v_ab1, v_ab1, 0, "poly_copper_C", ref v_poly_copper_C)));
+                        r_code = ((int)(edit_local_value(ctx, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_copper_C", ref v_poly_copper_C)));
                         if ((0 != r_code)) {
                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -322,13 +322,13 @@ namespace DeviceDriver.DDMethods {
                         if ((0 == v_b1)) {
                             // Neither range bound is validated, and nothing requires the minimum
                             // to be below the maximum.
-                            r_code = ((int)(edit_local_value(ctx, "\r\n        Enter measurement range minimum value:\r\n        ", v_ab1, 
-                                v_ab1, 0, "meas_range_minimum", ref v_meas_range_minimum)));
+                            r_code = ((int)(edit_local_value(ctx, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, 
+                                promptIds, 0, "meas_range_minimum", ref v_meas_range_minimum)));
                             if ((0 != r_code)) {
                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            r_code = ((int)(edit_local_value(ctx, "\r\n        Enter measurement range maximum value:\r\n        ", v_ab1, 
-                                v_ab1, 0, "meas_range_maximum", ref v_meas_range_maximum)));
+                            r_code = ((int)(edit_local_value(ctx, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, 
+                                promptIds, 0, "meas_range_maximum", ref v_meas_range_maximum)));
                             if ((0 != r_code)) {
                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -402,7 +402,7 @@ namespace DeviceDriver.DDMethods {
                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     // This message's return code is not checked.
-                                    r_code = ((int)(display_message(ctx, "All data has been sent to the device.", v_ab1, v_ab0, 0)));
+                                    r_code = ((int)(display_message(ctx, "All data has been sent to the device.", promptIds, promptMembers, 0)));
                                     break;
                                 case 2:
                                     v_b1 = ((System.UInt32)(1));
@@ -415,13 +415,13 @@ namespace DeviceDriver.DDMethods {
                                 // the block to Out Of Service.
                                 if ((0 != v_mode_chk)) {
                                     r_code = ((int)(select_from_menu(ctx, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back t" +
-                                        "o Auto Mode?\r\n        ", v_ab1, v_ab0, 0, "Yes;No", ref v_mode)));
+                                        "o Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref v_mode)));
                                     if ((0 != r_code)) {
                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     switch (v_mode) {
                                         case 1:
-                                            r_code = ((int)(display_message(ctx, "\r\n        Reading actual mode....\r\n        ", v_ab1, v_ab0, 0)));
+                                            r_code = ((int)(display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0)));
                                             if ((0 != r_code)) {
                                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
@@ -445,7 +445,7 @@ namespace DeviceDriver.DDMethods {
                                                 if ((0 != r_code)) {
                                                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 }
-                                                r_code = ((int)(display_message(ctx, "\r\n        Sending Auto Mode to device...\r\n        ", v_ab1, v_ab0, 0)));
+                                                r_code = ((int)(display_message(ctx, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0)));
                                                 if ((0 != r_code)) {
                                                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 }
@@ -467,8 +467,8 @@ namespace DeviceDriver.DDMethods {
                                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                     }
                                                     v_mode_act = ((System.UInt32)((v_mode_act & 255)));
-                                                    r_code = ((int)(delayfor(ctx, 1, "Checking device...\r\n        ", v_ab1, 
-                                                        v_ab0, 0)));
+                                                    r_code = ((int)(delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, 
+                                                        promptMembers, 0)));
                                                     if ((0 != r_code)) {
                                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                     }
@@ -479,7 +479,7 @@ namespace DeviceDriver.DDMethods {
                                                             && (wtimer < 15)));
                                                 if ((wtimer == 15)) {
                                                     r_code = ((int)(get_acknowledgement(ctx, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", 
-                                                        v_ab1, v_ab0, 0)));
+                                                        promptIds, promptMembers, 0)));
                                                     if ((0 != r_code)) {
                                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                     }
@@ -490,14 +490,14 @@ namespace DeviceDriver.DDMethods {
                                                     v_b1 = ((System.UInt32)(1));
                                                 }
                                                 else {
-                                                    r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", v_ab1, v_ab0, 0)));
+                                                    r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0)));
                                                     if ((0 != r_code)) {
                                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                     }
                                                 }
                                             }
                                             else {
-                                                r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", v_ab1, v_ab0, 0)));
+                                                r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0)));
                                             }
                                             break;
                                         case 2:
@@ -508,7 +508,7 @@ namespace DeviceDriver.DDMethods {
                                 // Mode restore.
                                 r_code = ((int)(get_acknowledgement(ctx, 
                                     "------------------------------------------------------------\r\n         Method successfully completed!" +
-                                    "\r\n        ------------------------------------------------------------\r\n        ", v_ab1, v_ab0, 0)));
+                                    "\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0)));
                                 if ((0 != r_code)) {
                                     method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -528,7 +528,7 @@ namespace DeviceDriver.DDMethods {
                         }
                         r_code = ((int)(get_acknowledgement(ctx, "------------------------------------------------------------\r\n         Method aborted! No data with" +
                                 "in the device was modified.\r\n        ------------------------------------------------------------\r\n    " +
-                                "    ", v_ab1, v_ab0, 0)));
+                                "    ", promptIds, promptMembers, 0)));
                         if ((0 != r_code)) {
                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -537,13 +537,13 @@ namespace DeviceDriver.DDMethods {
                         // on the success path.
                         if ((0 != v_mode_chk)) {
                             r_code = ((int)(select_from_menu(ctx, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back t" +
-                                "o Auto Mode?\r\n        ", v_ab1, v_ab0, 0, "Yes;No", ref v_mode)));
+                                "o Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref v_mode)));
                             if ((0 != r_code)) {
                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             switch (v_mode) {
                                 case 1:
-                                    r_code = ((int)(display_message(ctx, "\r\n        Reading actual mode....\r\n        ", v_ab1, v_ab0, 0)));
+                                    r_code = ((int)(display_message(ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0)));
                                     if ((0 != r_code)) {
                                         method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -564,7 +564,7 @@ namespace DeviceDriver.DDMethods {
                                         if ((0 != r_code)) {
                                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        r_code = ((int)(display_message(ctx, "\r\n        Sending Auto Mode to device...\r\n        ", v_ab1, v_ab0, 0)));
+                                        r_code = ((int)(display_message(ctx, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0)));
                                         if ((0 != r_code)) {
                                             method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
@@ -586,8 +586,8 @@ namespace DeviceDriver.DDMethods {
                                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                             v_mode_act = ((System.UInt32)((v_mode_act & 255)));
-                                            r_code = ((int)(delayfor(ctx, 1, "Checking device...\r\n        ", v_ab1, 
-                                                v_ab0, 0)));
+                                            r_code = ((int)(delayfor(ctx, 1, "Checking device...\r\n        ", promptIds, 
+                                                promptMembers, 0)));
                                             if ((0 != r_code)) {
                                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
@@ -596,7 +596,7 @@ namespace DeviceDriver.DDMethods {
                                                     && (wtimer < 15)));
                                         if ((wtimer == 15)) {
                                             r_code = ((int)(get_acknowledgement(ctx, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", 
-                                                v_ab1, v_ab0, 0)));
+                                                promptIds, promptMembers, 0)));
                                             if ((0 != r_code)) {
                                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
@@ -606,14 +606,14 @@ namespace DeviceDriver.DDMethods {
                                             v_b1 = ((System.UInt32)(1));
                                         }
                                         else {
-                                            r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", v_ab1, v_ab0, 0)));
+                                            r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0)));
                                             if ((0 != r_code)) {
                                                 method_abort(ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                         }
                                     }
                                     else {
-                                        r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", v_ab1, v_ab0, 0)));
+                                        r_code = ((int)(get_acknowledgement(ctx, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0)));
                                     }
                                     break;
                                 case 2:

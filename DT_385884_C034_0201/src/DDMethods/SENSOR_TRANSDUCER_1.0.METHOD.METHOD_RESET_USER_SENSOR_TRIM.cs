@@ -31,13 +31,13 @@ namespace DeviceDriver.DDMethods {
                 System.Int16 lclWaitLoop = new short();
                 System.Byte AutoMode = new byte();
                 System.UInt32 lclValue_press_Uint32 = new uint();
-                System.UInt32[] ulTimeOut = new System.UInt32[1];
-                System.UInt32[] ulTimeInterval = new System.UInt32[1];
+                System.UInt32[] promptIds = new System.UInt32[1];
+                System.UInt32[] promptMembers = new System.UInt32[1];
                 System.UInt32[] ulItemID = new System.UInt32[1];
                 System.UInt32[] ulSubindex = new System.UInt32[1];
                 System.UInt32 method_out = new System.UInt32();
-                ulTimeOut[0] = 0;
-                ulTimeInterval[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
                 AutoMode = 0;
                 method_out = 0;
 
@@ -68,7 +68,7 @@ namespace DeviceDriver.DDMethods {
                     // read; the case labels treat 1 as Yes and 2 as No. Any other value leaves
                     // method_out at 0 and AutoMode at 0, so the wizard continues without changing
                     // the mode.
-                    lclRetCode = select_from_menu(dd, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0,"Yes;No", ref lclDeviceStatus);
+                    lclRetCode = select_from_menu(dd, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0,"Yes;No", ref lclDeviceStatus);
                      if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     switch(lclDeviceStatus)
@@ -78,7 +78,7 @@ namespace DeviceDriver.DDMethods {
                             // The mode is read again after the prompt. If the block reached OOS
                             // while the user was answering, nothing is written and only a
                             // confirmation is shown.
-                            lclRetCode = display_message(dd, "\r\n        Reading actual mode....\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                            lclRetCode = display_message(dd, "\r\n        Reading actual mode....\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                          if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -99,7 +99,7 @@ namespace DeviceDriver.DDMethods {
                                 lclRetCode = put_unsigned_value(dd, ulItemID[0], ulSubindex[0], 128);
                                 if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                lclRetCode = display_message(dd, "Sending OOS Mode to device...\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                lclRetCode = display_message(dd, "Sending OOS Mode to device...\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                 if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 // ulItemID and ulSubindex still hold the TARGET address from
@@ -127,7 +127,7 @@ namespace DeviceDriver.DDMethods {
                                     // Only the low byte carries the mode. A raw 0x0180 masks to
                                     // 0x80 = 128 and counts as out of service.
                                     lclValue_press_Uint32 = lclValue_press_Uint32 & 255;
-                                    lclRetCode = delayfor(dd, 1,"Checking device...\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                    lclRetCode = delayfor(dd, 1,"Checking device...\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -138,21 +138,21 @@ namespace DeviceDriver.DDMethods {
                                 // flow to the abort branch, so the reset command is never written.
                                 if(lclValue_press_Uint32 != 128)
                                 {
-                                    lclRetCode = get_acknowledgement(dd, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                    lclRetCode = get_acknowledgement(dd, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     method_out=1;
                                 }
                                 else
                                 {
-                                    lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                    lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                             }
                             else
                             {
-                                lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                             }
 
                             // This is set whenever the user answered Yes, even if the block was
@@ -177,7 +177,7 @@ namespace DeviceDriver.DDMethods {
                 // abort branch before any command is written.
                 if(method_out==0)
                 {
-                    lclRetCode = select_from_menu(dd, "This Method will restore the factory trim settings.\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0,"Yes;No", ref lclDeviceStatus);
+                    lclRetCode = select_from_menu(dd, "This Method will restore the factory trim settings.\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0,"Yes;No", ref lclDeviceStatus);
                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     switch(lclDeviceStatus)
@@ -221,7 +221,7 @@ namespace DeviceDriver.DDMethods {
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // Waits a fixed 10 before anything else is read or written, giving the device
                     // time to complete the restore.
-                    lclRetCode = delayfor(dd, 10,"\r\n        Restoring factory trim. Wait...\r\n        \r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                    lclRetCode = delayfor(dd, 10,"\r\n        Restoring factory trim. Wait...\r\n        \r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -231,14 +231,14 @@ namespace DeviceDriver.DDMethods {
                     // with Yes; a block that was OOS from the start is left as it is.
                     if(AutoMode!=0)
                     {
-                        lclRetCode = select_from_menu(dd, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0,"Yes;No", ref lclDeviceStatus);
+                        lclRetCode = select_from_menu(dd, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0,"Yes;No", ref lclDeviceStatus);
                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch(lclDeviceStatus)
                         {
                             case 1:
                             {
-                                lclRetCode = display_message(dd, "\r\n        Reading actual mode....\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                lclRetCode = display_message(dd, "\r\n        Reading actual mode....\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                 if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ulItemID[0] = __ddc__item_id(177); //Block
@@ -259,7 +259,7 @@ namespace DeviceDriver.DDMethods {
                                     lclRetCode = put_unsigned_value(dd, ulItemID[0], ulSubindex[0], 8);
                                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    lclRetCode = display_message(dd, "\r\n        Sending Auto Mode to device...\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                    lclRetCode = display_message(dd, "\r\n        Sending Auto Mode to device...\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     lclRetCode = send_value(dd, ulItemID[0], ulSubindex[0]);
@@ -278,7 +278,7 @@ namespace DeviceDriver.DDMethods {
                                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         lclValue_press_Uint32 = lclValue_press_Uint32 & 255;
-                                        lclRetCode = delayfor(dd, 1,"Checking device...\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                        lclRetCode = delayfor(dd, 1,"Checking device...\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     } while ((lclValue_press_Uint32 != 8) && (lclWaitLoop < 15)); //AUTO
@@ -287,21 +287,21 @@ namespace DeviceDriver.DDMethods {
                                     // the completed-with-errors message.
                                     if(lclValue_press_Uint32 != 8)
                                     {
-                                        lclRetCode = get_acknowledgement(dd, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                        lclRetCode = get_acknowledgement(dd, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         method_out=1;
                                     }
                                     else
                                     {
-                                        lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                        lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                                 else
                                 {
-                                    lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                    lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                 }
                                 break;
                             }
@@ -317,14 +317,14 @@ namespace DeviceDriver.DDMethods {
                     // confirmation failing, which is why the error text names Auto mode.
                     if(method_out==0)
                     {
-                        lclRetCode = get_acknowledgement(dd, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                        lclRetCode = get_acknowledgement(dd, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     else
                     {
                         method_out =0;
-                        lclRetCode = get_acknowledgement(dd, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                        lclRetCode = get_acknowledgement(dd, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
@@ -338,7 +338,7 @@ namespace DeviceDriver.DDMethods {
                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-                    lclRetCode = get_acknowledgement(dd, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                    lclRetCode = get_acknowledgement(dd, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -347,14 +347,14 @@ namespace DeviceDriver.DDMethods {
                     // a successful reset.
                     if(AutoMode!=0)
                     {
-                        lclRetCode = select_from_menu(dd, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0,"Yes;No", ref lclDeviceStatus);
+                        lclRetCode = select_from_menu(dd, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0,"Yes;No", ref lclDeviceStatus);
                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch(lclDeviceStatus)
                         {
                             case 1:
                             {
-                                lclRetCode = display_message(dd, "\r\n        Reading actual mode....\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                lclRetCode = display_message(dd, "\r\n        Reading actual mode....\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                 if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ulItemID[0] = __ddc__item_id(177); //Block
@@ -374,7 +374,7 @@ namespace DeviceDriver.DDMethods {
                                     lclRetCode = put_unsigned_value(dd, ulItemID[0], ulSubindex[0], 8);
                                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    lclRetCode = display_message(dd, "\r\n        Sending Auto Mode to device...\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                    lclRetCode = display_message(dd, "\r\n        Sending Auto Mode to device...\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                     if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     lclRetCode = send_value(dd, ulItemID[0], ulSubindex[0]);
@@ -393,27 +393,27 @@ namespace DeviceDriver.DDMethods {
                                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         lclValue_press_Uint32 = lclValue_press_Uint32 & 255;
-                                        lclRetCode = delayfor(dd, 1,"Checking device...\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                        lclRetCode = delayfor(dd, 1,"Checking device...\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     } while ((lclValue_press_Uint32 != 8) && (lclWaitLoop < 15)); //AUTO
                                     if(lclValue_press_Uint32 != 8)
                                     {
-                                        lclRetCode = get_acknowledgement(dd, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                        lclRetCode = get_acknowledgement(dd, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         method_out=1;
                                     }
                                     else
                                     {
-                                        lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                        lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block is set to Auto Mode.\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                         if (lclRetCode != 0)
                   method_abort(dd, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                                 else
                                 {
-                                    lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",(uint[]) ulTimeOut, (uint[]) ulTimeInterval, 0);
+                                    lclRetCode = get_acknowledgement(dd, "Completed:\r\n        Block was already in Auto Mode.\r\n        ",(uint[]) promptIds, (uint[]) promptMembers, 0);
                                 }
                                 break;
                             }

@@ -20,8 +20,8 @@ namespace DeviceDriver.DDMethods
                 System.Byte l_abort = 0;
                 System.Int16 l_i = 0;
                 System.Byte l_oos_quit = 0;
-                System.UInt32[] l_response_code = new uint[1];
-                System.UInt32[] l_SelectIndex = new uint[1];
+                System.UInt32[] promptIds = new uint[1];
+                System.UInt32[] promptMembers = new uint[1];
                 System.UInt32[] l_item = new uint[1];
                 System.UInt32[] l_subindex = new uint[1];
                 System.UInt32 l_unit_item = 0;
@@ -71,7 +71,7 @@ namespace DeviceDriver.DDMethods
                 }
                 l_ret = get_acknowledgement(p_mctx,
                 "Welcome to the RTT30 Setup Wizard. " +
-                "This Wizard will guide you through the configuration process of the Sensor Transducer Block " + __ddc__ToString(Write_Lock, "") + ".\r\n        ", l_response_code, l_SelectIndex, 0);
+                "This Wizard will guide you through the configuration process of the Sensor Transducer Block " + __ddc__ToString(Write_Lock, "") + ".\r\n        ", promptIds, promptMembers, 0);
                 if((l_ret != 0) ) {
                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
@@ -93,7 +93,7 @@ namespace DeviceDriver.DDMethods
                 // l_oos_quit stays 0.
                 if((l_ac != 128)) {
                     l_ret = select_from_menu(p_mctx,
-                    "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", l_response_code, l_SelectIndex, 0,
+                    "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", promptIds, promptMembers, 0,
                     "Yes;No"
                     , ref l_sel);
                     if((l_ret != 0) ) {
@@ -103,7 +103,7 @@ namespace DeviceDriver.DDMethods
 
                         case 1:
                         {
-                            l_ret = display_message(p_mctx, "\r\n        Reading actual mode....\r\n        ", l_response_code, l_SelectIndex, 0);
+                            l_ret = display_message(p_mctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -124,7 +124,7 @@ namespace DeviceDriver.DDMethods
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                l_ret = display_message(p_mctx, "Sending OOS Mode to device...\r\n        ", l_response_code, l_SelectIndex, 0);
+                                l_ret = display_message(p_mctx, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -149,7 +149,7 @@ namespace DeviceDriver.DDMethods
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     l_ae = (System.UInt32)(l_ae & 255);
-                                    l_ret = delayfor(p_mctx, 1, "Checking device...\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    l_ret = delayfor(p_mctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -159,7 +159,7 @@ namespace DeviceDriver.DDMethods
                                 // discarded.
                                 if((l_i == 15)) {
                                     l_ret = get_acknowledgement(p_mctx,
-                                    "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", l_response_code, l_SelectIndex, 0);
+                                    "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -167,7 +167,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else {
                                     l_ret = get_acknowledgement(p_mctx,
-                                    "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -175,7 +175,7 @@ namespace DeviceDriver.DDMethods
                             }
                             else {
                                 l_ret = get_acknowledgement(p_mctx,
-                                "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", l_response_code, l_SelectIndex, 0);
+                                "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
                             }
                             // This is set on every Yes answer, including the case where the block
                             // was already OOS. It later triggers the offer to return to Auto mode
@@ -508,7 +508,7 @@ namespace DeviceDriver.DDMethods
                                 l_ret = get_acknowledgement(p_mctx,
                                 "\r\n        \r\n         CAUTION:\r\n        You have selected a 4-wire connection at sensor 1 terminals.\r\n        P" +
                                 "lease check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        \r\n        "
-                                , l_response_code, l_SelectIndex, 0);
+                                , promptIds, promptMembers, 0);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -545,7 +545,7 @@ namespace DeviceDriver.DDMethods
                             l_ret = get_acknowledgement(p_mctx,
                             "\r\n        \r\n         CAUTION:\r\n        You have selected a RTD type as sensor 2.\r\n        P" +
                             "lease check if there is no 4-wire connection used on sensor 1 terminals.\r\n        \r\n        "
-                            , l_response_code, l_SelectIndex, 0);
+                            , promptIds, promptMembers, 0);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -555,7 +555,7 @@ namespace DeviceDriver.DDMethods
                         if(((l_abort == 0) && (l_connection == 2))) {
                             do {
                                 l_ret = edit_local_value(p_mctx,
-                                "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", l_response_code, l_response_code, 0, "two_wire_comp", ref l_two_wire_comp);
+                                "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", promptIds, promptIds, 0, "two_wire_comp", ref l_two_wire_comp);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -564,7 +564,7 @@ namespace DeviceDriver.DDMethods
                                 // until a valid value is entered.
                                 if((l_two_wire_comp < -1e-10f) || (l_two_wire_comp > 30)) {
                                     l_ret = get_acknowledgement(p_mctx,
-                                    "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -713,20 +713,20 @@ namespace DeviceDriver.DDMethods
                                     // repeats until this holds.
                                     do {
                                         l_ret = edit_local_value(p_mctx,
-                                        "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", l_response_code, l_response_code, 0, "cal_van_dusen_R0", ref l_Cal_Van_Dusen_R0);
+                                        "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref l_Cal_Van_Dusen_R0);
                                         if((l_ret != 0) ) {
                                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         if((l_Cal_Van_Dusen_R0 < 40) || (l_Cal_Van_Dusen_R0 > 1050)) {
                                             l_ret = get_acknowledgement(p_mctx,
-                                            "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", l_response_code, l_SelectIndex, 0);
+                                            "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                                             if((l_ret != 0) ) {
                                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                         }
                                     } while( (l_Cal_Van_Dusen_R0 < 40) || (l_Cal_Van_Dusen_R0 > 1050) );
                                     l_ret = edit_local_value(p_mctx,
-                                    "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", l_response_code, l_response_code, 0, "cal_van_dusen_A", ref l_Cal_Van_Dusen_A);
+                                    "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_A", ref l_Cal_Van_Dusen_A);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -734,20 +734,20 @@ namespace DeviceDriver.DDMethods
                                     // is entered.
                                     do {
                                         l_ret = edit_local_value(p_mctx,
-                                        "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", l_response_code, l_response_code, 0, "cal_van_dusen_B", ref l_Cal_Van_Dusen_B);
+                                        "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_B", ref l_Cal_Van_Dusen_B);
                                         if((l_ret != 0) ) {
                                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         if((l_Cal_Van_Dusen_B == 0)) {
                                             l_ret = get_acknowledgement(p_mctx,
-                                            "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", l_response_code, l_SelectIndex, 0);
+                                            "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
                                             if((l_ret != 0) ) {
                                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                         }
                                     } while( (l_Cal_Van_Dusen_B == 0) );
                                     l_ret = edit_local_value(p_mctx,
-                                    "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", l_response_code, l_response_code, 0, "cal_van_dusen_C", ref l_Cal_Van_Dusen_C);
+                                    "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_C", ref l_Cal_Van_Dusen_C);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -758,37 +758,37 @@ namespace DeviceDriver.DDMethods
                                 {
                                     do {
                                         l_ret = edit_local_value(p_mctx,
-                                        "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", l_response_code, l_response_code, 0, "cal_van_dusen_R0", ref l_Cal_Van_Dusen_R0);
+                                        "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref l_Cal_Van_Dusen_R0);
                                         if((l_ret != 0) ) {
                                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         if((l_Cal_Van_Dusen_R0 < 40) || (l_Cal_Van_Dusen_R0 > 1050)) {
                                             l_ret = get_acknowledgement(p_mctx,
-                                            "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", l_response_code, l_SelectIndex, 0);
+                                            "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                                             if((l_ret != 0) ) {
                                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                         }
                                     } while( (l_Cal_Van_Dusen_R0 < 40) || (l_Cal_Van_Dusen_R0 > 1050) );
                                     l_ret = edit_local_value(p_mctx,
-                                    "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ", l_response_code, l_response_code, 0, "flAlpha", ref l_Cal_Alpha);
+                                    "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ", promptIds, promptIds, 0, "flAlpha", ref l_Cal_Alpha);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     l_ret = edit_local_value(p_mctx,
-                                    "\r\n        Enter coefficient Delta:\r\n        ", l_response_code, l_response_code, 0, "flDelta", ref l_Cal_Delta);
+                                    "\r\n        Enter coefficient Delta:\r\n        ", promptIds, promptIds, 0, "flDelta", ref l_Cal_Delta);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                     do {
                                         l_ret = edit_local_value(p_mctx,
-                                        "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ", l_response_code, l_response_code, 0, "flBeta", ref l_Cal_Beta);
+                                        "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ", promptIds, promptIds, 0, "flBeta", ref l_Cal_Beta);
                                         if((l_ret != 0) ) {
                                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         if((l_Cal_Beta == 0)) {
                                             l_ret = get_acknowledgement(p_mctx,
-                                            "\r\n        You entered an invalid value (you entered zero)\r\n        ", l_response_code, l_SelectIndex, 0);
+                                            "\r\n        You entered an invalid value (you entered zero)\r\n        ", promptIds, promptMembers, 0);
                                             if((l_ret != 0) ) {
                                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
@@ -822,12 +822,12 @@ namespace DeviceDriver.DDMethods
                                 // Minimum and maximum are not checked against each other, and they
                                 // are written as entered.
                                 l_ret = edit_local_value(p_mctx,
-                                "\r\n        Enter measurement range minimum value:\r\n        ", l_response_code, l_response_code, 0, "meas_range_minimum", ref meas_range_minimum);
+                                "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref meas_range_minimum);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 l_ret = edit_local_value(p_mctx,
-                                "\r\n        Enter measurement range maximum value:\r\n        ", l_response_code, l_response_code, 0, "meas_range_maximum", ref meas_range_maximum);
+                                "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref meas_range_maximum);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -844,7 +844,7 @@ namespace DeviceDriver.DDMethods
                                 __ddc__ToString(meas_range_maximum, "") +
                                 "\r\n        Measurement range minimum value:   " +
                                 __ddc__ToString(meas_range_minimum, "") +
-                                "\r\n        ", l_response_code, l_SelectIndex, 0);
+                                "\r\n        ", promptIds, promptMembers, 0);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -888,7 +888,7 @@ namespace DeviceDriver.DDMethods
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 l_ret = get_acknowledgement(p_mctx,
-                                "\r\n        All Callendar Van Dusen coefficients are set.\r\n        ", l_response_code, l_SelectIndex, 0);
+                                "\r\n        All Callendar Van Dusen coefficients are set.\r\n        ", promptIds, promptMembers, 0);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -897,49 +897,49 @@ namespace DeviceDriver.DDMethods
                         else if((l_rttsensortype == 65533)) {
                             do {
                                 l_ret = edit_local_value(p_mctx,
-                                "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", l_response_code, l_response_code, 0, "poly_copper_R0", ref l_poly_copper_R0);
+                                "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "poly_copper_R0", ref l_poly_copper_R0);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 if((l_poly_copper_R0 < 40) || (l_poly_copper_R0 > 1050)) {
                                     l_ret = get_acknowledgement(p_mctx,
-                                    "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                             } while( (l_poly_copper_R0 < 40) || (l_poly_copper_R0 > 1050) );
                             l_ret = edit_local_value(p_mctx,
-                            "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", l_response_code, l_response_code, 0, "poly_copper_A", ref l_poly_copper_A);
+                            "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_copper_A", ref l_poly_copper_A);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             do {
                                 l_ret = edit_local_value(p_mctx,
-                                "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", l_response_code, l_response_code, 0, "poly_copper_B", ref l_poly_copper_B);
+                                "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_copper_B", ref l_poly_copper_B);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 if((l_poly_copper_B == 0)) {
                                     l_ret = get_acknowledgement(p_mctx,
-                                    "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                             } while( (l_poly_copper_B == 0) );
                             l_ret = edit_local_value(p_mctx,
-                            "\r\n        Enter coefficient C:\r\n        ", l_response_code, l_response_code, 0, "poly_copper_C", ref l_poly_copper_C);
+                            "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_copper_C", ref l_poly_copper_C);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             l_ret = edit_local_value(p_mctx,
-                            "\r\n        Enter measurement range minimum value:\r\n        ", l_response_code, l_response_code, 0, "meas_range_minimum", ref meas_range_minimum);
+                            "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref meas_range_minimum);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             l_ret = edit_local_value(p_mctx,
-                            "\r\n        Enter measurement range maximum value:\r\n        ", l_response_code, l_response_code, 0, "meas_range_maximum", ref meas_range_maximum);
+                            "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref meas_range_maximum);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -956,7 +956,7 @@ namespace DeviceDriver.DDMethods
                             __ddc__ToString(meas_range_maximum, "") +
                             "\r\n        Measurement range minimum value:   " +
                             __ddc__ToString(meas_range_minimum, "") +
-                            "\r\n        ", l_response_code, l_SelectIndex, 0);
+                            "\r\n        ", promptIds, promptMembers, 0);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -999,7 +999,7 @@ namespace DeviceDriver.DDMethods
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             l_ret = get_acknowledgement(p_mctx,
-                            "All \"Polynom Copper\" data is set.\r\n        \r\n        ", l_response_code, l_SelectIndex, 0);
+                            "All \"Polynom Copper\" data is set.\r\n        \r\n        ", promptIds, promptMembers, 0);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -1007,49 +1007,49 @@ namespace DeviceDriver.DDMethods
                         else if((l_rttsensortype == 65532)) {
                             do {
                                 l_ret = edit_local_value(p_mctx,
-                                "\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", l_response_code, l_response_code, 0, "poly_nickel_R0", ref l_poly_nickel_R0);
+                                "\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "poly_nickel_R0", ref l_poly_nickel_R0);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 if((l_poly_nickel_R0 < 40) || (l_poly_nickel_R0 > 1050)) {
                                     l_ret = get_acknowledgement(p_mctx,
-                                    "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                             } while( (l_poly_nickel_R0 < 40) || (l_poly_nickel_R0 > 1050) );
                             l_ret = edit_local_value(p_mctx,
-                            "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", l_response_code, l_response_code, 0, "poly_nickel_A", ref l_poly_nickel_A);
+                            "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_nickel_A", ref l_poly_nickel_A);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             do {
                                 l_ret = edit_local_value(p_mctx,
-                                "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", l_response_code, l_response_code, 0, "poly_nickel_B", ref l_poly_nickel_B);
+                                "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_nickel_B", ref l_poly_nickel_B);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 if((l_poly_nickel_B == 0)) {
                                     l_ret = get_acknowledgement(p_mctx,
-                                    "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                             } while( (l_poly_nickel_B == 0) );
                             l_ret = edit_local_value(p_mctx,
-                            "\r\n        Enter coefficient C:\r\n        ", l_response_code, l_response_code, 0, "poly_nickel_C", ref l_poly_nickel_C);
+                            "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_nickel_C", ref l_poly_nickel_C);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             l_ret = edit_local_value(p_mctx,
-                            "\r\n        Enter measurement range minimum value:\r\n        ", l_response_code, l_response_code, 0, "meas_range_minimum", ref meas_range_minimum);
+                            "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref meas_range_minimum);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             l_ret = edit_local_value(p_mctx,
-                            "\r\n        Enter measurement range maximum value:\r\n        ", l_response_code, l_response_code, 0, "meas_range_maximum", ref meas_range_maximum);
+                            "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref meas_range_maximum);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -1066,7 +1066,7 @@ namespace DeviceDriver.DDMethods
                             __ddc__ToString(meas_range_maximum, "") +
                             "\r\n        Measurement range minimum value:   " +
                             __ddc__ToString(meas_range_minimum, "") +
-                            "\r\n        ", l_response_code, l_SelectIndex, 0);
+                            "\r\n        ", promptIds, promptMembers, 0);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -1107,7 +1107,7 @@ namespace DeviceDriver.DDMethods
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             l_ret = get_acknowledgement(p_mctx,
-                            "All \"RTD- Polynom Nickel\" data is set.\r\n        \r\n        ", l_response_code, l_SelectIndex, 0);
+                            "All \"RTD- Polynom Nickel\" data is set.\r\n        \r\n        ", promptIds, promptMembers, 0);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -1336,7 +1336,7 @@ namespace DeviceDriver.DDMethods
                                 l_ret = get_acknowledgement(p_mctx,
                                 "\r\n        \r\n         CAUTION:\r\n        You have selected a 4-wire connection at sensor 1 terminals.\r\n        P" +
                                 "lease check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        \r\n        "
-                                , l_response_code, l_SelectIndex, 0);
+                                , promptIds, promptMembers, 0);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -1376,7 +1376,7 @@ namespace DeviceDriver.DDMethods
                                 l_ret = get_acknowledgement(p_mctx,
                                 "\r\n        \r\n         CAUTION:\r\n        You have selected a OHM sensor type on sensor 2 trminals.\r\n        P" +
                                 "lease check if there is no 4-wire connection used on sensor 1 terminals used."
-                                , l_response_code, l_SelectIndex, 0);
+                                , promptIds, promptMembers, 0);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -1385,13 +1385,13 @@ namespace DeviceDriver.DDMethods
                         if((l_connection == 2)) {
                             do {
                                 l_ret = edit_local_value(p_mctx,
-                                "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", l_response_code, l_response_code, 0, "two_wire_comp", ref l_two_wire_comp);
+                                "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", promptIds, promptIds, 0, "two_wire_comp", ref l_two_wire_comp);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 if((l_two_wire_comp < -1e-10f) || (l_two_wire_comp > 30)) {
                                     l_ret = get_acknowledgement(p_mctx,
-                                    "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -1438,7 +1438,7 @@ namespace DeviceDriver.DDMethods
                             __ddc__ToString(l_upper, "") +
                             " " +
                             __ddc__ToString(l_str, "") +
-                            "):\r\n        ", l_response_code, l_response_code, 0, "offset", ref l_offset);
+                            "):\r\n        ", promptIds, promptIds, 0, "offset", ref l_offset);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -1450,7 +1450,7 @@ namespace DeviceDriver.DDMethods
                                 __ddc__ToString(l_upper, "") +
                                 " " +
                                 __ddc__ToString(l_str, "") +
-                                "):\r\n         Try again!\r\n        ", l_response_code, l_SelectIndex, 0);
+                                "):\r\n         Try again!\r\n        ", promptIds, promptMembers, 0);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -1544,7 +1544,7 @@ namespace DeviceDriver.DDMethods
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }
-                        l_ret = display_message(p_mctx, "\r\n        Sending values...\r\n        ", l_response_code, l_SelectIndex, 0);
+                        l_ret = display_message(p_mctx, "\r\n        Sending values...\r\n        ", promptIds, promptMembers, 0);
                         if((l_ret != 0) ) {
                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
@@ -1559,7 +1559,7 @@ namespace DeviceDriver.DDMethods
                         // OOS, or confirmed that it was already OOS.
                         if((l_oos_quit != 0)) {
                             l_ret = select_from_menu(p_mctx,
-                            "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", l_response_code, l_SelectIndex, 0,
+                            "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0,
                             "Yes;No"
                             , ref l_sel);
                             if((l_ret != 0) ) {
@@ -1569,7 +1569,7 @@ namespace DeviceDriver.DDMethods
 
                                 case 1:
                                 {
-                                    l_ret = display_message(p_mctx, "\r\n        Reading actual mode....\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    l_ret = display_message(p_mctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -1590,7 +1590,7 @@ namespace DeviceDriver.DDMethods
                                         if((l_ret != 0) ) {
                                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        l_ret = display_message(p_mctx, "\r\n        Sending Auto Mode to device...\r\n        ", l_response_code, l_SelectIndex, 0);
+                                        l_ret = display_message(p_mctx, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                         if((l_ret != 0) ) {
                                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
@@ -1614,7 +1614,7 @@ namespace DeviceDriver.DDMethods
                                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                             l_ae = (System.UInt32)(l_ae & 255);
-                                            l_ret = delayfor(p_mctx, 1, "Checking device...\r\n        ", l_response_code, l_SelectIndex, 0);
+                                            l_ret = delayfor(p_mctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                             if((l_ret != 0) ) {
                                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
@@ -1624,7 +1624,7 @@ namespace DeviceDriver.DDMethods
                                         // discard.
                                         if((l_i == 15)) {
                                             l_ret = get_acknowledgement(p_mctx,
-                                            "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", l_response_code, l_SelectIndex, 0);
+                                            "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                             if((l_ret != 0) ) {
                                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
@@ -1632,7 +1632,7 @@ namespace DeviceDriver.DDMethods
                                         }
                                         else {
                                             l_ret = get_acknowledgement(p_mctx,
-                                            "Completed:\r\n        Block is set to Auto Mode.\r\n        ", l_response_code, l_SelectIndex, 0);
+                                            "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                             if((l_ret != 0) ) {
                                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
@@ -1640,7 +1640,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     else {
                                         l_ret = get_acknowledgement(p_mctx,
-                                        "Completed:\r\n        Block was already in Auto Mode.\r\n        ", l_response_code, l_SelectIndex, 0);
+                                        "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                     }
                                     break;
                                 }
@@ -1654,7 +1654,7 @@ namespace DeviceDriver.DDMethods
                         }
                         if((l_abort == 0)) {
                             l_ret = get_acknowledgement(p_mctx,
-                            "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", l_response_code, l_SelectIndex, 0);
+                            "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -1666,7 +1666,7 @@ namespace DeviceDriver.DDMethods
                             // message below instead.
                             l_abort = (System.Byte)(0);
                             l_ret = get_acknowledgement(p_mctx,
-                            "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", l_response_code, l_SelectIndex, 0);
+                            "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                             if((l_ret != 0) ) {
                                 method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
@@ -1684,7 +1684,7 @@ namespace DeviceDriver.DDMethods
                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     l_ret = get_acknowledgement(p_mctx,
-                    "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", l_response_code, l_SelectIndex, 0);
+                    "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                     if((l_ret != 0) ) {
                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
@@ -1692,7 +1692,7 @@ namespace DeviceDriver.DDMethods
                     // timeout here only sets l_abort again, and nothing further depends on it.
                     if((l_oos_quit != 0)) {
                         l_ret = select_from_menu(p_mctx,
-                        "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", l_response_code, l_SelectIndex, 0,
+                        "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0,
                         "Yes;No"
                         , ref l_sel);
                         if((l_ret != 0) ) {
@@ -1702,7 +1702,7 @@ namespace DeviceDriver.DDMethods
 
                             case 1:
                             {
-                                l_ret = display_message(p_mctx, "\r\n        Reading actual mode....\r\n        ", l_response_code, l_SelectIndex, 0);
+                                l_ret = display_message(p_mctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                 if((l_ret != 0) ) {
                                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
@@ -1723,7 +1723,7 @@ namespace DeviceDriver.DDMethods
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    l_ret = display_message(p_mctx, "\r\n        Sending Auto Mode to device...\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    l_ret = display_message(p_mctx, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                     if((l_ret != 0) ) {
                                         method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
@@ -1745,14 +1745,14 @@ namespace DeviceDriver.DDMethods
                                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         l_ae = (System.UInt32)(l_ae & 255);
-                                        l_ret = delayfor(p_mctx, 1, "Checking device...\r\n        ", l_response_code, l_SelectIndex, 0);
+                                        l_ret = delayfor(p_mctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                         if((l_ret != 0) ) {
                                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                     } while( (!((l_ae == 8) || (l_i >= 15))) );
                                     if((l_i == 15)) {
                                         l_ret = get_acknowledgement(p_mctx,
-                                        "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", l_response_code, l_SelectIndex, 0);
+                                        "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                         if((l_ret != 0) ) {
                                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
@@ -1760,7 +1760,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     else {
                                         l_ret = get_acknowledgement(p_mctx,
-                                        "Completed:\r\n        Block is set to Auto Mode.\r\n        ", l_response_code, l_SelectIndex, 0);
+                                        "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                         if((l_ret != 0) ) {
                                             method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
@@ -1768,7 +1768,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else {
                                     l_ret = get_acknowledgement(p_mctx,
-                                    "Completed:\r\n        Block was already in Auto Mode.\r\n        ", l_response_code, l_SelectIndex, 0);
+                                    "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                 }
                                 break;
                             }

@@ -44,8 +44,8 @@ namespace DeviceDriver.DDMethods
                 // even if the block was already in that mode. A nonzero value makes both exit
                 // paths offer to switch the block back to Auto.
                 byte                   ALMode = 0;         /*block was set to OOS by this method*/ 
-                uint[]                 LfmResponseCodes = new uint[1];   
-                uint[]                 MResponseCodes = new uint[1];   
+                uint[]                 promptIds = new uint[1];   
+                uint[]                 promptMembers = new uint[1];   
                 /*Variables for built-ins*/ 
                 uint[]                 LfmItems = new uint[1];  
                 uint[]                 LfmMembers = new uint[1];  
@@ -69,8 +69,8 @@ namespace DeviceDriver.DDMethods
                 --------------------------------------------------------------------
                 
                 */ 
-                       LfmResponseCodes[0] = 0; 
-                       MResponseCodes[0] = 0;
+                       promptIds[0] = 0; 
+                       promptMembers[0] = 0;
                        
                        ALMode = 0;
                        oosflg = 0;
@@ -82,7 +82,7 @@ namespace DeviceDriver.DDMethods
                 ---------------------------------------------------------
                 */ 
                        // Display method start message 
-                       iLocalReturnValue = get_acknowledgement(dd_methodContext, "Welcome to the RTT30 User Trim Wizard.  This Wizard will guide you through the trim process of the Sensor 1 Measurement.\r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                       iLocalReturnValue = get_acknowledgement(dd_methodContext, "Welcome to the RTT30 User Trim Wizard.  This Wizard will guide you through the trim process of the Sensor 1 Measurement.\r\n        ", promptIds, promptMembers, 0);
                        // A nonzero return from any user-interaction built-in aborts the whole
                        // method. It does not just skip the step.
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
@@ -100,7 +100,7 @@ namespace DeviceDriver.DDMethods
                        if ( actual != 128 )
                        {
                                    // Ask user 
-                                   iLocalReturnValue = select_from_menu(dd_methodContext, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", LfmResponseCodes, MResponseCodes, 0, "Yes;No", ref actual);
+                                   iLocalReturnValue = select_from_menu(dd_methodContext, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                    
                                         // Only choices 1 and 2 are handled. The menu has exactly
@@ -109,7 +109,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                         // User selected Yes 
                                         case 1: {
-                                              iLocalReturnValue = display_message(dd_methodContext, "\r\n        Reading actual mode....\r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                                              iLocalReturnValue = display_message(dd_methodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                               if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                               
                                               // Read the actual device mode 
@@ -135,7 +135,7 @@ namespace DeviceDriver.DDMethods
                                                           iLocalReturnValue = put_unsigned_value(dd_methodContext, LfmItems[0], LfmMembers[0], 128U); 
                                                           if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                           
-                                                          iLocalReturnValue = display_message(dd_methodContext, "Sending OOS Mode to device...\r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                                                          iLocalReturnValue = display_message(dd_methodContext, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                                           if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                           
                                                  // Send to device 
@@ -159,7 +159,7 @@ namespace DeviceDriver.DDMethods
                                                            if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                            attrmode &= 0xff;
                                                  // Wait 
-                                                           iLocalReturnValue = delayfor(dd_methodContext, 1, "Checking device...\r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                                                           iLocalReturnValue = delayfor(dd_methodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                                            if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                  // Actual device value != Out Of Service (128) and try < 15 (1sec * 15 = 15 sec) 
                                                  }while ( ( attrmode != 128) && ( iTrys < 15 )  );
@@ -170,19 +170,19 @@ namespace DeviceDriver.DDMethods
                                                           // This is reached when the counter reaches 15.
                                                           // Setting oosflg sends the method straight to the
                                                           // factory-trim fallback.
-                                                          iLocalReturnValue = get_acknowledgement(dd_methodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", LfmResponseCodes, MResponseCodes, 0); 
+                                                          iLocalReturnValue = get_acknowledgement(dd_methodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); 
                                                           if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                           oosflg = 1 ; 
                                                   }
                                                  else  // Mode has changed to OOS, notify the user 
                                                   {
-                                                          iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                                          iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0); 
                                                           if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                   }
                                               } // Device is not in OOS
                                               else     // Device was already in OOS 
                                               {
-                                                       iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                                       iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0); 
                                               }
                                               
                                               // This is set even when Out Of Service failed. The
@@ -210,7 +210,7 @@ namespace DeviceDriver.DDMethods
                                          add_abort_method(dd_methodContext, __ddc__item_id(0x000074)); 
                                          
                                                   // Ask user 
-                                                  iLocalReturnValue = select_from_menu(dd_methodContext, "User sensor trim routine will be started. Are you sure?", LfmResponseCodes, MResponseCodes, 0, "Yes;No", ref actual);
+                                                  iLocalReturnValue = select_from_menu(dd_methodContext, "User sensor trim routine will be started. Are you sure?", promptIds, promptMembers, 0, "Yes;No", ref actual);
                                                   if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                   
                                                        switch ( actual )
@@ -295,7 +295,7 @@ namespace DeviceDriver.DDMethods
                        do 
                        {
                        // Display a message prompting the user to apply the low trim and wait for user confirmation. 
-                       iLocalReturnValue = get_acknowledgement(dd_methodContext, "\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(EULow, "") + " to " + __ddc__ToString(EUMax, "") + " " + __ddc__ToString(EUName, "") + ":\r\n        Press NEXT when connected...\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                       iLocalReturnValue = get_acknowledgement(dd_methodContext, "\r\n        Connect the low trim reference input signal in the range " + __ddc__ToString(EULow, "") + " to " + __ddc__ToString(EUMax, "") + " " + __ddc__ToString(EUName, "") + ":\r\n        Press NEXT when connected...\r\n        ", promptIds, promptMembers, 0); 
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                        // Calibration low value 
                        LfmItems[0] = __ddc__item_id(0x000231);
@@ -303,7 +303,7 @@ namespace DeviceDriver.DDMethods
                        iLocalReturnValue = get_float_value(dd_methodContext, LfmItems[0], LfmMembers[0], ref CalVal1);
                        
                        // Let the user enter the low trim value 
-                       iLocalReturnValue = edit_local_value(dd_methodContext, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(EULow, "") + " to " + __ddc__ToString(EUMax, "") + " " + __ddc__ToString(EUName, "") + ":\r\n        ", LfmResponseCodes, LfmResponseCodes, 0, "cal_value_low", ref CalVal1);
+                       iLocalReturnValue = edit_local_value(dd_methodContext, "\r\n        Enter low trim reference input value in the range\r\n         " + __ddc__ToString(EULow, "") + " to " + __ddc__ToString(EUMax, "") + " " + __ddc__ToString(EUName, "") + ":\r\n        ", promptIds, promptIds, 0, "cal_value_low", ref CalVal1);
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                        
                        // Local check if value is within allowed range 
@@ -311,7 +311,7 @@ namespace DeviceDriver.DDMethods
                        {
                                 // value is out of range. ask the user if he wants to restart  the trim procedure or understands that the sensor will
                                 // not be trimmed anymore.
-                                iLocalReturnValue = select_from_menu(dd_methodContext, "\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", LfmResponseCodes, MResponseCodes, 0, "Yes;No", ref actual);
+                                iLocalReturnValue = select_from_menu(dd_methodContext, "\r\n        Value is below the lower sensor range limit. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                                 if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                 
                                 switch ( actual )
@@ -332,12 +332,12 @@ namespace DeviceDriver.DDMethods
                        else 
                        {
                        CalValcheck = 0 ; 
-                       iLocalReturnValue = display_message(dd_methodContext, "\r\n        Detecting input signal on Sensor 1 Terminals...\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                       iLocalReturnValue = display_message(dd_methodContext, "\r\n        Detecting input signal on Sensor 1 Terminals...\r\n        ", promptIds, promptMembers, 0); 
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                        
                        // This 10 s wait lets the reference signal on the terminals settle before
                        // the measurement status is read.
-                       iLocalReturnValue = delayfor(dd_methodContext, 10, "System is working, please wait...\r\n        \r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                       iLocalReturnValue = delayfor(dd_methodContext, 10, "System is working, please wait...\r\n        \r\n        ", promptIds, promptMembers, 0);
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                        
                        // read the status of the measurement
@@ -348,7 +348,7 @@ namespace DeviceDriver.DDMethods
                        // status could pass the check.
                        iLocalReturnValue = read_value(dd_methodContext, LfmItems[0], LfmMembers[0]);
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
-                       iLocalReturnValue = delayfor(dd_methodContext, 1, " ", LfmResponseCodes, MResponseCodes, 0);
+                       iLocalReturnValue = delayfor(dd_methodContext, 1, " ", promptIds, promptMembers, 0);
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                        
                        // Check if proper Sensor input signal 
@@ -372,7 +372,7 @@ namespace DeviceDriver.DDMethods
                        {
                                    // ask the user if he wants to restart  the trim procedure or understands that the sensor will
                                    // not be trimmed anymore.
-                                   iLocalReturnValue = select_from_menu(dd_methodContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", LfmResponseCodes, MResponseCodes, 0, "Yes;No", ref actual);
+                                   iLocalReturnValue = select_from_menu(dd_methodContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                    
                                    switch ( actual )
@@ -401,7 +401,7 @@ namespace DeviceDriver.DDMethods
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                        
                        // This 5 s pause comes between the local write and the send to the device.
-                       iLocalReturnValue = delayfor(dd_methodContext, 5, " ", LfmResponseCodes, MResponseCodes, 0);
+                       iLocalReturnValue = delayfor(dd_methodContext, 5, " ", promptIds, promptMembers, 0);
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                        
                        // Send all local values to device variables 
@@ -409,7 +409,7 @@ namespace DeviceDriver.DDMethods
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                        
                        // Update the screen. 
-                       iLocalReturnValue = get_acknowledgement(dd_methodContext, "Low trim point completed...\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                       iLocalReturnValue = get_acknowledgement(dd_methodContext, "Low trim point completed...\r\n        ", promptIds, promptMembers, 0); 
                        if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                        
                        // Everything went right, trim point was set 
@@ -437,7 +437,7 @@ namespace DeviceDriver.DDMethods
                                          do 
                                          {
                                               // Display a message prompting the user to apply the high trim and wait for user confirmation. 
-                                              iLocalReturnValue = get_acknowledgement(dd_methodContext, "\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(EULow, "") + " to " + __ddc__ToString(EUMax, "") + " " + __ddc__ToString(EUName, "") + ":\r\n        Press NEXT when connected...\r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                                              iLocalReturnValue = get_acknowledgement(dd_methodContext, "\r\n        Connect the high trim reference input signal in the range " + __ddc__ToString(EULow, "") + " to " + __ddc__ToString(EUMax, "") + " " + __ddc__ToString(EUName, "") + ":\r\n        Press NEXT when connected...\r\n        ", promptIds, promptMembers, 0);
                                               if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                               // Calibration high value 
                                               LfmItems[0] = __ddc__item_id(0x000230);
@@ -446,7 +446,7 @@ namespace DeviceDriver.DDMethods
                                               if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                               
                                               // Let the user enter the high trim value 
-                                              iLocalReturnValue = edit_local_value(dd_methodContext, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(EULow, "") + " to " + __ddc__ToString(EUMax, "") + " " + __ddc__ToString(EUName, "") + ":\r\n        ", LfmResponseCodes, LfmResponseCodes, 0, "cal_value_high", ref CalVal2);
+                                              iLocalReturnValue = edit_local_value(dd_methodContext, "\r\n        Enter high trim reference input value in the range\r\n         " + __ddc__ToString(EULow, "") + " to " + __ddc__ToString(EUMax, "") + " " + __ddc__ToString(EUName, "") + ":\r\n        ", promptIds, promptIds, 0, "cal_value_high", ref CalVal2);
                                               if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                               
                                               // avoid a span between the calibration points smaller than the minimum span 
@@ -454,7 +454,7 @@ namespace DeviceDriver.DDMethods
                                               {
                                                    // value is out of range. ask the user if he wants to restart  the trim procedure or understands that the sensor will
                                                    // not be trimmed anymore.
-                                                   iLocalReturnValue = select_from_menu(dd_methodContext, "\r\n        The span between the calibration poins is too low. Try again?\r\n        ", LfmResponseCodes, MResponseCodes, 0, "Yes;No", ref actual);
+                                                   iLocalReturnValue = select_from_menu(dd_methodContext, "\r\n        The span between the calibration poins is too low. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                    
                                                    switch ( actual )
@@ -477,7 +477,7 @@ namespace DeviceDriver.DDMethods
                                               {
                                                    // value is out of range. ask the user if he wants to restart  the trim procedure or understands that the sensor will
                                                    // not be trimmed anymore.
-                                                   iLocalReturnValue = select_from_menu(dd_methodContext, "\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", LfmResponseCodes, MResponseCodes, 0, "Yes;No", ref actual);
+                                                   iLocalReturnValue = select_from_menu(dd_methodContext, "\r\n        Value is above the higher sensor range limit. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                    
                                                    switch ( actual )
@@ -498,13 +498,13 @@ namespace DeviceDriver.DDMethods
                                               else 
                                               {
                                                    CalValcheck = 0 ;
-                                                   iLocalReturnValue = display_message(dd_methodContext, "\r\n        Detecting input signal on Sensor 1 Terminals...\r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                                                   iLocalReturnValue = display_message(dd_methodContext, "\r\n        Detecting input signal on Sensor 1 Terminals...\r\n        ", promptIds, promptMembers, 0);
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                    
                                                    // This is the same settle-and-status sequence as for
                                                    // the low point: a 10 s wait, a device read, a 1 s
                                                    // delay, then the bit 0x80 test.
-                                                   iLocalReturnValue = delayfor(dd_methodContext, 10, "System is working, please wait...\r\n        \r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                                                   iLocalReturnValue = delayfor(dd_methodContext, 10, "System is working, please wait...\r\n        \r\n        ", promptIds, promptMembers, 0);
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                    
                                                    // Read the state variable from the device
@@ -513,7 +513,7 @@ namespace DeviceDriver.DDMethods
                                                    LfmMembers[0] = __ddc__member_id(eUsedMemberIds.STATUS); 
                                                    iLocalReturnValue = read_value(dd_methodContext, LfmItems[0], LfmMembers[0]);
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
-                                                   iLocalReturnValue = delayfor(dd_methodContext, 1, " ", LfmResponseCodes, MResponseCodes, 0);
+                                                   iLocalReturnValue = delayfor(dd_methodContext, 1, " ", promptIds, promptMembers, 0);
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                    
                                                    // Check if proper Sensor input signal 
@@ -533,7 +533,7 @@ namespace DeviceDriver.DDMethods
                                                    {
                                                                // ask the user if he wants to restart  the trim procedure or understands that the sensor will
                                                                // not be trimmed anymore.
-                                                               iLocalReturnValue = select_from_menu(dd_methodContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", LfmResponseCodes, MResponseCodes, 0, "Yes;No", ref actual);
+                                                               iLocalReturnValue = select_from_menu(dd_methodContext, "\r\n        No valid reference input signal detected on the sensor terminals. Try again?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                                                                if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                
                                                                switch ( actual )
@@ -562,7 +562,7 @@ namespace DeviceDriver.DDMethods
                                                    iLocalReturnValue = put_float_value(dd_methodContext, LfmItems[0], LfmMembers[0], CalVal2);
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                    
-                                                   iLocalReturnValue = delayfor(dd_methodContext, 5, " ", LfmResponseCodes, MResponseCodes, 0);
+                                                   iLocalReturnValue = delayfor(dd_methodContext, 5, " ", promptIds, promptMembers, 0);
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                    
                                                    // Send all local values to device variables 
@@ -570,7 +570,7 @@ namespace DeviceDriver.DDMethods
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                    
                                                    // Update the screen. 
-                                                   iLocalReturnValue = get_acknowledgement(dd_methodContext, "High trim point completed...\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                                   iLocalReturnValue = get_acknowledgement(dd_methodContext, "High trim point completed...\r\n        ", promptIds, promptMembers, 0); 
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                    
                                                    // Everything went right, trim point was set 
@@ -610,7 +610,7 @@ namespace DeviceDriver.DDMethods
                                                if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                
                                                // Display trim complete message 
-                                               iLocalReturnValue = get_acknowledgement(dd_methodContext, "\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                               iLocalReturnValue = get_acknowledgement(dd_methodContext, "\r\n        The sensor trim is completed.\r\n        Please disconnect your reference signal.\r\n        ", promptIds, promptMembers, 0); 
                                          
                                                    // Check if ALMode was set to 1 --> Set back to auto 
                                                    if ( ALMode != 0 )
@@ -618,14 +618,14 @@ namespace DeviceDriver.DDMethods
                                                    // This is only offered when this method answered Yes
                                                    // to Out Of Service earlier. Choosing No leaves the
                                                    // block in its current mode.
-                                                   iLocalReturnValue = select_from_menu(dd_methodContext, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", LfmResponseCodes, MResponseCodes, 0, "Yes;No", ref actual);
+                                                   iLocalReturnValue = select_from_menu(dd_methodContext, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                    
                                                         switch ( actual )
                                                         {
                                                         // User selected Yes 
                                                         case 1: {
-                                                                        iLocalReturnValue = display_message(dd_methodContext, "\r\n        Reading actual mode....\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                                                        iLocalReturnValue = display_message(dd_methodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0); 
                                                                         if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                         
                                                               // Read the actual device mode 
@@ -644,7 +644,7 @@ namespace DeviceDriver.DDMethods
                                                                                    iLocalReturnValue = put_unsigned_value(dd_methodContext, LfmItems[0], LfmMembers[0], 8U); 
                                                                                    if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                         
-                                                                        iLocalReturnValue = display_message(dd_methodContext, "\r\n        Sending Auto Mode to device...\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                                                        iLocalReturnValue = display_message(dd_methodContext, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0); 
                                                                         if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                         
                                                                         // Send auto mode 
@@ -666,7 +666,7 @@ namespace DeviceDriver.DDMethods
                                                                                   if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                                   attrmode &= 0xff;
                                                                         // Wait 
-                                                                                  iLocalReturnValue = delayfor(dd_methodContext, 1, "Checking device...\r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                                                                                  iLocalReturnValue = delayfor(dd_methodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                                                                   if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                         // Actual = Auto (8) or try < 15 (1sec * 15 = 15 sec) 
                                                                         }while ( ( attrmode != 8) && ( iTrys < 15 )   )  ;
@@ -674,7 +674,7 @@ namespace DeviceDriver.DDMethods
                                                                         // If Mode could not get changed to Auto, terminate 
                                                                         if ( iTrys == 15 )
                                                                          {
-                                                                                 iLocalReturnValue = get_acknowledgement(dd_methodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", LfmResponseCodes, MResponseCodes, 0); 
+                                                                                 iLocalReturnValue = get_acknowledgement(dd_methodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); 
                                                                                  if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                                  // This marks only that the return to Auto failed.
                                                                                  // The trim itself is kept by the reset just below.
@@ -682,14 +682,14 @@ namespace DeviceDriver.DDMethods
                                                                          }
                                                                         else 
                                                                          {
-                                                                                 iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                                                                 iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0); 
                                                                                  if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                          }
                                                                         
                                                               }
                                                               else 
                                                               {
-                                                                        iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                                                        iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0); 
                                                               }break;
                                                              }  // User selected Yes 
                                                         
@@ -701,7 +701,7 @@ namespace DeviceDriver.DDMethods
                                                    }                 
                                                if ( oosflg == 0 ) 
                                                {
-                                               iLocalReturnValue = get_acknowledgement(dd_methodContext, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                               iLocalReturnValue = get_acknowledgement(dd_methodContext, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0); 
                                                if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                
                                                }else 
@@ -711,7 +711,7 @@ namespace DeviceDriver.DDMethods
                                                // completed and sent.
                                                oosflg = 0 ; /*avoid resetting the trim, the trim itself was ok*/ 
                                                // Notify user method errors 
-                                               iLocalReturnValue = get_acknowledgement(dd_methodContext, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                               iLocalReturnValue = get_acknowledgement(dd_methodContext, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0); 
                                                if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                }
                                          } // set values 
@@ -745,7 +745,7 @@ namespace DeviceDriver.DDMethods
                                          discard_on_exit(dd_methodContext);
                                          if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                          
-                                         iLocalReturnValue = get_acknowledgement(dd_methodContext, "------------------------------------------------------------\r\n         Method aborted! The Data has been reset to factory trim.\r\n        ------------------------------------------------------------\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                         iLocalReturnValue = get_acknowledgement(dd_methodContext, "------------------------------------------------------------\r\n         Method aborted! The Data has been reset to factory trim.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0); 
                                          if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                          
                                          // Check if ALMode was set to 1 --> Set back to auto 
@@ -754,14 +754,14 @@ namespace DeviceDriver.DDMethods
                                                // This is the same optional return to Auto as after
                                                // a successful trim, offered here after the
                                                // fallback.
-                                               iLocalReturnValue = select_from_menu(dd_methodContext, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", LfmResponseCodes, MResponseCodes, 0, "Yes;No", ref actual);
+                                               iLocalReturnValue = select_from_menu(dd_methodContext, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual);
                                                if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                
                                                     switch ( actual )
                                                     {
                                                     // User selected Yes 
                                                     case 1: {
-                                                          iLocalReturnValue = display_message(dd_methodContext, "\r\n        Reading actual mode....\r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                                                          iLocalReturnValue = display_message(dd_methodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                                           if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                           
                                                           // Read the actual device mode 
@@ -780,7 +780,7 @@ namespace DeviceDriver.DDMethods
                                                                                iLocalReturnValue = put_unsigned_value(dd_methodContext, LfmItems[0], LfmMembers[0], 8U); 
                                                                                if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                     
-                                                                    iLocalReturnValue = display_message(dd_methodContext, "\r\n        Sending Auto Mode to device...\r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                                                                    iLocalReturnValue = display_message(dd_methodContext, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                                                     if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                     
                                                                     // Send auto mode 
@@ -800,7 +800,7 @@ namespace DeviceDriver.DDMethods
                                                                               if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                               attrmode &= 0xff;
                                                                     // Wait 
-                                                                              iLocalReturnValue = delayfor(dd_methodContext, 1, "Checking device...\r\n        ", LfmResponseCodes, MResponseCodes, 0);
+                                                                              iLocalReturnValue = delayfor(dd_methodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                                                               if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                     // Actual = Auto (8) or try < 15 (1sec * 15 = 15 sec) 
                                                                     }while  (  ( attrmode != 8) && ( iTrys < 15 )   )  ; 
@@ -808,7 +808,7 @@ namespace DeviceDriver.DDMethods
                                                                     // If Mode could not get changed to Auto, terminate 
                                                                     if ( iTrys == 15 )
                                                                      {
-                                                                             iLocalReturnValue = get_acknowledgement(dd_methodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", LfmResponseCodes, MResponseCodes, 0); 
+                                                                             iLocalReturnValue = get_acknowledgement(dd_methodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0); 
                                                                              if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                              // The fallback has already run at this point, so
                                                                              // this flag changes no further step.
@@ -816,14 +816,14 @@ namespace DeviceDriver.DDMethods
                                                                      }
                                                                     else 
                                                                      {
-                                                                             iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                                                             iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0); 
                                                                              if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
                                                                      }
                                                                     
                                                           }
                                                           else 
                                                           {
-                                                                    iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", LfmResponseCodes, MResponseCodes, 0); 
+                                                                    iLocalReturnValue = get_acknowledgement(dd_methodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0); 
                                                           }break;
                                                          }  // User selected Yes 
                                                     

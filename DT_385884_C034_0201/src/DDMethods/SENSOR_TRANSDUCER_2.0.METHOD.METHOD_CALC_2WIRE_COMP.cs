@@ -24,8 +24,8 @@ namespace DeviceDriver.DDMethods
                 short counter = 0;
                 byte b_bl_auto = 0;
                 UInt32 resp_code = 0;
-                UInt32[] i_gw_com_state = new UInt32[1];
-                UInt32[] i_gw_resp_code = new UInt32[1];
+                UInt32[] promptIds = new UInt32[1];
+                UInt32[] promptMembers = new UInt32[1];
                 UInt32[] id = new UInt32[1];
                 UInt32[] mid = new UInt32[1];
                 UInt32 wire_mat = 0;
@@ -56,8 +56,8 @@ namespace DeviceDriver.DDMethods
 
                 // ------------------------------------------------------------------------
                 // ------------------------------------------------------------------------
-                i_gw_com_state[0] = 0;
-                i_gw_resp_code[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
                 b_bl_auto = 0;
                 cancel_st = 0;
                 m_material = 0;
@@ -65,7 +65,7 @@ namespace DeviceDriver.DDMethods
 
                 // A non-zero return from any builtin counts as fatal and ends the method through
                 // method_abort. The same check follows every call.
-                x = get_acknowledgement(dd_ctx, "Welcome to the RTT30 wire resistance calculation wizard. This wizard helps you to rate the resistance of sensor wiring if you are using a two wire connection.\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                x = get_acknowledgement(dd_ctx, "Welcome to the RTT30 wire resistance calculation wizard. This wizard helps you to rate the resistance of sensor wiring if you are using a two wire connection.\r\n        ", promptIds, promptMembers, 0);
                 if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                 // =========================================================================
@@ -88,14 +88,14 @@ namespace DeviceDriver.DDMethods
                 {
                     x = select_from_menu(dd_ctx,
                         "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ",
-                        i_gw_com_state, i_gw_resp_code, 0, "Yes;No", ref p0);
+                        promptIds, promptMembers, 0, "Yes;No", ref p0);
                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // select_from_menu returns a 1-based position in the semicolon-separated
                     // choice list: 1 = Yes, 2 = No.
                     switch (p0)
                     {
                         case 1:
-                            x = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                            x = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                             if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             id[0] = __ddc__item_id(186);
                             mid[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -113,7 +113,7 @@ namespace DeviceDriver.DDMethods
                                 // ACTUAL until the device has taken it over.
                                 x = put_unsigned_value(dd_ctx, id[0], mid[0], 128);
                                 if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                x = display_message(dd_ctx, "Sending OOS Mode to device...\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                x = display_message(dd_ctx, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                 if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 x = send_value(dd_ctx, id[0], mid[0]);
                                 if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -131,24 +131,24 @@ namespace DeviceDriver.DDMethods
                                     x = get_unsigned_value(dd_ctx, id[0], mid[0], ref p_value);
                                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     p_value = p_value & 255;
-                                    x = delayfor(dd_ctx, 1, "Checking device...\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                    x = delayfor(dd_ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 } while (p_value != 128 && counter < 15);
                                 if (counter == 15)
                                 {
-                                    x = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", i_gw_com_state, i_gw_resp_code, 0);
+                                    x = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     cancel_st = 1;
                                 }
                                 else
                                 {
-                                    x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                    x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
                                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                             }
                             else
                             {
-                                x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
                             }
                             // Set whenever the user agreed to OOS, even if the block was already
                             // OOS. Both exit paths use this flag to offer the switch back to Auto.
@@ -170,7 +170,7 @@ namespace DeviceDriver.DDMethods
                 {
                     x = select_from_menu(dd_ctx,
                         "\r\n        Select the unit system you want to use:\r\n        ",
-                        i_gw_com_state, i_gw_resp_code, 0, "European (mm^2 , m);US and UK (in^2 , ft);Abort wizard\r\n        ", ref p0);
+                        promptIds, promptMembers, 0, "European (mm^2 , m);US and UK (in^2 , ft);Abort wizard\r\n        ", ref p0);
                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     switch (p0)
                     {
@@ -190,7 +190,7 @@ namespace DeviceDriver.DDMethods
                 {
                     x = select_from_menu(dd_ctx,
                         "Select wire material or kind of material constant:\r\n        ",
-                        i_gw_com_state, i_gw_resp_code, 0, "Copper @ 20°C (68°F);Silver @ 20°C (68°F);Material resistivity value;Material conductivity value;Abort wizard\r\n        ", ref p0);
+                        promptIds, promptMembers, 0, "Copper @ 20°C (68°F);Silver @ 20°C (68°F);Material resistivity value;Material conductivity value;Abort wizard\r\n        ", ref p0);
                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     switch (p0)
                     {
@@ -218,7 +218,7 @@ namespace DeviceDriver.DDMethods
                 {
                     x = select_from_menu(dd_ctx,
                         "How do you want to input your cable dimension?\r\n        ",
-                        i_gw_com_state, i_gw_resp_code, 0, "by AWG;by profile;by diameter;Abort wizard\r\n        ", ref p0);
+                        promptIds, promptMembers, 0, "by AWG;by profile;by diameter;Abort wizard\r\n        ", ref p0);
                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     switch (p0)
                     {
@@ -240,7 +240,7 @@ namespace DeviceDriver.DDMethods
                     {
                         x = edit_local_value(dd_ctx,
                             "\r\n        Enter the profile of the wires in [mm^2]:\r\n        ",
-                            i_gw_com_state, i_gw_com_state, 0, "cable_area_metric", ref d_profile);
+                            promptIds, promptIds, 0, "cable_area_metric", ref d_profile);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // Zero and negative profiles are both rejected, because the profile is the
                         // divisor in every resistance formula below.
@@ -248,7 +248,7 @@ namespace DeviceDriver.DDMethods
                         {
                             x = get_acknowledgement(dd_ctx,
                                 "\r\n        You entered zero as cable profile value. Calculation can not be done. Method will abort!\r\n        ",
-                                i_gw_com_state, i_gw_resp_code, 0);
+                                promptIds, promptMembers, 0);
                             if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             cancel_st = 1;
                         }
@@ -256,7 +256,7 @@ namespace DeviceDriver.DDMethods
                     else if (d_choice == 1 && cancel_st == 0)
                     {
                         x = select_from_menu(dd_ctx,
-                            "\r\n        Select your cabel size from the AWT Table:\r\n        ", i_gw_com_state, i_gw_resp_code, 0,
+                            "\r\n        Select your cabel size from the AWT Table:\r\n        ", promptIds, promptMembers, 0,
                             "20 AWG (26 x 0.160 , 0.523mm^2);22 AWG (19 x 0.160 , 0.382mm^2);24 AWG (10 x 0.160 , 0.201mm^2);26 AWG (19 x 0.102 , 0.155mm^2);28 AWG ( 7 x 0.127 , 0.087mm^2);30 AWG ( 7 x 0.102 , 0.057mm^2)", ref p0);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (p0)
@@ -288,7 +288,7 @@ namespace DeviceDriver.DDMethods
                     {
                         x = edit_local_value(dd_ctx,
                             "\r\n        Enter the diameter of the wires in [mm]:\r\n        ",
-                            i_gw_com_state, i_gw_com_state, 0, "cable_diameter_metric", ref d_diameter);
+                            promptIds, promptIds, 0, "cable_diameter_metric", ref d_diameter);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // Rejects zero and negative diameters before they become a zero or
                         // meaningless cross-section.
@@ -296,7 +296,7 @@ namespace DeviceDriver.DDMethods
                         {
                             x = get_acknowledgement(dd_ctx,
                                 "\r\n        You entered zero as cable diameter value. Calculation can not be done. Method will abort!\r\n        ",
-                                i_gw_com_state, i_gw_resp_code, 0);
+                                promptIds, promptMembers, 0);
                             if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             cancel_st = 1;
                         }
@@ -312,7 +312,7 @@ namespace DeviceDriver.DDMethods
                     {
                         x = edit_local_value(dd_ctx,
                             "\r\n        Enter the cable length in [m] (one way):\r\n        ",
-                            i_gw_com_state, i_gw_com_state, 0, "cable_length_metric", ref d_length);
+                            promptIds, promptIds, 0, "cable_length_metric", ref d_length);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     if (m_material == 1 && cancel_st == 0)
@@ -330,7 +330,7 @@ namespace DeviceDriver.DDMethods
                     {
                         x = edit_local_value(dd_ctx,
                             "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        ",
-                            i_gw_com_state, i_gw_com_state, 0, "resistivity", ref d_resistivity);
+                            promptIds, promptIds, 0, "resistivity", ref d_resistivity);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         d_area = d_length * d_resistivity / d_profile;
                     }
@@ -338,7 +338,7 @@ namespace DeviceDriver.DDMethods
                     {
                         x = edit_local_value(dd_ctx,
                             "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        ",
-                            i_gw_com_state, i_gw_com_state, 0, "conductivity", ref d_conductivity);
+                            promptIds, promptIds, 0, "conductivity", ref d_conductivity);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // Only exact zero is rejected here, because it would make the divisor
                         // below zero.
@@ -346,7 +346,7 @@ namespace DeviceDriver.DDMethods
                         {
                             x = get_acknowledgement(dd_ctx,
                                 "\r\n        You entered zero as conductivity value. Calculation can not be done. Method will abort!\r\n        ",
-                                i_gw_com_state, i_gw_resp_code, 0);
+                                promptIds, promptMembers, 0);
                             if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             cancel_st = 1;
                         }
@@ -360,7 +360,7 @@ namespace DeviceDriver.DDMethods
                 {
                     x = select_from_menu(dd_ctx,
                         "How do you want to input your cable dimension?\r\n        ",
-                        i_gw_com_state, i_gw_resp_code, 0, "by AWG;by profile;by diameter;Abort wizard\r\n        ", ref p0);
+                        promptIds, promptMembers, 0, "by AWG;by profile;by diameter;Abort wizard\r\n        ", ref p0);
                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     switch (p0)
                     {
@@ -382,13 +382,13 @@ namespace DeviceDriver.DDMethods
                     {
                         x = edit_local_value(dd_ctx,
                             "\r\n        Enter the profile of the wires in [in^2]:\r\n        ",
-                            i_gw_com_state, i_gw_com_state, 0, "cable_area_nautic", ref d_cable_area_nautic);
+                            promptIds, promptIds, 0, "cable_area_nautic", ref d_cable_area_nautic);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         if (d_cable_area_nautic <= 0)
                         {
                             x = get_acknowledgement(dd_ctx,
                                 "\r\n        You entered zero as cable profile value. Calculation can not be done. Method will abort!\r\n        ",
-                                i_gw_com_state, i_gw_resp_code, 0);
+                                promptIds, promptMembers, 0);
                             if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             cancel_st = 1;
                         }
@@ -417,7 +417,7 @@ namespace DeviceDriver.DDMethods
                     else if (d_choice == 1 && cancel_st == 0)
                     {
                         x = select_from_menu(dd_ctx,
-                            "\r\n        Select your cabel size from the AWT Table:\r\n        ", i_gw_com_state, i_gw_resp_code, 0,
+                            "\r\n        Select your cabel size from the AWT Table:\r\n        ", promptIds, promptMembers, 0,
                             "20 AWG (26 x 0.160 , 0.523mm^2);22 AWG (19 x 0.160 , 0.382mm^2);24 AWG (10 x 0.160 , 0.201mm^2);26 AWG (19 x 0.102 , 0.155mm^2);28 AWG ( 7 x 0.127 , 0.087mm^2);30 AWG ( 7 x 0.102 , 0.057mm^2)", ref p0);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (p0)
@@ -449,13 +449,13 @@ namespace DeviceDriver.DDMethods
                     {
                         x = edit_local_value(dd_ctx,
                             "\r\n        Enter the diameter of the wires in [in]:\r\n        ",
-                            i_gw_com_state, i_gw_com_state, 0, "cable_diameter_nautic", ref d_cable_diameter_nautic);
+                            promptIds, promptIds, 0, "cable_diameter_nautic", ref d_cable_diameter_nautic);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         if (d_cable_diameter_nautic <= 0)
                         {
                             x = get_acknowledgement(dd_ctx,
                                 "\r\n        You entered zero as cable diameter value. Calculation can not be done. Method will abort!\r\n        ",
-                                i_gw_com_state, i_gw_resp_code, 0);
+                                promptIds, promptMembers, 0);
                             if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             cancel_st = 1;
                         }
@@ -479,7 +479,7 @@ namespace DeviceDriver.DDMethods
                     {
                         x = edit_local_value(dd_ctx,
                             "\r\n        Enter the cable length in [ft] (one way):\r\n        ",
-                            i_gw_com_state, i_gw_com_state, 0, "cable_length_nautic", ref d_cable_length_nautic);
+                            promptIds, promptIds, 0, "cable_length_nautic", ref d_cable_length_nautic);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                         // Feet to metres (1 ft = 0.3048 m), so the metric resistivity constants
@@ -500,7 +500,7 @@ namespace DeviceDriver.DDMethods
                     {
                         x = edit_local_value(dd_ctx,
                             "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        ",
-                            i_gw_com_state, i_gw_com_state, 0, "resistivity", ref d_resistivity);
+                            promptIds, promptIds, 0, "resistivity", ref d_resistivity);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         d_area = d_length * d_resistivity / d_profile;
                     }
@@ -508,13 +508,13 @@ namespace DeviceDriver.DDMethods
                     {
                         x = edit_local_value(dd_ctx,
                             "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        ",
-                            i_gw_com_state, i_gw_com_state, 0, "conductivity", ref d_conductivity);
+                            promptIds, promptIds, 0, "conductivity", ref d_conductivity);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         if (d_conductivity == 0)
                         {
                             x = get_acknowledgement(dd_ctx,
                                 "\r\n        You entered zero as conductivity value. Calculation can not be done. Method will abort!\r\n        ",
-                                i_gw_com_state, i_gw_resp_code, 0);
+                                promptIds, promptMembers, 0);
                             if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             cancel_st = 1;
                         }
@@ -530,7 +530,7 @@ namespace DeviceDriver.DDMethods
                     // for the loop.
                     d_area = (d_area * 2) + 0.0005f;
                     x = get_acknowledgement(dd_ctx, "\r\n        The wire resistance is " + __ddc__ToString((object)(d_area), "") + " Ohm (for the loop).\r\n        ",
-                        i_gw_com_state, i_gw_resp_code, 0);
+                        promptIds, promptMembers, 0);
 
                     // The compensation value offered for writing is limited to 30 Ohm. Larger
                     // results take the branch that writes exactly 30.
@@ -538,7 +538,7 @@ namespace DeviceDriver.DDMethods
                     {
                         x = select_from_menu(dd_ctx,
                             "\r\n        Do you like to send this value to the device as Two Wire Compensation Value?\r\n        ",
-                            i_gw_com_state, i_gw_resp_code, 0, "Yes;No\r\n        ", ref p0);
+                            promptIds, promptMembers, 0, "Yes;No\r\n        ", ref p0);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (p0)
                         {
@@ -561,7 +561,7 @@ namespace DeviceDriver.DDMethods
                     {
                         x = select_from_menu(dd_ctx,
                             "\r\n        The calculated wire resistance is more than 30 Ohm. We recomment to use a 4-wire connection. Do you like to download the maximum compensation value (30 Ohm) to the device?.",
-                            i_gw_com_state, i_gw_resp_code, 0, "Yes;No\r\n        ", ref p0);
+                            promptIds, promptMembers, 0, "Yes;No\r\n        ", ref p0);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // The clamp happens before the answer is checked, so 30 is the only value
                         // this branch can write. Choosing "No" leaves the device untouched.
@@ -589,12 +589,12 @@ namespace DeviceDriver.DDMethods
                     {
                         x = select_from_menu(dd_ctx,
                             "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",
-                            i_gw_com_state, i_gw_resp_code, 0, "Yes;No", ref p0);
+                            promptIds, promptMembers, 0, "Yes;No", ref p0);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (p0)
                         {
                             case 1:
-                                x = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                x = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                 if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 id[0] = __ddc__item_id(186);
                                 mid[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -610,7 +610,7 @@ namespace DeviceDriver.DDMethods
                                     mid[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
                                     x = put_unsigned_value(dd_ctx, id[0], mid[0], 8);
                                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    x = display_message(dd_ctx, "\r\n        Sending Auto Mode to device...\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                    x = display_message(dd_ctx, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     x = send_value(dd_ctx, id[0], mid[0]);
                                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -627,24 +627,24 @@ namespace DeviceDriver.DDMethods
                                         x = get_unsigned_value(dd_ctx, id[0], mid[0], ref p_value);
                                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         p_value = p_value & 255;
-                                        x = delayfor(dd_ctx, 1, "Checking device...\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                        x = delayfor(dd_ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     } while (p_value != 8 && counter < 15);
                                     if (counter == 15)
                                     {
-                                        x = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", i_gw_com_state, i_gw_resp_code, 0);
+                                        x = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         cancel_st = 1;
                                     }
                                     else
                                     {
-                                        x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                        x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                                 else
                                 {
-                                    x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                    x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                 }
 
                                 break;
@@ -659,7 +659,7 @@ namespace DeviceDriver.DDMethods
                     if (cancel_st == 0)
                     {
                         x = get_acknowledgement(dd_ctx, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",
-                            i_gw_com_state, i_gw_resp_code, 0);
+                            promptIds, promptMembers, 0);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     else
@@ -668,7 +668,7 @@ namespace DeviceDriver.DDMethods
                         // calculation has already finished.
                         cancel_st = 0;          // Wenn nur ein Schritt nicht funktioniert, durden "per default" alle benachbarten Schritte nicht mehr ausgeführt
                         x = get_acknowledgement(dd_ctx, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ",
-                            i_gw_com_state, i_gw_resp_code, 0);
+                            promptIds, promptMembers, 0);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                 }
@@ -682,19 +682,19 @@ namespace DeviceDriver.DDMethods
                     discard_on_exit(dd_ctx);
                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     x = get_acknowledgement(dd_ctx, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ",
-                        i_gw_com_state, i_gw_resp_code, 0);
+                        promptIds, promptMembers, 0);
                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
                     if (b_bl_auto != 0)
                     {
                         x = select_from_menu(dd_ctx,
                             "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",
-                            i_gw_com_state, i_gw_resp_code, 0, "Yes;No", ref p0);
+                            promptIds, promptMembers, 0, "Yes;No", ref p0);
                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (p0)
                         {
                             case 1:
-                                x = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                x = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                 if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 id[0] = __ddc__item_id(186);
                                 mid[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -708,7 +708,7 @@ namespace DeviceDriver.DDMethods
                                     mid[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
                                     x = put_unsigned_value(dd_ctx, id[0], mid[0], 8);
                                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    x = display_message(dd_ctx, "\r\n        Sending Auto Mode to device...\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                    x = display_message(dd_ctx, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     x = send_value(dd_ctx, id[0], mid[0]);
                                     if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -723,24 +723,24 @@ namespace DeviceDriver.DDMethods
                                         x = get_unsigned_value(dd_ctx, id[0], mid[0], ref p_value);
                                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         p_value = p_value & 255;
-                                        x = delayfor(dd_ctx, 1, "Checking device...\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                        x = delayfor(dd_ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     } while (p_value != 8 && counter < 15);
                                     if (counter == 15)
                                     {
-                                        x = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", i_gw_com_state, i_gw_resp_code, 0);
+                                        x = get_acknowledgement(dd_ctx, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         cancel_st = 1;
                                     }
                                     else
                                     {
-                                        x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                        x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                         if (x != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 }
                                 else
                                 {
-                                    x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", i_gw_com_state, i_gw_resp_code, 0);
+                                    x = get_acknowledgement(dd_ctx, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                 }
 
                                 break;

@@ -30,8 +30,8 @@ namespace DeviceDriver.DDMethods
 				byte changed_to_oos = 0;
 				short count = 0;
 				byte modified = 0;
-				uint[] dd_handle = new uint[1];
-				uint[] rem_h_1 = new uint[1];
+				uint[] promptIds = new uint[1];
+				uint[] promptMembers = new uint[1];
 				uint[] element_id = new uint[1];
 				uint[] member_id = new uint[1];
 				uint my_element;
@@ -65,7 +65,7 @@ namespace DeviceDriver.DDMethods
 				// values.
 				sype_of_coeff = 3;
 
-				lRetVal = get_acknowledgement(lDDMethodContext, "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the Callendar Van Dusen sensor type.\r\n        ", dd_handle, rem_h_1, 0);
+				lRetVal = get_acknowledgement(lDDMethodContext, "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the Callendar Van Dusen sensor type.\r\n        ", promptIds, promptMembers, 0);
 				if (lRetVal != 0)
 				{
 					// Every failing builtin call in this method goes to method_abort with the same
@@ -98,7 +98,7 @@ namespace DeviceDriver.DDMethods
 				{
 					lRetVal = select_from_menu(lDDMethodContext,
 					"During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ",
-					dd_handle, rem_h_1, 0,
+					promptIds, promptMembers, 0,
 					"Yes;No",
 					ref actual);
 					if (lRetVal != 0)
@@ -111,7 +111,7 @@ namespace DeviceDriver.DDMethods
 					switch (actual)
 					{
 						case 1:
-							lRetVal = display_message(lDDMethodContext, "\r\n        Reading actual mode....\r\n        ", dd_handle, rem_h_1, 0);
+							lRetVal = display_message(lDDMethodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 							if (lRetVal != 0)
 							{
 								method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -143,7 +143,7 @@ namespace DeviceDriver.DDMethods
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 								}
 
-								lRetVal = display_message(lDDMethodContext, "Sending OOS Mode to device...\r\n        ", dd_handle, rem_h_1, 0);
+								lRetVal = display_message(lDDMethodContext, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -180,7 +180,7 @@ namespace DeviceDriver.DDMethods
 									// Only the low byte of the read mode is compared, so bits
 									// above it never end the polling loop.
 									inmode = inmode & 0xFF;
-									lRetVal = delayfor(lDDMethodContext, 1, "Checking device...\r\n        ", dd_handle, rem_h_1, 0);
+									lRetVal = delayfor(lDDMethodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 									if (lRetVal != 0)
 									{
 										method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -191,7 +191,7 @@ namespace DeviceDriver.DDMethods
 
 								if (count == 15)
 								{
-									lRetVal = get_acknowledgement(lDDMethodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", dd_handle, rem_h_1, 0);
+									lRetVal = get_acknowledgement(lDDMethodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 									if (lRetVal != 0)
 									{
 										method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -202,7 +202,7 @@ namespace DeviceDriver.DDMethods
 								}
 								else
 								{
-									lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", dd_handle, rem_h_1, 0);
+									lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
 									if (lRetVal != 0)
 									{
 										method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -212,7 +212,7 @@ namespace DeviceDriver.DDMethods
 							}
 							else
 							{
-								lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", dd_handle, rem_h_1, 0);
+								lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
 							}
 
 							// This flag is set whenever the user answered Yes: when the block was
@@ -245,7 +245,7 @@ namespace DeviceDriver.DDMethods
 					{
 						lRetVal = select_from_menu(lDDMethodContext,
 						"The selected sensor type is not \"RTD- Callendar-Van Dusen\". Do you want to set the sensor type to \"RTD- Callendar-Van Dusen\".\r\n        Otherwise the wizard will abort.\r\n        ",
-						dd_handle, rem_h_1, 0,
+						promptIds, promptMembers, 0,
 						"Yes;Abort wizard\r\n        ",
 						ref actual);
 						if (lRetVal != 0)
@@ -372,7 +372,7 @@ namespace DeviceDriver.DDMethods
 						//User input: Resistance property R0
 						do
 						{
-							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", dd_handle, dd_handle, 0, "cal_van_dusen_R0", ref resistance);
+							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref resistance);
 							if (lRetVal != 0)
 							{
 								method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -382,7 +382,7 @@ namespace DeviceDriver.DDMethods
 							// repeats until R0 lies in range.
 							if ((resistance < 40f) || (resistance > 1050f))
 							{
-								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", dd_handle, rem_h_1, 0);
+								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -393,7 +393,7 @@ namespace DeviceDriver.DDMethods
 						while ((resistance < 40f) || (resistance > 1050f)); ;
 
 						//User input: Callendar Van Dusen coefficient A
-						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", dd_handle, dd_handle, 0, "cal_van_dusen_A", ref my_f1);
+						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_A", ref my_f1);
 						if (lRetVal != 0)
 						{
 							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -403,7 +403,7 @@ namespace DeviceDriver.DDMethods
 						do
 						{
 							// B must be non-zero, while A and C take any value, zero included.
-							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", dd_handle, dd_handle, 0, "cal_van_dusen_B", ref my_f2);
+							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_B", ref my_f2);
 							if (lRetVal != 0)
 							{
 								method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -413,7 +413,7 @@ namespace DeviceDriver.DDMethods
 							// ends the loop.
 							if (my_f2 == 0f)
 							{
-								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", dd_handle, rem_h_1, 0);
+								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -424,7 +424,7 @@ namespace DeviceDriver.DDMethods
 						while (!(my_f2 != 0f)); ;
 
 						//user input: Callendar Van Dusen coefficient C
-						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", dd_handle, dd_handle, 0, "cal_van_dusen_C", ref my_f4);
+						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_C", ref my_f4);
 						if (lRetVal != 0)
 						{
 							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -435,7 +435,7 @@ namespace DeviceDriver.DDMethods
 					{
 						do
 						{
-							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", dd_handle, dd_handle, 0, "cal_van_dusen_R0", ref resistance);
+							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref resistance);
 							if (lRetVal != 0)
 							{
 								method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -443,7 +443,7 @@ namespace DeviceDriver.DDMethods
 
 							if ((resistance < 40f) || (resistance > 1050f))
 							{
-								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", dd_handle, rem_h_1, 0);
+								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -454,13 +454,13 @@ namespace DeviceDriver.DDMethods
 						while ((resistance < 40f) || (resistance > 1050f)); ;
 						// In this branch Alpha, Delta and Beta are kept only to derive A, B and C.
 						// R0 is stored as entered.
-						lRetVal = edit_local_value(lDDMethodContext, "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ", dd_handle, dd_handle, 0, "flAlpha", ref alpha);
+						lRetVal = edit_local_value(lDDMethodContext, "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ", promptIds, promptIds, 0, "flAlpha", ref alpha);
 						if (lRetVal != 0)
 						{
 							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
 
-						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter coefficient Delta:\r\n        ", dd_handle, dd_handle, 0, "flDelta", ref delta);
+						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter coefficient Delta:\r\n        ", promptIds, promptIds, 0, "flDelta", ref delta);
 						if (lRetVal != 0)
 						{
 							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -470,7 +470,7 @@ namespace DeviceDriver.DDMethods
 						{
 							// Beta must be non-zero, so C derived from it below is non-zero
 							// whenever Alpha is.
-							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ", dd_handle, dd_handle, 0, "flBeta", ref beta);
+							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ", promptIds, promptIds, 0, "flBeta", ref beta);
 							if (lRetVal != 0)
 							{
 								method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -478,7 +478,7 @@ namespace DeviceDriver.DDMethods
 
 							if (beta == 0f)
 							{
-								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        You entered an invalid value (you entered zero)\r\n        ", dd_handle, rem_h_1, 0);
+								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        You entered an invalid value (you entered zero)\r\n        ", promptIds, promptMembers, 0);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -505,13 +505,13 @@ namespace DeviceDriver.DDMethods
 					if (method_abortion == 0)
 					{
 
-						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter measurement range minimum value:\r\n        ", dd_handle, dd_handle, 0, "meas_range_minimum", ref my_f3);
+						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref my_f3);
 						if (lRetVal != 0)
 						{
 							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
 
-						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter measurement range maximum value:\r\n        ", dd_handle, dd_handle, 0, "meas_range_maximum", ref range_max);
+						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref range_max);
 						if (lRetVal != 0)
 						{
 							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -598,7 +598,7 @@ namespace DeviceDriver.DDMethods
 								}
 
 
-								lRetVal = display_message(lDDMethodContext, "All data has been sent to the device.", dd_handle, rem_h_1, 0);
+								lRetVal = display_message(lDDMethodContext, "All data has been sent to the device.", promptIds, promptMembers, 0);
 								break;
 							case 2:
 								method_abortion = 1;
@@ -615,7 +615,7 @@ namespace DeviceDriver.DDMethods
 							{
 								lRetVal = select_from_menu(lDDMethodContext,
 								"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",
-								dd_handle, rem_h_1, 0,
+								promptIds, promptMembers, 0,
 								"Yes;No",
 								ref actual);
 								if (lRetVal != 0)
@@ -626,7 +626,7 @@ namespace DeviceDriver.DDMethods
 								switch (actual)
 								{
 									case 1:
-										lRetVal = display_message(lDDMethodContext, "\r\n        Reading actual mode....\r\n        ", dd_handle, rem_h_1, 0);
+										lRetVal = display_message(lDDMethodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 										if (lRetVal != 0)
 										{
 											method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -658,7 +658,7 @@ namespace DeviceDriver.DDMethods
 												method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 											}
 
-											lRetVal = display_message(lDDMethodContext, "\r\n        Sending Auto Mode to device...\r\n        ", dd_handle, rem_h_1, 0);
+											lRetVal = display_message(lDDMethodContext, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
 											if (lRetVal != 0)
 											{
 												method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -689,7 +689,7 @@ namespace DeviceDriver.DDMethods
 												}
 
 												inmode = inmode & 0xFF;
-												lRetVal = delayfor(lDDMethodContext, 1, "Checking device...\r\n        ", dd_handle, rem_h_1, 0);
+												lRetVal = delayfor(lDDMethodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 												if (lRetVal != 0)
 												{
 													method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -699,7 +699,7 @@ namespace DeviceDriver.DDMethods
 											while (!((inmode == 8) || (count >= 15))); ;
 											if (count == 15)
 											{
-												lRetVal = get_acknowledgement(lDDMethodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", dd_handle, rem_h_1, 0);
+												lRetVal = get_acknowledgement(lDDMethodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 												if (lRetVal != 0)
 												{
 													method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -709,7 +709,7 @@ namespace DeviceDriver.DDMethods
 											}
 											else
 											{
-												lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", dd_handle, rem_h_1, 0);
+												lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 												if (lRetVal != 0)
 												{
 													method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -719,7 +719,7 @@ namespace DeviceDriver.DDMethods
 										}
 										else
 										{
-											lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", dd_handle, rem_h_1, 0);
+											lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 										}
 
 										break;
@@ -733,7 +733,7 @@ namespace DeviceDriver.DDMethods
 
 							// This is the success path: the data was sent, and the Auto Mode step
 							// either did not apply or did not time out.
-							lRetVal = get_acknowledgement(lDDMethodContext, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", dd_handle, rem_h_1, 0);
+							lRetVal = get_acknowledgement(lDDMethodContext, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
 							if (lRetVal != 0)
 							{
 								method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -756,7 +756,7 @@ namespace DeviceDriver.DDMethods
 						method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					}
 
-					lRetVal = get_acknowledgement(lDDMethodContext, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", dd_handle, rem_h_1, 0);
+					lRetVal = get_acknowledgement(lDDMethodContext, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
 					if (lRetVal != 0)
 					{
 						method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -768,7 +768,7 @@ namespace DeviceDriver.DDMethods
 					{
 						lRetVal = select_from_menu(lDDMethodContext,
 						"Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",
-						dd_handle, rem_h_1, 0,
+						promptIds, promptMembers, 0,
 						"Yes;No",
 						ref actual);
 						if (lRetVal != 0)
@@ -779,7 +779,7 @@ namespace DeviceDriver.DDMethods
 						switch (actual)
 						{
 							case 1:
-								lRetVal = display_message(lDDMethodContext, "\r\n        Reading actual mode....\r\n        ", dd_handle, rem_h_1, 0);
+								lRetVal = display_message(lDDMethodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -809,7 +809,7 @@ namespace DeviceDriver.DDMethods
 										method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 									}
 
-									lRetVal = display_message(lDDMethodContext, "\r\n        Sending Auto Mode to device...\r\n        ", dd_handle, rem_h_1, 0);
+									lRetVal = display_message(lDDMethodContext, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
 									if (lRetVal != 0)
 									{
 										method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -840,7 +840,7 @@ namespace DeviceDriver.DDMethods
 										}
 
 										inmode = inmode & 0xFF;
-										lRetVal = delayfor(lDDMethodContext, 1, "Checking device...\r\n        ", dd_handle, rem_h_1, 0);
+										lRetVal = delayfor(lDDMethodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
 										if (lRetVal != 0)
 										{
 											method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -850,7 +850,7 @@ namespace DeviceDriver.DDMethods
 									while (!((inmode == 8) || (count >= 15))); ;
 									if (count == 15)
 									{
-										lRetVal = get_acknowledgement(lDDMethodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", dd_handle, rem_h_1, 0);
+										lRetVal = get_acknowledgement(lDDMethodContext, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 										if (lRetVal != 0)
 										{
 											method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -860,7 +860,7 @@ namespace DeviceDriver.DDMethods
 									}
 									else
 									{
-										lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", dd_handle, rem_h_1, 0);
+										lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 										if (lRetVal != 0)
 										{
 											method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -870,7 +870,7 @@ namespace DeviceDriver.DDMethods
 								}
 								else
 								{
-									lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", dd_handle, rem_h_1, 0);
+									lRetVal = get_acknowledgement(lDDMethodContext, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 								}
 
 								break;

@@ -21,8 +21,8 @@ namespace DeviceDriver.DDMethods
                 byte abortWizard = 0;
                 short retryCount = 0;
                 byte setBackMode = 0;
-                uint[] ReplyType = new uint[1];
-                uint[] ReplyCode = new uint[1];
+                uint[] promptIds = new uint[1];
+                uint[] promptMembers = new uint[1];
                 uint[] ItemId = new uint[1];
                 uint[] MemberId = new uint[1];
                 uint modeStatus = 0u;
@@ -34,13 +34,13 @@ namespace DeviceDriver.DDMethods
                 float IsPolyCopperC = 0f;
                 float IsPolyCopperTempMax = 0f;
                 float IsPolyCopperTempMin = 0f;
-                ReplyType[0] = 0u;
-                ReplyCode[0] = 0u;
+                promptIds[0] = 0u;
+                promptMembers[0] = 0u;
                 setBackMode = 0;
                 abortWizard = 0;
                 IsPolyCopperB = 0f;
                 IsPolyCopperR0 = 0f;
-                result = get_acknowledgement(__ddc__, "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Copper\" sensor type.\r\n        ", ReplyType, ReplyCode, 0);
+                result = get_acknowledgement(__ddc__, "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Copper\" sensor type.\r\n        ", promptIds, promptMembers, 0);
                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 ItemId [0] = __ddc__item_id(186);
                 MemberId [0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -54,11 +54,11 @@ namespace DeviceDriver.DDMethods
                 // unchanged, and setBackMode stays 0, when it is already in that mode at the
                 // start.
                 if (selection != 128) {
-                    result = select_from_menu(__ddc__, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", ReplyType, ReplyCode, 0, "Yes;No", ref selection);
+                    result = select_from_menu(__ddc__, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref selection);
                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     switch (selection) {
                         case 1:
-                            result = display_message(__ddc__, "\r\n        Reading actual mode....\r\n        ", ReplyType, ReplyCode, 0);
+                            result = display_message(__ddc__, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                             if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             ItemId [0] = __ddc__item_id(186);
                             MemberId [0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -77,7 +77,7 @@ namespace DeviceDriver.DDMethods
                                 // change, and the device reports when it has taken effect.
                                 result = put_unsigned_value(__ddc__, ItemId[0], MemberId[0], 128u);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                result = display_message(__ddc__, "Sending OOS Mode to device...\r\n        ", ReplyType, ReplyCode, 0);
+                                result = display_message(__ddc__, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 result = send_value(__ddc__, ItemId[0], MemberId[0]);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -94,19 +94,19 @@ namespace DeviceDriver.DDMethods
                                     result = get_unsigned_value(__ddc__, ItemId[0], MemberId[0], ref modeStatus);
                                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     modeStatus &= 255u;
-                                    result = delayfor(__ddc__, 1 ,   "Checking device...\r\n        ", ReplyType, ReplyCode, 0);
+                                    result = delayfor(__ddc__, 1 ,   "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 } while (modeStatus != 128u && retryCount < 15);
                                 if (retryCount == 15) {
-                                    result = get_acknowledgement(__ddc__, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", ReplyType, ReplyCode, 0);
+                                    result = get_acknowledgement(__ddc__, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     abortWizard = 1;
                                 } else {
-                                    result = get_acknowledgement(__ddc__, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", ReplyType, ReplyCode, 0);
+                                    result = get_acknowledgement(__ddc__, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
                                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                             } else {
-                                result = get_acknowledgement(__ddc__, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", ReplyType, ReplyCode, 0);
+                                result = get_acknowledgement(__ddc__, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
                             }
                             // setBackMode is set even when the block was already out of service
                             // inside this branch. The later prompts that offer a return to auto
@@ -128,7 +128,7 @@ namespace DeviceDriver.DDMethods
                     // The value 65533 is the one this method both compares and writes as the
                     // copper polynomial sensor type. Any other stored value triggers the prompt.
                     if (sensorType != 65533) {
-                        result = select_from_menu(__ddc__, "The selected sensor type is not \"RTD- Polynomial Copper\". Do you want to set the sensor type to \"RTD- Polynomial Copper\".\r\n        Otherwise the wizard will abort.\r\n        ", ReplyType, ReplyCode, 0, "Yes;Abort wizard\r\n        ", ref selection);
+                        result = select_from_menu(__ddc__, "The selected sensor type is not \"RTD- Polynomial Copper\". Do you want to set the sensor type to \"RTD- Polynomial Copper\".\r\n        Otherwise the wizard will abort.\r\n        ", promptIds, promptMembers, 0, "Yes;Abort wizard\r\n        ", ref selection);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (selection) {
                             case 1:
@@ -149,8 +149,8 @@ namespace DeviceDriver.DDMethods
                     }
                 }
                 if (abortWizard == 0) {
-                    // This menu passes ItemId and MemberId in the reply slots where the other
-                    // prompts pass ReplyType and ReplyCode.
+                    // This menu passes ItemId and MemberId in the id slots where the other
+                    // prompts pass promptIds and promptMembers.
                     result = select_from_menu(__ddc__, "Select unit: (Primary Value Unit & Sensor Value Unit) \r\n        ", ItemId, MemberId, 0, "Celsius (°C);Fahrenheit (°F);Rankine (°R);Kelvin (K);Abort wizard\r\n        ", ref selection);
                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // Menu positions map to unit codes: 1 (Celsius) gives 1001, 2 (Fahrenheit)
@@ -195,30 +195,30 @@ namespace DeviceDriver.DDMethods
                     // 39.9 or 1050.5 loops, while 40 and 1050 are accepted.
                     do
                     {
-                        result = edit_local_value(__ddc__, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", ReplyType, ReplyType, 0, "poly_copper_R0", ref IsPolyCopperR0);
+                        result = edit_local_value(__ddc__, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "poly_copper_R0", ref IsPolyCopperR0);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         if (IsPolyCopperR0 < 40f || IsPolyCopperR0 > 1050f)  {
-                            result = get_acknowledgement(__ddc__, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", ReplyType, ReplyCode, 0);
+                            result = get_acknowledgement(__ddc__, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                             if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
                     while(IsPolyCopperR0 < 40f || IsPolyCopperR0 > 1050f);
                     // Coefficient A is not range-checked. Any float, including zero, is accepted.
-                    result = edit_local_value(__ddc__, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", ReplyType, ReplyType, 0, "poly_copper_A", ref IsPolyCopperA);
+                    result = edit_local_value(__ddc__, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_copper_A", ref IsPolyCopperA);
                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // B is asked for again while it equals exactly 0. Any other value, however
                     // small, is accepted. C, which follows, has no check at all.
                     do
                     {
-                        result = edit_local_value(__ddc__, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", ReplyType, ReplyType, 0, "poly_copper_B", ref IsPolyCopperB);
+                        result = edit_local_value(__ddc__, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_copper_B", ref IsPolyCopperB);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         if (IsPolyCopperB == 0f)  {
-                            result = get_acknowledgement(__ddc__, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", ReplyType, ReplyCode, 0);
+                            result = get_acknowledgement(__ddc__, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
                             if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
                     while(IsPolyCopperB == 0f);
-                    result = edit_local_value(__ddc__, "\r\n        Enter coefficient C:\r\n        ", ReplyType, ReplyType, 0, "poly_copper_C", ref IsPolyCopperC);
+                    result = edit_local_value(__ddc__, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_copper_C", ref IsPolyCopperC);
                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     // After "Abort wizard" in the unit menu the range prompts and the final write
@@ -226,9 +226,9 @@ namespace DeviceDriver.DDMethods
                     if (abortWizard == 0) {
                         // The minimum and maximum are not compared with each other, so a minimum
                         // above the maximum passes unchanged to the device.
-                        result = edit_local_value(__ddc__, "\r\n        Enter measurement range minimum value:\r\n        ", ReplyType, ReplyType, 0, "meas_range_minimum", ref IsPolyCopperTempMin);
+                        result = edit_local_value(__ddc__, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref IsPolyCopperTempMin);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        result = edit_local_value(__ddc__, "\r\n        Enter measurement range maximum value:\r\n        ", ReplyType, ReplyType, 0, "meas_range_maximum", ref IsPolyCopperTempMax);
+                        result = edit_local_value(__ddc__, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref IsPolyCopperTempMax);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // The summary lists the maximum before the minimum, and the writes below
                         // follow that same order.
@@ -266,7 +266,7 @@ namespace DeviceDriver.DDMethods
                                 result = send_all_values(__ddc__);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 // This result is not checked before the switch ends.
-                                result = display_message(__ddc__, "All data has been sent to the device.", ReplyType, ReplyCode, 0);
+                                result = display_message(__ddc__, "All data has been sent to the device.", promptIds, promptMembers, 0);
                                 break;
                             case 2:
                                 abortWizard = 1;
@@ -277,11 +277,11 @@ namespace DeviceDriver.DDMethods
                         // case nothing is written but success is still reported.
                         if (abortWizard == 0) {
                             if (setBackMode != 0) {
-                                result = select_from_menu(__ddc__, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", ReplyType, ReplyCode, 0, "Yes;No", ref selection);
+                                result = select_from_menu(__ddc__, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref selection);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 switch (selection) {
                                     case 1:
-                                        result = display_message(__ddc__, "\r\n        Reading actual mode....\r\n        ", ReplyType, ReplyCode, 0);
+                                        result = display_message(__ddc__, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         ItemId [0] = __ddc__item_id(186);
                                         MemberId [0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -297,7 +297,7 @@ namespace DeviceDriver.DDMethods
                                             MemberId [0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
                                             result = put_unsigned_value(__ddc__, ItemId[0], MemberId[0], 8u);
                                             if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                            result = display_message(__ddc__, "\r\n        Sending Auto Mode to device...\r\n        ", ReplyType, ReplyCode, 0);
+                                            result = display_message(__ddc__, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                             if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             result = send_value(__ddc__, ItemId[0], MemberId[0]);
                                             if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -311,29 +311,29 @@ namespace DeviceDriver.DDMethods
                                                 result = get_unsigned_value(__ddc__, ItemId[0], MemberId[0], ref modeStatus);
                                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 modeStatus &= 255u;
-                                                result = delayfor(__ddc__, 1 ,   "Checking device...\r\n        ", ReplyType, ReplyCode, 0);
+                                                result = delayfor(__ddc__, 1 ,   "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             } while (modeStatus != 8u && retryCount < 15);
                                             // This failure sets abortWizard after the data has
                                             // already been sent, so the abort block below also
                                             // runs and reports that no data was modified.
                                             if (retryCount == 15) {
-                                                result = get_acknowledgement(__ddc__, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", ReplyType, ReplyCode, 0);
+                                                result = get_acknowledgement(__ddc__, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 abortWizard = 1;
                                             } else {
-                                                result = get_acknowledgement(__ddc__, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", ReplyType, ReplyCode, 0);
+                                                result = get_acknowledgement(__ddc__, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                         } else {
-                                            result = get_acknowledgement(__ddc__, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", ReplyType, ReplyCode, 0);
+                                            result = get_acknowledgement(__ddc__, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                         }
                                         break;
                                     case 2:
                                         break;
                                 }
                             }
-                            result = get_acknowledgement(__ddc__, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", ReplyType, ReplyCode, 0);
+                            result = get_acknowledgement(__ddc__, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                             if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
@@ -347,17 +347,17 @@ namespace DeviceDriver.DDMethods
                     // call, because the return value of discard_on_exit is not assigned.
                     discard_on_exit(__ddc__);
                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                    result = get_acknowledgement(__ddc__, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", ReplyType, ReplyCode, 0);
+                    result = get_acknowledgement(__ddc__, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // When the wizard set the block out of service, the user is offered a return
                     // to automatic mode even after an abort. This happens only where setBackMode
                     // was set, and so never when the user declined out-of-service mode.
                     if (setBackMode != 0) {
-                        result = select_from_menu(__ddc__, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", ReplyType, ReplyCode, 0, "Yes;No", ref selection);
+                        result = select_from_menu(__ddc__, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref selection);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (selection) {
                             case 1:
-                                result = display_message(__ddc__, "\r\n        Reading actual mode....\r\n        ", ReplyType, ReplyCode, 0);
+                                result = display_message(__ddc__, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ItemId [0] = __ddc__item_id(186);
                                 MemberId [0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -370,7 +370,7 @@ namespace DeviceDriver.DDMethods
                                     MemberId [0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
                                     result = put_unsigned_value(__ddc__, ItemId[0], MemberId[0], 8u);
                                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    result = display_message(__ddc__, "\r\n        Sending Auto Mode to device...\r\n        ", ReplyType, ReplyCode, 0);
+                                    result = display_message(__ddc__, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     result = send_value(__ddc__, ItemId[0], MemberId[0]);
                                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -384,19 +384,19 @@ namespace DeviceDriver.DDMethods
                                         result = get_unsigned_value(__ddc__, ItemId[0], MemberId[0], ref modeStatus);
                                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         modeStatus &= 255u;
-                                        result = delayfor(__ddc__, 1 ,   "Checking device...\r\n        ", ReplyType, ReplyCode, 0);
+                                        result = delayfor(__ddc__, 1 ,   "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     } while (modeStatus != 8u && retryCount < 15);
                                     if (retryCount == 15) {
-                                        result = get_acknowledgement(__ddc__, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", ReplyType, ReplyCode, 0);
+                                        result = get_acknowledgement(__ddc__, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         abortWizard = 1;
                                     } else {
-                                        result = get_acknowledgement(__ddc__, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", ReplyType, ReplyCode, 0);
+                                        result = get_acknowledgement(__ddc__, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
                                 } else {
-                                    result = get_acknowledgement(__ddc__, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", ReplyType, ReplyCode, 0);
+                                    result = get_acknowledgement(__ddc__, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                 }
                                 break;
                             case 2:

@@ -37,8 +37,8 @@ using Types;
 			short count = 0;
 			byte block_was_in_auto = 0;
 			UInt32 method_choice = 0;
-			UInt32[] prompt  =	 new UInt32[1];
-			UInt32[] resp_codes  =	 new UInt32[1];
+			UInt32[] promptIds  =	 new UInt32[1];
+			UInt32[] promptMembers  =	 new UInt32[1];
 			UInt32[] item_id_list  =	 new UInt32[1];
 			UInt32[] member_id_list  =	 new UInt32[1];
 			UInt32 itemid  =	 0;
@@ -48,8 +48,8 @@ using Types;
 			UInt32 actual_mode_uint32a  =	 0;
 			UInt32 trim_value  =	 0;
 			UInt32 trim_code  =	 0;
-			prompt[0] = 0;
-			resp_codes[0]= 0;
+			promptIds[0] = 0;
+			promptMembers[0]= 0;
 			block_was_in_auto = 0;
 			fail = 0;
 			item_id_list[0] = __ddc__item_id((UInt32) (186));
@@ -68,7 +68,7 @@ using Types;
 				// select_from_menu writes the chosen entry into actual_mode, 1 for "Yes" and 2 for
 				// "No". From here on that variable holds a menu choice, not a mode, until it is
 				// read again.
-				retval = select_from_menu(_ddc, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", prompt, resp_codes, 0, "Yes;No", ref actual_mode);
+				retval = select_from_menu(_ddc, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual_mode);
 				if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 
 				// A choice other than 1 or 2 matches no case, so fail and block_was_in_auto stay 0
@@ -77,7 +77,7 @@ using Types;
 
 				case 1: /* yes */
 
-					retval = display_message(_ddc, "\r\n        Reading actual mode....\r\n        ", prompt, resp_codes, 0);
+					retval = display_message(_ddc, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 					if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 					item_id_list[0] = __ddc__item_id((UInt32) (186));
 					member_id_list[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -99,7 +99,7 @@ using Types;
 						if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 		
 		
-						retval = display_message(_ddc, "Sending OOS Mode to device...\r\n        ", prompt, resp_codes, 0);
+						retval = display_message(_ddc, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0);
 						if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };		
 						// Writes only the staged TARGET member. item_id_list and member_id_list
 						// still point at TARGET here, so the mode lists must not be reassigned
@@ -123,27 +123,27 @@ using Types;
 							// Only the low byte is compared against 0x80. For example, a raw value
 							// of 0x0180 masks to 0x80 and ends the loop.
 							actual_mode_uint32a = (UInt32)(actual_mode_uint32a & 0xFF);
-							retval = delayfor(_ddc, (UInt32) (1), "Checking device...\r\n        ", prompt, resp_codes, 0);
+							retval = delayfor(_ddc, (UInt32) (1), "Checking device...\r\n        ", promptIds, promptMembers, 0);
 							if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };		
 						} while (((actual_mode_uint32a != 0x80) && (count < 15)));
 						// Reaching the limit sets fail. That skips the trim write and leads to the
 						// "aborted" path.
 						if (count == 15) /* Block does not change to OOS */
 							{
-							retval = get_acknowledgement(_ddc, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", prompt, resp_codes, 0);
+							retval = get_acknowledgement(_ddc, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 							if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };		
 							fail = 1;
 							}
 						else 
 							{
-							retval = get_acknowledgement(_ddc, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", prompt, resp_codes, 0);
+							retval = get_acknowledgement(_ddc, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
 							if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };		
 							}
 						
 						} /* xxif actual mode */
 					else
 						{
-						retval = get_acknowledgement(_ddc, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", prompt, resp_codes, 0);
+						retval = get_acknowledgement(_ddc, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
 						}
 					// This is set whenever the operator answered "Yes", whether or not a mode
 					// change was needed. If the block was already 0x80 at the start, this branch
@@ -162,7 +162,7 @@ using Types;
 				{
 				// actual_mode is reused again for the menu choice. Its mode value is not needed
 				// until the next explicit re-read.
-				retval = select_from_menu(_ddc, "This Method will restore the factory trim settings.\r\n        ", prompt, resp_codes, 0, "Yes;No", ref actual_mode);
+				retval = select_from_menu(_ddc, "This Method will restore the factory trim settings.\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual_mode);
 				if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 				switch (actual_mode) {
 				case 1: /* yes */
@@ -190,7 +190,7 @@ using Types;
 				if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 				
 				/* Wait 10 Seconds */
-				retval = delayfor(_ddc, (UInt32) 10, "\r\n        Restoring factory trim. Wait...\r\n        \r\n        ", prompt, resp_codes, 0);
+				retval = delayfor(_ddc, (UInt32) 10, "\r\n        Restoring factory trim. Wait...\r\n        \r\n        ", promptIds, promptMembers, 0);
 				if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 
 
@@ -199,14 +199,14 @@ using Types;
 				// the block Out Of Service.
 				if (block_was_in_auto != 0) 
 					{
-					retval = select_from_menu(_ddc, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", prompt, resp_codes, 0, "Yes;No", ref actual_mode);
+					retval = select_from_menu(_ddc, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual_mode);
 					if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 
 					switch (actual_mode){
 
 					case 1: /* yes */
 
-						retval = display_message(_ddc, "\r\n        Reading actual mode....\r\n        ", prompt, resp_codes, 0);
+						retval = display_message(_ddc, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 						if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 						item_id_list[0] = __ddc__item_id((UInt32) (186));
 						member_id_list[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -225,7 +225,7 @@ using Types;
 							retval = put_unsigned_value(_ddc, item_id_list[0], member_id_list[0], (UInt32) 8); /* auto */
 							if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 		
-							retval = display_message(_ddc, "\r\n        Sending Auto Mode to device...\r\n        ", prompt, resp_codes, 0);
+							retval = display_message(_ddc, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
 							if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 			
 							retval = send_value(_ddc, item_id_list[0], member_id_list[0]);
@@ -240,25 +240,25 @@ using Types;
 								retval = get_unsigned_value(_ddc, item_id_list[0], member_id_list[0], ref actual_mode_uint32a);
 								if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };			
 								actual_mode_uint32a = (UInt32)(actual_mode_uint32a & 0xFF);
-								retval = delayfor(_ddc, (UInt32) (1), "Checking device...\r\n        ", prompt, resp_codes, 0);
+								retval = delayfor(_ddc, (UInt32) (1), "Checking device...\r\n        ", promptIds, promptMembers, 0);
 								if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };		
 							} while (((actual_mode_uint32a != 8)  && (count < 15)));
 							if (count == 15) /* Block didn't change to auto */
 								{
-								retval = get_acknowledgement(_ddc, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", prompt, resp_codes, 0);
+								retval = get_acknowledgement(_ddc, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 								if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 								fail = 1;
 								}
 							else 
 								{
-								retval = get_acknowledgement(_ddc, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", prompt, resp_codes, 0);
+								retval = get_acknowledgement(_ddc, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 								if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 								}
 						
 							} /* xxif actual mode */
 						else 
 							{
-							retval = get_acknowledgement(_ddc, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", prompt, resp_codes, 0);
+							retval = get_acknowledgement(_ddc, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 							}
 
 
@@ -274,7 +274,7 @@ using Types;
 				// the earlier failures skip this block.
 				if (fail == 0)
 					{
-					retval = get_acknowledgement(_ddc, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", prompt , resp_codes, 0);
+					retval = get_acknowledgement(_ddc, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds , promptMembers, 0);
 					if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 					}
 				else
@@ -282,7 +282,7 @@ using Types;
 					// Clears the flag after the error acknowledgement. The outcome is already
 					// reported to the operator.
 					fail=0;
-					retval = get_acknowledgement(_ddc, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", prompt , resp_codes, 0);
+					retval = get_acknowledgement(_ddc, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", promptIds , promptMembers, 0);
 					if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 					}
 				} /* end if fail */
@@ -293,7 +293,7 @@ using Types;
 				if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 				// Reached when the operator declined OOS or the trim, or when OOS polling timed
 				// out. discard_on_exit drops the staged values.
-				retval = get_acknowledgement(_ddc, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", prompt , resp_codes, 0);
+				retval = get_acknowledgement(_ddc, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds , promptMembers, 0);
 				if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 
 
@@ -301,14 +301,14 @@ using Types;
 					// offered here as well, with the same re-read and polling rules as above.
 					if (block_was_in_auto != 0) 
 						{
-						retval = select_from_menu(_ddc, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", prompt, resp_codes, 0, "Yes;No", ref actual_mode);
+						retval = select_from_menu(_ddc, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref actual_mode);
 						if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 
 						switch (actual_mode){
 
 						case 1: /* yes */
 
-							retval = display_message(_ddc, "\r\n        Reading actual mode....\r\n        ", prompt, resp_codes, 0);
+							retval = display_message(_ddc, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
 							if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 							item_id_list[0] = __ddc__item_id((UInt32) (186));
 							member_id_list[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
@@ -327,7 +327,7 @@ using Types;
 								retval = put_unsigned_value(_ddc, item_id_list[0], member_id_list[0], (UInt32) 8); /* auto */
 								if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 			
-								retval = display_message(_ddc, "\r\n        Sending Auto Mode to device...\r\n        ", prompt, resp_codes, 0);
+								retval = display_message(_ddc, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
 								if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 				
 								retval = send_value(_ddc, item_id_list[0], member_id_list[0]);
@@ -342,25 +342,25 @@ using Types;
 									retval = get_unsigned_value(_ddc, item_id_list[0], member_id_list[0], ref actual_mode_uint32a);
 									if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };			
 									actual_mode_uint32a = (UInt32)(actual_mode_uint32a & 0xFF);
-									retval = delayfor(_ddc, (UInt32) (1), "Checking device...\r\n        ", prompt, resp_codes, 0);
+									retval = delayfor(_ddc, (UInt32) (1), "Checking device...\r\n        ", promptIds, promptMembers, 0);
 									if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };		
 								} while (((actual_mode_uint32a != 8)  && (count < 15)));
 								if (count == 15) /* Block didn't change to auto */
 									{
-									retval = get_acknowledgement(_ddc, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", prompt, resp_codes, 0);
+									retval = get_acknowledgement(_ddc, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
 									if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 									fail = 1;
 									}
 								else 
 									{
-									retval = get_acknowledgement(_ddc, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", prompt, resp_codes, 0);
+									retval = get_acknowledgement(_ddc, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 									if (retval != 0){ method_abort(_ddc, "\r\n        Buildin Error. Try to check write lock.\r\n        "); };
 									}
 						
 								} /* xxif actual mode */
 							else 
 								{
-								retval = get_acknowledgement(_ddc, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", prompt, resp_codes, 0);
+								retval = get_acknowledgement(_ddc, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
 								}
 
 

@@ -29,8 +29,8 @@ namespace DeviceDriver.DDMethods
                 // Set to 1 only when this wizard itself moved the block to Out Of Service. Only
                 // then is the user offered a return to Auto Mode at the end.
                 byte methodCanceled = 0;
-                uint[] responseCodes = new uint[1];
-                uint[] DebugInfo = new uint[1];
+                uint[] promptIds = new uint[1];
+                uint[] promptMembers = new uint[1];
                 uint[] paramNumber = new uint[1];
                 uint[] modificationCase = new uint[1];
                 uint unitsParam = 0;
@@ -58,8 +58,8 @@ namespace DeviceDriver.DDMethods
                 float nickelA = 0f, nickelB = 0f, nickelC = 0f, nickelR0 = 0f;
                 float range_minimum = 0f, range_maximum = 0f;
                 byte transducerBlockMode = 0;
-                responseCodes[0] = 0;
-                DebugInfo[0] = 0;
+                promptIds[0] = 0;
+                promptMembers[0] = 0;
 
                 // The value read here selects which of the two menu variants is shown for PV type
                 // and wiring. A value of 1 gets the "sensor 1" wording and 4-wire support; any
@@ -73,7 +73,7 @@ namespace DeviceDriver.DDMethods
                 }
 
                 // The welcome text shows the raw number read above, as read, with no formatting.
-                ddmreturn = get_acknowledgement(Context, "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration process of the Sensor Transducer Block " + __ddc__ToString(transducerBlockMode, "") + ".\r\n        ", responseCodes, DebugInfo, 0);
+                ddmreturn = get_acknowledgement(Context, "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration process of the Sensor Transducer Block " + __ddc__ToString(transducerBlockMode, "") + ".\r\n        ", promptIds, promptMembers, 0);
                 if (ddmreturn != 0)
                 {
                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -101,7 +101,7 @@ namespace DeviceDriver.DDMethods
                 {
                     // Answer 1 (Yes) tries to move the block to Out Of Service. Answer 2 (No)
                     // cancels the wizard. Any other value falls through and the wizard continues.
-                    ddmreturn = select_from_menu(Context, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", responseCodes, DebugInfo, 0, "Yes;No", ref blockMode);
+                    ddmreturn = select_from_menu(Context, "During the wizard execution the block should be in Out Of Service Mode.\r\n         Would you like to set the block to Out Of Service Mode (OOS)?\r\n         Otherwise the wizard execution will be canceled.\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref blockMode);
                     if (ddmreturn != 0)
                     {
                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -111,7 +111,7 @@ namespace DeviceDriver.DDMethods
                     {
                         case 1:
                             {
-                                ddmreturn = display_message(Context, "\r\n        Reading actual mode....\r\n        ", responseCodes, DebugInfo, 0);
+                                ddmreturn = display_message(Context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -145,7 +145,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    ddmreturn = display_message(Context, "Sending OOS Mode to device...\r\n        ", responseCodes, DebugInfo, 0);
+                                    ddmreturn = display_message(Context, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -176,7 +176,7 @@ namespace DeviceDriver.DDMethods
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         ModeValAct &= 0xff;
-                                        ddmreturn = delayfor(Context, 1, "Checking device...\r\n        ", responseCodes, DebugInfo, 0);
+                                        ddmreturn = delayfor(Context, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -188,7 +188,7 @@ namespace DeviceDriver.DDMethods
                                     // at 15, so that case is reported as a failure too.
                                     if (count == 15)
                                     {
-                                        ddmreturn = get_acknowledgement(Context, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", responseCodes, DebugInfo, 0);
+                                        ddmreturn = get_acknowledgement(Context, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -197,7 +197,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     else
                                     {
-                                        ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", responseCodes, DebugInfo, 0);
+                                        ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -206,7 +206,7 @@ namespace DeviceDriver.DDMethods
                                 }
                                 else
                                 {
-                                    ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", responseCodes, DebugInfo, 0);
+                                    ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, 0);
                                 }
                                 // This is set even on the "already Out Of Service" path inside
                                 // this case and even after a timeout. The later return-to-Auto
@@ -454,7 +454,7 @@ namespace DeviceDriver.DDMethods
                             // sensor 1 terminals conflicts with a resistive sensor 2.
                             if ((sensor_connection == 4) && (abort == 0))
                             {
-                                ddmreturn = get_acknowledgement(Context, "\r\n        \r\n         CAUTION:\r\n        You have selected a 4-wire connection at sensor 1 terminals.\r\n        Please check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        \r\n        ", responseCodes, DebugInfo, 0);
+                                ddmreturn = get_acknowledgement(Context, "\r\n        \r\n         CAUTION:\r\n        You have selected a 4-wire connection at sensor 1 terminals.\r\n        Please check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        \r\n        ", promptIds, promptMembers, 0);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -488,7 +488,7 @@ namespace DeviceDriver.DDMethods
                             }
                             // This warning is shown on the sensor-2 path even when the wiring menu
                             // was aborted.
-                            ddmreturn = get_acknowledgement(Context, "\r\n        \r\n         CAUTION:\r\n        You have selected a RTD type as sensor 2.\r\n        Please check if there is no 4-wire connection used on sensor 1 terminals.\r\n        \r\n        ", responseCodes, DebugInfo, 0);
+                            ddmreturn = get_acknowledgement(Context, "\r\n        \r\n         CAUTION:\r\n        You have selected a RTD type as sensor 2.\r\n        Please check if there is no 4-wire connection used on sensor 1 terminals.\r\n        \r\n        ", promptIds, promptMembers, 0);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -500,7 +500,7 @@ namespace DeviceDriver.DDMethods
                         {
                             do
                             {
-                                ddmreturn = edit_local_value(Context, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", responseCodes, responseCodes, 0, "two_wire_comp", ref twoWireComp);
+                                ddmreturn = edit_local_value(Context, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", promptIds, promptIds, 0, "two_wire_comp", ref twoWireComp);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -509,7 +509,7 @@ namespace DeviceDriver.DDMethods
                                 // as 0.00 pass the check.
                                 if ((twoWireComp < -1e-10f) || (twoWireComp > 30.0f))
                                 {
-                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", responseCodes, DebugInfo, 0);
+                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -639,7 +639,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         do
                                         {
-                                            ddmreturn = edit_local_value(Context, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", responseCodes, responseCodes, 0, "cal_van_dusen_R0", ref cvdR0);
+                                            ddmreturn = edit_local_value(Context, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref cvdR0);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -648,7 +648,7 @@ namespace DeviceDriver.DDMethods
                                             // until it does.
                                             if ((cvdR0 < 40.0f) || (cvdR0 > 1050.0f))
                                             {
-                                                ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", responseCodes, DebugInfo, 0);
+                                                ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                                                 if (ddmreturn != 0)
                                                 {
                                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -656,14 +656,14 @@ namespace DeviceDriver.DDMethods
                                             }
                                         }
                                         while ((cvdR0 < 40.0f) || (cvdR0 > 1050.0f));
-                                        ddmreturn = edit_local_value(Context, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", responseCodes, responseCodes, 0, "cal_van_dusen_A", ref cvdA);
+                                        ddmreturn = edit_local_value(Context, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_A", ref cvdA);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         do
                                         {
-                                            ddmreturn = edit_local_value(Context, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", responseCodes, responseCodes, 0, "cal_van_dusen_B", ref cvdB);
+                                            ddmreturn = edit_local_value(Context, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_B", ref cvdB);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -672,7 +672,7 @@ namespace DeviceDriver.DDMethods
                                             // any tiny non-zero value is accepted.
                                             if (cvdB == 0.0f)
                                             {
-                                                ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", responseCodes, DebugInfo, 0);
+                                                ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
                                                 if (ddmreturn != 0)
                                                 {
                                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -680,7 +680,7 @@ namespace DeviceDriver.DDMethods
                                             }
                                         }
                                         while (cvdB == 0.0f);
-                                        ddmreturn = edit_local_value(Context, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", responseCodes, responseCodes, 0, "cal_van_dusen_C", ref cvdC);
+                                        ddmreturn = edit_local_value(Context, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_C", ref cvdC);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -691,14 +691,14 @@ namespace DeviceDriver.DDMethods
                                     {
                                         do
                                         {
-                                            ddmreturn = edit_local_value(Context, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", responseCodes, responseCodes, 0, "cal_van_dusen_R0", ref cvdR0);
+                                            ddmreturn = edit_local_value(Context, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref cvdR0);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                             if ((cvdR0 < 40.0f) || (cvdR0 > 1050.0f))
                                             {
-                                                ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", responseCodes, DebugInfo, 0);
+                                                ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                                                 if (ddmreturn != 0)
                                                 {
                                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -706,26 +706,26 @@ namespace DeviceDriver.DDMethods
                                             }
                                         }
                                         while ((cvdR0 < 40.0f) || (cvdR0 > 1050.0f));
-                                        ddmreturn = edit_local_value(Context, "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ", responseCodes, responseCodes, 0, "flAlpha", ref alpha);
+                                        ddmreturn = edit_local_value(Context, "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ", promptIds, promptIds, 0, "flAlpha", ref alpha);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient Delta:\r\n        ", responseCodes, responseCodes, 0, "flDelta", ref delta);
+                                        ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient Delta:\r\n        ", promptIds, promptIds, 0, "flDelta", ref delta);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
                                         do
                                         {
-                                            ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ", responseCodes, responseCodes, 0, "flBeta", ref beta);
+                                            ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient Beta: (do not enter zero)\r\n        ", promptIds, promptIds, 0, "flBeta", ref beta);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                             if (beta == 0.0f)
                                             {
-                                                ddmreturn = get_acknowledgement(Context, "\r\n        You entered an invalid value (you entered zero)\r\n        ", responseCodes, DebugInfo, 0);
+                                                ddmreturn = get_acknowledgement(Context, "\r\n        You entered an invalid value (you entered zero)\r\n        ", promptIds, promptMembers, 0);
                                                 if (ddmreturn != 0)
                                                 {
                                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -750,17 +750,17 @@ namespace DeviceDriver.DDMethods
                             // The range entered here is not checked for min being below max.
                             if (abort == 0)
                             {
-                                ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range minimum value:\r\n        ", responseCodes, responseCodes, 0, "meas_range_minimum", ref range_minimum);
+                                ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref range_minimum);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range maximum value:\r\n        ", responseCodes, responseCodes, 0, "meas_range_maximum", ref range_maximum);
+                                ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref range_maximum);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                ddmreturn = display_message(Context, "\r\n        You have entered following Callendar- Van Dusen data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(cvdR0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(cvdA, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(cvdB, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(cvdC, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(range_minimum, "") + "\r\n        ", responseCodes, DebugInfo, 0);
+                                ddmreturn = display_message(Context, "\r\n        You have entered following Callendar- Van Dusen data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(cvdR0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(cvdA, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(cvdB, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(cvdC, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(range_minimum, "") + "\r\n        ", promptIds, promptMembers, 0);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -810,7 +810,7 @@ namespace DeviceDriver.DDMethods
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                ddmreturn = get_acknowledgement(Context, "\r\n        All Callendar Van Dusen coefficients are set.\r\n        ", responseCodes, DebugInfo, 0);
+                                ddmreturn = get_acknowledgement(Context, "\r\n        All Callendar Van Dusen coefficients are set.\r\n        ", promptIds, promptMembers, 0);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -821,14 +821,14 @@ namespace DeviceDriver.DDMethods
                         {
                             do
                             {
-                                ddmreturn = edit_local_value(Context, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", responseCodes, responseCodes, 0, "poly_copper_R0", ref copperR0);
+                                ddmreturn = edit_local_value(Context, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "poly_copper_R0", ref copperR0);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 if ((copperR0 < 40.0f) || (copperR0 > 1050.0f))
                                 {
-                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", responseCodes, DebugInfo, 0);
+                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -836,21 +836,21 @@ namespace DeviceDriver.DDMethods
                                 }
                             }
                             while ((copperR0 < 40.0f) || (copperR0 > 1050.0f));
-                            ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", responseCodes, responseCodes, 0, "poly_copper_A", ref copperA);
+                            ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_copper_A", ref copperA);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             do
                             {
-                                ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", responseCodes, responseCodes, 0, "poly_copper_B", ref copperB);
+                                ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_copper_B", ref copperB);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 if (copperB == 0.0f)
                                 {
-                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", responseCodes, DebugInfo, 0);
+                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -858,22 +858,22 @@ namespace DeviceDriver.DDMethods
                                 }
                             }
                             while (copperB == 0.0f);
-                            ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient C:\r\n        ", responseCodes, responseCodes, 0, "poly_copper_C", ref copperC);
+                            ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_copper_C", ref copperC);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range minimum value:\r\n        ", responseCodes, responseCodes, 0, "meas_range_minimum", ref range_minimum);
+                            ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref range_minimum);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range maximum value:\r\n        ", responseCodes, responseCodes, 0, "meas_range_maximum", ref range_maximum);
+                            ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref range_maximum);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            ddmreturn = display_message(Context, "\r\n        You have entered following \"RTD- Polynom Copper\":\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(copperR0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(copperA, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(copperB, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(copperC, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(range_minimum, "") + "\r\n        ", responseCodes, DebugInfo, 0);
+                            ddmreturn = display_message(Context, "\r\n        You have entered following \"RTD- Polynom Copper\":\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(copperR0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(copperA, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(copperB, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(copperC, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(range_minimum, "") + "\r\n        ", promptIds, promptMembers, 0);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -922,7 +922,7 @@ namespace DeviceDriver.DDMethods
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            ddmreturn = get_acknowledgement(Context, "All \"Polynom Copper\" data is set.\r\n        \r\n        ", responseCodes, DebugInfo, 0);
+                            ddmreturn = get_acknowledgement(Context, "All \"Polynom Copper\" data is set.\r\n        \r\n        ", promptIds, promptMembers, 0);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -932,14 +932,14 @@ namespace DeviceDriver.DDMethods
                         {
                             do
                             {
-                                ddmreturn = edit_local_value(Context, "\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", responseCodes, responseCodes, 0, "poly_nickel_R0", ref nickelR0);
+                                ddmreturn = edit_local_value(Context, "\r\n        Enter polynomial nickel coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "poly_nickel_R0", ref nickelR0);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 if ((nickelR0 < 40.0f) || (nickelR0 > 1050.0f))
                                 {
-                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", responseCodes, DebugInfo, 0);
+                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -947,21 +947,21 @@ namespace DeviceDriver.DDMethods
                                 }
                             }
                             while ((nickelR0 < 40.0f) || (nickelR0 > 1050.0f));
-                            ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", responseCodes, responseCodes, 0, "poly_nickel_A", ref nickelA);
+                            ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_nickel_A", ref nickelA);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             do
                             {
-                                ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", responseCodes, responseCodes, 0, "poly_nickel_B", ref nickelB);
+                                ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_nickel_B", ref nickelB);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 if (nickelB == 0.0f)
                                 {
-                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", responseCodes, DebugInfo, 0);
+                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -969,22 +969,22 @@ namespace DeviceDriver.DDMethods
                                 }
                             }
                             while (nickelB == 0.0f);
-                            ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient C:\r\n        ", responseCodes, responseCodes, 0, "poly_nickel_C", ref nickelC);
+                            ddmreturn = edit_local_value(Context, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_nickel_C", ref nickelC);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range minimum value:\r\n        ", responseCodes, responseCodes, 0, "meas_range_minimum", ref range_minimum);
+                            ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref range_minimum);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range maximum value:\r\n        ", responseCodes, responseCodes, 0, "meas_range_maximum", ref range_maximum);
+                            ddmreturn = edit_local_value(Context, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref range_maximum);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            ddmreturn = display_message(Context, "\r\n        You have entered following \"RTD- Polynom Nickel\":\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(nickelR0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(nickelA, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(nickelB, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(nickelC, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(range_minimum, "") + "\r\n        ", responseCodes, DebugInfo, 0);
+                            ddmreturn = display_message(Context, "\r\n        You have entered following \"RTD- Polynom Nickel\":\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(nickelR0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(nickelA, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(nickelB, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(nickelC, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(range_minimum, "") + "\r\n        ", promptIds, promptMembers, 0);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1031,7 +1031,7 @@ namespace DeviceDriver.DDMethods
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            ddmreturn = get_acknowledgement(Context, "All \"RTD- Polynom Nickel\" data is set.\r\n        \r\n        ", responseCodes, DebugInfo, 0);
+                            ddmreturn = get_acknowledgement(Context, "All \"RTD- Polynom Nickel\" data is set.\r\n        \r\n        ", promptIds, promptMembers, 0);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1234,7 +1234,7 @@ namespace DeviceDriver.DDMethods
                             }
                             if ((sensor_connection == 4) && (abort == 0))
                             {
-                                ddmreturn = get_acknowledgement(Context, "\r\n        \r\n         CAUTION:\r\n        You have selected a 4-wire connection at sensor 1 terminals.\r\n        Please check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        \r\n        ", responseCodes, DebugInfo, 0);
+                                ddmreturn = get_acknowledgement(Context, "\r\n        \r\n         CAUTION:\r\n        You have selected a 4-wire connection at sensor 1 terminals.\r\n        Please check if there is no RTD- or resistive sensor type used as sensor 2.\r\n        \r\n        ", promptIds, promptMembers, 0);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1268,7 +1268,7 @@ namespace DeviceDriver.DDMethods
                             }
                             if (abort == 0)
                             {
-                                ddmreturn = get_acknowledgement(Context, "\r\n        \r\n         CAUTION:\r\n        You have selected a OHM sensor type on sensor 2 trminals.\r\n        Please check if there is no 4-wire connection used on sensor 1 terminals used.", responseCodes, DebugInfo, 0);
+                                ddmreturn = get_acknowledgement(Context, "\r\n        \r\n         CAUTION:\r\n        You have selected a OHM sensor type on sensor 2 trminals.\r\n        Please check if there is no 4-wire connection used on sensor 1 terminals used.", promptIds, promptMembers, 0);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1281,14 +1281,14 @@ namespace DeviceDriver.DDMethods
                         {
                             do
                             {
-                                ddmreturn = edit_local_value(Context, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", responseCodes, responseCodes, 0, "two_wire_comp", ref twoWireComp);
+                                ddmreturn = edit_local_value(Context, "Enter the 2- wire compensation value in Ohm (Min: 0.00, Max: 30.00):\r\n        ", promptIds, promptIds, 0, "two_wire_comp", ref twoWireComp);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
                                 if ((twoWireComp < -1e-10f) || (twoWireComp > 30.0f))
                                 {
-                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", responseCodes, DebugInfo, 0);
+                                    ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: 0.00, Max: 30.00). Try again!\r\n        ", promptIds, promptMembers, 0);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1338,14 +1338,14 @@ namespace DeviceDriver.DDMethods
                             modificationCase[0] = 0;
                             // Setting paramNumber here has no effect on this call. The offset is
                             // held locally and written at download.
-                            ddmreturn = edit_local_value(Context, "Enter sensor offset (Min: " + __ddc__ToString(offsetMinimum, "") + " Max: " + __ddc__ToString(offsetMaximum, "") + " " + __ddc__ToString(EncodingString, "") + "):\r\n        ", responseCodes, responseCodes, 0, "offset", ref sensorOffset);
+                            ddmreturn = edit_local_value(Context, "Enter sensor offset (Min: " + __ddc__ToString(offsetMinimum, "") + " Max: " + __ddc__ToString(offsetMaximum, "") + " " + __ddc__ToString(EncodingString, "") + "):\r\n        ", promptIds, promptIds, 0, "offset", ref sensorOffset);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                             if ((sensorOffset < offsetMinimum) || (sensorOffset > offsetMaximum))
                             {
-                                ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: " + __ddc__ToString(offsetMinimum, "") + " Max: " + __ddc__ToString(offsetMaximum, "") + " " + __ddc__ToString(EncodingString, "") + "):\r\n         Try again!\r\n        ", responseCodes, DebugInfo, 0);
+                                ddmreturn = get_acknowledgement(Context, "\r\n        Error:\r\n        Input out of valid range (Min: " + __ddc__ToString(offsetMinimum, "") + " Max: " + __ddc__ToString(offsetMaximum, "") + " " + __ddc__ToString(EncodingString, "") + "):\r\n         Try again!\r\n        ", promptIds, promptMembers, 0);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1443,7 +1443,7 @@ namespace DeviceDriver.DDMethods
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
                         }
-                        ddmreturn = display_message(Context, "\r\n        Sending values...\r\n        ", responseCodes, DebugInfo, 0);
+                        ddmreturn = display_message(Context, "\r\n        Sending values...\r\n        ", promptIds, promptMembers, 0);
                         if (ddmreturn != 0)
                         {
                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1462,7 +1462,7 @@ namespace DeviceDriver.DDMethods
                         // out of Auto. An index other than 1 skips it silently.
                         if (methodCanceled != 0)
                         {
-                            ddmreturn = select_from_menu(Context, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", responseCodes, DebugInfo, 0, "Yes;No", ref blockMode);
+                            ddmreturn = select_from_menu(Context, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref blockMode);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1471,7 +1471,7 @@ namespace DeviceDriver.DDMethods
                             {
                                 case 1:
                                     {
-                                        ddmreturn = display_message(Context, "\r\n        Reading actual mode....\r\n        ", responseCodes, DebugInfo, 0);
+                                        ddmreturn = display_message(Context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1504,7 +1504,7 @@ namespace DeviceDriver.DDMethods
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
-                                            ddmreturn = display_message(Context, "\r\n        Sending Auto Mode to device...\r\n        ", responseCodes, DebugInfo, 0);
+                                            ddmreturn = display_message(Context, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1532,7 +1532,7 @@ namespace DeviceDriver.DDMethods
                                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 }
                                                 ModeValAct &= 0xff;
-                                                ddmreturn = delayfor(Context, 1, "Checking device...\r\n        ", responseCodes, DebugInfo, 0);
+                                                ddmreturn = delayfor(Context, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                                 if (ddmreturn != 0)
                                                 {
                                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1541,7 +1541,7 @@ namespace DeviceDriver.DDMethods
                                             while ((ModeValAct != 8u) && (count < 15));
                                             if (count == 15)
                                             {
-                                                ddmreturn = get_acknowledgement(Context, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", responseCodes, DebugInfo, 0);
+                                                ddmreturn = get_acknowledgement(Context, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                                 if (ddmreturn != 0)
                                                 {
                                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1550,7 +1550,7 @@ namespace DeviceDriver.DDMethods
                                             }
                                             else
                                             {
-                                                ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", responseCodes, DebugInfo, 0);
+                                                ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                                 if (ddmreturn != 0)
                                                 {
                                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1559,7 +1559,7 @@ namespace DeviceDriver.DDMethods
                                         }
                                         else
                                         {
-                                            ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", responseCodes, DebugInfo, 0);
+                                            ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                         }
                                         break;
                                     }
@@ -1567,7 +1567,7 @@ namespace DeviceDriver.DDMethods
                         }
                         if (abort == 0)
                         {
-                            ddmreturn = get_acknowledgement(Context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", responseCodes, DebugInfo, 0);
+                            ddmreturn = get_acknowledgement(Context, "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1578,7 +1578,7 @@ namespace DeviceDriver.DDMethods
                             // abort is cleared so that the failed Auto Mode switch does not also
                             // run the discard path below, after the data was already sent.
                             abort = 0;
-                            ddmreturn = get_acknowledgement(Context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", responseCodes, DebugInfo, 0);
+                            ddmreturn = get_acknowledgement(Context, "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1597,14 +1597,14 @@ namespace DeviceDriver.DDMethods
                     {
                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
-                    ddmreturn = get_acknowledgement(Context, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", responseCodes, DebugInfo, 0);
+                    ddmreturn = get_acknowledgement(Context, "------------------------------------------------------------\r\n         Method aborted! No data within the device was modified.\r\n        ------------------------------------------------------------\r\n        ", promptIds, promptMembers, 0);
                     if (ddmreturn != 0)
                     {
                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     if (methodCanceled != 0)
                     {
-                        ddmreturn = select_from_menu(Context, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", responseCodes, DebugInfo, 0, "Yes;No", ref blockMode);
+                        ddmreturn = select_from_menu(Context, "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ", promptIds, promptMembers, 0, "Yes;No", ref blockMode);
                         if (ddmreturn != 0)
                         {
                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1614,7 +1614,7 @@ namespace DeviceDriver.DDMethods
                         {
                             case 1:
                                 {
-                                    ddmreturn = display_message(Context, "\r\n        Reading actual mode....\r\n        ", responseCodes, DebugInfo, 0);
+                                    ddmreturn = display_message(Context, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1644,7 +1644,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        ddmreturn = display_message(Context, "\r\n        Sending Auto Mode to device...\r\n        ", responseCodes, DebugInfo, 0);
+                                        ddmreturn = display_message(Context, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1672,7 +1672,7 @@ namespace DeviceDriver.DDMethods
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
                                             ModeValAct &= 0xff;
-                                            ddmreturn = delayfor(Context, 1, "Checking device...\r\n        ", responseCodes, DebugInfo, 0);
+                                            ddmreturn = delayfor(Context, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1681,7 +1681,7 @@ namespace DeviceDriver.DDMethods
                                         while ((ModeValAct != 8u) && (count < 15));
                                         if (count == 15)
                                         {
-                                            ddmreturn = get_acknowledgement(Context, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", responseCodes, DebugInfo, 0);
+                                            ddmreturn = get_acknowledgement(Context, "Error:\r\n        Block does not change to Auto Mode.\r\n        Routine will abort....", promptIds, promptMembers, 0);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1690,7 +1690,7 @@ namespace DeviceDriver.DDMethods
                                         }
                                         else
                                         {
-                                            ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", responseCodes, DebugInfo, 0);
+                                            ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block is set to Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1699,7 +1699,7 @@ namespace DeviceDriver.DDMethods
                                     }
                                     else
                                     {
-                                        ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", responseCodes, DebugInfo, 0);
+                                        ddmreturn = get_acknowledgement(Context, "Completed:\r\n        Block was already in Auto Mode.\r\n        ", promptIds, promptMembers, 0);
                                     }
                                     break;
                                 }

@@ -40,8 +40,8 @@ namespace DeviceDriver.DDMethods
         short     iRetryCount = 0;
         byte      iwrkTiVBeginEnd = 0;
         uint      hartStatus = 0;
-        uint[]    wrkTiVTextLine1Handle = new uint[1];
-        uint[]    wrkTiVTextLine2Handle = new uint[1];
+        uint[]    promptIds = new uint[1];
+        uint[]    promptMembers = new uint[1];
         uint[]    wrkParamHandle = new uint[1];
         uint[]    wrkMemberHandle = new uint[1];
         uint      responseCode = 0;
@@ -56,8 +56,8 @@ namespace DeviceDriver.DDMethods
         //        Method start
         //-----------------------------------------------------------------
 
-        wrkTiVTextLine1Handle[0] = (uint)0;
-        wrkTiVTextLine2Handle[0] = (uint)0;
+        promptIds[0] = (uint)0;
+        promptMembers[0] = (uint)0;
 
         iwrkTiVBeginEnd = 0;
         Error = (byte)0;
@@ -69,7 +69,7 @@ namespace DeviceDriver.DDMethods
         // to ABORT this method.
         
 
-        iReturnCode = get_acknowledgement(methodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+        iReturnCode = get_acknowledgement(methodContext, "Press NEXT to set this Block to Out Of Service (OOS) Mode", promptIds, promptMembers, (uint)0);
 
         if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -78,7 +78,7 @@ namespace DeviceDriver.DDMethods
         // 
         // Display a message. The user will choose ABORT or NEXT to
         // continue the method execution.
-        iReturnCode = display_message(methodContext, "\r\n        Reading actual mode....\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+        iReturnCode = display_message(methodContext, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, (uint)0);
 
         if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -118,7 +118,7 @@ namespace DeviceDriver.DDMethods
           // 
           // Display a message. The user will choose ABORT or NEXT to
           // continue the method execution.
-          iReturnCode = display_message(methodContext, "Sending OOS Mode to device...\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+          iReturnCode = display_message(methodContext, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, (uint)0);
 
           if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -162,7 +162,7 @@ namespace DeviceDriver.DDMethods
             // Instruction Delay API call
             // 
             // Provides delay with a popup message
-            iReturnCode = delayfor (methodContext, 1, "Checking device...\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+            iReturnCode = delayfor (methodContext, 1, "Checking device...\r\n        ", promptIds, promptMembers, (uint)0);
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
           } while(!((outActualStatus == (uint)128) || (((short)iRetryCount == (short)15))));
@@ -178,7 +178,7 @@ namespace DeviceDriver.DDMethods
             // to ABORT this method.
             
 
-            iReturnCode = get_acknowledgement(methodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+            iReturnCode = get_acknowledgement(methodContext, "Error:\r\n        Block does not change to Out Of Service Mode.\r\n        Routine will abort....", promptIds, promptMembers, (uint)0);
 
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -193,7 +193,7 @@ namespace DeviceDriver.DDMethods
             // to ABORT this method.
             
 
-            iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+            iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block is set to Out Of Service Mode.\r\n        ", promptIds, promptMembers, (uint)0);
 
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -209,7 +209,7 @@ namespace DeviceDriver.DDMethods
           // to ABORT this method.
           
 
-          iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", wrkTiVTextLine1Handle, wrkTiVTextLine2Handle, (uint)0);
+          iReturnCode = get_acknowledgement(methodContext, "Completed:\r\n        Block was already in Out Of Service Mode.\r\n        ", promptIds, promptMembers, (uint)0);
 
 
           // End of Pre-Edit Actions
