@@ -31,14 +31,14 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx___analog_input_block_0_PARAM31_LO_LO_PRI_cil_handling_attr(CAttributeComputation me, d.eAttributeIdx attr, h.eOnOfflineIdx idx)
         {
-    // Since && binds tighter than ||, this condition reads ONLINE || (Lock && RCas). When the
+    // Since && binds tighter than ||, this condition reads ONLINE || (Lock && OOS). When the
     // dataset state is ONLINE the parameter becomes writable whatever the write lock or block mode
-    // holds. Otherwise it needs both the write lock equal to Lock and the RCas bit set in the
+    // holds. Otherwise it needs both the write lock equal to Lock and the OOS bit set in the
     // actual block mode. The same grouping is used in every method of this file that has three
     // terms.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -60,11 +60,11 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx___analog_input_block_0_PARAM32_LO_LO_LIM_cil_handling_attr(CAttributeComputation me, DeviceDriver.Types.eAttributeIdx attr, global::Types.eOnOfflineIdx idx)
         {
-    // Same rule as the LO_LO_PRI handling: ONLINE, or Lock together with RCas in the block 0
+    // Same rule as the LO_LO_PRI handling: ONLINE, or Lock together with OOS in the block 0
     // actual mode, gives Write; anything else gives ReadOnly.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -86,7 +86,7 @@ namespace DeviceDriver.AttributeComputation
     // Fail-safe type uses the same Write or ReadOnly decision, with the mode taken from block 0.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -109,7 +109,7 @@ namespace DeviceDriver.AttributeComputation
     // handling for one dataset state.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -130,7 +130,7 @@ namespace DeviceDriver.AttributeComputation
     // conditions, so the two always end up with the same handling.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -150,7 +150,7 @@ namespace DeviceDriver.AttributeComputation
     // Same three-term rule as the STATUS part above, with the mode read from block 0.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -167,10 +167,10 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx___analog_input_block_0_PARAM40_HI_OUT_D1_STATUS_cil_handling_attr(CAttributeComputation me, d.eAttributeIdx attr, h.eOnOfflineIdx idx)
         {
-    // HI output status: ONLINE gives Write; otherwise only Lock together with RCas gives Write.
+    // HI output status: ONLINE gives Write; otherwise only Lock together with OOS gives Write.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -190,7 +190,7 @@ namespace DeviceDriver.AttributeComputation
     // HI output value mirrors the status method directly above.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -210,7 +210,7 @@ namespace DeviceDriver.AttributeComputation
     // LO output status uses the block 0 mode, like the other block 0 parameters.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -230,7 +230,7 @@ namespace DeviceDriver.AttributeComputation
     // LO output value mirrors its status method.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -247,10 +247,10 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx___analog_input_block_0_PARAM42_LOLO_OUT_D1_STATUS_cil_handling_attr(CAttributeComputation me, d.eAttributeIdx attr, h.eOnOfflineIdx idx)
         {
-    // LOLO output status uses the same grouping, ONLINE || (Lock && RCas).
+    // LOLO output status uses the same grouping, ONLINE || (Lock && OOS).
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -270,7 +270,7 @@ namespace DeviceDriver.AttributeComputation
     // LOLO output value mirrors its status method.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -291,7 +291,7 @@ namespace DeviceDriver.AttributeComputation
     // lock-only rule used for the mode target.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -311,7 +311,7 @@ namespace DeviceDriver.AttributeComputation
     // Alarm output status uses the block 0 mode.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -331,7 +331,7 @@ namespace DeviceDriver.AttributeComputation
     // Alarm output value mirrors the status method directly above.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -349,10 +349,10 @@ namespace DeviceDriver.AttributeComputation
         private static void StartCompute_attrIdx___analog_input_block_0_CHAR0___ai_character1_BLOCK_TAG_cil_handling_attr(CAttributeComputation me, d.eAttributeIdx attr, h.eOnOfflineIdx idx)
         {
     // The block tag character is gated like the other block 0 parameters. With the dataset state
-    // not ONLINE, it stays ReadOnly unless the write lock is Lock and RCas is set.
+    // not ONLINE, it stays ReadOnly unless the write lock is Lock and OOS is set.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_0_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -374,7 +374,7 @@ namespace DeviceDriver.AttributeComputation
     // new method must pick the mode index that matches its block.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -394,7 +394,7 @@ namespace DeviceDriver.AttributeComputation
     // Strategy for block 1 is gated by the block 1 actual mode.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -415,7 +415,7 @@ namespace DeviceDriver.AttributeComputation
     // Alert key for block 1 uses the same three-term rule with the block 1 mode.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }
@@ -460,7 +460,7 @@ namespace DeviceDriver.AttributeComputation
     // and no Lock, permitted is Write while target is ReadOnly.
     if(((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE,idx)).value == (int)h.eDDC_Addons___DATASETSTATE.DATASETSTATE___ONLINE 
  || ((d.CAttrValueEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK,idx)).value == (int)h.eResource_block_2___WRITE_LOCK.Lock 
- && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.RCas) != 0)
+ && (((d.CAttrValueBitEnum1)me.m_DeviceInteraction.DevParameterGetValue(d.eParamIdx.idxParam___analog_input_block_1_PARAM5_MODE_BLK2_ACTUAL,idx)).value & (int)h.eAnalog_input_block___MODE_BLK__ACTUAL.OOS) != 0)
     {
         ((d.CAttrValueHandling)(me.AttributeGetValue(attr, idx))).value = h.eHandling.Write;
     }

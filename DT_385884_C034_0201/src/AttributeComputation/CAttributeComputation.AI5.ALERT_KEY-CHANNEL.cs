@@ -17,7 +17,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -53,7 +53,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -72,7 +72,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -91,7 +91,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -110,7 +110,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -147,7 +147,7 @@ namespace DeviceDriver.AttributeComputation
             if ((((global::DeviceDriver.Types.CAttrValueBitEnum2)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM6_BLOCK_ERR, idx))).value & (int)(CINArrayAIBlock.eResourceBlock20PARAM6BLOCKERRBitIdx.eBis_SIMULATE_ACTIVE)) != 0) // ENABLED
                 if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                     || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                    && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                    && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                     ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
                 else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
@@ -167,7 +167,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -186,7 +186,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -205,7 +205,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -224,7 +224,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -243,7 +243,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -262,7 +262,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -281,7 +281,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -300,7 +300,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -319,7 +319,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -338,7 +338,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -357,7 +357,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -376,7 +376,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation
@@ -395,7 +395,7 @@ namespace DeviceDriver.AttributeComputation
             // is result dependent on device-data which need not be computed ?
             if    (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx))).value == (int)(CINArrayAIBlock.eDDCAddons0LOCAL4DDCDATASETSTATE.eno_OPERATION_MODE_DATA)
                 || (((global::DeviceDriver.Types.CAttrValueEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx))).value == (int)(CINArrayAIBlock.eResourceBlock20PARAM34WRITELOCK.eno_UNLOCK)
-                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_TARGET)) != 0))
+                && (((global::DeviceDriver.Types.CAttrValueBitEnum1)(me.m_DeviceInteraction.DevParameterGetValue(global::DeviceDriver.Types.eParamIdx.idxParam___analog_input_block_5_PARAM5_MODE_BLK2_ACTUAL, idx))).value & (int)(CINArrayAIBlock.eAnalogInputBlock5PARAM5MODEBLK2ACTUALBitIdx.eBis_OUT_OF_SERVICE)) != 0))
                 ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isActiv;
             else ((global::DeviceDriver.Types.CAttrValueHandling)me.AttributeGetValue(attr, idx)).value = global::Types.eHandling.isInactiv;
             // deactivate attribute-computation

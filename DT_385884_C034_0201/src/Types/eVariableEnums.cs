@@ -5,7 +5,7 @@ namespace Types
     /// </summary>
     public enum eResource_block_2___WRITE_LOCK { Lock = 1 }
     public enum eDDC_Addons___DATASETSTATE { DATASETSTATE___ONLINE = 0 }
-    public enum eAnalog_input_block___MODE_BLK__ACTUAL { RCas = 128 }
+    public enum eAnalog_input_block___MODE_BLK__ACTUAL { OOS = 128 }
 }
 
 namespace DeviceDriver.Types
