@@ -23,7 +23,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM43_POLY_COEFF_B_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -45,7 +45,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM44_POLY_COEFF_C_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -64,7 +64,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM45_POLY_COEFF_R0_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -82,7 +82,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM46_POLY_COEFF_MAX_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -99,7 +99,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM47_POLY_COEFF_MIN_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -115,7 +115,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM52_RJ_MAX_INDICATOR_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -132,7 +132,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_1_0_PARAM53_RJ_MIN_INDICATOR_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -150,7 +150,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_1_0_CHAR0_sens1_trans1_BLOCK_TAG_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #171869: Do not allow to change block tag, if proce is offline    */
+            /* Do not allow to change block tag, if proce is offline    */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_1_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -171,7 +171,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM2_TAG_DESC_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -187,7 +187,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM3_STRATEGY_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -203,7 +203,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM4_ALERT_KEY_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -238,7 +238,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM5_MODE_BLK3_PERMITTED_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
@@ -255,7 +255,7 @@ namespace DeviceDriver.AttributeComputation
         /// </summary>
         private static void StartCompute_attrIdx_sensor_transducer_2_0_PARAM5_MODE_BLK4_NORMAL_cil_handling_attr(CAttributeComputation me, eAttributeIdx attr, eOnOfflineIdx idx)
         {
-            /* #181048: set to readonly if dataset is active and not first proce */
+            /* set to readonly if dataset is active and not first proce */
             if ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___DDC_addons_0_LOCAL4___DDC__DATASETSTATE, idx) as CWDeviceDriver.CAttrValueEnum1).value == 0 ||
                 (me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam___resource_block_2_0_PARAM34_WRITE_LOCK, idx) as CWDeviceDriver.CAttrValueEnum1).value == 1 &&
                 ((me.m_DeviceInteraction.DevParameterGetValue(eParamIdx.idxParam_sensor_transducer_2_0_PARAM5_MODE_BLK2_ACTUAL, idx) as CWDeviceDriver.CAttrValueBitEnum1).value & 0x80) != 0x0)
