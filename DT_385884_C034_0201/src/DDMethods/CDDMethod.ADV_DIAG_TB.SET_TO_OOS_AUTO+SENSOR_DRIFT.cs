@@ -516,7 +516,7 @@ namespace DeviceDriver.DDMethods
         sbyte     write = 0;
         byte      wrkTiVMenuSelect = 0;
         byte      wrkTiVVarU8 = 0;
-        float     wrkTiVVarFloat = 0;
+        float     sensor_drift_limit = 0;
         float     wrkFloat = 0;
         ushort    deviceType = 0;
         
@@ -533,7 +533,7 @@ namespace DeviceDriver.DDMethods
         // step once any menu chooses to abort.
         wrkInteger = unchecked ((sbyte)((uint)0));
         write = unchecked ((sbyte)((uint)0));
-        wrkTiVVarFloat = 0f;
+        sensor_drift_limit = 0f;
         {
           // Instruction ReadCommMemberIdValue API call
           // 
@@ -680,11 +680,11 @@ namespace DeviceDriver.DDMethods
 
           // The device's current limit is read first so that the edit dialog opens with it as the
           // default.
-          iReturnCode = get_float_value (methodContext, wrkParamHandle[0], wrkMemberHandle[0], ref wrkTiVVarFloat); 
+          iReturnCode = get_float_value (methodContext, wrkParamHandle[0], wrkMemberHandle[0], ref sensor_drift_limit); 
 
           if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
-          wrkFloat = unchecked (wrkTiVVarFloat);
+          wrkFloat = unchecked (sensor_drift_limit);
 
           // Instruction EditDisplay API call
           // 
@@ -693,9 +693,9 @@ namespace DeviceDriver.DDMethods
           {
             // Each retry restarts the edit from the value read from the device, not from the
             // rejected input.
-            wrkTiVVarFloat = unchecked (wrkFloat);
+            sensor_drift_limit = unchecked (wrkFloat);
 
-            iReturnCode = edit_local_value (methodContext, "\r\n        Enter the value for Sensor Drift Limit (0.1...999).", promptIds, promptIds, 0, "sensor_drift_limit", ref wrkTiVVarFloat); 
+            iReturnCode = edit_local_value (methodContext, "\r\n        Enter the value for Sensor Drift Limit (0.1...999).", promptIds, promptIds, 0, "sensor_drift_limit", ref sensor_drift_limit); 
 
             if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 
@@ -710,7 +710,7 @@ namespace DeviceDriver.DDMethods
               // Displays a message for acknowledgement and the user does not have the option
               // to ABORT this method.
               
-              if (((wrkTiVVarFloat < 0.1f) || (wrkTiVVarFloat > 1798.2f)))
+              if (((sensor_drift_limit < 0.1f) || (sensor_drift_limit > 1798.2f)))
               {
 
                 iReturnCode = get_acknowledgement(methodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 0.10, Max: 1798.20). Try again!\r\n        ", promptIds, promptMembers, (uint)0);
@@ -725,7 +725,7 @@ namespace DeviceDriver.DDMethods
               // Displays a message for acknowledgement and the user does not have the option
               // to ABORT this method.
               
-              if (((wrkTiVVarFloat < 0.1f) || (wrkTiVVarFloat > 999f)))
+              if (((sensor_drift_limit < 0.1f) || (sensor_drift_limit > 999f)))
               {
 
                 iReturnCode = get_acknowledgement(methodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 0.10, Max: 999.00). Try again!\r\n        ", promptIds, promptMembers, (uint)0);
@@ -733,7 +733,7 @@ namespace DeviceDriver.DDMethods
                 if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
               }
             }
-          } while(((wrkTiVVarFloat < 0.1f) || (wrkTiVVarFloat > ((((uint)deviceType == (uint)1002) || ((uint)deviceType == (uint)1003)) ? 1798.2f : 999f))));
+          } while(((sensor_drift_limit < 0.1f) || (sensor_drift_limit > ((((uint)deviceType == (uint)1002) || ((uint)deviceType == (uint)1003)) ? 1798.2f : 999f))));
           // End of Do
         }
         // The download prompt only appears when no earlier step aborted, so write stays 0 after
@@ -784,7 +784,7 @@ namespace DeviceDriver.DDMethods
           wrkMemberHandle[0] = (uint)0;
 
           // The limit is staged here, and the pushes that follow send it to the device.
-          if (wrkInteger != (sbyte)0) iReturnCode = put_float_value (methodContext, wrkParamHandle[0], wrkMemberHandle[0], wrkTiVVarFloat); 
+          if (wrkInteger != (sbyte)0) iReturnCode = put_float_value (methodContext, wrkParamHandle[0], wrkMemberHandle[0], sensor_drift_limit); 
 
           if (iReturnCode != 0) method_abort(methodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 

@@ -36,7 +36,7 @@ namespace DeviceDriver.DDMethods
 					byte		count;
 
 		/* HART Common Tables */
-		uint	__mtd_cnt_HART_devstatus = 0;
+		uint	actual_mode = 0;
 		uint[]	promptIds = new uint[1];
 		uint[]	promptMembers = new uint[1];
 		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
@@ -97,14 +97,14 @@ namespace DeviceDriver.DDMethods
 							// value read before the write.
 							rc= read_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref __mtd_cnt_HART_devstatus);
+							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref actual_mode);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							// The mask reduces the reading to its low byte, as was done for the
 							// first read.
-							__mtd_cnt_HART_devstatus &= 255;
+							actual_mode &= 255;
 							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						} while (__mtd_cnt_HART_devstatus != 128 && n < 15);
+						} while (actual_mode != 128 && n < 15);
 						// n reaches 15 only when the poll limit was hit, so this branch reports
 						// that the mode did not change.
 						if (n == 15)
@@ -172,7 +172,7 @@ namespace DeviceDriver.DDMethods
 					byte		count;
 
 		/* HART Common Tables */
-		uint	__mtd_cnt_HART_devstatus = 0;
+		uint	actual_mode = 0;
 		uint[]	promptIds = new uint[1];
 		uint[]	promptMembers = new uint[1];
 		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
@@ -228,12 +228,12 @@ namespace DeviceDriver.DDMethods
 							// change made after the write can be seen.
 							rc= read_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref __mtd_cnt_HART_devstatus);
+							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref actual_mode);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							__mtd_cnt_HART_devstatus &= 255;
+							actual_mode &= 255;
 							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						} while (__mtd_cnt_HART_devstatus != 8 && n < 15);
+						} while (actual_mode != 8 && n < 15);
 						// Reached only when the poll limit ran out without the actual mode reading
 						// 8.
 						if (n == 15)
@@ -535,7 +535,7 @@ namespace DeviceDriver.DDMethods
 					byte		count;
 
 		/* HART Common Tables */
-		uint	__mtd_cnt_HART_devstatus = 0;
+		uint	actual_mode = 0;
 		uint[]	promptIds = new uint[1];
 		uint[]	promptMembers = new uint[1];
 		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
@@ -591,12 +591,12 @@ namespace DeviceDriver.DDMethods
 							// checking it against 128.
 							rc= read_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref __mtd_cnt_HART_devstatus);
+							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref actual_mode);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							__mtd_cnt_HART_devstatus &= 255;
+							actual_mode &= 255;
 							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						} while (__mtd_cnt_HART_devstatus != 128 && n < 15);
+						} while (actual_mode != 128 && n < 15);
 						// n equals 15 only when the poll limit was exhausted.
 						if (n == 15)
 						{
@@ -656,7 +656,7 @@ namespace DeviceDriver.DDMethods
 					byte		count;
 
 		/* HART Common Tables */
-		uint	__mtd_cnt_HART_devstatus = 0;
+		uint	actual_mode = 0;
 		uint[]	promptIds = new uint[1];
 		uint[]	promptMembers = new uint[1];
 		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
@@ -711,12 +711,12 @@ namespace DeviceDriver.DDMethods
 							// it is compared.
 							rc= read_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref __mtd_cnt_HART_devstatus);
+							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref actual_mode);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							__mtd_cnt_HART_devstatus &= 255;
+							actual_mode &= 255;
 							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 							 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						} while (__mtd_cnt_HART_devstatus != 8 && n < 15);
+						} while (actual_mode != 8 && n < 15);
 						// Reached only when all 15 polls ran without the actual mode reading 8.
 						if (n == 15)
 						{

@@ -222,17 +222,17 @@ namespace DeviceDriver.DDMethods
         int err_result = 0;
         uint uidx165 = 0;
         uint pv_units = 0;
-        byte custom_in_use = 0;
-        uidx165 = __ddc__item_id(1697 /* USE_CUSTOM_UNIT_FLAG*/);
+        byte dataset_state = 0;
+        uidx165 = __ddc__item_id(1697 /* __DDC__DATASETSTATE*/);
 
         // Every err_result in this method is overwritten without being checked. A failed read
-        // leaves the variable at its initial 0, so a flag read failure skips the copy, and a
+        // leaves the variable at its initial 0, so a dataset state read failure skips the copy, and a
         // PV_UNIT read failure would send unit 0.
         err_result =  
-          get_unsigned_value(ctx,uidx165,0,ref custom_in_use);
+          get_unsigned_value(ctx,uidx165,0,ref dataset_state);
 
         if (
-        (custom_in_use == 1 /* 1*/) 
+        (dataset_state == 1 /* 1*/) 
           )
           {
             uidx165 = __ddc__item_id(542 /* PV_UNIT*/);

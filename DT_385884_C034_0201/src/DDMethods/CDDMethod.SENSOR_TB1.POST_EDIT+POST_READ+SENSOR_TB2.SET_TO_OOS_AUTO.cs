@@ -24,8 +24,8 @@ namespace DeviceDriver.DDMethods
 				uint var_TARGET = 0;
 				uint var_VALUE = 0;
 				uint var_SELECT_VALUE = 0;
-				byte var_MODE = 0;
-				retVal = get_unsigned_value(context0, __ddc__item_id(1697), 0, ref var_MODE);
+				byte dataset_state = 0;
+				retVal = get_unsigned_value(context0, __ddc__item_id(1697), 0, ref dataset_state);
 				retVal = get_unsigned_value(context0, __ddc__item_id(549), 0, ref var_TARGET);
 				retVal = get_unsigned_value(context0, __ddc__item_id(635), 0, ref var_VALUE);
 				retVal = get_unsigned_value(context0, __ddc__item_id(542), 0, ref var_ACTUAL);
@@ -58,10 +58,10 @@ namespace DeviceDriver.DDMethods
 							// places show the same selection.
 							retVal =  put_unsigned_value(context0,__ddc__item_id(192),__ddc__member_id(eUsedMemberIds.UNITS_INDEX), 1001);
 							save_on_exit(context0);
-							// MODE was read before any write, so its value from the start of the
+							// The dataset state was read before any write, so its value from the start of the
 							// method decides whether every changed value is pushed to the device
 							// at once.
-							if(var_MODE == 1)
+							if(dataset_state == 1)
 								send_all_values(context0);
 							break;
 					}
@@ -109,12 +109,12 @@ namespace DeviceDriver.DDMethods
 			{
 				int retVal = 0;
 				float var_VALUE = 0;
-				byte var_MODE = 0;
-				retVal = get_unsigned_value(context0, __ddc__item_id(1697), 0, ref var_MODE);
+				byte dataset_state = 0;
+				retVal = get_unsigned_value(context0, __ddc__item_id(1697), 0, ref dataset_state);
 				retVal = get_float_value(context0, __ddc__item_id(572), 0, ref var_VALUE);
 				retVal = put_float_value(context0, __ddc__item_id(183), __ddc__member_id(eUsedMemberIds.EU_100), var_VALUE);
 				save_on_exit(context0);
-				if(var_MODE == 1)
+				if(dataset_state == 1)
 					send_all_values(context0);
 			}
 			catch(System.Threading.ThreadAbortException exc)
@@ -153,12 +153,12 @@ namespace DeviceDriver.DDMethods
 			{
 				int retVal = 0;
 				float var_VALUE = 0;
-				byte var_MODE = 0;
-				retVal = get_unsigned_value(context0, __ddc__item_id(1697), 0, ref var_MODE);
+				byte dataset_state = 0;
+				retVal = get_unsigned_value(context0, __ddc__item_id(1697), 0, ref dataset_state);
 				retVal = get_float_value(context0, __ddc__item_id(573), 0, ref var_VALUE);
 				retVal = put_float_value(context0, __ddc__item_id(183), __ddc__member_id(eUsedMemberIds.EU_0), var_VALUE);
 				save_on_exit(context0);
-				if(var_MODE == 1)
+				if(dataset_state == 1)
 					send_all_values(context0);
 			}
 			catch(System.Threading.ThreadAbortException exc)
@@ -197,12 +197,12 @@ namespace DeviceDriver.DDMethods
 			{
 				int retVal = 0;
 				float var_VALUE = 0;
-				byte var_MODE = 0;
-				retVal = get_unsigned_value(context0, __ddc__item_id(1697), 0, ref var_MODE);
+				byte dataset_state = 0;
+				retVal = get_unsigned_value(context0, __ddc__item_id(1697), 0, ref dataset_state);
 				retVal = get_float_value(context0, __ddc__item_id(578), 0, ref var_VALUE);
 				retVal = put_float_value(context0, __ddc__item_id(183), __ddc__member_id(eUsedMemberIds.EU_100), var_VALUE);
 				save_on_exit(context0);
-				if(var_MODE == 1)
+				if(dataset_state == 1)
 					send_all_values(context0);
 			}
 			catch(System.Threading.ThreadAbortException exc)
@@ -241,12 +241,12 @@ namespace DeviceDriver.DDMethods
 			{
 				int retVal = 0;
 				float var_VALUE = 0;
-				byte var_MODE = 0;
-				retVal = get_unsigned_value(context0, __ddc__item_id(1697), 0, ref var_MODE);
+				byte dataset_state = 0;
+				retVal = get_unsigned_value(context0, __ddc__item_id(1697), 0, ref dataset_state);
 				retVal = get_float_value(context0, __ddc__item_id(579), 0, ref var_VALUE);
 				retVal = put_float_value(context0, __ddc__item_id(183), __ddc__member_id(eUsedMemberIds.EU_0), var_VALUE);
 				save_on_exit(context0);
-				if(var_MODE == 1)
+				if(dataset_state == 1)
 					send_all_values(context0);
 			}
 			catch(System.Threading.ThreadAbortException exc)

@@ -187,13 +187,13 @@ namespace DeviceDriver.DDMethods
             {
                 int retCode = 0;
                 uint unitsIndex = 0;
-        		byte isAppUnitsEditMode = 0;
+        		byte dataset_state = 0;
                 // The return codes in this method are assigned but never checked, so a failed read
                 // or write does not abort the method.
-                retCode = get_unsigned_value( ctx, __ddc__item_id(1697), 0, ref isAppUnitsEditMode );
+                retCode = get_unsigned_value( ctx, __ddc__item_id(1697), 0, ref dataset_state );
                 // The unit is only forwarded when the value read from item 1697 is exactly 0x01.
                 // Any other value leaves the device untouched and skips save_on_exit.
-                if( isAppUnitsEditMode == 0x01 )
+                if( dataset_state == 0x01 )
                 {
                     retCode = get_unsigned_value( ctx, __ddc__item_id(629), 0, ref unitsIndex );
                     // Copies the unit index read from item 629 into the UNITS_INDEX member of item

@@ -25,18 +25,18 @@ namespace DeviceDriver.DDMethods
 			CDDMethodContext dDMethodContext = new CDDMethodContext(producerConsumer, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.POST_EDIT_CVD_MAX");
 			int returnValue = 0;
 			float local_Tool_Value = 0F;
-			byte used_System_Dialog_Online = 0;
+			byte dataset_state = 0;
 			try
 			{
 				// Item 1697 decides whether the copied value is sent at once; only the value 1
 				// sends everything, and any other value only saves on exit.
-				returnValue = get_unsigned_value(dDMethodContext, __ddc__item_id(1697), 0U, ref used_System_Dialog_Online);
+				returnValue = get_unsigned_value(dDMethodContext, __ddc__item_id(1697), 0U, ref dataset_state);
 				returnValue = get_float_value(dDMethodContext, __ddc__item_id(659), 0U, ref local_Tool_Value);
 				returnValue = put_float_value(dDMethodContext, __ddc__item_id(192), __ddc__member_id(CDDMethod.eUsedMemberIds.EU_100), local_Tool_Value);
 				// Saving is requested before the optional send, so the value is kept even when
 				// nothing is sent to the device.
 				save_on_exit(dDMethodContext);
-				if ((int) used_System_Dialog_Online == 1)
+				if ((int) dataset_state == 1)
 				{
 					send_all_values(dDMethodContext);
 				}
@@ -80,14 +80,14 @@ namespace DeviceDriver.DDMethods
 			CDDMethodContext dDMethodContext = new CDDMethodContext(producerConsumer, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.POST_EDIT_CVD_MIN");
 			int returnValue = 0;
 			float local_Tool_Value = 0F;
-			byte used_System_Dialog_Online = 0;
+			byte dataset_state = 0;
 			try
 			{
-				returnValue = get_unsigned_value(dDMethodContext, __ddc__item_id(1697), 0U, ref used_System_Dialog_Online);
+				returnValue = get_unsigned_value(dDMethodContext, __ddc__item_id(1697), 0U, ref dataset_state);
 				returnValue = get_float_value(dDMethodContext, __ddc__item_id(660), 0U, ref local_Tool_Value);
 				returnValue = put_float_value(dDMethodContext, __ddc__item_id(192), __ddc__member_id(CDDMethod.eUsedMemberIds.EU_0), local_Tool_Value);
 				save_on_exit(dDMethodContext);
-				if ((int) used_System_Dialog_Online == 1)
+				if ((int) dataset_state == 1)
 				{
 					send_all_values(dDMethodContext);
 				}
@@ -126,14 +126,14 @@ namespace DeviceDriver.DDMethods
 			CDDMethodContext dDMethodContext = new CDDMethodContext(producerConsumer, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.POST_EDIT_POLY_MAX");
 			int returnValue = 0;
 			float local_Tool_Value = 0F;
-			byte used_System_Dialog_Online = 0;
+			byte dataset_state = 0;
 			try
 			{
-				returnValue = get_unsigned_value(dDMethodContext, __ddc__item_id(1697), 0U, ref used_System_Dialog_Online);
+				returnValue = get_unsigned_value(dDMethodContext, __ddc__item_id(1697), 0U, ref dataset_state);
 				returnValue = get_float_value(dDMethodContext, __ddc__item_id(665), 0U, ref local_Tool_Value);
 				returnValue = put_float_value(dDMethodContext, __ddc__item_id(192), __ddc__member_id(CDDMethod.eUsedMemberIds.EU_100), local_Tool_Value);
 				save_on_exit(dDMethodContext);
-				if ((int) used_System_Dialog_Online == 1)
+				if ((int) dataset_state == 1)
 				{
 					send_all_values(dDMethodContext);
 				}
@@ -172,14 +172,14 @@ namespace DeviceDriver.DDMethods
 			CDDMethodContext dDMethodContext = new CDDMethodContext(producerConsumer, attr, OnOffl, "SENSOR_TRANSDUCER_2.0.METHOD.POST_EDIT_POLY_MIN");
 			int returnValue = 0;
 			float local_Tool_Value = 0F;
-			byte used_System_Dialog_Online = 0;
+			byte dataset_state = 0;
 			try
 			{
-				returnValue = get_unsigned_value(dDMethodContext, __ddc__item_id(1697), 0U, ref used_System_Dialog_Online);
+				returnValue = get_unsigned_value(dDMethodContext, __ddc__item_id(1697), 0U, ref dataset_state);
 				returnValue = get_float_value(dDMethodContext, __ddc__item_id(666), 0U, ref local_Tool_Value);
 				returnValue = put_float_value(dDMethodContext, __ddc__item_id(192), __ddc__member_id(CDDMethod.eUsedMemberIds.EU_0), local_Tool_Value);
 				save_on_exit(dDMethodContext);
-				if ((int) used_System_Dialog_Online == 1)
+				if ((int) dataset_state == 1)
 				{
 					send_all_values(dDMethodContext);
 				}

@@ -20,8 +20,8 @@ namespace DeviceDriver.DDMethods
 
         /// <summary>
         /// Runs the two-wire cable resistance wizard as a device-description method. Every failed
-        /// builtin call goes to method_abort. isOutOfService works as an abort flag: once it is
-        /// set, every later step is skipped until the closing block. Menu selections arrive
+        /// builtin call goes to method_abort. Once the aborted flag is set, every later step is
+        /// skipped until the closing block. Menu selections arrive
         /// 1-based, so a reply that matches no case leaves every flag as it was.
         /// </summary>
         internal static void DDMethod_attrIdx_sensor_transducer_1_0_METHOD9_method_calc_2wire_comp_cil_method_definition_attr(
@@ -44,9 +44,7 @@ namespace DeviceDriver.DDMethods
 	            // Set to 1 only when the user agreed to Out Of Service. This triggers the offer to
 	            // return to Auto Mode at the end, whether the wizard finishes or aborts.
 	            byte lActModeOld = 0;
-	            // Despite its name, this is the general abort flag: 0 means continue and 1 means
-	            // skip the rest.
-	            byte isOutOfService = 0;
+	            byte aborted = 0;
 	            Int16 icount = 0;
 	            byte lunit = 0;
 	            byte lmaterial = 0;
@@ -83,7 +81,7 @@ namespace DeviceDriver.DDMethods
             icount = 0;
             lItemIDs[0] = 0;
             lmembers[0] = 0;
-            isOutOfService = 0;
+            aborted = 0;
 
             // Info message 
             lresult = get_acknowledgement(context,
@@ -185,7 +183,7 @@ namespace DeviceDriver.DDMethods
 								    lItemIDs, lmembers,
 								    0);
                                 if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                isOutOfService = 1;
+                                aborted = 1;
                             }
                             else // device is Out Of Service 
                             {
@@ -208,7 +206,7 @@ namespace DeviceDriver.DDMethods
                         lActModeOld = 1;
                         break;
                     case 2:        //No / OK / ABORT Method
-                        isOutOfService = 1;
+                        aborted = 1;
                         break;
                     default:
                         // cancel by pressing 'ESC' 
@@ -216,7 +214,7 @@ namespace DeviceDriver.DDMethods
                 }
             }
             // check and set measurement unit 
-            if (isOutOfService == 0)
+            if (aborted == 0)
             {
                 lresult = select_from_menu(context,
 			        "\r\n        Select the unit system you want to use:\r\n        ",
@@ -236,7 +234,7 @@ namespace DeviceDriver.DDMethods
                         lunit = 2;
                         break;
                     case (3):   // unit = Cancel/Abort method 
-                        isOutOfService = 1;
+                        aborted = 1;
                         break;
                     default:
                         // cancel by pressing 'ESC' 
@@ -245,7 +243,7 @@ namespace DeviceDriver.DDMethods
             }
 
             // set wire material 
-            if (isOutOfService == 0)
+            if (aborted == 0)
             {
                 lresult = select_from_menu(context,
 			        "Select wire material or kind of material constant:\r\n        ",
@@ -271,7 +269,7 @@ namespace DeviceDriver.DDMethods
                         lmaterial = 4;
                         break;
                     case (5):   //Cancel/Abort method 
-                        isOutOfService = 1;
+                        aborted = 1;
                         break;
                     default:
                         // cancel by pressing 'ESC' 
@@ -281,7 +279,7 @@ namespace DeviceDriver.DDMethods
 
             // Metric path. The area is in mm^2 and the length in m, which matches the units of the
             // material constants.
-            if ((lunit == 1) && (isOutOfService == 0))
+            if ((lunit == 1) && (aborted == 0))
             {   // European units 
                 lresult = select_from_menu(context,
                     "How do you want to input your cable dimension?\r\n        ",
@@ -310,14 +308,14 @@ namespace DeviceDriver.DDMethods
                             break;
                         }
                     case 4:   //Cancel/Abort method 
-                        isOutOfService = 1;
+                        aborted = 1;
                         break;
                     default:
                         // cancel by pressing 'ESC' 
                         break;
                 }
 
-                if ((imp_size == 2) && (isOutOfService == 0))
+                if ((imp_size == 2) && (aborted == 0))
                 {   // profile 
                     lresult = edit_local_value(context,
                         "\r\n        Enter the profile of the wires in [mm^2]:\r\n        ",
@@ -338,10 +336,10 @@ namespace DeviceDriver.DDMethods
                             lmembers,
                             0);
                         if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        isOutOfService = 1;
+                        aborted = 1;
                     }
                 }
-                else if ((imp_size == 1) && (isOutOfService == 0))
+                else if ((imp_size == 1) && (aborted == 0))
                 {   // awt 
                     lresult = select_from_menu(context,
                         "\r\n        Select your cabel size from the AWT Table:\r\n        ",
@@ -357,7 +355,7 @@ namespace DeviceDriver.DDMethods
                     switch (lActMode)
                     {
                         default:   // cancel by pressing 'ESC' 
-                            isOutOfService = 1;
+                            aborted = 1;
                             break;
                         case 1:    // AWG 20 
                             cable_area_metrisch = 0.523f;
@@ -379,7 +377,7 @@ namespace DeviceDriver.DDMethods
                             break;
                     }
                 }
-                else if ((imp_size == 3) && (isOutOfService == 0))
+                else if ((imp_size == 3) && (aborted == 0))
                 {   // diameter 
                     lresult = edit_local_value(context,
 			            "\r\n        Enter the diameter of the wires in [mm]:\r\n        ",
@@ -396,7 +394,7 @@ namespace DeviceDriver.DDMethods
 				            lItemIDs, lmembers,
 				            0);
                         if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        isOutOfService = 1;
+                        aborted = 1;
                     }
                     else
                     {
@@ -407,7 +405,7 @@ namespace DeviceDriver.DDMethods
                     }
                 }
 
-                if (isOutOfService == 0)
+                if (aborted == 0)
                 {
                     // The length is one way. The result is doubled later for the loop.
                     lresult = edit_local_value(context,
@@ -421,11 +419,11 @@ namespace DeviceDriver.DDMethods
 
                 // R = rho*L/A with copper rho = 0.01786 Ohm*mm^2/m. Example: 100 m at 0.5 mm^2
                 // gives 3.572 Ohm for one wire.
-                if ((lmaterial == 1) && (isOutOfService == 0)) 
+                if ((lmaterial == 1) && (aborted == 0)) 
                     fRcableLoop = local_length * 0.01786f / cable_area_metrisch;           // Copper 
-                else if ((lmaterial == 2) && (isOutOfService == 0)) 
+                else if ((lmaterial == 2) && (aborted == 0)) 
                     fRcableLoop = local_length * 0.016f / cable_area_metrisch;             // Silver
-                else if ((lmaterial == 3) && (isOutOfService == 0))
+                else if ((lmaterial == 3) && (aborted == 0))
                 {   // own resistivity 
                     lresult = edit_local_value(context,
                         "\r\n        Enter the resitivity value for your cable material in the unit [(Ohm*mm^2)/m]\r\n        ",
@@ -436,7 +434,7 @@ namespace DeviceDriver.DDMethods
                     if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     fRcableLoop = local_length * resistivity / cable_area_metrisch;
                 }
-                else if ((lmaterial == 4) && (isOutOfService == 0))
+                else if ((lmaterial == 4) && (aborted == 0))
                 {   // own conductivity
                     lresult = edit_local_value(context,
                         "\r\n        Enter the conductivity value for your cable material in the unit [m/(Ohm*mm^2)]\r\n        ",
@@ -455,15 +453,15 @@ namespace DeviceDriver.DDMethods
                             lmembers,
                             0);
                         if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        isOutOfService = 1;
+                        aborted = 1;
                     }
 
                     // R = L/(kappa*A). Example: kappa 56, 100 m and 0.5 mm^2 give 100/28 ≈ 3.571
                     // Ohm.
-                    if (isOutOfService == 0) fRcableLoop = local_length / (conductivity * cable_area_metrisch);
+                    if (aborted == 0) fRcableLoop = local_length / (conductivity * cable_area_metrisch);
                 }
             }
-            else if ((lunit == 2) && (isOutOfService == 0))
+            else if ((lunit == 2) && (aborted == 0))
             {   // US units
                 lresult = select_from_menu(context,
                     "How do you want to input your cable dimension?\r\n        ",
@@ -492,14 +490,14 @@ namespace DeviceDriver.DDMethods
                             break;
                         }
                     case 4:   //Cancel/Abort method 
-                        isOutOfService = 1;
+                        aborted = 1;
                         break;
                     default:
                         // cancel by pressing 'ESC' 
                         break;
                 }
 
-                if ((imp_size == 2) && (isOutOfService == 0))
+                if ((imp_size == 2) && (aborted == 0))
                 {   // profile 
                     lresult = edit_local_value(context,
                         "\r\n        Enter the profile of the wires in [in^2]:\r\n        ",
@@ -520,7 +518,7 @@ namespace DeviceDriver.DDMethods
                             lmembers,
                             0);
                         if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        isOutOfService = 1;
+                        aborted = 1;
                     }
                     else
                     {
@@ -534,7 +532,7 @@ namespace DeviceDriver.DDMethods
                         local_sqrt = local_nom_radius;
                     }
                 }
-                else if ((imp_size == 1) && (isOutOfService == 0))
+                else if ((imp_size == 1) && (aborted == 0))
                 {   // awt 
                     lresult = select_from_menu(context,
                         "\r\n        Select your cabel size from the AWT Table:\r\n        ",
@@ -550,7 +548,7 @@ namespace DeviceDriver.DDMethods
                     switch (lActMode)
                     {
                         default:   // cancel by pressing 'ESC' 
-                            isOutOfService = 1;
+                            aborted = 1;
                             break;
                         case 1:    // AWG 20 
                             cable_area_metrisch = 0.523f;
@@ -572,7 +570,7 @@ namespace DeviceDriver.DDMethods
                             break;
                     }
                 }
-                else if ((imp_size == 3) && (isOutOfService == 0))
+                else if ((imp_size == 3) && (aborted == 0))
                 {   // diameter 
                     lresult = edit_local_value(context,
                         "\r\n        Enter the diameter of the wires in [in]:\r\n        ",
@@ -589,7 +587,7 @@ namespace DeviceDriver.DDMethods
                             lItemIDs, lmembers,
                             0);
                         if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        isOutOfService = 1;
+                        aborted = 1;
                     }
 
                     // local_sqrt holds the radius in inches so the shared conversion below can
@@ -606,7 +604,7 @@ namespace DeviceDriver.DDMethods
                     cable_area_metrisch = local_radius * local_radius * 3.1415f;
                 }
 
-                if (isOutOfService == 0)
+                if (aborted == 0)
                 {
                     lresult = edit_local_value(context,
                         "\r\n        Enter the cable length in [ft] (one way):\r\n        ",
@@ -622,11 +620,11 @@ namespace DeviceDriver.DDMethods
                 }
 
                 // len_inp is used here, not local_length, because the constants assume metres.
-                if ((lmaterial == 1) && (isOutOfService == 0))
+                if ((lmaterial == 1) && (aborted == 0))
                     fRcableLoop = len_inp * 0.01786f / cable_area_metrisch;          // Copper 
-                else if ((lmaterial == 2) && (isOutOfService == 0))
+                else if ((lmaterial == 2) && (aborted == 0))
                     fRcableLoop = len_inp * 0.016f / cable_area_metrisch;            // Silver 
-                else if ((lmaterial == 3) && (isOutOfService == 0))
+                else if ((lmaterial == 3) && (aborted == 0))
                 {
                     // own resistivity 
                     lresult = edit_local_value(context,
@@ -639,7 +637,7 @@ namespace DeviceDriver.DDMethods
 
                     fRcableLoop = len_inp * resistivity / cable_area_metrisch;
                 }
-                else if ((lmaterial == 4) && (isOutOfService == 0))
+                else if ((lmaterial == 4) && (aborted == 0))
                 {
                     // own conductivity
                     lresult = edit_local_value(context,
@@ -658,14 +656,14 @@ namespace DeviceDriver.DDMethods
                             lmembers,
                             0);
                         if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        isOutOfService = 1;
+                        aborted = 1;
                     }
 
-                    if (isOutOfService == 0) fRcableLoop = len_inp / (conductivity * cable_area_metrisch);
+                    if (aborted == 0) fRcableLoop = len_inp / (conductivity * cable_area_metrisch);
                 }
             }
 
-            if (isOutOfService == 0)
+            if (aborted == 0)
             {
                 // The result is doubled for the loop and offset by 0.0005 Ohm before it is shown
                 // and written. Example: 3.572 becomes 7.1445 Ohm.
@@ -739,7 +737,7 @@ namespace DeviceDriver.DDMethods
 
                 // This runs only when the wizard requested Out Of Service itself. A block that was
                 // already in Out Of Service beforehand has lActModeOld = 1 too.
-                if ((lActModeOld == 1) && (isOutOfService == 0)) // refresh device mode at the end of the wizard, if mod was changed
+                if ((lActModeOld == 1) && (aborted == 0)) // refresh device mode at the end of the wizard, if mod was changed
                 {
                     lresult = select_from_menu(context,
 			                "Before the wizard execution the Block was in Auto Mode. Would you like to set the Block back to Auto Mode?\r\n        ",
@@ -810,7 +808,7 @@ namespace DeviceDriver.DDMethods
                                     if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     // The flag now marks the failed return to Auto. The
                                     // final-message branch reads it and resets it.
-                                    isOutOfService = 1;
+                                    aborted = 1;
                                 }
                                 else  // device is in automatic 
                                 {
@@ -835,7 +833,7 @@ namespace DeviceDriver.DDMethods
                 }
 
                 // final message
-                if (isOutOfService == 0)
+                if (aborted == 0)
                 {	// method was successfull completed 
                     lresult = get_acknowledgement(context,
 			            "------------------------------------------------------------\r\n         Method successfully completed!\r\n        ------------------------------------------------------------\r\n        ",
@@ -848,7 +846,7 @@ namespace DeviceDriver.DDMethods
                     // The flag is cleared so the abort block below does not run. That block would
                     // discard values and report that nothing was modified, which is not true after
                     // a write.
-                    isOutOfService = 0;
+                    aborted = 0;
                     lresult = get_acknowledgement(context,
 			            "------------------------------------------------------------\r\n         Method completed with errors!\r\n         Device did not chance to Auto Mode\r\n        ------------------------------------------------------------\r\n        ",
 			            lItemIDs, lmembers,
@@ -859,7 +857,7 @@ namespace DeviceDriver.DDMethods
 
             // Reached only when the wizard aborted before the result step. discard_on_exit drops
             // the staged values so the cache is not written on exit.
-            if (isOutOfService != 0)
+            if (aborted != 0)
             {    // method aborted and device mode not changed 
                 discard_on_exit(context);
                 if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -937,7 +935,7 @@ namespace DeviceDriver.DDMethods
 								        lItemIDs, lmembers,
 								        0);
                                     if (lresult != 0) method_abort(context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                                    isOutOfService = 1;
+                                    aborted = 1;
                                 }
                                 else  // device is in automatic 
                                 {

@@ -28,31 +28,31 @@ namespace DeviceDriver.DDMethods
 			float n__ = (float)0;
 			// n__1 is the int used by every rounding step. n__ holds one float item at a time.
 			int n__1 = (int)0;
-			byte n__2 = (byte)0;
-			uint n__3 = (uint)0;
-			uint n__4 = (uint)0;
-			byte n__5 = (byte)0;
+			byte transducer_number = (byte)0;
+			uint new_unit = (uint)0;
+			uint old_unit = (uint)0;
+			byte dataset_state = (byte)0;
 			// The conversion, the write of the unit code and save_on_exit all run only when item
 			// 1697 reads 0. Otherwise the method changes nothing, and the finally block still
 			// terminates the context.
-			ret = get_unsigned_value (m_CDDMethodContext__, __ddc__item_id (1697), (uint)0, ref n__5);
-			if (n__5 == (byte)0)
+			ret = get_unsigned_value (m_CDDMethodContext__, __ddc__item_id (1697), (uint)0, ref dataset_state);
+			if (dataset_state == (byte)0)
 			{
-				// n__3 (item 542) is the code the values are converted to, and n__4 (item 516) is
+				// new_unit (item 542) is the code the values are converted to, and old_unit (item 516) is
 				// the code they are held in now. The nested tests select the formula from this
 				// pair.
-				ret = get_unsigned_value (m_CDDMethodContext__, __ddc__item_id (587), (uint)0, ref n__2);
-				ret = get_unsigned_value (m_CDDMethodContext__, __ddc__item_id (542), (uint)0, ref n__3);
-				ret = get_unsigned_value (m_CDDMethodContext__, __ddc__item_id (516), (uint)0, ref n__4);
+				ret = get_unsigned_value (m_CDDMethodContext__, __ddc__item_id (587), (uint)0, ref transducer_number);
+				ret = get_unsigned_value (m_CDDMethodContext__, __ddc__item_id (542), (uint)0, ref new_unit);
+				ret = get_unsigned_value (m_CDDMethodContext__, __ddc__item_id (516), (uint)0, ref old_unit);
 				// When both codes already match, nothing is converted. Item 516 is still written
 				// with the same code, and save_on_exit is still called.
-				if (n__3 != n__4) {
+				if (new_unit != old_unit) {
 				// The formulas fix the meaning of the codes. From 1000 to 1001 subtracts 273.15,
 				// and from 1000 to 1003 multiplies by 1.8, which are the Kelvin-to-Celsius and
 				// Kelvin-to-Rankine steps. Code 1342 is handled exactly like 1001, both as source
 				// and as target.
-				if (n__4 == 1000) {
-				switch (n__3)
+				if (old_unit == 1000) {
+				switch (new_unit)
 				{
 				case 1001:
 				case 1342:
@@ -207,7 +207,7 @@ namespace DeviceDriver.DDMethods
 				// Item 793 is converted only when the byte read from item 587 equals 1. For any
 				// other value it keeps its stored number while the unit code still changes. Like
 				// item 554, it gets the scale factor only.
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__;
@@ -357,7 +357,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__ * 1.8F;
@@ -504,7 +504,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__ * 1.8F;
@@ -524,8 +524,8 @@ namespace DeviceDriver.DDMethods
 				break;
 				}
 				}
-				else if (n__4 == 1001 || n__4 == 1342) {
-				switch (n__3)
+				else if (old_unit == 1001 || old_unit == 1342) {
+				switch (new_unit)
 				{
 				// Celsius to Kelvin: 25 + 273.15 = 298.15. Items 554 and 793 are only re-rounded
 				// because the degree size is the same.
@@ -656,7 +656,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__;
@@ -802,7 +802,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__ * 1.8F;
@@ -950,7 +950,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__ * 1.8F;
@@ -971,8 +971,8 @@ namespace DeviceDriver.DDMethods
 				}
 				}
 				else {
-				if (n__4 == 1002) {
-				switch (n__3)
+				if (old_unit == 1002) {
+				switch (new_unit)
 				{
 				// Fahrenheit to Kelvin removes the 32 before dividing: (77 - 32) / 1.8 + 273.15 =
 				// 25 + 273.15 = 298.15. Dividing first would give 77 / 1.8 - 32 + 273.15, about
@@ -1104,7 +1104,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__ / 1.8F;
@@ -1252,7 +1252,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__ / 1.8F;
@@ -1399,7 +1399,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__;
@@ -1421,8 +1421,8 @@ namespace DeviceDriver.DDMethods
 				break;
 				}
 				}
-				else if (n__4 == 1003) {
-				switch (n__3)
+				else if (old_unit == 1003) {
+				switch (new_unit)
 				{
 				// Rankine to Kelvin is a pure scale: 540 / 1.8 = 300. Absolute values and spans
 				// both divide by 1.8.
@@ -1553,7 +1553,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__ / 1.8F;
@@ -1701,7 +1701,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__ / 1.8F;
@@ -1848,7 +1848,7 @@ namespace DeviceDriver.DDMethods
 				}
 				n__ = n__;
 				ret = put_float_value (m_CDDMethodContext__, __ddc__item_id (584), (uint)0, n__);
-				if (n__2 == 1)
+				if (transducer_number == 1)
 				{
 				ret = get_float_value (m_CDDMethodContext__, __ddc__item_id (793), (uint)0, ref n__);
 				n__ = n__;
@@ -1871,21 +1871,21 @@ namespace DeviceDriver.DDMethods
 				else {
 				// For source codes 1281 and 1243, no stored value is converted and the target code
 				// is replaced by 1001. For any other source code, or a target code that no case
-				// lists, nothing is converted and n__3 is written back as read.
-				if (n__4 == 1281) {
-				n__3 = 1001;
+				// lists, nothing is converted and new_unit is written back as read.
+				if (old_unit == 1281) {
+				new_unit = 1001;
 				}
 				else {
-				if (n__4 == 1243) {
-				n__3 = 1001;
+				if (old_unit == 1243) {
+				new_unit = 1001;
 				}
 				}
 				}
 				}
 				}
 				// Every path inside the item 1697 check ends here. Item 516 therefore ends up
-				// equal to n__3, whether or not any value was converted.
-				ret = put_unsigned_value (m_CDDMethodContext__, __ddc__item_id (516), (uint)0, n__3);
+				// equal to new_unit, whether or not any value was converted.
+				ret = put_unsigned_value (m_CDDMethodContext__, __ddc__item_id (516), (uint)0, new_unit);
 				// save_on_exit is called only after every put on this path. When item 1697 is not
 				// 0, it is never called.
 				save_on_exit (m_CDDMethodContext__);

@@ -26,12 +26,12 @@ namespace DeviceDriver.DDMethods
 				uint FI_ReferenceQuantityId = 0;
 				uint FI_OldReferenceQuantityId = 0;
 				uint FI_RefUnitIndicator = 0;
-				byte FI_RangeTypeAsValue = 0;
+				byte dataset_state = 0;
 
 				// The range type decides two later steps. A value of 0 lets this method write the
 				// default measuring range, and a value of 1 makes it send the data to the device
 				// on exit.
-				_retVal_ = get_unsigned_value(context, __ddc__item_id(1697), 0u, ref FI_RangeTypeAsValue);
+				_retVal_ = get_unsigned_value(context, __ddc__item_id(1697), 0u, ref dataset_state);
 				_retVal_ = get_unsigned_value(context, __ddc__item_id(548), 0u, ref FI_QuantityId);
 				// This unit is read once, before the switch below may overwrite item 542. The
 				// range conversion further down uses this earlier value.
@@ -114,7 +114,7 @@ namespace DeviceDriver.DDMethods
 				}
 
 				// default measuring range of the selected sensor type
-				if (FI_RangeTypeAsValue == 0)
+				if (dataset_state == 0)
 				{
 					double lowerRange = 0d;
 					double upperRange = 0d;
@@ -280,7 +280,7 @@ namespace DeviceDriver.DDMethods
 
 				// The data is always saved, but it is sent to the device only for range type 1.
 				save_on_exit(context);
-				if (FI_RangeTypeAsValue == 1)
+				if (dataset_state == 1)
 					send_on_exit(context);
 			}
 			catch(ThreadAbortException e)

@@ -58,20 +58,20 @@ namespace DeviceDriver.DDMethods
                 System.Single l_poly_nickel_R0 = 0;
                 System.Single meas_range_maximum = 0;
                 System.Single meas_range_minimum = 0;
-                System.Byte Write_Lock = 0;
+                System.Byte transducer_number = 0;
                 l_item[0] = __ddc__item_id(587);
                 l_subindex[0] = 0;
                 // The value read from item 587 is used only through the test "== 1". When it is 1,
                 // the menus list Sensor Value 1 first and the 4-wire option is offered. Any other
                 // value lists Sensor Value 2 first and allows only 2- or 3-wire. The value is also
                 // shown in the welcome text.
-                l_ret = get_unsigned_value(p_mctx, l_item[0], l_subindex[0], ref Write_Lock);
+                l_ret = get_unsigned_value(p_mctx, l_item[0], l_subindex[0], ref transducer_number);
                 if((l_ret != 0) ) {
                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
                 l_ret = get_acknowledgement(p_mctx,
                 "Welcome to the RTT30 Setup Wizard. " +
-                "This Wizard will guide you through the configuration process of the Sensor Transducer Block " + __ddc__ToString(Write_Lock, "") + ".\r\n        ", promptIds, promptMembers, 0);
+                "This Wizard will guide you through the configuration process of the Sensor Transducer Block " + __ddc__ToString(transducer_number, "") + ".\r\n        ", promptIds, promptMembers, 0);
                 if((l_ret != 0) ) {
                     method_abort(p_mctx, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
@@ -242,7 +242,7 @@ namespace DeviceDriver.DDMethods
                 }
                 // The "no measurement" type skips the primary value menu, so l_oldAO stays 0.
                 if(((l_abort == 0) && (l_oldAE != 4))) {
-                    if((Write_Lock == 1)) {
+                    if((transducer_number == 1)) {
                         l_ret = select_from_menu(p_mctx,
                         "\r\n        Select Primary Value Type:\r\n        ", l_item, l_subindex, 0,
                         "PV = Sensor Value 1 (SV1);PV = Sensor Value 2 (SV2);PV = Sensor Value 1 - Sensor Value 2 (SV1-SV2);PV" +
@@ -466,7 +466,7 @@ namespace DeviceDriver.DDMethods
                     // l_rtt stays 0 after an abort, so neither the RTD branch nor the thermocouple
                     // branch runs.
                     if((l_rtt == 1)) {
-                        if((Write_Lock == 1)) {
+                        if((transducer_number == 1)) {
                             l_ret = select_from_menu(p_mctx,
                             "Select type of sensor connection:\r\n        ", l_item, l_subindex, 0,
                             "2-wire;3-wire;4-wire;Abort wizard\r\n        "
@@ -1298,7 +1298,7 @@ namespace DeviceDriver.DDMethods
                         }
                     }
                     if((l_abort == 0)) {
-                        if((Write_Lock == 1)) {
+                        if((transducer_number == 1)) {
                             l_ret = select_from_menu(p_mctx,
                             "Select type of sensor connection:\r\n        ", l_item, l_subindex, 0,
                             "2-wire;3-wire;4-wire;Abort wizard\r\n        "

@@ -44,21 +44,21 @@ namespace DeviceDriver.DDMethods
 				uint resp_code = 0;
 				ushort sensor_type = 0;
 				ushort unit_index = 0;
-				float my_f1 = 0;
-				float my_f2 = 0;
-				float my_f3 = 0;
-				float my_f4 = 0;
-				float resistance = 0;
+				float cal_van_dusen_A = 0;
+				float cal_van_dusen_B = 0;
+				float meas_range_minimum = 0;
+				float cal_van_dusen_C = 0;
+				float cal_van_dusen_R0 = 0;
 				float alpha = 0;
 				float delta = 0;
 				float beta = 0;
-				float range_max = 0;
+				float meas_range_maximum = 0;
 				// The coefficient set is 1 for R0/A/B/C and 2 for R0/Alpha/Delta/Beta.
 				sbyte sype_of_coeff = 0;
 
-				my_f1 = 0;
-				my_f2 = 0;
-				my_f4 = 0;
+				cal_van_dusen_A = 0;
+				cal_van_dusen_B = 0;
+				cal_van_dusen_C = 0;
 				alpha = 0;
 				// 3 matches neither coefficient branch. A coefficient menu result outside 1..3
 				// therefore skips both input paths and leaves A, B, C and R0 at their zero start
@@ -372,7 +372,7 @@ namespace DeviceDriver.DDMethods
 						//User input: Resistance property R0
 						do
 						{
-							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref resistance);
+							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref cal_van_dusen_R0);
 							if (lRetVal != 0)
 							{
 								method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -380,7 +380,7 @@ namespace DeviceDriver.DDMethods
 
 							// Both bounds are inclusive, so 40 and 1050 Ohm are accepted. The loop
 							// repeats until R0 lies in range.
-							if ((resistance < 40f) || (resistance > 1050f))
+							if ((cal_van_dusen_R0 < 40f) || (cal_van_dusen_R0 > 1050f))
 							{
 								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
 								if (lRetVal != 0)
@@ -390,10 +390,10 @@ namespace DeviceDriver.DDMethods
 
 							}
 						}
-						while ((resistance < 40f) || (resistance > 1050f)); ;
+						while ((cal_van_dusen_R0 < 40f) || (cal_van_dusen_R0 > 1050f)); ;
 
 						//User input: Callendar Van Dusen coefficient A
-						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_A", ref my_f1);
+						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_A", ref cal_van_dusen_A);
 						if (lRetVal != 0)
 						{
 							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -403,7 +403,7 @@ namespace DeviceDriver.DDMethods
 						do
 						{
 							// B must be non-zero, while A and C take any value, zero included.
-							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_B", ref my_f2);
+							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_B", ref cal_van_dusen_B);
 							if (lRetVal != 0)
 							{
 								method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -411,7 +411,7 @@ namespace DeviceDriver.DDMethods
 
 							// Only an exact zero is rejected. Any non-zero value, however small,
 							// ends the loop.
-							if (my_f2 == 0f)
+							if (cal_van_dusen_B == 0f)
 							{
 								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
 								if (lRetVal != 0)
@@ -421,10 +421,10 @@ namespace DeviceDriver.DDMethods
 
 							}
 						}
-						while (!(my_f2 != 0f)); ;
+						while (!(cal_van_dusen_B != 0f)); ;
 
 						//user input: Callendar Van Dusen coefficient C
-						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_C", ref my_f4);
+						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient C:\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_C", ref cal_van_dusen_C);
 						if (lRetVal != 0)
 						{
 							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -435,13 +435,13 @@ namespace DeviceDriver.DDMethods
 					{
 						do
 						{
-							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref resistance);
+							lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter Callendar Van Dusen coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "cal_van_dusen_R0", ref cal_van_dusen_R0);
 							if (lRetVal != 0)
 							{
 								method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							}
 
-							if ((resistance < 40f) || (resistance > 1050f))
+							if ((cal_van_dusen_R0 < 40f) || (cal_van_dusen_R0 > 1050f))
 							{
 								lRetVal = get_acknowledgement(lDDMethodContext, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
 								if (lRetVal != 0)
@@ -451,7 +451,7 @@ namespace DeviceDriver.DDMethods
 
 							}
 						}
-						while ((resistance < 40f) || (resistance > 1050f)); ;
+						while ((cal_van_dusen_R0 < 40f) || (cal_van_dusen_R0 > 1050f)); ;
 						// In this branch Alpha, Delta and Beta are kept only to derive A, B and C.
 						// R0 is stored as entered.
 						lRetVal = edit_local_value(lDDMethodContext, "Enter coefficient Alpha:\r\n        (To enter the coefficients you can use the scientific notation e.g. '3.85E-03'.)\r\n        ", promptIds, promptIds, 0, "flAlpha", ref alpha);
@@ -491,27 +491,27 @@ namespace DeviceDriver.DDMethods
 
 						// Alpha and Delta give A = Alpha + Alpha*Delta/100. With Alpha = 3.85E-03
 						// and Delta = 1.5, A = 0.00385 + 0.00005775 = 0.00390775.
-						my_f1 = alpha + ((alpha * delta) / 100);
+						cal_van_dusen_A = alpha + ((alpha * delta) / 100);
 						// With the same inputs, B = -Alpha*Delta/10000 = -0.00385*1.5/10000 =
 						// -5.775E-07. Alpha and Delta are not range-checked, so a zero in either
 						// makes B zero here, although the R0/A/B/C branch rejects a zero B.
-						my_f2 = -alpha * delta / 10000;
+						cal_van_dusen_B = -alpha * delta / 10000;
 						// C = -Alpha*Beta/1E8. With Beta = 0.1, C = -3.85E-12. Beta was forced
 						// non-zero above, so C is zero only when Alpha is zero.
-						my_f4 = -alpha * beta / 100000000;
+						cal_van_dusen_C = -alpha * beta / 100000000;
 
 					}
 
 					if (method_abortion == 0)
 					{
 
-						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref my_f3);
+						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref meas_range_minimum);
 						if (lRetVal != 0)
 						{
 							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						}
 
-						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref range_max);
+						lRetVal = edit_local_value(lDDMethodContext, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref meas_range_maximum);
 						if (lRetVal != 0)
 						{
 							method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -520,7 +520,7 @@ namespace DeviceDriver.DDMethods
 						// The summary always lists A, B and C. On the Alpha/Delta/Beta path these
 						// are the derived values, not the ones typed in.
 						lRetVal = select_from_menu(lDDMethodContext,
-						"\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(resistance, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(my_f1, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(my_f2, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(my_f4, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(range_max, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(my_f3, "") + "\r\n        Do you want to write this data to the device?\r\n        ",
+						"\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(cal_van_dusen_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(cal_van_dusen_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(cal_van_dusen_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(cal_van_dusen_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(meas_range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(meas_range_minimum, "") + "\r\n        Do you want to write this data to the device?\r\n        ",
 						element_id, member_id, 0,
 						"Yes;No" ,
 						ref actual);
@@ -539,7 +539,7 @@ namespace DeviceDriver.DDMethods
 								// below, and a failure at any step aborts before it.
 								element_id[0] = __ddc__item_id(658);
 								member_id[0] = 0;
-								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], resistance);
+								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], cal_van_dusen_R0);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -548,7 +548,7 @@ namespace DeviceDriver.DDMethods
 
 								element_id[0] = __ddc__item_id(655);
 								member_id[0] = 0;
-								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], my_f1);
+								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], cal_van_dusen_A);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -557,7 +557,7 @@ namespace DeviceDriver.DDMethods
 
 								element_id[0] = __ddc__item_id(656);
 								member_id[0] = 0;
-								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], my_f2);
+								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], cal_van_dusen_B);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -566,7 +566,7 @@ namespace DeviceDriver.DDMethods
 
 								element_id[0] = __ddc__item_id(657);
 								member_id[0] = 0;
-								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], my_f4);
+								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], cal_van_dusen_C);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -575,7 +575,7 @@ namespace DeviceDriver.DDMethods
 
 								element_id[0] = __ddc__item_id(659);
 								member_id[0] = 0;
-								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], range_max);
+								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], meas_range_maximum);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -584,7 +584,7 @@ namespace DeviceDriver.DDMethods
 
 								element_id[0] = __ddc__item_id(660);
 								member_id[0] = 0;
-								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], my_f3);
+								lRetVal = put_float_value(lDDMethodContext, element_id[0], member_id[0], meas_range_minimum);
 								if (lRetVal != 0)
 								{
 									method_abort(lDDMethodContext, "\r\n        Buildin Error. Try to check write lock.\r\n        ");

@@ -28,18 +28,18 @@ namespace DeviceDriver.DDMethods
                 uint modeStatus = 0u;
                 ushort sensorType = 0;
                 ushort PolyCopperUnitIndex = 0;
-                float IsPolyCopperR0 = 0f;
-                float IsPolyCopperA = 0f;
-                float IsPolyCopperB = 0f;
-                float IsPolyCopperC = 0f;
-                float IsPolyCopperTempMax = 0f;
-                float IsPolyCopperTempMin = 0f;
+                float poly_copper_R0 = 0f;
+                float poly_copper_A = 0f;
+                float poly_copper_B = 0f;
+                float poly_copper_C = 0f;
+                float meas_range_maximum = 0f;
+                float meas_range_minimum = 0f;
                 promptIds[0] = 0u;
                 promptMembers[0] = 0u;
                 setBackMode = 0;
                 abortWizard = 0;
-                IsPolyCopperB = 0f;
-                IsPolyCopperR0 = 0f;
+                poly_copper_B = 0f;
+                poly_copper_R0 = 0f;
                 result = get_acknowledgement(__ddc__, "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration of the required parameters for a measurement that uses the \"RTD- Polynomial Copper\" sensor type.\r\n        ", promptIds, promptMembers, 0);
                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 ItemId [0] = __ddc__item_id(186);
@@ -195,30 +195,30 @@ namespace DeviceDriver.DDMethods
                     // 39.9 or 1050.5 loops, while 40 and 1050 are accepted.
                     do
                     {
-                        result = edit_local_value(__ddc__, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "poly_copper_R0", ref IsPolyCopperR0);
+                        result = edit_local_value(__ddc__, "\r\n        Enter polynomial copper coefficient R0 (Min: 40.00 Ohm, Max: 1050.00 Ohm):\r\n        ", promptIds, promptIds, 0, "poly_copper_R0", ref poly_copper_R0);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        if (IsPolyCopperR0 < 40f || IsPolyCopperR0 > 1050f)  {
+                        if (poly_copper_R0 < 40f || poly_copper_R0 > 1050f)  {
                             result = get_acknowledgement(__ddc__, "\r\n        Error:\r\n        Input out of valid range (Min: 40.00, Max: 1050.00 Ohm). Try again!\r\n        ", promptIds, promptMembers, 0);
                             if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
-                    while(IsPolyCopperR0 < 40f || IsPolyCopperR0 > 1050f);
+                    while(poly_copper_R0 < 40f || poly_copper_R0 > 1050f);
                     // Coefficient A is not range-checked. Any float, including zero, is accepted.
-                    result = edit_local_value(__ddc__, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_copper_A", ref IsPolyCopperA);
+                    result = edit_local_value(__ddc__, "\r\n        Enter coefficient A:\r\n        (To enter the coefficients you can use the scientific notation e.g. '-5.775E-07'.)\r\n        ", promptIds, promptIds, 0, "poly_copper_A", ref poly_copper_A);
                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     // B is asked for again while it equals exactly 0. Any other value, however
                     // small, is accepted. C, which follows, has no check at all.
                     do
                     {
-                        result = edit_local_value(__ddc__, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_copper_B", ref IsPolyCopperB);
+                        result = edit_local_value(__ddc__, "\r\n        Enter coefficient B:\r\n         (do not enter zero):\r\n        ", promptIds, promptIds, 0, "poly_copper_B", ref poly_copper_B);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        if (IsPolyCopperB == 0f)  {
+                        if (poly_copper_B == 0f)  {
                             result = get_acknowledgement(__ddc__, "\r\n        Error:\r\n        Input invalid! Try again!\r\n        ", promptIds, promptMembers, 0);
                             if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
-                    while(IsPolyCopperB == 0f);
-                    result = edit_local_value(__ddc__, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_copper_C", ref IsPolyCopperC);
+                    while(poly_copper_B == 0f);
+                    result = edit_local_value(__ddc__, "\r\n        Enter coefficient C:\r\n        ", promptIds, promptIds, 0, "poly_copper_C", ref poly_copper_C);
                     if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                     }
                     // After "Abort wizard" in the unit menu the range prompts and the final write
@@ -226,13 +226,13 @@ namespace DeviceDriver.DDMethods
                     if (abortWizard == 0) {
                         // The minimum and maximum are not compared with each other, so a minimum
                         // above the maximum passes unchanged to the device.
-                        result = edit_local_value(__ddc__, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref IsPolyCopperTempMin);
+                        result = edit_local_value(__ddc__, "\r\n        Enter measurement range minimum value:\r\n        ", promptIds, promptIds, 0, "meas_range_minimum", ref meas_range_minimum);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-                        result = edit_local_value(__ddc__, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref IsPolyCopperTempMax);
+                        result = edit_local_value(__ddc__, "\r\n        Enter measurement range maximum value:\r\n        ", promptIds, promptIds, 0, "meas_range_maximum", ref meas_range_maximum);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         // The summary lists the maximum before the minimum, and the writes below
                         // follow that same order.
-                        result = select_from_menu(__ddc__, "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString((object)IsPolyCopperR0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString((object)IsPolyCopperA, "") + "\r\n        Coefficient B:                     " + __ddc__ToString((object)IsPolyCopperB, "") + "\r\n        Coefficient C:                     " + __ddc__ToString((object)IsPolyCopperC, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString((object)IsPolyCopperTempMax, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString((object)IsPolyCopperTempMin, "") + "\r\n        Do you want to write this data to the device?\r\n        ", ItemId, MemberId, 0, "Yes;No", ref selection);
+                        result = select_from_menu(__ddc__, "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString((object)poly_copper_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString((object)poly_copper_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString((object)poly_copper_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString((object)poly_copper_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString((object)meas_range_maximum, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString((object)meas_range_minimum, "") + "\r\n        Do you want to write this data to the device?\r\n        ", ItemId, MemberId, 0, "Yes;No", ref selection);
                         if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         switch (selection) {
                             case 1:
@@ -241,27 +241,27 @@ namespace DeviceDriver.DDMethods
                                 // device.
                                 ItemId [0] = __ddc__item_id(664);
                                 MemberId [0] = 0u;
-                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], IsPolyCopperR0);
+                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], poly_copper_R0);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ItemId [0] = __ddc__item_id(661);
                                 MemberId [0] = 0u;
-                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], IsPolyCopperA);
+                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], poly_copper_A);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ItemId [0] = __ddc__item_id(662);
                                 MemberId [0] = 0u;
-                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], IsPolyCopperB);
+                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], poly_copper_B);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ItemId [0] = __ddc__item_id(663);
                                 MemberId [0] = 0u;
-                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], IsPolyCopperC);
+                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], poly_copper_C);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ItemId [0] = __ddc__item_id(665);
                                 MemberId [0] = 0u;
-                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], IsPolyCopperTempMax);
+                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], meas_range_maximum);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 ItemId [0] = __ddc__item_id(666);
                                 MemberId [0] = 0u;
-                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], IsPolyCopperTempMin);
+                                result = put_float_value(__ddc__, ItemId[0], MemberId[0], meas_range_minimum);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 result = send_all_values(__ddc__);
                                 if (result != 0) method_abort (__ddc__,"\r\n        Buildin Error. Try to check write lock.\r\n        ");

@@ -57,7 +57,7 @@ namespace DeviceDriver.DDMethods
                 float copperA = 0f, copperB = 0f, copperC = 0f, copperR0 = 0f;
                 float nickelA = 0f, nickelB = 0f, nickelC = 0f, nickelR0 = 0f;
                 float range_minimum = 0f, range_maximum = 0f;
-                byte transducerBlockMode = 0;
+                byte transducer_number = 0;
                 promptIds[0] = 0;
                 promptMembers[0] = 0;
 
@@ -66,14 +66,14 @@ namespace DeviceDriver.DDMethods
                 // other value gets the "sensor 2" wording, limited to 2- and 3-wire.
                 paramNumber[0] = __ddc__item_id(674);
                 modificationCase[0] = 0;
-                ddmreturn = get_unsigned_value(Context, paramNumber[0], modificationCase[0], ref transducerBlockMode);
+                ddmreturn = get_unsigned_value(Context, paramNumber[0], modificationCase[0], ref transducer_number);
                 if (ddmreturn != 0)
                 {
                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                 }
 
                 // The welcome text shows the raw number read above, as read, with no formatting.
-                ddmreturn = get_acknowledgement(Context, "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration process of the Sensor Transducer Block " + __ddc__ToString(transducerBlockMode, "") + ".\r\n        ", promptIds, promptMembers, 0);
+                ddmreturn = get_acknowledgement(Context, "Welcome to the RTT30 Setup Wizard. This Wizard will guide you through the configuration process of the Sensor Transducer Block " + __ddc__ToString(transducer_number, "") + ".\r\n        ", promptIds, promptMembers, 0);
                 if (ddmreturn != 0)
                 {
                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -266,7 +266,7 @@ namespace DeviceDriver.DDMethods
                 // No Measurement (4) skips PV type, unit, sensor and wiring entirely.
                 if ((abort == 0) && (valueTypePV != 4))
                 {
-                    if (transducerBlockMode == 1)
+                    if (transducer_number == 1)
                     {
                         // Both menus have 7 PV options plus abort, in the same order, so one
                         // switch below serves both. Only the wording differs: the other sensor is
@@ -420,7 +420,7 @@ namespace DeviceDriver.DDMethods
                     // RTD/TC block is skipped.
                     if (sensorKind == 1)
                     {
-                        if (transducerBlockMode == 1)
+                        if (transducer_number == 1)
                         {
                             ddmreturn = select_from_menu(Context, "Select type of sensor connection:\r\n        ", paramNumber, modificationCase, 0, "2-wire;3-wire;4-wire;Abort wizard\r\n        ", ref blockMode);
                             if (ddmreturn != 0)
@@ -1202,7 +1202,7 @@ namespace DeviceDriver.DDMethods
                     }
                     if (abort == 0)
                     {
-                        if (transducerBlockMode == 1)
+                        if (transducer_number == 1)
                         {
                             ddmreturn = select_from_menu(Context, "Select type of sensor connection:\r\n        ", paramNumber, modificationCase, 0, "2-wire;3-wire;4-wire;Abort wizard\r\n        ", ref blockMode);
                             if (ddmreturn != 0)
