@@ -39,8 +39,8 @@ namespace DeviceDriver.DDMethods
 		uint	actual_mode = 0;
 		uint[]	promptIds = new uint[1];
 		uint[]	promptMembers = new uint[1];
-		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
-		uint[]	__mtd_member_id_HART_devstatus = new uint[1];
+		uint[]	itemIds = new uint[1];
+		uint[]	memberIds = new uint[1];
 		uint	__mtd_i_HART_devstatus;
 		uint	__mtd_a_HART_devstatus;
 
@@ -62,9 +62,9 @@ namespace DeviceDriver.DDMethods
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(169);
-					__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-					rc = get_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref Actual);
+					itemIds[0] = __ddc__item_id(169);
+					memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+					rc = get_unsigned_value(ctxt, itemIds[0], memberIds[0], /* out */ ref Actual);
 					if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					// Keeps only the low byte, so the comparison below works on the mode byte
 					// alone.
@@ -74,15 +74,15 @@ namespace DeviceDriver.DDMethods
 					// value starts the change.
 					if (Actual != 128)
 					{
-						__mtd_item_id_HART_devstatus[0] = __ddc__item_id(169);
-						__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+						itemIds[0] = __ddc__item_id(169);
+						memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
 						// The target member is set first and sent next; the actual member is read
 						// back afterwards to confirm the change.
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], 128);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], 128);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						rc = display_message(ctxt, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 						 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						rc = send_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
+						rc = send_value(ctxt, itemIds[0], memberIds[0]);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// At most 15 polls, each followed by delayfor(1, ...), so the wait is
 						// bounded. A device that never reports 128 ends the loop with n at 15.
@@ -90,14 +90,14 @@ namespace DeviceDriver.DDMethods
 						do
 						{
 							n++;
-							__mtd_item_id_HART_devstatus[0] = __ddc__item_id(169);
-							__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+							itemIds[0] = __ddc__item_id(169);
+							memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 							// read_value fetches the actual mode from the device again on every
 							// pass, so get_unsigned_value below sees the new reading and not the
 							// value read before the write.
-							rc= read_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
+							rc= read_value(ctxt, itemIds[0], memberIds[0]);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref actual_mode);
+							rc= get_unsigned_value( ctxt, itemIds[0], memberIds[0], /* out */ ref actual_mode);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							// The mask reduces the reading to its low byte, as was done for the
 							// first read.
@@ -175,8 +175,8 @@ namespace DeviceDriver.DDMethods
 		uint	actual_mode = 0;
 		uint[]	promptIds = new uint[1];
 		uint[]	promptMembers = new uint[1];
-		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
-		uint[]	__mtd_member_id_HART_devstatus = new uint[1];
+		uint[]	itemIds = new uint[1];
+		uint[]	memberIds = new uint[1];
 		uint	__mtd_i_HART_devstatus;
 		uint	__mtd_a_HART_devstatus;
 
@@ -198,9 +198,9 @@ namespace DeviceDriver.DDMethods
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(169);
-					__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-					rc = get_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref Actual);
+					itemIds[0] = __ddc__item_id(169);
+					memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+					rc = get_unsigned_value(ctxt, itemIds[0], memberIds[0], /* out */ ref Actual);
 					if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					Actual &= 255;
 					if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -208,13 +208,13 @@ namespace DeviceDriver.DDMethods
 					// actual mode already equals it.
 					if (Actual != 8)
 					{
-						__mtd_item_id_HART_devstatus[0] = __ddc__item_id(169);
-						__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], 8);
+						itemIds[0] = __ddc__item_id(169);
+						memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], 8);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						rc = display_message(ctxt, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 						 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						rc = send_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
+						rc = send_value(ctxt, itemIds[0], memberIds[0]);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// The limit is the same as for Out Of Service: 15 polls, each followed by
 						// delayfor(1, ...).
@@ -222,13 +222,13 @@ namespace DeviceDriver.DDMethods
 						do
 						{
 							n++;
-							__mtd_item_id_HART_devstatus[0] = __ddc__item_id(169);
-							__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+							itemIds[0] = __ddc__item_id(169);
+							memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 							// Reads the actual mode again from the device on each pass, so a
 							// change made after the write can be seen.
-							rc= read_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
+							rc= read_value(ctxt, itemIds[0], memberIds[0]);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref actual_mode);
+							rc= get_unsigned_value( ctxt, itemIds[0], memberIds[0], /* out */ ref actual_mode);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							actual_mode &= 255;
 							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
@@ -299,8 +299,8 @@ namespace DeviceDriver.DDMethods
 		uint	__mtd_cnt_HART_devstatus = 0;
 		uint[]	promptIds = new uint[1];
 		uint[]	promptMembers = new uint[1];
-		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
-		uint[]	__mtd_member_id_HART_devstatus = new uint[1];
+		uint[]	itemIds = new uint[1];
+		uint[]	memberIds = new uint[1];
 		uint	__mtd_i_HART_devstatus;
 		uint	__mtd_a_HART_devstatus;
 
@@ -323,14 +323,14 @@ namespace DeviceDriver.DDMethods
 					restart_code = 1;
 					cancel = 0;
 
-					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(451);
+					itemIds[0] = __ddc__item_id(451);
 					// Member 0 addresses the whole item 451, not a member of a record.
-					__mtd_member_id_HART_devstatus[0] = 0;
+					memberIds[0] = 0;
 					// The menu answer comes back in Actual as a 1-based index into the
 					// semicolon-separated list: 1 is Run and 7 is Abort wizard.
 					rc = select_from_menu(ctxt, "\r\n        Select the kind of restart:\r\n        ",
-        __mtd_item_id_HART_devstatus,
-        __mtd_member_id_HART_devstatus,
+        itemIds,
+        memberIds,
         0, "Run;Resource;Defaults;Processor;Product default;Order Configuration;Abort wizard\r\n        ", ref Actual);
 					if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					// Menu entries 1 to 6 map one to one onto restart codes 1 to 6; for example
@@ -339,32 +339,32 @@ namespace DeviceDriver.DDMethods
 					{
 						case 1:
 						restart_code = 1;
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], restart_code);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], restart_code);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						break;
 						case 2:
 						restart_code = 2;
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], restart_code);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], restart_code);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						break;
 						case 3:
 						restart_code = 3;
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], restart_code);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], restart_code);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						break;
 						case 4:
 						restart_code = 4;
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], restart_code);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], restart_code);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						break;
 						case 5:
 						restart_code = 5;
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], restart_code);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], restart_code);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						break;
 						case 6:
 						restart_code = 6;
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], restart_code);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], restart_code);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						break;
 						// Abort wizard, or any index outside 1 to 6, sets cancel and resets the
@@ -372,7 +372,7 @@ namespace DeviceDriver.DDMethods
 						case 7:	
 						default:cancel = 1;
 						restart_code = 1;
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], restart_code);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], restart_code);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						break;
 					}
@@ -381,8 +381,8 @@ namespace DeviceDriver.DDMethods
 					if (cancel == 0)
 					{
 						rc = select_from_menu(ctxt, "\r\n        You decided to do a restart of the device.\r\n        Depending on the kind of restart\r\n        you selected the configuration of the device will get lost.\r\n        Are you sure?\r\n        ",
-        __mtd_item_id_HART_devstatus,
-        __mtd_member_id_HART_devstatus,
+        itemIds,
+        memberIds,
         0, "Yes;No", ref Actual);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// Actual is reused for the Yes/No answer; 1 means Yes.
@@ -391,7 +391,7 @@ namespace DeviceDriver.DDMethods
 							case 1:
 							// The only send in this routine: it transmits the restart code chosen
 							// above.
-							rc = send_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
+							rc = send_value(ctxt, itemIds[0], memberIds[0]);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							break;
 							case 2:
@@ -399,7 +399,7 @@ namespace DeviceDriver.DDMethods
 							// the chosen restart does not stay pending in the item.
 							default:
 							restart_code = 1;
-							rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], restart_code);
+							rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], restart_code);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							break;
 						}
@@ -538,8 +538,8 @@ namespace DeviceDriver.DDMethods
 		uint	actual_mode = 0;
 		uint[]	promptIds = new uint[1];
 		uint[]	promptMembers = new uint[1];
-		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
-		uint[]	__mtd_member_id_HART_devstatus = new uint[1];
+		uint[]	itemIds = new uint[1];
+		uint[]	memberIds = new uint[1];
 		uint	__mtd_i_HART_devstatus;
 		uint	__mtd_a_HART_devstatus;
 
@@ -561,9 +561,9 @@ namespace DeviceDriver.DDMethods
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(177);
-					__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-					rc = get_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref Actual);
+					itemIds[0] = __ddc__item_id(177);
+					memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+					rc = get_unsigned_value(ctxt, itemIds[0], memberIds[0], /* out */ ref Actual);
 					if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					Actual &= 255;
 					if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -571,13 +571,13 @@ namespace DeviceDriver.DDMethods
 					// block already reports it.
 					if (Actual != 128)
 					{
-						__mtd_item_id_HART_devstatus[0] = __ddc__item_id(177);
-						__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], 128);
+						itemIds[0] = __ddc__item_id(177);
+						memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], 128);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						rc = display_message(ctxt, "Sending OOS Mode to device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 						 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						rc = send_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
+						rc = send_value(ctxt, itemIds[0], memberIds[0]);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// The poll is bounded to 15 reads of the actual mode, each followed by
 						// delayfor(1, ...).
@@ -585,13 +585,13 @@ namespace DeviceDriver.DDMethods
 						do
 						{
 							n++;
-							__mtd_item_id_HART_devstatus[0] = __ddc__item_id(177);
-							__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+							itemIds[0] = __ddc__item_id(177);
+							memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 							// Each pass reads the actual mode from the device again before
 							// checking it against 128.
-							rc= read_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
+							rc= read_value(ctxt, itemIds[0], memberIds[0]);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref actual_mode);
+							rc= get_unsigned_value( ctxt, itemIds[0], memberIds[0], /* out */ ref actual_mode);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							actual_mode &= 255;
 							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
@@ -659,8 +659,8 @@ namespace DeviceDriver.DDMethods
 		uint	actual_mode = 0;
 		uint[]	promptIds = new uint[1];
 		uint[]	promptMembers = new uint[1];
-		uint[]	__mtd_item_id_HART_devstatus = new uint[1];
-		uint[]	__mtd_member_id_HART_devstatus = new uint[1];
+		uint[]	itemIds = new uint[1];
+		uint[]	memberIds = new uint[1];
 		uint	__mtd_i_HART_devstatus;
 		uint	__mtd_a_HART_devstatus;
 
@@ -682,9 +682,9 @@ namespace DeviceDriver.DDMethods
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					rc = display_message(ctxt, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 					 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-					__mtd_item_id_HART_devstatus[0] = __ddc__item_id(177);
-					__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-					rc = get_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref Actual);
+					itemIds[0] = __ddc__item_id(177);
+					memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+					rc = get_unsigned_value(ctxt, itemIds[0], memberIds[0], /* out */ ref Actual);
 					if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 					Actual &= 255;
 					if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -692,26 +692,26 @@ namespace DeviceDriver.DDMethods
 					// already equals it.
 					if (Actual != 8)
 					{
-						__mtd_item_id_HART_devstatus[0] = __ddc__item_id(177);
-						__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-						rc = put_unsigned_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], 8);
+						itemIds[0] = __ddc__item_id(177);
+						memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+						rc = put_unsigned_value(ctxt, itemIds[0], memberIds[0], 8);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						rc = display_message(ctxt, "\r\n        Sending Auto Mode to device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)
 						 method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-						rc = send_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
+						rc = send_value(ctxt, itemIds[0], memberIds[0]);
 						if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 						// The same bound of 15 polls applies, each with delayfor(1, ...).
 						n = 0;
 						do
 						{
 							n++;
-							__mtd_item_id_HART_devstatus[0] = __ddc__item_id(177);
-							__mtd_member_id_HART_devstatus[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+							itemIds[0] = __ddc__item_id(177);
+							memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 							// The actual mode is read again from the device on every pass before
 							// it is compared.
-							rc= read_value(ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0]);
+							rc= read_value(ctxt, itemIds[0], memberIds[0]);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
-							rc= get_unsigned_value( ctxt, __mtd_item_id_HART_devstatus[0], __mtd_member_id_HART_devstatus[0], /* out */ ref actual_mode);
+							rc= get_unsigned_value( ctxt, itemIds[0], memberIds[0], /* out */ ref actual_mode);
 							if (rc != 0) method_abort(ctxt, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
 							actual_mode &= 255;
 							rc = delayfor(ctxt, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0); if (rc != 0)

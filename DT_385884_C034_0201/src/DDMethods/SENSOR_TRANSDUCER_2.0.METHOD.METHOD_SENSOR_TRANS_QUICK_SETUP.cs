@@ -31,8 +31,8 @@ namespace DeviceDriver.DDMethods
                 byte methodCanceled = 0;
                 uint[] promptIds = new uint[1];
                 uint[] promptMembers = new uint[1];
-                uint[] paramNumber = new uint[1];
-                uint[] modificationCase = new uint[1];
+                uint[] itemIds = new uint[1];
+                uint[] memberIds = new uint[1];
                 uint unitsParam = 0;
                 uint unitsMember = 0;
                 uint ModeValAct = 0;
@@ -64,9 +64,9 @@ namespace DeviceDriver.DDMethods
                 // The value read here selects which of the two menu variants is shown for PV type
                 // and wiring. A value of 1 gets the "sensor 1" wording and 4-wire support; any
                 // other value gets the "sensor 2" wording, limited to 2- and 3-wire.
-                paramNumber[0] = __ddc__item_id(674);
-                modificationCase[0] = 0;
-                ddmreturn = get_unsigned_value(Context, paramNumber[0], modificationCase[0], ref transducer_number);
+                itemIds[0] = __ddc__item_id(674);
+                memberIds[0] = 0;
+                ddmreturn = get_unsigned_value(Context, itemIds[0], memberIds[0], ref transducer_number);
                 if (ddmreturn != 0)
                 {
                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -80,9 +80,9 @@ namespace DeviceDriver.DDMethods
                 }
 
                 // Read the ACTUAL block mode.
-                paramNumber[0] = __ddc__item_id(186);
-                modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-                ddmreturn = get_unsigned_value(Context, paramNumber[0], modificationCase[0], ref blockMode);
+                itemIds[0] = __ddc__item_id(186);
+                memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                ddmreturn = get_unsigned_value(Context, itemIds[0], memberIds[0], ref blockMode);
                 if (ddmreturn != 0)
                 {
                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -118,11 +118,11 @@ namespace DeviceDriver.DDMethods
                                 }
 
                                 // Read the ACTUAL block mode value from the local buffer.
-                                paramNumber[0] = __ddc__item_id(186);
-                                modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                                itemIds[0] = __ddc__item_id(186);
+                                memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                                 // The mode is read again right before writing TARGET, in case it
                                 // changed while the prompt was open.
-                                ddmreturn = get_unsigned_value(Context, paramNumber[0], modificationCase[0], ref blockMode);
+                                ddmreturn = get_unsigned_value(Context, itemIds[0], memberIds[0], ref blockMode);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -136,11 +136,11 @@ namespace DeviceDriver.DDMethods
                                 if (blockMode != 0x80)
                                 {
                                     // Write the TARGET block mode value into the local buffer.
-                                    paramNumber[0] = __ddc__item_id(186);
-                                    modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
+                                    itemIds[0] = __ddc__item_id(186);
+                                    memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
                                     // 128 equals the 0x80 checked above. It is staged in the local
                                     // buffer and is not sent until send_value below.
-                                    ddmreturn = put_unsigned_value(Context, paramNumber[0], modificationCase[0], 128u);
+                                    ddmreturn = put_unsigned_value(Context, itemIds[0], memberIds[0], 128u);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -150,7 +150,7 @@ namespace DeviceDriver.DDMethods
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                     }
-                                    ddmreturn = send_value(Context, paramNumber[0], modificationCase[0]);
+                                    ddmreturn = send_value(Context, itemIds[0], memberIds[0]);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -162,15 +162,15 @@ namespace DeviceDriver.DDMethods
                                     do
                                     {
                                         count++;
-                                        paramNumber[0] = __ddc__item_id(186);
-                                        modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                                        itemIds[0] = __ddc__item_id(186);
+                                        memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                                         // Read the ACTUAL block mode value from the device.
-                                        ddmreturn = read_value(Context, paramNumber[0], modificationCase[0]);
+                                        ddmreturn = read_value(Context, itemIds[0], memberIds[0]);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        ddmreturn = get_unsigned_value(Context, paramNumber[0], modificationCase[0], ref ModeValAct);
+                                        ddmreturn = get_unsigned_value(Context, itemIds[0], memberIds[0], ref ModeValAct);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -225,11 +225,11 @@ namespace DeviceDriver.DDMethods
                 /* Select the type of measurement   */
                 if (abort == 0)
                 {
-                    paramNumber[0] = 0;
+                    itemIds[0] = 0;
                     // Menu index maps straight to valueTypePV: 1 temperature, 2 millivolt, 3
                     // resistance, 4 no sensor, 5 abort. An unlisted index leaves valueTypePV at 0,
                     // and then none of the later branches run.
-                    ddmreturn = select_from_menu(Context, "Select type of measurement:\r\n        ", paramNumber, modificationCase, 0, "Temperature;Millivolt;Resistance;No Measurement (No Sensor);Abort wizard\r\n        ", ref blockMode);
+                    ddmreturn = select_from_menu(Context, "Select type of measurement:\r\n        ", itemIds, memberIds, 0, "Temperature;Millivolt;Resistance;No Measurement (No Sensor);Abort wizard\r\n        ", ref blockMode);
                     if (ddmreturn != 0)
                     {
                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -271,7 +271,7 @@ namespace DeviceDriver.DDMethods
                         // Both menus have 7 PV options plus abort, in the same order, so one
                         // switch below serves both. Only the wording differs: the other sensor is
                         // named first.
-                        ddmreturn = select_from_menu(Context, "\r\n        Select Primary Value Type:\r\n        ", paramNumber, modificationCase, 0, "PV = Sensor Value 1 (SV1);PV = Sensor Value 2 (SV2);PV = Sensor Value 1 - Sensor Value 2 (SV1-SV2);PV = 0.5 x (SV1 + SV2);PV = 0.5 x (SV1 + SV2) Redundancy;PV = Sensor Value 1 (OR Sensor Value 2);PV = Sensor Value 1 (Sensor Value 2 IF (Sensor Value 1 > Threshold) );Abort wizard\r\n        ", ref blockMode);
+                        ddmreturn = select_from_menu(Context, "\r\n        Select Primary Value Type:\r\n        ", itemIds, memberIds, 0, "PV = Sensor Value 1 (SV1);PV = Sensor Value 2 (SV2);PV = Sensor Value 1 - Sensor Value 2 (SV1-SV2);PV = 0.5 x (SV1 + SV2);PV = 0.5 x (SV1 + SV2) Redundancy;PV = Sensor Value 1 (OR Sensor Value 2);PV = Sensor Value 1 (Sensor Value 2 IF (Sensor Value 1 > Threshold) );Abort wizard\r\n        ", ref blockMode);
                         if (ddmreturn != 0)
                         {
                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -279,7 +279,7 @@ namespace DeviceDriver.DDMethods
                     }
                     else
                     {
-                        ddmreturn = select_from_menu(Context, "\r\n        Select Primary Value Type:\r\n        ", paramNumber, modificationCase, 0, "PV = Sensor Value 2 (SV2);PV = Sensor Value 1 (SV1);PV = Sensor Value 2 - Sensor Value 1 (SV2-SV1);PV = 0.5 x (SV2 + SV1);PV = 0.5 x (SV2 + SV1) Redundancy;PV = Sensor Value 2 (OR Sensor Value 1);PV = Sensor Value 2 (Sensor Value 1 IF (Sensor Value 2 > Threshold) );Abort wizard\r\n        ", ref blockMode);
+                        ddmreturn = select_from_menu(Context, "\r\n        Select Primary Value Type:\r\n        ", itemIds, memberIds, 0, "PV = Sensor Value 2 (SV2);PV = Sensor Value 1 (SV1);PV = Sensor Value 2 - Sensor Value 1 (SV2-SV1);PV = 0.5 x (SV2 + SV1);PV = 0.5 x (SV2 + SV1) Redundancy;PV = Sensor Value 2 (OR Sensor Value 1);PV = Sensor Value 2 (Sensor Value 1 IF (Sensor Value 2 > Threshold) );Abort wizard\r\n        ", ref blockMode);
                         if (ddmreturn != 0)
                         {
                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -335,9 +335,9 @@ namespace DeviceDriver.DDMethods
                 // directly on the device parameter rather than in a local variable.
                 if ((pvType == 222) && (abort == 0))
                 {
-                    paramNumber[0] = __ddc__item_id(630);
-                    modificationCase[0] = 0;
-                    ddmreturn = edit_device_value(Context, "\r\n        You have selected a distributed Primary Value Type,\r\n        Enter the threshold value for switching to Sensor 2:\r\n        ", paramNumber, modificationCase, 1, paramNumber[0], modificationCase[0]);
+                    itemIds[0] = __ddc__item_id(630);
+                    memberIds[0] = 0;
+                    ddmreturn = edit_device_value(Context, "\r\n        You have selected a distributed Primary Value Type,\r\n        Enter the threshold value for switching to Sensor 2:\r\n        ", itemIds, memberIds, 1, itemIds[0], memberIds[0]);
                     if (ddmreturn != 0)
                     {
                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -347,7 +347,7 @@ namespace DeviceDriver.DDMethods
                 // thermocouple), then the RTD wiring, compensation and type.
                 if ((valueTypePV == 1) && (abort == 0))
                 {
-                    ddmreturn = select_from_menu(Context, "Select unit: (Primary Value Unit & Sensor Value Unit) \r\n        ", paramNumber, modificationCase, 0, "Celsius (°C);Fahrenheit (°F);Rankine (°R);Kelvin (K);Percentage (%);Abort wizard\r\n        ", ref blockMode);
+                    ddmreturn = select_from_menu(Context, "Select unit: (Primary Value Unit & Sensor Value Unit) \r\n        ", itemIds, memberIds, 0, "Celsius (°C);Fahrenheit (°F);Rankine (°R);Kelvin (K);Percentage (%);Abort wizard\r\n        ", ref blockMode);
                     if (ddmreturn != 0)
                     {
                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -391,7 +391,7 @@ namespace DeviceDriver.DDMethods
                     }
                     if (abort == 0)
                     {
-                        ddmreturn = select_from_menu(Context, "Select type of sensor:\r\n        ", paramNumber, modificationCase, 0, "Resistance Temperature Detector (RTD);Thermocouple (TC);Abort wizard\r\n        ", ref blockMode);
+                        ddmreturn = select_from_menu(Context, "Select type of sensor:\r\n        ", itemIds, memberIds, 0, "Resistance Temperature Detector (RTD);Thermocouple (TC);Abort wizard\r\n        ", ref blockMode);
                         if (ddmreturn != 0)
                         {
                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -422,7 +422,7 @@ namespace DeviceDriver.DDMethods
                     {
                         if (transducer_number == 1)
                         {
-                            ddmreturn = select_from_menu(Context, "Select type of sensor connection:\r\n        ", paramNumber, modificationCase, 0, "2-wire;3-wire;4-wire;Abort wizard\r\n        ", ref blockMode);
+                            ddmreturn = select_from_menu(Context, "Select type of sensor connection:\r\n        ", itemIds, memberIds, 0, "2-wire;3-wire;4-wire;Abort wizard\r\n        ", ref blockMode);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -463,7 +463,7 @@ namespace DeviceDriver.DDMethods
                         }
                         else
                         {
-                            ddmreturn = select_from_menu(Context, "Select type of sensor connection:\r\n        ", paramNumber, modificationCase, 0, "2-wire;3-wire;Abort wizard\r\n        ", ref blockMode);
+                            ddmreturn = select_from_menu(Context, "Select type of sensor connection:\r\n        ", itemIds, memberIds, 0, "2-wire;3-wire;Abort wizard\r\n        ", ref blockMode);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -520,7 +520,7 @@ namespace DeviceDriver.DDMethods
                         }
                         if (abort == 0)
                         {
-                            ddmreturn = select_from_menu(Context, "\r\n        Select type of RTD:\r\n        ", paramNumber, modificationCase, 0, "Pt100 IEC;Pt200 IEC;Pt500 IEC;Pt1000 IEC;Pt50 GOST;Pt100 GOST;Cu50 GOST;Cu100 GOST;Pt100 JIS;Pt100 SAMA;Ni100 DIN;Ni1000 DIN;Ni120 Edison;Cu10 Edison;RTD- Callendar Van Dusen (Platin);RTD- Polynomial Nickel;RTD- Polynomial Copper;Abort wizard\r\n        ", ref blockMode);
+                            ddmreturn = select_from_menu(Context, "\r\n        Select type of RTD:\r\n        ", itemIds, memberIds, 0, "Pt100 IEC;Pt200 IEC;Pt500 IEC;Pt1000 IEC;Pt50 GOST;Pt100 GOST;Cu50 GOST;Cu100 GOST;Pt100 JIS;Pt100 SAMA;Ni100 DIN;Ni1000 DIN;Ni120 Edison;Cu10 Edison;RTD- Callendar Van Dusen (Platin);RTD- Polynomial Nickel;RTD- Polynomial Copper;Abort wizard\r\n        ", ref blockMode);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -628,7 +628,7 @@ namespace DeviceDriver.DDMethods
                         // here, before the final download question.
                         if (sensor_type == 65531)
                         {
-                            ddmreturn = select_from_menu(Context, "Select Coefficient Type:\r\n        ", paramNumber, modificationCase, 0, "R0, A, B, C;R0, Alpha, Delta, Beta;Abort wizard\r\n        ", ref blockMode);
+                            ddmreturn = select_from_menu(Context, "Select Coefficient Type:\r\n        ", itemIds, memberIds, 0, "R0, A, B, C;R0, Alpha, Delta, Beta;Abort wizard\r\n        ", ref blockMode);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -765,47 +765,47 @@ namespace DeviceDriver.DDMethods
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                paramNumber[0] = __ddc__item_id(658);
-                                modificationCase[0] = 0;
+                                itemIds[0] = __ddc__item_id(658);
+                                memberIds[0] = 0;
                                 // put_float_value stages these values in the local buffer. They
                                 // reach the device only with send_all_values, or they are dropped
                                 // by discard_on_exit on abort.
-                                ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], cvdR0);
+                                ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], cvdR0);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                paramNumber[0] = __ddc__item_id(655);
-                                modificationCase[0] = 0;
-                                ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], cvdA);
+                                itemIds[0] = __ddc__item_id(655);
+                                memberIds[0] = 0;
+                                ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], cvdA);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                paramNumber[0] = __ddc__item_id(656);
-                                modificationCase[0] = 0;
-                                ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], cvdB);
+                                itemIds[0] = __ddc__item_id(656);
+                                memberIds[0] = 0;
+                                ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], cvdB);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                paramNumber[0] = __ddc__item_id(657);
-                                modificationCase[0] = 0;
-                                ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], cvdC);
+                                itemIds[0] = __ddc__item_id(657);
+                                memberIds[0] = 0;
+                                ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], cvdC);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                paramNumber[0] = __ddc__item_id(659);
-                                modificationCase[0] = 0;
-                                ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], range_maximum);
+                                itemIds[0] = __ddc__item_id(659);
+                                memberIds[0] = 0;
+                                ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], range_maximum);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                 }
-                                paramNumber[0] = __ddc__item_id(660);
-                                modificationCase[0] = 0;
-                                ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], range_minimum);
+                                itemIds[0] = __ddc__item_id(660);
+                                memberIds[0] = 0;
+                                ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], range_minimum);
                                 if (ddmreturn != 0)
                                 {
                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -880,44 +880,44 @@ namespace DeviceDriver.DDMethods
                             }
                             // Copper and nickel share the same set of parameter ids (664, 661-663,
                             // 665, 666). Only the values differ.
-                            paramNumber[0] = __ddc__item_id(664);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], copperR0);
+                            itemIds[0] = __ddc__item_id(664);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], copperR0);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(661);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], copperA);
+                            itemIds[0] = __ddc__item_id(661);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], copperA);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(662);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], copperB);
+                            itemIds[0] = __ddc__item_id(662);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], copperB);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(663);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], copperC);
+                            itemIds[0] = __ddc__item_id(663);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], copperC);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(665);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], range_maximum);
+                            itemIds[0] = __ddc__item_id(665);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], range_maximum);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(666);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], range_minimum);
+                            itemIds[0] = __ddc__item_id(666);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], range_minimum);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -989,44 +989,44 @@ namespace DeviceDriver.DDMethods
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(664);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], nickelR0);
+                            itemIds[0] = __ddc__item_id(664);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], nickelR0);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(661);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], nickelA);
+                            itemIds[0] = __ddc__item_id(661);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], nickelA);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(662);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], nickelB);
+                            itemIds[0] = __ddc__item_id(662);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], nickelB);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(663);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], nickelC);
+                            itemIds[0] = __ddc__item_id(663);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], nickelC);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(665);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], range_maximum);
+                            itemIds[0] = __ddc__item_id(665);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], range_maximum);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(666);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], range_minimum);
+                            itemIds[0] = __ddc__item_id(666);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], range_minimum);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1040,7 +1040,7 @@ namespace DeviceDriver.DDMethods
                     }
                     else if (sensorKind == 2)
                     {
-                        ddmreturn = select_from_menu(Context, "Choose type of Thermocouple:\r\n        ", paramNumber, modificationCase, 0, "Thermocouple Type B;Thermocouple Type C;Thermocouple Type D;Thermocouple Type E;Thermocouple Type J;Thermocouple Type K;Thermocouple Type L;Thermocouple Type N;Thermocouple Type R;Thermocouple Type S;Thermocouple Type T;Thermocouple Type U;Abort wizard\r\n        ", ref blockMode);
+                        ddmreturn = select_from_menu(Context, "Choose type of Thermocouple:\r\n        ", itemIds, memberIds, 0, "Thermocouple Type B;Thermocouple Type C;Thermocouple Type D;Thermocouple Type E;Thermocouple Type J;Thermocouple Type K;Thermocouple Type L;Thermocouple Type N;Thermocouple Type R;Thermocouple Type S;Thermocouple Type T;Thermocouple Type U;Abort wizard\r\n        ", ref blockMode);
                         if (ddmreturn != 0)
                         {
                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1122,7 +1122,7 @@ namespace DeviceDriver.DDMethods
                 {
                     // Millivolt has a fixed sensor type; the user only picks the unit.
                     sensor_type = 103;
-                    ddmreturn = select_from_menu(Context, "Select unit:\r\n        ", paramNumber, modificationCase, 0, "Millivolt (mV);Percentage (%);Abort wizard\r\n        ", ref blockMode);
+                    ddmreturn = select_from_menu(Context, "Select unit:\r\n        ", itemIds, memberIds, 0, "Millivolt (mV);Percentage (%);Abort wizard\r\n        ", ref blockMode);
                     if (ddmreturn != 0)
                     {
                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1150,7 +1150,7 @@ namespace DeviceDriver.DDMethods
                 }
                 else if ((valueTypePV == 3) && (abort == 0))
                 {
-                    ddmreturn = select_from_menu(Context, "Select unit:\r\n        ", paramNumber, modificationCase, 0, "Resistance (Ohm);Percentage (%);Abort wizard\r\n        ", ref blockMode);
+                    ddmreturn = select_from_menu(Context, "Select unit:\r\n        ", itemIds, memberIds, 0, "Resistance (Ohm);Percentage (%);Abort wizard\r\n        ", ref blockMode);
                     if (ddmreturn != 0)
                     {
                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1176,7 +1176,7 @@ namespace DeviceDriver.DDMethods
                     if (abort == 0)
                     {
                         // The two resistance ranges select different sensor-type codes.
-                        ddmreturn = select_from_menu(Context, "Select range of measurement:\r\n        ", paramNumber, modificationCase, 0, "10 -  400 Ohm;10 - 2000 Ohm;Abort wizard\r\n        ", ref blockMode);
+                        ddmreturn = select_from_menu(Context, "Select range of measurement:\r\n        ", itemIds, memberIds, 0, "10 -  400 Ohm;10 - 2000 Ohm;Abort wizard\r\n        ", ref blockMode);
                         if (ddmreturn != 0)
                         {
                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1204,7 +1204,7 @@ namespace DeviceDriver.DDMethods
                     {
                         if (transducer_number == 1)
                         {
-                            ddmreturn = select_from_menu(Context, "Select type of sensor connection:\r\n        ", paramNumber, modificationCase, 0, "2-wire;3-wire;4-wire;Abort wizard\r\n        ", ref blockMode);
+                            ddmreturn = select_from_menu(Context, "Select type of sensor connection:\r\n        ", itemIds, memberIds, 0, "2-wire;3-wire;4-wire;Abort wizard\r\n        ", ref blockMode);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1243,7 +1243,7 @@ namespace DeviceDriver.DDMethods
                         }
                         else
                         {
-                            ddmreturn = select_from_menu(Context, "Select type of sensor connection:\r\n        ", paramNumber, modificationCase, 0, "2-wire;3-wire;Abort wizard\r\n        ", ref blockMode);
+                            ddmreturn = select_from_menu(Context, "Select type of sensor connection:\r\n        ", itemIds, memberIds, 0, "2-wire;3-wire;Abort wizard\r\n        ", ref blockMode);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1334,9 +1334,9 @@ namespace DeviceDriver.DDMethods
                         }
                         do
                         {
-                            paramNumber[0] = __ddc__item_id(641);
-                            modificationCase[0] = 0;
-                            // Setting paramNumber here has no effect on this call. The offset is
+                            itemIds[0] = __ddc__item_id(641);
+                            memberIds[0] = 0;
+                            // Setting itemIds here has no effect on this call. The offset is
                             // held locally and written at download.
                             ddmreturn = edit_local_value(Context, "Enter sensor offset (Min: " + __ddc__ToString(offsetMinimum, "") + " Max: " + __ddc__ToString(offsetMaximum, "") + " " + __ddc__ToString(EncodingString, "") + "):\r\n        ", promptIds, promptIds, 0, "offset", ref sensorOffset);
                             if (ddmreturn != 0)
@@ -1353,17 +1353,17 @@ namespace DeviceDriver.DDMethods
                             }
                         }
                         while ((sensorOffset < offsetMinimum) || (sensorOffset > offsetMaximum));
-                        paramNumber[0] = __ddc__item_id(646);
-                        modificationCase[0] = 0;
+                        itemIds[0] = __ddc__item_id(646);
+                        memberIds[0] = 0;
                         // Mains frequency is edited directly on the device parameter, with no
                         // local copy.
-                        ddmreturn = edit_device_value(Context, "\r\n        Select your mains frequency:\r\n        ", paramNumber, modificationCase, 1, paramNumber[0], modificationCase[0]);
+                        ddmreturn = edit_device_value(Context, "\r\n        Select your mains frequency:\r\n        ", itemIds, memberIds, 1, itemIds[0], memberIds[0]);
                         if (ddmreturn != 0)
                         {
                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                     }
-                    ddmreturn = select_from_menu(Context, "\r\n        All necessary data is collected. Would you like to download the data to the device?\r\n        ", paramNumber, modificationCase, 0, "Yes;No", ref blockMode);
+                    ddmreturn = select_from_menu(Context, "\r\n        All necessary data is collected. Would you like to download the data to the device?\r\n        ", itemIds, memberIds, 0, "Yes;No", ref blockMode);
                     if (ddmreturn != 0)
                     {
                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1386,20 +1386,20 @@ namespace DeviceDriver.DDMethods
                     }
                     if (bDownload != 0)
                     {
-                        paramNumber[0] = __ddc__item_id(635);
-                        modificationCase[0] = 0;
+                        itemIds[0] = __ddc__item_id(635);
+                        memberIds[0] = 0;
                         // The sensor type is written first for every measurement type, including
                         // No Measurement.
-                        ddmreturn = put_unsigned_value(Context, paramNumber[0], modificationCase[0], sensor_type);
+                        ddmreturn = put_unsigned_value(Context, itemIds[0], memberIds[0], sensor_type);
                         if (ddmreturn != 0)
                         {
                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                         }
                         if (valueTypePV != 4)
                         {
-                            paramNumber[0] = __ddc__item_id(636);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_unsigned_value(Context, paramNumber[0], modificationCase[0], sensor_connection);
+                            itemIds[0] = __ddc__item_id(636);
+                            memberIds[0] = 0;
+                            ddmreturn = put_unsigned_value(Context, itemIds[0], memberIds[0], sensor_connection);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1407,37 +1407,37 @@ namespace DeviceDriver.DDMethods
                             // The same unit code is written both to the units member of 192 and to
                             // parameter 629, so the two stay equal.
                             ushort ModeVal = units;
-                            paramNumber[0] = __ddc__item_id(192);
-                            modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX);
-                            ddmreturn = put_unsigned_value(Context, paramNumber[0], modificationCase[0], ModeVal);
+                            itemIds[0] = __ddc__item_id(192);
+                            memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.UNITS_INDEX);
+                            ddmreturn = put_unsigned_value(Context, itemIds[0], memberIds[0], ModeVal);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(629);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_unsigned_value(Context, paramNumber[0], modificationCase[0], units);
+                            itemIds[0] = __ddc__item_id(629);
+                            memberIds[0] = 0;
+                            ddmreturn = put_unsigned_value(Context, itemIds[0], memberIds[0], units);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(626);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_unsigned_value(Context, paramNumber[0], modificationCase[0], pvType);
+                            itemIds[0] = __ddc__item_id(626);
+                            memberIds[0] = 0;
+                            ddmreturn = put_unsigned_value(Context, itemIds[0], memberIds[0], pvType);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(641);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], sensorOffset);
+                            itemIds[0] = __ddc__item_id(641);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], sensorOffset);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                             }
-                            paramNumber[0] = __ddc__item_id(642);
-                            modificationCase[0] = 0;
-                            ddmreturn = put_float_value(Context, paramNumber[0], modificationCase[0], twoWireComp);
+                            itemIds[0] = __ddc__item_id(642);
+                            memberIds[0] = 0;
+                            ddmreturn = put_float_value(Context, itemIds[0], memberIds[0], twoWireComp);
                             if (ddmreturn != 0)
                             {
                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1478,9 +1478,9 @@ namespace DeviceDriver.DDMethods
                                         }
 
                                         // Read the ACTUAL block mode value from the local buffer.
-                                        paramNumber[0] = __ddc__item_id(186);
-                                        modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-                                        ddmreturn = get_unsigned_value(Context, paramNumber[0], modificationCase[0], ref blockMode);
+                                        itemIds[0] = __ddc__item_id(186);
+                                        memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                                        ddmreturn = get_unsigned_value(Context, itemIds[0], memberIds[0], ref blockMode);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1497,9 +1497,9 @@ namespace DeviceDriver.DDMethods
                                         if (blockMode != 8)
                                         {
                                             // Write the TARGET block mode value into the local buffer.
-                                            paramNumber[0] = __ddc__item_id(186);
-                                            modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
-                                            ddmreturn = put_unsigned_value(Context, paramNumber[0], modificationCase[0], 8u);
+                                            itemIds[0] = __ddc__item_id(186);
+                                            memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
+                                            ddmreturn = put_unsigned_value(Context, itemIds[0], memberIds[0], 8u);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1509,7 +1509,7 @@ namespace DeviceDriver.DDMethods
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
-                                            ddmreturn = send_value(Context, paramNumber[0], modificationCase[0]);
+                                            ddmreturn = send_value(Context, itemIds[0], memberIds[0]);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1518,15 +1518,15 @@ namespace DeviceDriver.DDMethods
                                             do
                                             {
                                                 count++;
-                                                paramNumber[0] = __ddc__item_id(186);
-                                                modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                                                itemIds[0] = __ddc__item_id(186);
+                                                memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                                                 // Read the ACTUAL block mode value from the device.
-                                                ddmreturn = read_value(Context, paramNumber[0], modificationCase[0]);
+                                                ddmreturn = read_value(Context, itemIds[0], memberIds[0]);
                                                 if (ddmreturn != 0)
                                                 {
                                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                                 }
-                                                ddmreturn = get_unsigned_value(Context, paramNumber[0], modificationCase[0], ref ModeValAct);
+                                                ddmreturn = get_unsigned_value(Context, itemIds[0], memberIds[0], ref ModeValAct);
                                                 if (ddmreturn != 0)
                                                 {
                                                     method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1621,9 +1621,9 @@ namespace DeviceDriver.DDMethods
                                     }
 
                                     // Read the ACTUAL block mode value from the local buffer.
-                                    paramNumber[0] = __ddc__item_id(186);
-                                    modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
-                                    ddmreturn = get_unsigned_value(Context, paramNumber[0], modificationCase[0], ref blockMode);
+                                    itemIds[0] = __ddc__item_id(186);
+                                    memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                                    ddmreturn = get_unsigned_value(Context, itemIds[0], memberIds[0], ref blockMode);
                                     if (ddmreturn != 0)
                                     {
                                         method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1637,9 +1637,9 @@ namespace DeviceDriver.DDMethods
                                     if (blockMode != 8)
                                     {
                                         // Write the TARGET block mode value into the local buffer.
-                                        paramNumber[0] = __ddc__item_id(186);
-                                        modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
-                                        ddmreturn = put_unsigned_value(Context, paramNumber[0], modificationCase[0], 8u);
+                                        itemIds[0] = __ddc__item_id(186);
+                                        memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.TARGET);
+                                        ddmreturn = put_unsigned_value(Context, itemIds[0], memberIds[0], 8u);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1649,7 +1649,7 @@ namespace DeviceDriver.DDMethods
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                         }
-                                        ddmreturn = send_value(Context, paramNumber[0], modificationCase[0]);
+                                        ddmreturn = send_value(Context, itemIds[0], memberIds[0]);
                                         if (ddmreturn != 0)
                                         {
                                             method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
@@ -1658,15 +1658,15 @@ namespace DeviceDriver.DDMethods
                                         do
                                         {
                                             count++;
-                                            paramNumber[0] = __ddc__item_id(186);
-                                            modificationCase[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
+                                            itemIds[0] = __ddc__item_id(186);
+                                            memberIds[0] = __ddc__member_id(CDDMethod.eUsedMemberIds.ACTUAL);
                                             // Read the ACTUAL block mode value from the device.
-                                            ddmreturn = read_value(Context, paramNumber[0], modificationCase[0]);
+                                            ddmreturn = read_value(Context, itemIds[0], memberIds[0]);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
                                             }
-                                            ddmreturn = get_unsigned_value(Context, paramNumber[0], modificationCase[0], ref ModeValAct);
+                                            ddmreturn = get_unsigned_value(Context, itemIds[0], memberIds[0], ref ModeValAct);
                                             if (ddmreturn != 0)
                                             {
                                                 method_abort(Context, "\r\n        Buildin Error. Try to check write lock.\r\n        ");
