@@ -732,9 +732,9 @@ namespace DeviceDriver.DDMethods
                                          LfmItems[0] = __ddc__item_id(0x000234); // SENSOR1_CALIBRATION_MODE
                                          // Fallback: 103 is written to the calibration mode and
                                          // sent, and local changes are discarded, so the device
-                                         // returns to its factory trim. This runs for any user "No", a rejected
-                                         // value that was not retried, or a failed change to Out
-                                         // Of Service.
+                                         // returns to its factory trim. This runs for any user
+                                         // "No", a rejected value that was not retried, or a
+                                         // failed change to Out Of Service.
                                          LfmMembers[0] = 0; 
                                          iLocalReturnValue = put_unsigned_value(dd_methodContext, LfmItems[0], LfmMembers[0], 103U); 
                                          if (iLocalReturnValue != 0) method_abort(dd_methodContext, sBuiltinError);
