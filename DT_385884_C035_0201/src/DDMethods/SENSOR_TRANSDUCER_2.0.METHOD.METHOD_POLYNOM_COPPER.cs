@@ -33,8 +33,8 @@ namespace DeviceDriver.DDMethods
                 ushort[] hxp_sw0 = { 0 };
                 uint hxq_action_curr_actual = 0;
                 uint hxq_action_curr_mode = 0;
-                uint[] tmpXfUsedLids = new uint[1];
-                uint[] tmpXfUsedRids = new uint[1];
+                uint[] itemIds = new uint[1];
+                uint[] memberIds = new uint[1];
                 ushort temp_sw1 = 0;
                 float poly_copper_R0 = 0.0F;
                 float poly_copper_A = 0.0F;
@@ -62,9 +62,9 @@ namespace DeviceDriver.DDMethods
                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                 
                 //Check Actual mode
-                tmpXfUsedLids[0] = __ddc__item_id(199);
-                tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                temp =  get_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], ref block_mode_actual[0]);
+                itemIds[0] = __ddc__item_id(199);
+                memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                temp =  get_unsigned_value(dd_ctx, itemIds[0], memberIds[0], ref block_mode_actual[0]);
                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                 block_mode_actual[0]= (byte)( block_mode_actual[0] & 255 );
                 
@@ -80,26 +80,26 @@ namespace DeviceDriver.DDMethods
                         case (byte)1:
                             temp = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, 0);
                             if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-                            tmpXfUsedLids[0] = __ddc__item_id(199);
-                            tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                            itemIds[0] = __ddc__item_id(199);
+                            memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
                             // ACTUAL is read again after the prompt, because the mode may have
                             // changed while the question was open.
-                            temp =  get_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], ref block_mode_actual[0]);
+                            temp =  get_unsigned_value(dd_ctx, itemIds[0], memberIds[0], ref block_mode_actual[0]);
                             if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                             block_mode_actual[0]= (byte)( block_mode_actual[0] & 255 );
 
                             if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                             if (block_mode_actual[0] != 128) {
-                                tmpXfUsedLids[0] = __ddc__item_id(199);
-                                tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+                                itemIds[0] = __ddc__item_id(199);
+                                memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
                                 // Writing TARGET only stages the request. send_value below
                                 // transmits this one item, and ACTUAL is then polled to see
                                 // whether the block followed.
-                                temp = put_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], 128);
+                                temp = put_unsigned_value(dd_ctx, itemIds[0], memberIds[0], 128);
                                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                                 temp = display_message(dd_ctx, "Sending OOS mode to device...\r\n        ", promptIds, promptMembers, 0);
                                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-                                temp = send_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0]);
+                                temp = send_value(dd_ctx, itemIds[0], memberIds[0]);
                                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                                 repeatCount = (byte)0;
                                 // Poll ACTUAL until it reads 128 or 15 reads have been made.
@@ -109,11 +109,11 @@ namespace DeviceDriver.DDMethods
                                 // happen.
                                 do {
                                     repeatCount = (byte)(repeatCount + (byte)1);
-                                    tmpXfUsedLids[0] = __ddc__item_id(199);
-                                    tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                                    temp = read_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0]);
+                                    itemIds[0] = __ddc__item_id(199);
+                                    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                                    temp = read_value(dd_ctx, itemIds[0], memberIds[0]);
                                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-                                    temp =  get_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], ref hxq_action_curr_mode);
+                                    temp =  get_unsigned_value(dd_ctx, itemIds[0], memberIds[0], ref hxq_action_curr_mode);
                                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                                     hxq_action_curr_mode = (uint)(hxq_action_curr_mode & 255);
                                     temp = delayfor(dd_ctx, 1, "Checking device...\r\n        ", promptIds, promptMembers, 0);
@@ -148,9 +148,9 @@ namespace DeviceDriver.DDMethods
                 if (errorHappened == 0) {
                     // Item 694 holds the sensor type. 65533 is the value this method writes when
                     // the user accepts the polynomial copper choice.
-                    tmpXfUsedLids[0] = __ddc__item_id(694);
-                    tmpXfUsedRids[0] = (uint)0;
-                    temp =  get_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], ref hxp_sw0[0]);
+                    itemIds[0] = __ddc__item_id(694);
+                    memberIds[0] = (uint)0;
+                    temp =  get_unsigned_value(dd_ctx, itemIds[0], memberIds[0], ref hxp_sw0[0]);
                     if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
                     
                     if (hxp_sw0[0] != 65533) {
@@ -161,12 +161,12 @@ namespace DeviceDriver.DDMethods
                         switch ((varCancel)) {
 							case 1:
 								hxp_sw0[0] = (ushort)(65533);
-								tmpXfUsedLids[0] = __ddc__item_id(694);
-								tmpXfUsedRids[0] = (uint)0;
+								itemIds[0] = __ddc__item_id(694);
+								memberIds[0] = (uint)0;
 								// This is only staged with put_unsigned_value. It reaches the
 								// device together with the unit in the send_all_values call after
 								// the unit writes.
-								temp = put_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (uint)(hxp_sw0[0]));
+								temp = put_unsigned_value(dd_ctx, itemIds[0], memberIds[0], (uint)(hxp_sw0[0]));
 								break;
 							case 2:
 								errorHappened = (byte)1;
@@ -181,7 +181,7 @@ namespace DeviceDriver.DDMethods
                 // Choices 1 to 4 map to unit codes, and choice 5 ("Abort wizard") takes the
                 // default branch. The list order does not follow the code order: Celsius→1001,
                 // Fahrenheit→1002, Rankine→1003, Kelvin→1000.
-                temp = select_from_menu(dd_ctx, "Select unit: (primary value unit & sensor value unit) \r\n        ", tmpXfUsedLids, tmpXfUsedRids, 0, "Celsius (deg C);Fahrenheit (deg F);Rankine (deg R);Kelvin (K);Abort wizard\r\n        ", ref varCancel);
+                temp = select_from_menu(dd_ctx, "Select unit: (primary value unit & sensor value unit) \r\n        ", itemIds, memberIds, 0, "Celsius (deg C);Fahrenheit (deg F);Rankine (deg R);Kelvin (K);Abort wizard\r\n        ", ref varCancel);
                 if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR  
                 
 				switch ((varCancel)) {
@@ -204,14 +204,14 @@ namespace DeviceDriver.DDMethods
                 if (errorHappened == 0) {
                 // The same unit code goes to UNITS_INDEX of item 205 and to item 688. This keeps
                 // the primary value unit and the sensor value unit equal, as the menu text states.
-                tmpXfUsedLids[0] = __ddc__item_id(205);
-				tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
-				temp = put_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (uint)(temp_sw1));
+                itemIds[0] = __ddc__item_id(205);
+				memberIds[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
+				temp = put_unsigned_value(dd_ctx, itemIds[0], memberIds[0], (uint)(temp_sw1));
 				if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 				
-				tmpXfUsedLids[0] = __ddc__item_id(688);
-				tmpXfUsedRids[0] = (uint)0;
-				temp = put_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (uint)(temp_sw1));
+				itemIds[0] = __ddc__item_id(688);
+				memberIds[0] = (uint)0;
+				temp = put_unsigned_value(dd_ctx, itemIds[0], memberIds[0], (uint)(temp_sw1));
 				if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 				
 				// This sends the staged sensor type and both unit writes before any coefficient is
@@ -269,40 +269,40 @@ namespace DeviceDriver.DDMethods
 
 				    // The summary lists the maximum before the minimum, the same order in which
 				    // they are written below.
-				    temp = select_from_menu(dd_ctx, "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(poly_copper_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(poly_copper_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(poly_copper_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(poly_copper_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(max_value, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(min_value, "") + "\r\n        Do you want to write this data to the device?\r\n        ", tmpXfUsedLids, tmpXfUsedRids, 0, "Yes;No", ref varCancel);
+				    temp = select_from_menu(dd_ctx, "\r\n        You have entered following data:\r\n        \r\n        Resistance R0:                     " + __ddc__ToString(poly_copper_R0, "") + "\r\n        Coefficient A:                     " + __ddc__ToString(poly_copper_A, "") + "\r\n        Coefficient B:                     " + __ddc__ToString(poly_copper_B, "") + "\r\n        Coefficient C:                     " + __ddc__ToString(poly_copper_C, "") + "\r\n        Measurement range maximum value:   " + __ddc__ToString(max_value, "") + "\r\n        Measurement range minimum value:   " + __ddc__ToString(min_value, "") + "\r\n        Do you want to write this data to the device?\r\n        ", itemIds, memberIds, 0, "Yes;No", ref varCancel);
 					if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 
 					switch ((varCancel)) {
 						case 1:
 							// Write value to device
-							tmpXfUsedLids[0] = __ddc__item_id(723);
-							tmpXfUsedRids[0] = (uint)0;
-							temp = put_float_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (float)(poly_copper_R0));
+							itemIds[0] = __ddc__item_id(723);
+							memberIds[0] = (uint)0;
+							temp = put_float_value(dd_ctx, itemIds[0], memberIds[0], (float)(poly_copper_R0));
 							if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 							
-							tmpXfUsedLids[0] = __ddc__item_id(720);
-							tmpXfUsedRids[0] = (uint)0;
-							temp = put_float_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (float)(poly_copper_A));
+							itemIds[0] = __ddc__item_id(720);
+							memberIds[0] = (uint)0;
+							temp = put_float_value(dd_ctx, itemIds[0], memberIds[0], (float)(poly_copper_A));
 							if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 							
-							tmpXfUsedLids[0] = __ddc__item_id(721);
-							tmpXfUsedRids[0] = (uint)0;
-							temp = put_float_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (float)(poly_copper_B));
+							itemIds[0] = __ddc__item_id(721);
+							memberIds[0] = (uint)0;
+							temp = put_float_value(dd_ctx, itemIds[0], memberIds[0], (float)(poly_copper_B));
 							if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 							
-							tmpXfUsedLids[0] = __ddc__item_id(722);
-							tmpXfUsedRids[0] = (uint)0;
-							temp = put_float_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (float)(poly_copper_C));
+							itemIds[0] = __ddc__item_id(722);
+							memberIds[0] = (uint)0;
+							temp = put_float_value(dd_ctx, itemIds[0], memberIds[0], (float)(poly_copper_C));
 							if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR	
 							
-							tmpXfUsedLids[0] = __ddc__item_id(724);
-							tmpXfUsedRids[0] = (uint)0;
-							temp = put_float_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (float)(max_value));
+							itemIds[0] = __ddc__item_id(724);
+							memberIds[0] = (uint)0;
+							temp = put_float_value(dd_ctx, itemIds[0], memberIds[0], (float)(max_value));
 							if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR		
 							
-							tmpXfUsedLids[0] = __ddc__item_id(725);
-							tmpXfUsedRids[0] = (uint)0;
-							temp = put_float_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (float)(min_value));
+							itemIds[0] = __ddc__item_id(725);
+							memberIds[0] = (uint)0;
+							temp = put_float_value(dd_ctx, itemIds[0], memberIds[0], (float)(min_value));
 							if (temp != 0) method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR	
 							
 							// One send_all_values transmits all six staged floats together.
@@ -329,11 +329,11 @@ namespace DeviceDriver.DDMethods
 								    temp = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, (uint)0);
 								    if (temp != 0) 
 									    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-								    tmpXfUsedLids[0] = __ddc__item_id(199);
-								    tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+								    itemIds[0] = __ddc__item_id(199);
+								    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 								    // varCancel is reused to hold ACTUAL, because the menu answer
 								    // is no longer needed once this branch is taken.
-								    temp =  get_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], ref varCancel);
+								    temp =  get_unsigned_value(dd_ctx, itemIds[0], memberIds[0], ref varCancel);
 								    if (temp != 0) 
 									    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 								    varCancel = (byte)( varCancel & (int)255 );
@@ -342,16 +342,16 @@ namespace DeviceDriver.DDMethods
 								    // 8 is the value written to TARGET and waited for in ACTUAL
 								    // for auto mode. If ACTUAL already reads 8, nothing is sent.
 								    if (varCancel != (byte)(8)) {
-									    tmpXfUsedLids[0] = __ddc__item_id(199);
-									    tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-									    temp = put_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (uint)(byte)(8));
+									    itemIds[0] = __ddc__item_id(199);
+									    memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+									    temp = put_unsigned_value(dd_ctx, itemIds[0], memberIds[0], (uint)(byte)(8));
 									    if (temp != 0) 
 										    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 									    
 									    temp = display_message(dd_ctx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, (uint)0);
 									    if (temp != 0) 
 										    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-									    temp = send_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0]);
+									    temp = send_value(dd_ctx, itemIds[0], memberIds[0]);
 									    if (temp != 0) 
 										    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 									    repeatCount = (byte)0;
@@ -360,12 +360,12 @@ namespace DeviceDriver.DDMethods
 									    // ACTUAL reads 8.
 									    do {
 										    repeatCount = (byte)(repeatCount + (int)(byte)(1));
-										    tmpXfUsedLids[0] = __ddc__item_id(199);
-										    tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-										    temp = read_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0]);
+										    itemIds[0] = __ddc__item_id(199);
+										    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+										    temp = read_value(dd_ctx, itemIds[0], memberIds[0]);
 										    if (temp != 0) 
 											    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-										    temp =  get_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], ref hxq_action_curr_mode);
+										    temp =  get_unsigned_value(dd_ctx, itemIds[0], memberIds[0], ref hxq_action_curr_mode);
 										    if (temp != 0) 
 											    method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 										    hxq_action_curr_mode = (uint)(hxq_action_curr_mode & (int)255);
@@ -418,36 +418,36 @@ namespace DeviceDriver.DDMethods
 								temp = display_message(dd_ctx, "\r\n        Reading actual mode....\r\n        ", promptIds, promptMembers, (uint)0);
 								if (temp != 0) 
 									method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-								tmpXfUsedLids[0] = __ddc__item_id(199);
-								tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-								temp =  get_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], ref varCancel);
+								itemIds[0] = __ddc__item_id(199);
+								memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+								temp =  get_unsigned_value(dd_ctx, itemIds[0], memberIds[0], ref varCancel);
 								if (temp != 0) 
 									method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 								varCancel = (byte)( varCancel & (int)255 );
 								if (temp != 0) 
 									method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 								if (varCancel != (byte)(8)) {
-									tmpXfUsedLids[0] = __ddc__item_id(199);
-									tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-									temp = put_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], (uint)(byte)(8));
+									itemIds[0] = __ddc__item_id(199);
+									memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+									temp = put_unsigned_value(dd_ctx, itemIds[0], memberIds[0], (uint)(byte)(8));
 									if (temp != 0) 
 										method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 									
 									temp = display_message(dd_ctx, "\r\n        Sending auto mode to device...\r\n        ", promptIds, promptMembers, (uint)0);
 									if (temp != 0) 
 										method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-									temp = send_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0]);
+									temp = send_value(dd_ctx, itemIds[0], memberIds[0]);
 									if (temp != 0) 
 										method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 									repeatCount = (byte)0;
 									do {
 										repeatCount = (byte)(repeatCount + (int)(byte)(1));
-										tmpXfUsedLids[0] = __ddc__item_id(199);
-										tmpXfUsedRids[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-										temp = read_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0]);
+										itemIds[0] = __ddc__item_id(199);
+										memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+										temp = read_value(dd_ctx, itemIds[0], memberIds[0]);
 										if (temp != 0) 
 											method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
-										temp =  get_unsigned_value(dd_ctx, tmpXfUsedLids[0], tmpXfUsedRids[0], ref hxq_action_curr_mode);
+										temp =  get_unsigned_value(dd_ctx, itemIds[0], memberIds[0], ref hxq_action_curr_mode);
 										if (temp != 0) 
 											method_abort(dd_ctx, "\r\n        Buildin Error. Try to check write lock.\r\n        "); // ERROR
 										hxq_action_curr_mode = (uint)(hxq_action_curr_mode & (int)255);

@@ -35,8 +35,8 @@ namespace DeviceDriver.DDMethods
                 uint[] promptIds = {0};
                 uint[] promptMembers = {0};
 
-                uint[] lo00 = new uint[1];
-                uint[] lo01 = new uint[1];
+                uint[] itemIds = new uint[1];
+                uint[] memberIds = new uint[1];
                 uint item_id_temp = 0;
                 uint member_id_temp = 0;
                 uint[] item_id = new uint[2];
@@ -105,14 +105,14 @@ namespace DeviceDriver.DDMethods
 
                 //  Check the input sensor configuration by evaluating input terminals.
 
-                lo00[0] = __ddc__item_id(733);
-                lo01[0] = 0;
+                itemIds[0] = __ddc__item_id(733);
+                memberIds[0] = 0;
 
                 // Item 733 is read into transducer_number. The value appears in the welcome text
                 // and decides which menu variants are offered below. A value of 1 gives the menus
                 // that list sensor 1 first and allow 4-wire; any other value gives the sensor 2
                 // variants.
-                status = get_unsigned_value(ctx, lo00[0], lo01[0], ref transducer_number);
+                status = get_unsigned_value(ctx, itemIds[0], memberIds[0], ref transducer_number);
                 if (status != 0)
                 {
                     method_abort(ctx, @"
@@ -131,12 +131,12 @@ namespace DeviceDriver.DDMethods
                 }
 
 
-                lo00[0] = __ddc__item_id(199);
-                lo01[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                itemIds[0] = __ddc__item_id(199);
+                memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
                 // No read_value comes before this get, unlike the polling loops, which call
                 // read_value on every pass before reading the same member.
-                status = get_unsigned_value(ctx, lo00[0], lo01[0], ref act_blockmode);
+                status = get_unsigned_value(ctx, itemIds[0], memberIds[0], ref act_blockmode);
                 if (status != 0)
                 {
                     method_abort(ctx, @"
@@ -187,10 +187,10 @@ namespace DeviceDriver.DDMethods
 
                             // The mode is read again after the user answers, because the answer
                             // may come some time after the first read.
-                            lo00[0] = __ddc__item_id(199);
-                            lo01[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                            itemIds[0] = __ddc__item_id(199);
+                            memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
-                            status = get_unsigned_value(ctx, lo00[0], lo01[0], ref act_blockmode);
+                            status = get_unsigned_value(ctx, itemIds[0], memberIds[0], ref act_blockmode);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -208,12 +208,12 @@ namespace DeviceDriver.DDMethods
                             //wenn nicht oos, dann
                             if (act_blockmode != 128)
                             {
-                                lo00[0] = __ddc__item_id(199);
-                                lo01[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+                                itemIds[0] = __ddc__item_id(199);
+                                memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
                                 // The new mode goes to the TARGET member and is transmitted on its
                                 // own with send_value. The result is watched on ACTUAL, not
                                 // TARGET.
-                                status = put_unsigned_value(ctx, lo00[0], lo01[0], 128);
+                                status = put_unsigned_value(ctx, itemIds[0], memberIds[0], 128);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -227,7 +227,7 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
                                 }
-                                status = send_value(ctx, lo00[0], lo01[0]);
+                                status = send_value(ctx, itemIds[0], memberIds[0]);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -242,16 +242,16 @@ namespace DeviceDriver.DDMethods
                                 do
                                 {
                                     loop++;
-                                    lo00[0] = __ddc__item_id(199);
-                                    lo01[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                                    status = read_value(ctx, lo00[0], lo01[0]);
+                                    itemIds[0] = __ddc__item_id(199);
+                                    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                                    status = read_value(ctx, itemIds[0], memberIds[0]);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
                                     }
-                                    status = get_unsigned_value(ctx, lo00[0], lo01[0], ref item_id_array00);
+                                    status = get_unsigned_value(ctx, itemIds[0], memberIds[0], ref item_id_array00);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -314,9 +314,9 @@ namespace DeviceDriver.DDMethods
 
                 if (retval == 0)
                 {
-                    lo00[0] = 0;
+                    itemIds[0] = 0;
                     status = select_from_menu(ctx, @"Select type of measurement:
-        ", lo00, lo01, 0, @"Temperature;Millivolt;Resistance;No Measurement (No Sensor);Abort wizard
+        ", itemIds, memberIds, 0, @"Temperature;Millivolt;Resistance;No Measurement (No Sensor);Abort wizard
         ", ref act_blockmode);
                     if (status != 0)
                     {
@@ -354,7 +354,7 @@ namespace DeviceDriver.DDMethods
                         //portwarter as sensor 1
                         status = select_from_menu(ctx, @"
         Select Primary value type:
-        ", lo00, lo01, 0, @"PV = Sensor value 1 (SV1);PV = Sensor value 2 (SV2);PV = Sensor value 1 - sensor value 2 (SV1-SV2);PV = 0.5 x (SV1 + SV2);PV = 0.5 x (SV1 + SV2) redundancy;PV = Sensor value 1 (OR sensor value 2);PV = Sensor value 1 (sensor value 2 IF (sensor value 1 > threshold) );Abort wizard
+        ", itemIds, memberIds, 0, @"PV = Sensor value 1 (SV1);PV = Sensor value 2 (SV2);PV = Sensor value 1 - sensor value 2 (SV1-SV2);PV = 0.5 x (SV1 + SV2);PV = 0.5 x (SV1 + SV2) redundancy;PV = Sensor value 1 (OR sensor value 2);PV = Sensor value 1 (sensor value 2 IF (sensor value 1 > threshold) );Abort wizard
         ", ref act_blockmode);
                         if (status != 0)
                         {
@@ -400,7 +400,7 @@ namespace DeviceDriver.DDMethods
                         //portwarter as sensor 2
                         status = select_from_menu(ctx, @"
         Select Primary value type:
-        ", lo00, lo01, 0, @"PV = Sensor value 2 (SV2);PV = Sensor value 1 (SV1);PV = Sensor value 2 - sensor value 1 (SV2-SV1);PV = 0.5 x (SV2 + SV1);PV = 0.5 x (SV2 + SV1) redundancy;PV = Sensor value 2 (OR sensor value 1);PV = Sensor value 2 (sensor value 1 IF (sensor value 2 > threshold) );Abort wizard
+        ", itemIds, memberIds, 0, @"PV = Sensor value 2 (SV2);PV = Sensor value 1 (SV1);PV = Sensor value 2 - sensor value 1 (SV2-SV1);PV = 0.5 x (SV2 + SV1);PV = 0.5 x (SV2 + SV1) redundancy;PV = Sensor value 2 (OR sensor value 1);PV = Sensor value 2 (sensor value 1 IF (sensor value 2 > threshold) );Abort wizard
         ", ref act_blockmode);
                         if (status != 0)
                         {
@@ -447,13 +447,13 @@ namespace DeviceDriver.DDMethods
                 if ((primary_value_type == 222) && (retval == 0))
                 {
                     //Threshold eingeben
-                    lo00[0] = __ddc__item_id(689);
-                    lo01[0] = 0;
+                    itemIds[0] = __ddc__item_id(689);
+                    memberIds[0] = 0;
 
                     status = edit_device_value(ctx, @"
         You have selected a distributed primary value type,
         Enter the threshold value for switching to sensor 2:
-        ", lo00, lo01, 1, lo00[0], lo01[0]);
+        ", itemIds, memberIds, 1, itemIds[0], memberIds[0]);
                     if (status != 0)
                     {
                         method_abort(ctx, @"
@@ -467,7 +467,7 @@ namespace DeviceDriver.DDMethods
                 // item 205 UNITS_INDEX and to item 688 at download.
                 if ((sensor_measuring_type == 1) && (retval == 0)) //bei Thermoelement oder Widerstandsthermometer
                 {
-                    status = select_from_menu(ctx, "Select unit: (primary value unit & sensor value unit) \r\n        ", lo00, lo01, 0, @"Celsius (deg C);Fahrenheit (deg F);Rankine (deg R);Kelvin (K);Percentage (%);Abort wizard
+                    status = select_from_menu(ctx, "Select unit: (primary value unit & sensor value unit) \r\n        ", itemIds, memberIds, 0, @"Celsius (deg C);Fahrenheit (deg F);Rankine (deg R);Kelvin (K);Percentage (%);Abort wizard
         ", ref act_blockmode);
                     if (status != 0)
                     {
@@ -503,7 +503,7 @@ namespace DeviceDriver.DDMethods
                     if (retval == 0)
                     {
                         status = select_from_menu(ctx, @"Select type of sensor:
-        ", lo00, lo01, 0, @"Resistance temperature detector (RTD);Thermocouple (TC);Abort wizard
+        ", itemIds, memberIds, 0, @"Resistance temperature detector (RTD);Thermocouple (TC);Abort wizard
         ", ref act_blockmode);
                         if (status != 0)
                         {
@@ -534,7 +534,7 @@ namespace DeviceDriver.DDMethods
                         if (transducer_number == 1)
                         {
                             status = select_from_menu(ctx, @"Select type of sensor connection:
-        ", lo00, lo01, 0, @"2-wire;3-wire;4-wire;Abort wizard
+        ", itemIds, memberIds, 0, @"2-wire;3-wire;4-wire;Abort wizard
         ", ref act_blockmode);
                             if (status != 0)
                             {
@@ -570,7 +570,7 @@ namespace DeviceDriver.DDMethods
                         else
                         {
                             status = select_from_menu(ctx, @"Select type of sensor connection:
-        ", lo00, lo01, 0, @"2-wire;3-wire;Abort wizard
+        ", itemIds, memberIds, 0, @"2-wire;3-wire;Abort wizard
         ", ref act_blockmode);
                             if (status != 0)
                             {
@@ -635,7 +635,7 @@ namespace DeviceDriver.DDMethods
                         {
                             status = select_from_menu(ctx, @"
         Select type of RTD:
-        ", lo00, lo01, 0, @"Pt100 IEC;Pt200 IEC;Pt500 IEC;Pt1000 IEC;Pt50 GOST;Pt100 GOST;Cu50 GOST;Cu100 GOST;Pt100 JIS;Pt100 SAMA;Ni100 DIN;Ni1000 DIN;Ni120 Edison;Cu10 Edison;RTD- Callendar Van Dusen (Platin);RTD- Polynomial Nickel;RTD- Polynomial Copper;Abort wizard
+        ", itemIds, memberIds, 0, @"Pt100 IEC;Pt200 IEC;Pt500 IEC;Pt1000 IEC;Pt50 GOST;Pt100 GOST;Cu50 GOST;Cu100 GOST;Pt100 JIS;Pt100 SAMA;Ni100 DIN;Ni1000 DIN;Ni120 Edison;Cu10 Edison;RTD- Callendar Van Dusen (Platin);RTD- Polynomial Nickel;RTD- Polynomial Copper;Abort wizard
         ", ref act_blockmode);
                             if (status != 0)
                             {
@@ -692,7 +692,7 @@ namespace DeviceDriver.DDMethods
                         if (typ_of_sensor == 65531)
                         {
                             status = select_from_menu(ctx, @"Select coefficient type:
-        ", lo00, lo01, 0, @"R0, A, B, C;R0, Alpha, Delta, Beta;Abort wizard
+        ", itemIds, memberIds, 0, @"R0, A, B, C;R0, Alpha, Delta, Beta;Abort wizard
         ", ref act_blockmode);
                             if (status != 0)
                             {
@@ -891,9 +891,9 @@ namespace DeviceDriver.DDMethods
                                 // maximum and range minimum, in that order. They are put here,
                                 // before the download question, and reach the device only through
                                 // send_all_values.
-                                lo00[0] = __ddc__item_id(717);
-                                lo01[0] = 0;
-                                status = put_float_value(ctx, lo00[0], lo01[0], cal_van_dusen_R0);
+                                itemIds[0] = __ddc__item_id(717);
+                                memberIds[0] = 0;
+                                status = put_float_value(ctx, itemIds[0], memberIds[0], cal_van_dusen_R0);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -901,9 +901,9 @@ namespace DeviceDriver.DDMethods
         ");
                                 }
 
-                                lo00[0] = __ddc__item_id(714);
-                                lo01[0] = 0;
-                                status = put_float_value(ctx, lo00[0], lo01[0], cal_van_dusen_A);
+                                itemIds[0] = __ddc__item_id(714);
+                                memberIds[0] = 0;
+                                status = put_float_value(ctx, itemIds[0], memberIds[0], cal_van_dusen_A);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -911,9 +911,9 @@ namespace DeviceDriver.DDMethods
         ");
                                 }
 
-                                lo00[0] = __ddc__item_id(715);
-                                lo01[0] = 0;
-                                status = put_float_value(ctx, lo00[0], lo01[0], cal_van_dusen_B);
+                                itemIds[0] = __ddc__item_id(715);
+                                memberIds[0] = 0;
+                                status = put_float_value(ctx, itemIds[0], memberIds[0], cal_van_dusen_B);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -921,9 +921,9 @@ namespace DeviceDriver.DDMethods
         ");
                                 }
 
-                                lo00[0] = __ddc__item_id(716);
-                                lo01[0] = 0;
-                                status = put_float_value(ctx, lo00[0], lo01[0], cal_van_dusen_C);
+                                itemIds[0] = __ddc__item_id(716);
+                                memberIds[0] = 0;
+                                status = put_float_value(ctx, itemIds[0], memberIds[0], cal_van_dusen_C);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -931,9 +931,9 @@ namespace DeviceDriver.DDMethods
         ");
                                 }
 
-                                lo00[0] = __ddc__item_id(718);
-                                lo01[0] = 0;
-                                status = put_float_value(ctx, lo00[0], lo01[0], meas_range_maximum_temp);
+                                itemIds[0] = __ddc__item_id(718);
+                                memberIds[0] = 0;
+                                status = put_float_value(ctx, itemIds[0], memberIds[0], meas_range_maximum_temp);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -941,9 +941,9 @@ namespace DeviceDriver.DDMethods
         ");
                                 }
 
-                                lo00[0] = __ddc__item_id(719);
-                                lo01[0] = 0;
-                                status = put_float_value(ctx, lo00[0], lo01[0], meas_range_minimum_value);
+                                itemIds[0] = __ddc__item_id(719);
+                                memberIds[0] = 0;
+                                status = put_float_value(ctx, itemIds[0], memberIds[0], meas_range_minimum_value);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -1054,9 +1054,9 @@ namespace DeviceDriver.DDMethods
                             // Items 723, 720, 721, 722, 724 and 725 take R0, A, B, C, range
                             // maximum and range minimum. The nickel branch writes the same items,
                             // so only the polynomial chosen last is kept.
-                            lo00[0] = __ddc__item_id(723);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], loc_poly_copper_R0);
+                            itemIds[0] = __ddc__item_id(723);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], loc_poly_copper_R0);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1064,9 +1064,9 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(720);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], loc_poly_copper_A);
+                            itemIds[0] = __ddc__item_id(720);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], loc_poly_copper_A);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1074,9 +1074,9 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(721);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], loc_poly_copper_B);
+                            itemIds[0] = __ddc__item_id(721);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], loc_poly_copper_B);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1084,9 +1084,9 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(722);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], loc_poly_copper_C);
+                            itemIds[0] = __ddc__item_id(722);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], loc_poly_copper_C);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1094,9 +1094,9 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(724);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], meas_range_maximum_temp);
+                            itemIds[0] = __ddc__item_id(724);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], meas_range_maximum_temp);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1104,9 +1104,9 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(725);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], meas_range_minimum_value);
+                            itemIds[0] = __ddc__item_id(725);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], meas_range_minimum_value);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1216,9 +1216,9 @@ namespace DeviceDriver.DDMethods
 
                             // Same items as the polynomial copper branch; the choice of polynomial
                             // itself goes out in typ_of_sensor.
-                            lo00[0] = __ddc__item_id(723);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], loc_poly_nickel_R0);
+                            itemIds[0] = __ddc__item_id(723);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], loc_poly_nickel_R0);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1226,9 +1226,9 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(720);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], loc_poly_nickel_A);
+                            itemIds[0] = __ddc__item_id(720);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], loc_poly_nickel_A);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1236,9 +1236,9 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(721);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], loc_poly_nickel_B);
+                            itemIds[0] = __ddc__item_id(721);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], loc_poly_nickel_B);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1246,9 +1246,9 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(722);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], loc_poly_nickel_C);
+                            itemIds[0] = __ddc__item_id(722);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], loc_poly_nickel_C);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1256,9 +1256,9 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(724);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], meas_range_maximum_temp);
+                            itemIds[0] = __ddc__item_id(724);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], meas_range_maximum_temp);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1266,9 +1266,9 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(725);
-                            lo01[0] = 0;
-                            status = put_float_value(ctx, lo00[0], lo01[0], meas_range_minimum_value);
+                            itemIds[0] = __ddc__item_id(725);
+                            memberIds[0] = 0;
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], meas_range_minimum_value);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1288,7 +1288,7 @@ namespace DeviceDriver.DDMethods
                     {
                         //"Thermoelement"
                         status = select_from_menu(ctx, @"Choose type of thermocouple:
-        ", lo00, lo01, 0, @"Thermocouple type B;Thermocouple type C;Thermocouple type D;Thermocouple type E;Thermocouple type J;Thermocouple type K;Thermocouple type L;Thermocouple type N;Thermocouple type R;Thermocouple type S;Thermocouple type T;Thermocouple type U;Abort wizard
+        ", itemIds, memberIds, 0, @"Thermocouple type B;Thermocouple type C;Thermocouple type D;Thermocouple type E;Thermocouple type J;Thermocouple type K;Thermocouple type L;Thermocouple type N;Thermocouple type R;Thermocouple type S;Thermocouple type T;Thermocouple type U;Abort wizard
         ", ref act_blockmode);
                         if (status != 0)
                         {
@@ -1335,7 +1335,7 @@ namespace DeviceDriver.DDMethods
                     //"Millivolt"
                     typ_of_sensor = 103;
                     status = select_from_menu(ctx, @"Select unit:
-        ", lo00, lo01, 0, @"Millivolt (mV);Percentage (%);Abort wizard
+        ", itemIds, memberIds, 0, @"Millivolt (mV);Percentage (%);Abort wizard
         ", ref act_blockmode);
                     if (status != 0)
                     {
@@ -1360,7 +1360,7 @@ namespace DeviceDriver.DDMethods
                 {
                     //Widerstand
                     status = select_from_menu(ctx, @"Select unit:
-        ", lo00, lo01, 0, @"Resistance (Ohm);Percentage (%);Abort wizard
+        ", itemIds, memberIds, 0, @"Resistance (Ohm);Percentage (%);Abort wizard
         ", ref act_blockmode);
                     if (status != 0)
                     {
@@ -1384,7 +1384,7 @@ namespace DeviceDriver.DDMethods
                     if (retval == 0)
                     {
                         status = select_from_menu(ctx, @"Select range of measurement:
-        ", lo00, lo01, 0, @"10 -  400 Ohm;10 - 2000 Ohm;Abort wizard
+        ", itemIds, memberIds, 0, @"10 -  400 Ohm;10 - 2000 Ohm;Abort wizard
         ", ref act_blockmode);
                         if (status != 0)
                         {
@@ -1414,7 +1414,7 @@ namespace DeviceDriver.DDMethods
                         {
                             //portwaerter sensor 1
                             status = select_from_menu(ctx, @"Select type of sensor connection:
-        ", lo00, lo01, 0, @"2-wire;3-wire;4-wire;Abort wizard
+        ", itemIds, memberIds, 0, @"2-wire;3-wire;4-wire;Abort wizard
         ", ref act_blockmode);
                             if (status != 0)
                             {
@@ -1449,7 +1449,7 @@ namespace DeviceDriver.DDMethods
                         {
                             //portwaerter is sensor 2
                             status = select_from_menu(ctx, @"Select type of sensor connection:
-        ", lo00, lo01, 0, @"2-wire;3-wire;Abort wizard
+        ", itemIds, memberIds, 0, @"2-wire;3-wire;Abort wizard
         ", ref act_blockmode);
                             if (status != 0)
                             {
@@ -1559,8 +1559,8 @@ namespace DeviceDriver.DDMethods
                         do
                         {
                             //"sensor_offset"
-                            lo00[0] = __ddc__item_id(700);
-                            lo01[0] = 0;
+                            itemIds[0] = __ddc__item_id(700);
+                            memberIds[0] = 0;
                             status = edit_local_value(ctx, "Enter sensor offset (Min: " + __ddc__ToString(offset_temp_1, "") + " Max: " + __ddc__ToString(offset_temp_3, "") + " " + __ddc__ToString(unit_string, "") + "):\r\n        ", promptIds, promptIds, 0, "offset", ref sensor_offset);
                             if (status != 0)
                             {
@@ -1587,11 +1587,11 @@ namespace DeviceDriver.DDMethods
                         }
                         while ((sensor_offset < offset_temp_1) || (sensor_offset > offset_temp_3));
 
-                        lo00[0] = __ddc__item_id(705);
-                        lo01[0] = 0;
+                        itemIds[0] = __ddc__item_id(705);
+                        memberIds[0] = 0;
                         // The mains frequency is edited directly on device item 705 and is not
                         // among the values written at download.
-                        status = edit_device_value(ctx, "\r\n        Select your mains frequency:\r\n        ", lo00, lo01, 1, lo00[0], lo01[0]);
+                        status = edit_device_value(ctx, "\r\n        Select your mains frequency:\r\n        ", itemIds, memberIds, 1, itemIds[0], memberIds[0]);
                         if (status != 0)
                         {
                             method_abort(ctx, @"
@@ -1600,7 +1600,7 @@ namespace DeviceDriver.DDMethods
                         }
                     }
 
-                    status = select_from_menu(ctx, "\r\n        All necessary data is collected. Would you like to download the data to the device?\r\n        ", lo00, lo01, 0, "Yes;No", ref act_blockmode);
+                    status = select_from_menu(ctx, "\r\n        All necessary data is collected. Would you like to download the data to the device?\r\n        ", itemIds, memberIds, 0, "Yes;No", ref act_blockmode);
                     if (status != 0)
                     {
                         method_abort(ctx, @"
@@ -1629,12 +1629,12 @@ namespace DeviceDriver.DDMethods
                     if (download_values != 0)
                     {
                         //allgemeine Daten senden
-                        lo00[0] = __ddc__item_id(694);
-                        lo01[0] = 0;
+                        itemIds[0] = __ddc__item_id(694);
+                        memberIds[0] = 0;
 
                         // The sensor type code goes first and is the only value written for
                         // measurement type 4.
-                        status = put_unsigned_value(ctx, lo00[0], lo01[0], typ_of_sensor);
+                        status = put_unsigned_value(ctx, itemIds[0], memberIds[0], typ_of_sensor);
                         if (status != 0)
                         {
                             method_abort(ctx, @"
@@ -1645,10 +1645,10 @@ namespace DeviceDriver.DDMethods
                         if (sensor_measuring_type != 4)
                         {
 
-                            lo00[0] = __ddc__item_id(695);
-                            lo01[0] = 0;
+                            itemIds[0] = __ddc__item_id(695);
+                            memberIds[0] = 0;
 
-                            status = put_unsigned_value(ctx, lo00[0], lo01[0], rtd_connection);
+                            status = put_unsigned_value(ctx, itemIds[0], memberIds[0], rtd_connection);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1658,10 +1658,10 @@ namespace DeviceDriver.DDMethods
 
                             // The same unit code goes to item 205 UNITS_INDEX and to item 688.
                             sensor_unit_2 = sensor_unit_1;
-                            lo00[0] = __ddc__item_id(205);
-                            lo01[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
+                            itemIds[0] = __ddc__item_id(205);
+                            memberIds[0] = __ddc__member_id(eUsedMemberIds.UNITS_INDEX);
 
-                            status = put_unsigned_value(ctx, lo00[0], lo01[0], sensor_unit_2);
+                            status = put_unsigned_value(ctx, itemIds[0], memberIds[0], sensor_unit_2);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1669,10 +1669,10 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(688);
-                            lo01[0] = 0;
+                            itemIds[0] = __ddc__item_id(688);
+                            memberIds[0] = 0;
 
-                            status = put_unsigned_value(ctx, lo00[0], lo01[0], sensor_unit_1);
+                            status = put_unsigned_value(ctx, itemIds[0], memberIds[0], sensor_unit_1);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1680,10 +1680,10 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(685);
-                            lo01[0] = 0;
+                            itemIds[0] = __ddc__item_id(685);
+                            memberIds[0] = 0;
 
-                            status = put_unsigned_value(ctx, lo00[0], lo01[0], primary_value_type);
+                            status = put_unsigned_value(ctx, itemIds[0], memberIds[0], primary_value_type);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1691,10 +1691,10 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(700);
-                            lo01[0] = 0;
+                            itemIds[0] = __ddc__item_id(700);
+                            memberIds[0] = 0;
 
-                            status = put_float_value(ctx, lo00[0], lo01[0], sensor_offset);
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], sensor_offset);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1702,10 +1702,10 @@ namespace DeviceDriver.DDMethods
         ");
                             }
 
-                            lo00[0] = __ddc__item_id(701);
-                            lo01[0] = 0;
+                            itemIds[0] = __ddc__item_id(701);
+                            memberIds[0] = 0;
 
-                            status = put_float_value(ctx, lo00[0], lo01[0], two_wire_compensation_loc);
+                            status = put_float_value(ctx, itemIds[0], memberIds[0], two_wire_compensation_loc);
                             if (status != 0)
                             {
                                 method_abort(ctx, @"
@@ -1765,10 +1765,10 @@ namespace DeviceDriver.DDMethods
         ");
                                     }
 
-                                    lo00[0] = __ddc__item_id(199);
-                                    lo01[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                                    itemIds[0] = __ddc__item_id(199);
+                                    memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
-                                    status = get_unsigned_value(ctx, lo00[0], lo01[0], ref act_blockmode);
+                                    status = get_unsigned_value(ctx, itemIds[0], memberIds[0], ref act_blockmode);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -1789,9 +1789,9 @@ namespace DeviceDriver.DDMethods
                                     //wenn nicht auto, dann
                                     if (act_blockmode != 8)
                                     {
-                                        lo00[0] = __ddc__item_id(199);
-                                        lo01[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-                                        status = put_unsigned_value(ctx, lo00[0], lo01[0], 8);
+                                        itemIds[0] = __ddc__item_id(199);
+                                        memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+                                        status = put_unsigned_value(ctx, itemIds[0], memberIds[0], 8);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
@@ -1805,7 +1805,7 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
                                         }
-                                        status = send_value(ctx, lo00[0], lo01[0]);
+                                        status = send_value(ctx, itemIds[0], memberIds[0]);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
@@ -1820,16 +1820,16 @@ namespace DeviceDriver.DDMethods
                                         do
                                         {
                                             loop++;
-                                            lo00[0] = __ddc__item_id(199);
-                                            lo01[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                                            status = read_value(ctx, lo00[0], lo01[0]);
+                                            itemIds[0] = __ddc__item_id(199);
+                                            memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                                            status = read_value(ctx, itemIds[0], memberIds[0]);
                                             if (status != 0)
                                             {
                                                 method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
                                             }
-                                            status = get_unsigned_value(ctx, lo00[0], lo01[0], ref item_id_array00);
+                                            status = get_unsigned_value(ctx, itemIds[0], memberIds[0], ref item_id_array00);
                                             if (status != 0)
                                             {
                                                 method_abort(ctx, @"
@@ -1964,10 +1964,10 @@ namespace DeviceDriver.DDMethods
         ");
                                 }
 
-                                lo00[0] = __ddc__item_id(199);
-                                lo01[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                                itemIds[0] = __ddc__item_id(199);
+                                memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
 
-                                status = get_unsigned_value(ctx, lo00[0], lo01[0], ref act_blockmode);
+                                status = get_unsigned_value(ctx, itemIds[0], memberIds[0], ref act_blockmode);
                                 if (status != 0)
                                 {
                                     method_abort(ctx, @"
@@ -1985,9 +1985,9 @@ namespace DeviceDriver.DDMethods
                                 //wenn nicht auto, dann
                                 if (act_blockmode != 8)
                                 {
-                                    lo00[0] = __ddc__item_id(199);
-                                    lo01[0] = __ddc__member_id(eUsedMemberIds.TARGET);
-                                    status = put_unsigned_value(ctx, lo00[0], lo01[0], 8);
+                                    itemIds[0] = __ddc__item_id(199);
+                                    memberIds[0] = __ddc__member_id(eUsedMemberIds.TARGET);
+                                    status = put_unsigned_value(ctx, itemIds[0], memberIds[0], 8);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -2001,7 +2001,7 @@ namespace DeviceDriver.DDMethods
         Buildin Error. Try to check write lock.
         ");
                                     }
-                                    status = send_value(ctx, lo00[0], lo01[0]);
+                                    status = send_value(ctx, itemIds[0], memberIds[0]);
                                     if (status != 0)
                                     {
                                         method_abort(ctx, @"
@@ -2013,16 +2013,16 @@ namespace DeviceDriver.DDMethods
                                     do
                                     {
                                         loop++;
-                                        lo00[0] = __ddc__item_id(199);
-                                        lo01[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
-                                        status = read_value(ctx, lo00[0], lo01[0]);
+                                        itemIds[0] = __ddc__item_id(199);
+                                        memberIds[0] = __ddc__member_id(eUsedMemberIds.ACTUAL);
+                                        status = read_value(ctx, itemIds[0], memberIds[0]);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
         Buildin Error. Try to check write lock.
         ");
                                         }
-                                        status = get_unsigned_value(ctx, lo00[0], lo01[0], ref item_id_array00);
+                                        status = get_unsigned_value(ctx, itemIds[0], memberIds[0], ref item_id_array00);
                                         if (status != 0)
                                         {
                                             method_abort(ctx, @"
