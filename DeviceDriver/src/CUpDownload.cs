@@ -84,7 +84,6 @@ namespace DeviceDriver.UpDownload
 
         internal bool PerformUploadFromDevice(bool CopyToOffline)
         {
-            // This flag is raised only once the upload is actually started.
             if (_UpDownloadAction != null)
                 return false;
 
@@ -106,6 +105,7 @@ namespace DeviceDriver.UpDownload
             }
             else
             {
+                // The flag and the mode are set only once the upload is actually started.
                 _DeviceInteraction.UpDownloadActive = true;
                 _UploadMode_CopyToOffline = CopyToOffline;
                 // das Anstarten des Actions muss unabhaengig vom
