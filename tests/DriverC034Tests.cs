@@ -15,6 +15,7 @@ namespace DTM.Tests {
         private const string Block = "__RESOURCE_BLOCK_2.0.";
         private const string AI = "__ANALOG_INPUT_BLOCK.0.";
         private const string Addons = "__DDC_ADDONS.0.";
+        private const string T2 = "SENSOR_TRANSDUCER_2.0.";
 
         /// <summary>
         /// Answers the method dialogs: the choices given in turn (then 1), "go on" to every prompt
@@ -132,7 +133,6 @@ namespace DTM.Tests {
 
         [Fact]
         public void PolynomCopper_AbortAtTheUnit_WritesNothingAndSetsTheBlockBackToAuto() {
-            const string T2 = "SENSOR_TRANSDUCER_2.0.";
             _Device[T2 + "MODE_BLK.ACTUAL"] = new byte[] { 8 };
             foreach (int choice in new[] { 1, 1, 5, 1 }) _Dialog.Choices.Enqueue(choice);
             _Dialog.CancelEdits = true;
@@ -147,7 +147,6 @@ namespace DTM.Tests {
 
         [Fact]
         public void UserSensorTrim_NoAtTheStart_SendsTheFactoryTrimReset() {
-            const string T2 = "SENSOR_TRANSDUCER_2.0.";
             _Device[T2 + "MODE_BLK.ACTUAL"] = new byte[] { 128 };
             _Dialog.Choices.Enqueue(2);
 
