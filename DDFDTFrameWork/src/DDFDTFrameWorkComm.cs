@@ -18,6 +18,10 @@ namespace DDFDTFrameWork
         //// To sleep while timing out
         private AutoResetEvent _SetSignal = null;
         /// <summary>
+        /// How long the identify response waits for the offline PD_TAG write to report F_EXECUTED.
+        /// </summary>
+        private const int _SetTimeout = 10000;
+        /// <summary>
         /// Set by a cancel request and cleared at both ends of each upload or download worker, so
         /// that only a cancel arriving while the device call runs suppresses the finished event.
         /// </summary>
@@ -305,10 +309,10 @@ namespace DDFDTFrameWork
 
                                         ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.ValueMenuItemSetValue(tlaIdPDTag, Types.eOnOfflineIdx.EOI_OFFLINE, pdTag, new tSetValueCallBack(SetValueCallback));
 
-                                        // Blocks this response thread without a timeout until the
-                                        // offline write reports F_EXECUTED. If it never reports,
-                                        // this waits forever.
-                                        _SetSignal.WaitOne();
+                                        // Blocks this response thread until the offline write
+                                        // reports F_EXECUTED, at most _SetTimeout; the initiate
+                                        // then uses the entry's tag either way.
+                                        _SetSignal.WaitOne(_SetTimeout, false);
 
                                         // Cleared so that later callbacks, such as the DEV_ID
                                         // write below, do not set a stale event.
@@ -333,7 +337,7 @@ namespace DDFDTFrameWork
 
                                         ((CyleNor.DDDeviceDTM)DTMModule).DeviceDriver.ValueMenuItemSetValue(tlaIdPDTag, Types.eOnOfflineIdx.EOI_OFFLINE, pdTag, new tSetValueCallBack(SetValueCallback));
 
-                                        _SetSignal.WaitOne();
+                                        _SetSignal.WaitOne(_SetTimeout, false);
 
                                         _SetSignal = null;
 
