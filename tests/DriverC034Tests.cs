@@ -146,6 +146,19 @@ namespace DTM.Tests {
         }
 
         [Fact]
+        public void PostEditSensorConnection_WithAValidUnit_SendsTheForcedSensorType() {
+            _Device["SENSOR_TRANSDUCER_1.0.SENSOR_CONNECTION"] = new byte[] { 4 };
+            _Device[T2 + "SENSOR_TYPE"] = new byte[] { 0xFF, 0xFF };
+            _Device[T2 + "PRIMARY_VALUE_UNIT"] = new byte[] { 0x03, 0xE9 };
+            Set(Addons + "__DDC__DATASETSTATE", eOnOfflineIdx.Online, 1);
+
+            Assert.True(Run("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_POST_EDIT_SENSOR_CONNECTION_1"));
+
+            Assert.Equal(new byte[] { 0, 138 }, _Device[T2 + "SENSOR_TYPE"]);
+            Assert.Equal(new byte[] { 3 }, _Device[T2 + "SENSOR_CONNECTION"]);
+        }
+
+        [Fact]
         public void UserSensorTrim_NoAtTheStart_SendsTheFactoryTrimReset() {
             _Device[T2 + "MODE_BLK.ACTUAL"] = new byte[] { 128 };
             _Dialog.Choices.Enqueue(2);

@@ -130,6 +130,20 @@ namespace DTM.Tests {
         }
 
         [Fact]
+        public void PostEditSensorConnection_WithAValidUnit_SendsTheForcedSensorType() {
+            const string T2 = "SENSOR_TRANSDUCER_2.0.";
+            _Device["SENSOR_TRANSDUCER_1.0.SENSOR_CONNECTION"] = new byte[] { 4 };
+            _Device[T2 + "SENSOR_TYPE"] = new byte[] { 0xFF, 0xFF };
+            _Device[T2 + "PRIMARY_VALUE_UNIT"] = new byte[] { 0x03, 0xE9 };
+            Set("__DDC_ADDONS.0.__DDC__DATASETSTATE", eOnOfflineIdx.Online, 1);
+
+            Assert.True(_Driver.ExecuteMethod(_Driver.GetTLOId("SENSOR_TRANSDUCER_1.0.METHOD.METHOD_POST_EDIT_SENSOR_CONNECTION_1"), eOnOfflineIdx.Online));
+
+            Assert.Equal(new byte[] { 0, 138 }, _Device[T2 + "SENSOR_TYPE"]);
+            Assert.Equal(new byte[] { 3 }, _Device[T2 + "SENSOR_CONNECTION"]);
+        }
+
+        [Fact]
         public void PostEditSensorType_ResistanceType_SavesOhmAndItsRange() {
             const string T2 = "SENSOR_TRANSDUCER_2.0.";
             _Device[T2 + "SENSOR_TYPE"] = new byte[] { 0, 104 };

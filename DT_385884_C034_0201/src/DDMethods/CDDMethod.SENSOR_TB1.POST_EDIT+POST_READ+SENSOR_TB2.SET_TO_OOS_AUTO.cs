@@ -48,23 +48,21 @@ namespace DeviceDriver.DDMethods
 						case 1002: //IGH_NORMIERT
 						case 1003: //IGR_NORMIERT
 						case 1342: //EX_IGR_NORMIERT
-						  // Selections that are already valid are kept. In that case neither
-						  // save_on_exit nor a send happens in this path, although VALUE and item
-						  // 636 have been written.
+						  // Selections that are already valid are kept.
 						  break;
 						default:
 							 retVal = put_unsigned_value(context0, __ddc__item_id(629), 0, 1001);
 							// The same 1001 is mirrored into the units member of item 192 so both
 							// places show the same selection.
 							retVal =  put_unsigned_value(context0,__ddc__item_id(192),__ddc__member_id(eUsedMemberIds.UNITS_INDEX), 1001);
-							save_on_exit(context0);
-							// The dataset state was read before any write, so its value from the start of the
-							// method decides whether every changed value is pushed to the device
-							// at once.
-							if(dataset_state == 1)
-								send_all_values(context0);
 							break;
 					}
+					save_on_exit(context0);
+					// The dataset state was read before any write, so its value from the start of the
+					// method decides whether every changed value is pushed to the device
+					// at once.
+					if(dataset_state == 1)
+						send_all_values(context0);
 				}
 			}
 			catch(System.Threading.ThreadAbortException exc)

@@ -68,25 +68,23 @@ namespace DeviceDriver.DDMethods
 						case 1003:
 						case 1342:
 							break;
-						// Saving and sending happen only in this branch. If the units were already
-						// accepted, the forced sensor type is written but not saved or sent here.
 						default:
 							// 1001 is written to both item 688 and the UNITS_INDEX member of item
 							// 205, so the two hold the same units.
 							ret = put_unsigned_value(context, __ddc__item_id(688), 0, (System.UInt32)1001);
 							ret = put_unsigned_value(context, __ddc__item_id(205), __ddc__member_id(eUsedMemberIds.UNITS_INDEX), (System.UInt32)1001);
-							// if EDIT_DISPLAY isn't present no save on exit is needed
-							// !!!!!!!!!!!! deviation from spec !!!!!!!!!!!
-							// as we must save variables which are a direct
-							// result of another variable changed after the
-							// call of _POST_EDIT_ !!!!!!!!!!!!!!!!!!!!!!!!!!
-							save_on_exit(context);
-							// Values are sent only when item 1763 reads exactly 1. Any other value
-							// skips the send but keeps the save above.
-							if (dataset_state == 1)
-								send_all_values(context);
 							break;
 					}
+					// if EDIT_DISPLAY isn't present no save on exit is needed
+					// !!!!!!!!!!!! deviation from spec !!!!!!!!!!!
+					// as we must save variables which are a direct
+					// result of another variable changed after the
+					// call of _POST_EDIT_ !!!!!!!!!!!!!!!!!!!!!!!!!!
+					save_on_exit(context);
+					// Values are sent only when item 1763 reads exactly 1. Any other value
+					// skips the send but keeps the save above.
+					if (dataset_state == 1)
+						send_all_values(context);
 				}
 			}
 			catch (System.Threading.ThreadAbortException exc)
