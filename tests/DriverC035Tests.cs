@@ -16,15 +16,17 @@ namespace DTM.Tests {
         private const string SetToOos = "DISPLAY_TRANSDUCER.0.METHOD.METHOD_SET_TO_OOS";
 
         /// <summary>
-        /// Answers every method dialog with "go on" (choice 1), or cancels it; keeps what was shown.
+        /// Answers every method dialog with "go on" (the choices given in turn, then 1), or cancels
+        /// it; keeps what was shown.
         /// </summary>
         private class AnsweringDialog : IMethodDialog {
             internal bool Cancel;
+            internal readonly Queue<int> Choices = new Queue<int>();
             internal readonly List<string> Shown = new List<string>();
             internal readonly List<string> Errors = new List<string>();
             public bool Acknowledge(string prompt) { Shown.Add(prompt); return !Cancel; }
             public void Display(string prompt) { Shown.Add(prompt); }
-            public int Select(string prompt, string[] choices) { Shown.Add(prompt); return Cancel ? 0 : 1; }
+            public int Select(string prompt, string[] choices) { Shown.Add(prompt); return Cancel ? 0 : Choices.Count > 0 ? Choices.Dequeue() : 1; }
             public bool Edit(string prompt, ref string value) { Shown.Add(prompt); return !Cancel; }
             public void ErrorMessage(string text) { Errors.Add(text); }
         }
@@ -127,6 +129,16 @@ namespace DTM.Tests {
 
             Assert.Contains("Method Aborted !!!", _Dialog.Errors);
             Assert.Null(_Device["DISPLAY_TRANSDUCER.0.MODE_BLK.TARGET"]);
+        }
+
+        [Fact]
+        public void Restart_DefaultBlocks_IsSentAfterYes() {
+            _Dialog.Choices.Enqueue(7);
+            _Dialog.Choices.Enqueue(1);
+
+            Assert.True(_Driver.ExecuteMethod(_Driver.GetTLOId(Block + "METHOD.METHOD_RESTART"), eOnOfflineIdx.Online));
+
+            Assert.Equal(new byte[] { 7 }, _Device[Block + "RESTART"]);
         }
 
         [Fact]

@@ -251,7 +251,7 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD3_method_restar
 	itemIds[0]=__ddc__item_id(461); memberIds[0]=0;
 	rc=select_from_menu(ctx,"\r\n        Select the kind of reset / restart:\r\n        ",itemIds,memberIds,0, "Run;Resource;Defaults;Processor;Factory;Order Configuration;Default Blocks;Abort wizard\r\n        ",ref selection);
 	if (rc!=0) method_abort(ctx,"\r\n        Buildin Error. Try to check write lock.\r\n        ");
-	// Menu choices 1 to 5 map directly to reset codes 1 to 5. Both 6 and 11 map to code 6.
+	// Menu choices 1 to 5 and 7 map directly to reset codes 1 to 5 and 7. Both 6 and 11 map to code 6.
 	switch (selection)
 	{
 	case 1:
@@ -273,7 +273,10 @@ internal static void DDMethod_attrIdx___resource_block_2_0_METHOD3_method_restar
 	case 11:
 		reset = 6;
 		break;
-	// Any other selection, including 7 for "Abort wizard" and 0, sets Exit. In that case no
+	case 7:
+		reset = 7;
+		break;
+	// Any other selection, including 8 for "Abort wizard" and 0, sets Exit. In that case no
 	// confirmation is asked and nothing is written.
 	default:
 		Exit = 1;
