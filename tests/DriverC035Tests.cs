@@ -13,6 +13,7 @@ namespace DTM.Tests {
     /// </summary>
     public class DriverC035Tests {
         private const string Block = "__RESOURCE_BLOCK_2.0.";
+        private const string T2 = "SENSOR_TRANSDUCER_2.0.";
         private const string SetToOos = "DISPLAY_TRANSDUCER.0.METHOD.METHOD_SET_TO_OOS";
 
         /// <summary>
@@ -143,7 +144,6 @@ namespace DTM.Tests {
 
         [Fact]
         public void PostEditSensorConnection_WithAValidUnit_SendsTheForcedSensorType() {
-            const string T2 = "SENSOR_TRANSDUCER_2.0.";
             _Device["SENSOR_TRANSDUCER_1.0.SENSOR_CONNECTION"] = new byte[] { 4 };
             _Device[T2 + "SENSOR_TYPE"] = new byte[] { 0xFF, 0xFF };
             _Device[T2 + "PRIMARY_VALUE_UNIT"] = new byte[] { 0x03, 0xE9 };
@@ -157,7 +157,6 @@ namespace DTM.Tests {
 
         [Fact]
         public void PostEditSensorType_ResistanceType_SavesOhmAndItsRange() {
-            const string T2 = "SENSOR_TRANSDUCER_2.0.";
             _Device[T2 + "SENSOR_TYPE"] = new byte[] { 0, 104 };
             _Device[T2 + "PRIMARY_VALUE_UNIT"] = new byte[] { 0x03, 0xE9 };
 
